@@ -1,0 +1,213 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace dalririo.translated
+{
+    /// <summary>
+    /// Form handler: each name encodes the page and control id. A late-bound host resolves these
+    /// names, so renaming one breaks its binding.
+    /// </summary>
+    [ComVisible(true)]
+    [Guid("7435426D-10C0-4B3A-9CA3-BF800004B050")]
+    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
+    public interface Ifm000023_code
+    {
+        /// <summary>
+        /// Typed page objects; setting them through COM requires instances of these classes.
+        /// </summary>
+        dalririo.translated.fm000023_code_classes.Page1001 Pg1001 { get; set; }
+        dalririo.translated.fm000023_code_classes.Page1002 Pg1002 { get; set; }
+        void UpdateSubform();
+        void CmdExitModal();
+        void SetDlgPages();
+        string GetStatusText();
+        bool HandleMarkAll(object oGrid);
+        /// <summary>
+        /// nColID picks the user column; the result is the text shown in it.
+        /// </summary>
+        string CalcUserCol_Page1004_C2001(object oCtl, int nColID);
+        string CalcUserCol_Page1004_C2002(object oCtl, int nColID);
+        void OnSelect_Page1001();
+        object Source_Page1001_C2001();
+        bool Enable_Page1001_C2001();
+        void OnClick_Page1001_C2001();
+        object Source_Page1001_C2002();
+        bool Enable_Page1001_C2002();
+        void OnClick_Page1001_C2002();
+        object Source_Page1001_C2003();
+        bool Enable_Page1001_C2003();
+        void OnClick_Page1001_C2003();
+        object Source_Page1001_C2004();
+        bool Enable_Page1001_C2004();
+        void OnClick_Page1001_C2004();
+        object Source_Page1001_C2005();
+        bool Enable_Page1001_C2005();
+        void OnClick_Page1001_C2005();
+        object Source_Page1001_C2006();
+        bool Enable_Page1001_C2006();
+        void OnClick_Page1001_C2006();
+        object Source_Page1001_C2008();
+        bool Enable_Page1001_C2008();
+        void OnClick_Page1001_C2008();
+        object Source_Page1001_C2007();
+        bool Enable_Page1001_C2007();
+        void OnClick_Page1001_C2007();
+        object Source_Page1001_C2009();
+        bool Enable_Page1001_C2009();
+        void OnClick_Page1001_C2009();
+        object Source_Page1001_C2018();
+        bool Enable_Page1001_C2018();
+        void OnClick_Page1001_C2018();
+        object Source_Page1001_C2019();
+        bool Enable_Page1001_C2019();
+        void OnClick_Page1001_C2019();
+        void OnChange_Page1001_C2019();
+        object Source_Page1001_C2010();
+        void OnSetFocus_Page1001_C2010();
+        void OnKillFocus_Page1001_C2010();
+        void OnValidate_Page1001_C2010();
+        object Source_Page1001_C2011();
+        void OnClick_Page1001_C2011();
+        object Source_Page1001_C2012();
+        void OnSetFocus_Page1001_C2012();
+        void OnValidate_Page1001_C2012();
+        object Source_Page1001_C2013();
+        void OnSetFocus_Page1001_C2013();
+        void OnKillFocus_Page1001_C2013();
+        void OnValidate_Page1001_C2013();
+        object Source_Page1001_C2014();
+        void OnClick_Page1001_C2014();
+        object Source_Page1001_C2015();
+        void OnValidate_Page1001_C2015();
+        object Source_Page1001_C2016();
+        bool Enable_Page1001_C2016();
+        void OnValidate_Page1001_C2016();
+        object Source_Page1001_C2017();
+        void OnClick_Page1001_C2017();
+        object Source_Page1001_C2020();
+        void OnClick_Page1001_C2020();
+        void OnSelect_Page1002();
+        object Source_Page1002_C2001();
+        void OnClick_Page1002_C2001();
+        object Source_Page1002_C2004();
+        bool Enable_Page1002_C2004();
+        void OnClick_Page1002_C2004();
+        object Source_Page1002_C2002();
+        void OnSetFocus_Page1002_C2002();
+        void OnKillFocus_Page1002_C2002();
+        void OnValidate_Page1002_C2002();
+        object Source_Page1002_C2003();
+        void OnClick_Page1002_C2003();
+        object Source_Page1002_C2005();
+        void OnValidate_Page1002_C2005();
+        object Source_Page1002_C2006();
+        void OnValidate_Page1002_C2006();
+        object Source_Page1002_C2007();
+        void OnClick_Page1002_C2007();
+        object Source_Page1002_C2008();
+        void OnValidate_Page1002_C2008();
+        object Source_Page1002_C2009();
+        void OnClick_Page1002_C2009();
+        object Source_Page1002_C2010();
+        void OnClick_Page1002_C2010();
+        void OnSelect_Page1003();
+        object Source_Page1003_C2001();
+        void OnClick_Page1003_C2001();
+        object Source_Page1003_C2002();
+        bool Enable_Page1003_C2002();
+        void OnClick_Page1003_C2002();
+        object Source_Page1003_C2013();
+        bool Enable_Page1003_C2013();
+        void OnClick_Page1003_C2013();
+        object Source_Page1003_C2014();
+        bool Enable_Page1003_C2014();
+        void OnClick_Page1003_C2014();
+        object Source_Page1003_C2012();
+        bool Enable_Page1003_C2012();
+        void OnClick_Page1003_C2012();
+        object Source_Page1003_C2015();
+        bool Enable_Page1003_C2015();
+        void OnClick_Page1003_C2015();
+        object Source_Page1003_C2016();
+        void OnClick_Page1003_C2016();
+        object Source_Page1003_C2017();
+        void OnClick_Page1003_C2017();
+        object Source_Page1003_C2003();
+        void OnClick_Page1003_C2003();
+        object Source_Page1003_C2004();
+        void OnClick_Page1003_C2004();
+        object Source_Page1003_C2008();
+        bool Enable_Page1003_C2008();
+        void OnClick_Page1003_C2008();
+        object Source_Page1003_C2005();
+        bool Enable_Page1003_C2005();
+        void OnClick_Page1003_C2005();
+        object Source_Page1003_C2009();
+        bool Enable_Page1003_C2009();
+        void OnClick_Page1003_C2009();
+        object Source_Page1003_C2010();
+        bool Enable_Page1003_C2010();
+        void OnClick_Page1003_C2010();
+        object Source_Page1003_C2011();
+        bool Enable_Page1003_C2011();
+        void OnClick_Page1003_C2011();
+        object Source_Page1003_C2006();
+        bool Enable_Page1003_C2006();
+        void OnClick_Page1003_C2006();
+        object Source_Page1003_C2007();
+        bool Enable_Page1003_C2007();
+        void OnClick_Page1003_C2007();
+        void OnSelect_Page1004();
+        object Source_Page1004_C2001();
+        void OnKillFocus_Page1004_C2001();
+        /// <summary>
+        /// A bool result lets the handler allow or refuse a grid insert.
+        /// </summary>
+        bool OnInsert_Page1004_C2001();
+        /// <summary>
+        /// Same for deleting grid rows.
+        /// </summary>
+        bool OnDelete_Page1004_C2001();
+        void OnProperties_Page1004_C2001();
+        object Source_Page1004_C2002();
+        void OnKillFocus_Page1004_C2002();
+        bool OnInsert_Page1004_C2002();
+        bool OnDelete_Page1004_C2002();
+        void OnProperties_Page1004_C2002();
+        void OnSelect_Page1005();
+        object Source_Page1005_C2001();
+        void OnClick_Page1005_C2001();
+        object Source_Page1005_C2002();
+        void OnClick_Page1005_C2002();
+        object Source_Page1005_C2003();
+        void OnClick_Page1005_C2003();
+        object Source_Page1005_C2004();
+        void OnClick_Page1005_C2004();
+        object Source_Page1005_C2005();
+        void OnClick_Page1005_C2005();
+        object Source_Page1005_C2006();
+        void OnClick_Page1005_C2006();
+        object Source_Page1005_C2007();
+        void OnClick_Page1005_C2007();
+        object Source_Page1005_C2008();
+        void OnClick_Page1005_C2008();
+        object Source_Page1005_C2009();
+        void OnClick_Page1005_C2009();
+        object Source_Page1005_C2010();
+        void OnClick_Page1005_C2010();
+        object Source_Page1005_C2011();
+        void OnClick_Page1005_C2011();
+        object Source_Page1005_C2012();
+        void OnClick_Page1005_C2012();
+        object Source_Page1005_C2013();
+        void OnClick_Page1005_C2013();
+        object Source_Page1005_C2014();
+        void OnClick_Page1005_C2014();
+        object Source_Page1005_C2015();
+        void OnClick_Page1005_C2015();
+        object Source_Page1005_C2016();
+        void OnClick_Page1005_C2016();
+        object Source_Page1005_C2017();
+        void OnClick_Page1005_C2017();
+    }
+}

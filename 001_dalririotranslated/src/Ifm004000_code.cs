@@ -1,0 +1,2132 @@
+namespace dalririo.translated
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Defines the contract for the Ifm004000_code interface, which contains properties and methods
+	/// related to GAEB LV editing and calculation within the application.
+	/// </summary>
+	[ComVisible(true),
+		Guid("7435426D-10C0-4B3A-9CA3-BF800004AD10"),
+		InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	public interface Ifm004000_code
+	{
+		/// <summary>
+		/// The members are declared on a dual COM interface, so early-bound clients reach them by
+		/// vtable slot in declaration order. Inserting, removing or reordering any member shifts
+		/// every later slot and breaks those clients. New members belong at the end of the
+		/// interface.
+		/// </summary>
+		int PGV_DEFAULT
+		{
+			// Each get/set pair becomes a getter and a setter in the vtable, so a property takes
+			// two slots. Making one read-only removes a slot and shifts every member after it.
+			get; set;
+		}
+		int PGV_SHORT
+		{
+			get; set;
+		}
+		int PGV_MEASURE
+		{
+			get; set;
+		}
+		int PGV_CALCULATE
+		{
+			get; set;
+		}
+		int PGV_DETAILS
+		{
+			get; set;
+		}
+		int PGV_NAVIGATE
+		{
+			get; set;
+		}
+		int GRID_ENSURE_MOVEDOWN
+		{
+			get; set;
+		}
+		/// <summary>
+		/// Properties typed as interfaces from other assemblies are marshalled as COM interface
+		/// pointers. Those interfaces must themselves be COM-visible for late-bound callers to use
+		/// the returned object.
+		/// </summary>
+		craftsMgt.Database.ItmpGAEBImport rGaebPrice
+		{
+			get; set;
+		}
+		craftsBase.Interfaces.ICraftsSubForm Toolbar
+		{
+			get; set;
+		}
+		int mViewType
+		{
+			get; set;
+		}
+		int mLastPosType
+		{
+			get; set;
+		}
+		/// <summary>
+		/// Properties and parameters declared as bool marshal as VARIANT_BOOL by default in COM
+		/// interop. Script callers therefore see -1 for true and 0 for false.
+		/// </summary>
+		bool bDisplayDesign
+		{
+			get; set;
+		}
+		bool bEnableDefFormDesign
+		{
+			get; set;
+		}
+		TmpBelMain oBTree
+		{
+			get; set;
+		}
+		TmpBelMain oBelegToChange
+		{
+			get; set;
+		}
+		int mTypeToInsert
+		{
+			get; set;
+		}
+		int mDebugTextArt
+		{
+			get; set;
+		}
+		int mDlgPageView
+		{
+			get; set;
+		}
+		bool bPreviewWithDetails
+		{
+			get; set;
+		}
+		bool bKGrpView
+		{
+			get; set;
+		}
+		bool bEnableHauptTitel
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelPos recToNavigate
+		{
+			get; set;
+		}
+		bool bDispPosTextEx
+		{
+			get; set;
+		}
+		bool bSchutzTextImmer
+		{
+			get; set;
+		}
+		bool bSchutzTextFremd
+		{
+			get; set;
+		}
+		int nStatusSelection2
+		{
+			get; set;
+		}
+		bool bFS5343
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelPos mRecLookup
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelPos recLookupData
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelMassRef recLookupMass
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelAufmasse recLookupAufmass
+		{
+			get; set;
+		}
+		craftsMgt.Database.IBelPos recCurrPos
+		{
+			get; set;
+		}
+		bool QuickFieldLookup
+		{
+			get; set;
+		}
+		/// <summary>
+		/// Strings cross the COM boundary as BSTR. A COM caller may pass a null BSTR, which arrives
+		/// here as null rather than as an empty string.
+		/// </summary>
+		string bsSuchVorschlagString
+		{
+			get; set;
+		}
+		string bsSuchVorschlagRefKey
+		{
+			get; set;
+		}
+		string bsSuchVorschlagAuto
+		{
+			get; set;
+		}
+		Tender_vbs oTender
+		{
+			get; set;
+		}
+		string iconPath
+		{
+			get; set;
+		}
+		/// <summary>
+		/// The void methods from here on take no arguments and return nothing to the caller. An
+		/// implementation can report an outcome only through state on this object, such as the
+		/// properties above.
+		/// </summary>
+		void UpdateSubform();
+		void OnClickTreeCol();
+		void OnCmdDlgOptions();
+		void OnAfterInsertRecord();
+		void OnChangeBeleg();
+		void SetFormTitle();
+		void OnBelegVerarbeiten();
+		void Grid_OnCmdSearch();
+		void OnNachtragMarkieren();
+		void OnSaveCurrentViewType();
+		void OnViewOptions();
+		void OnSelectNextViewType();
+		void OnSelectPropViewType();
+		void OnCalcGaebOZs();
+		void OnGaebPreiseUebernehmen();
+		void OnCmdCopyContent();
+		void OnCmdPasteContent();
+		void OnCmdPastePositions();
+		void OnShortCut_DetailsOnOff();
+		void OnShortCut_NewTextAfter();
+		void OnShortCut_NewTextChild();
+		void OnCmdSummenAktuell();
+		void OnGruppenSummenListe();
+		void OnExcelBeleg();
+		void OnExcelKalkulation();
+		void OnExcelHandaufmass();
+		void OnExcelAufmassUebersicht();
+		void OnExcelBPAufmassListe();
+		void OnKalkGruppeMarkieren();
+		void OnSearchPosNr();
+		void OnExcelForm20001();
+		void OnExcelForm20002();
+		void OnCmdOfficeExport();
+		void OnExcelForm20003();
+		void OnZeitfaktorSetzen();
+		void OnExcelAngebotsblatt();
+		void OnExcelAuftragsblatt();
+		void OnLagerWieFrueher();
+		void OnNavigateToRecno();
+		void OnCmdCopyPositions();
+		void ReplaceFromGaeb();
+		void OnVerarbeitenZuAuswahl();
+		void OnExcelEFB223();
+		void SetFocusToGrid();
+		void PostSetFocusToGrid();
+		void OnCmdAusschreiben();
+		void OnSaveToXml();
+		void OnAfterDeleteDimension();
+		void DropCurrentDataRec();
+		void OnCmdInsertFromSearchHelp();
+		void OnCmdDimSummenBilden();
+		void SetToolSpace();
+		void SetupRecordFilter();
+		void OnSortByPosNr();
+		void OnGefilterteMarkieren();
+		void OnCurrentPosToStamm();
+		void OnImportHandaufmass();
+		void OnDropMarked();
+		void OnCmdPasteUPos();
+		void OnExcelKurzLV01();
+		void PostRefreshAll();
+		void RefreshAll();
+		void InPaketUmwandeln();
+		void OnRabattieren();
+		void OnImportREBaufmass();
+		void PostSetColumnAfterInsert();
+		void DoSetColumnAfterInsert();
+		void OnRestAufmessen();
+		void OnImportDA31aufmass();
+		void SelectToolbar();
+		void ExpandVorlaufPages();
+		void OnShortCut_PrintDocument();
+		void OnCmdInsertFromIDS();
+		void AktivateMwstSplit();
+		bool IsBuchGrpEnabled();
+		/// <summary>
+		/// The bool argument is the only flag distinguishing the two variants of this call. Both
+		/// string keys may be null when they come from a COM caller.
+		/// </summary>
+		string CalcHistorie(string cArtNr, string cKdNr, bool bAktuell);
+		void ServiceErrichten();
+		void UpdateStatus();
+		void OnAfterInit();
+		string GetStatusText();
+		/// <summary>
+		/// Every CalcUserCol_ member shares the signature (object, int) returning string. Because
+		/// the control arrives typed as object, it marshals as a VARIANT, and an implementation
+		/// must cast it before use.
+		/// </summary>
+		string CalcUserCol_Page1001_C2001(object oCtl, int nColID);
+		string CalcUserCol_Kunde01_C2001(object oCtl, int nColID);
+		string SelectSkontoRWegCombo(object oCombo);
+		string SelectVorlaufTextArtCombo(object oCombo);
+		string CalcUserCol_Page1002_C2001(object oCtl, int nColID);
+		craftsMgt.Database.IBelPos LuData(string cRefKey);
+		string CalcUserCol_NeDaten_C2001(object oCtl, int nColID);
+		string CalcUserCol_KalkLstg_C2001(object oCtl, int nColID);
+		string LuDataField(string cRefKey, string paramFieldName);
+		string CalcUserCol_DetailGrid(object oCtl, int nColID);
+		string CalcUserCol_KalkTitel_C2001(object oCtl, int nColID);
+		string CalcUserCol_DetailGridDsg(object oCtl, int nColID);
+		/// <summary>
+		/// This returns a bool rather than void, so it can report a result for the proposed text.
+		/// That text is passed separately from the grid and column id.
+		/// </summary>
+		bool OnValidate_DetailGrid(object oGrid, int nColID, string mNewText);
+		string CalcUserCol_KalkSumme_C2001(object oCtl, int nColID);
+		string CalcUserCol_KalkPaket_C2001(object oCtl, int nColID);
+		string CalcUserCol_ZuBePos_C2001(object oCtl, int nColID);
+		string CalcUserCol_KalkLstg1_C2001(object oCtl, int nColID);
+		craftsMgt.Database.IBelPos LuRoot();
+		string CalcUserCol_KalkPaket1_C2001(object oCtl, int nColID);
+		/// <summary>
+		/// The index is a plain int with no range fixed by this contract. Callers may pass any
+		/// value, including negatives.
+		/// </summary>
+		int ColorFromIndex(int nIndex);
+		craftsMgt.Database.IBelPos LuDataByRefKey(string cRefKey);
+		bool NavigateToPos(string cRefKey);
+		string SelectSuSpTypCombo(object oCombo);
+		craftsMgt.Database.IBelMassRef luMass(string cMassRef);
+		string CalcUserCol_Aufmass_C2001(object oCtl, int nColID);
+		/// <summary>
+		/// This method and MassKetteToPosRef form a read/write pair over the same object type. A
+		/// change to the text format on one side must be matched on the other.
+		/// </summary>
+		string MassKetteFromPosRef(object rM);
+		bool MassKetteToPosRef(object rM, string cText);
+		string CalcUserCol_Raumbuch_C2001(object oCtl, int nColID);
+		string CalcUserCol_Raumbuch_C2002(object oCtl, int nColID);
+		string CalcUserCol_Raumbuch_C2004(object oCtl, int nColID);
+		/// <summary>
+		/// This is the counterpart pair for the MassRef side, holding the same pairing rule as the
+		/// PosRef methods.
+		/// </summary>
+		string MassKetteFromMassRef(object rM);
+		int LinkMassToPos(object recMass, object recPos);
+		bool MassKetteToMassRef(object rM, string cText);
+		bool OnSearchArtikelNr();
+		string CalcUserCol_SuSpMembers_C2001(object oCtl, int nColID);
+		string CalcUserCol_SuSpTypen_C2002(object oCtl, int nColID);
+		bool OnSearchLangtext();
+		bool OnSearchSummenspeicher();
+		bool MakeRecordVisible(object mRec);
+		/// <summary>
+		/// The second argument is passed alongside the new document and lets the caller ask for the
+		/// change regardless of other state. Its spelling is part of the COM-visible parameter
+		/// name.
+		/// </summary>
+		bool ChangeDocument(object oNewBel, bool fAllways);
+		TmpBelMain_classes.IAufmassInput currMass();
+		bool Grid_OnDropData(bool bAction, object oObj);
+		int SearchForFieldContent(object recData, string cFieldName);
+		bool RefreshAndLinkPreview(object rData);
+		string SelectKzDrk1Combo(object oCombo);
+		bool DebugTextBoxValidate(string cText);
+		bool OnSearchLangtextEx(bool fPosText);
+		/// <summary>
+		/// This takes and returns an int. A late-bound caller receives the return value as a
+		/// VARIANT holding a 32-bit integer.
+		/// </summary>
+		int ChangeDlgPageView(int n);
+		bool SelectGaebPriceTable(string cTableName);
+		string LuGaebField(string cRefKey, string cFieldName);
+		string GetKundenShortInfo();
+		int CalcColumnAfterInsert();
+		int SetColumnAfterInsert(int nColId);
+		bool TestClipboardContent();
+		string KGrpFilter();
+		bool ModalTextEdit(object rPos);
+		string CalcUserCol_UStNachw_C2001(object oCtl, int nColID);
+		string CalcUserCol_Gewinn_C2001(object oCtl, int nColID);
+		string CalcUserCol_Historie_C2001(object oCtl, int nColID);
+		bool ModalTextEditEnabled(object rPos);
+		bool OnGruppenSummenSchema();
+		string CalcUserCol_SuSpRefs_C2001(object oCtl, int nColID);
+		bool SearchContentExists(string cFieldName);
+		string CalcUserCol_KGruppen_C2001(object oCtl, int nColID);
+		bool OnGaebPreiseUebernehmenEx(bool bAsEk);
+		string CalcUserCol_Referenzen_C2001(object oCtl, int nColID);
+		bool GaebPreiseAusDatei(string cFileName);
+		bool ReplaceFromGaebEnabled();
+		bool ReplaceFromGaebFile(string cName);
+		bool IsTempBeleg();
+		/// <summary>
+		/// The value arrives as object, so it can be any VARIANT type, including empty or null. The
+		/// two bool flags are independent of each other.
+		/// </summary>
+		bool OnValidateField(string cName, object vValue, bool bRfshUp, bool bRfshDown);
+		bool OeffneBieterVergleich();
+		string CalcUserCol_Bieter_C2001(object oCtl, int nColID);
+		string CalcUserCol_BieterPreise_C2001(object oCtl, int nColID);
+		craftsMgt.Database.IBelPos LuBezugsPos(string cRefKey);
+		int GetTendererChoice(string cText);
+		craftsMgt.Database.IBelPos LuBezugsPos2(string cRefKey);
+		bool SchliesseBieterVergleich();
+		bool OenormAusgeben(bool fPreise);
+		bool ImportEnabled();
+		bool IsEditable();
+		bool PricesFromGaebEnabled();
+		string SetupMasskettenControl(int nCtrlID, string cMassKette);
+		string SetupMassInputControl(int nCtrlID, string cMassKette);
+		bool FormularIndividuellEnabled();
+		bool VorDemDruckenSpeichern();
+		bool MassketteZurPosEditable(object recAM13);
+		string CalcUserCol_BelAufmasse_C2001(object oCtl, int nColID);
+		string CalcUserCol_Dimensionen_C2001(object oCtl, int nColID);
+		string SelectDruckBelegNrCombo(object oCombo);
+		string DisplayDate(string cDate);
+		bool EditEnable(int nCtrlId, bool bEnable);
+		bool VorlaufEditable();
+		bool VorlaufEditable2();
+		craftsMgt.Database.IBelAufmasse luAufmass(int nMass);
+		bool TextBoxEnabled();
+		bool AdressenEditable();
+		string GetPublicDocNo();
+		string FormelAusfuellen();
+		string SelectTextDebugCombo(int mCtrlID);
+		bool BatchEnabled_All();
+		bool BatchEnabled_Marked();
+		bool BatchEnabled_Filter();
+		string GetKalkulationText(object recPos);
+		bool SetKalkulationText(object recPos, string cText);
+		string GetStatusSelection2();
+		string CalcUserCol_TextDebugS_C2013(object oCtl, int nColID);
+		string GetCalcDetailsViewIndex();
+		string GetDataField(string cFieldName);
+		bool SelectBauabschnitt(string newBA);
+		bool SelectAufmassNr(string newNr);
+		string DebugTextBoxSetupRO(object rPos, int nCtlId, bool bOnRoot);
+		string SelectSuchvorschlagsCombo(object oCombo);
+		bool FillSuchvorschlagsCombo(object oCombo, string cText);
+		string GetSearchResultKey(object rTeil);
+		/// <summary>
+		/// Four parameters appear in a fixed order. Positional COM callers depend on that order, so
+		/// it must not be swapped even where two arguments share a type.
+		/// </summary>
+		bool Oenorm2011Ausgeben(bool bPreise, bool bRechnung, string bsExtension, string bsLVTagName);
+		string CalcUserCol_MwstTotals_C2001(object oCtl, int nColID);
+		string CalcUserCol_MwstSplit_C2001(object oCtl, int nColID);
+		string CalcUserCol_MWStKennzeichen_C2001(object oCtl, int nColID);
+		string CalcUserCol_Dokumente_C2001(object oCtl, int nColID);
+		string CalcUserCol_SuSpTypen_C2001(object oCtl, int nColID);
+		bool IsPreViewVisible();
+		bool GetLinkPreview();
+		string CalcUserCol_BelKGruppen_C2001(object oCtl, int nColID);
+		string CalcUserCol_BelAufmasse_C2002(object oCtl, int nColID);
+		string CalcUserCol_KGrpSchema_C2001(object oCtl, int nColID);
+		string CalcUserCol_Suchvorschlag_C2006(object oCtl, int nColID);
+		string CalcUserCol_GAEBVorlauf_C2031(object oCtl, int nColID);
+		string CalcUserCol_Text02_C2011(object oCtl, int nColID);
+		string CalcUserCol_BieterPreise_C2002(object oCtl, int nColID);
+		/// <summary>
+		/// From here on, members come in groups per page. Each group has an OnSelect_ entry
+		/// followed by Source_, Enable_ and event members for numbered controls of that page.
+		/// Source_ returns object, so callers receive a VARIANT whose content depends on the
+		/// control.
+		/// </summary>
+		void OnSelect_Page1001();
+		object Source_Page1001_C2001();
+		void OnClick_Page1001_C2001();
+		void OnValidate_Page1001_C2001();
+		/// <summary>
+		/// The OnInsert_ and OnDelete_ members return bool, so they can report a result back to the
+		/// grid. The void event members cannot do that.
+		/// </summary>
+		bool OnInsert_Page1001_C2001();
+		bool OnDelete_Page1001_C2001();
+		/// <summary>
+		/// A RecFilter_ member returns bool per call and is declared only for some grid controls.
+		/// </summary>
+		bool RecFilter_Page1001_C2001();
+		void OnSelect_Toolbar();
+		object Source_Toolbar_C2002();
+		void OnClick_Toolbar_C2002();
+		object Source_Toolbar_C2009();
+		bool Enable_Toolbar_C2009();
+		void OnClick_Toolbar_C2009();
+		object Source_Toolbar_C2007();
+		void OnClick_Toolbar_C2007();
+		object Source_Toolbar_C2008();
+		bool Enable_Toolbar_C2008();
+		void OnClick_Toolbar_C2008();
+		object Source_Toolbar_C2025();
+		bool Enable_Toolbar_C2025();
+		void OnClick_Toolbar_C2025();
+		object Source_Toolbar_C2001();
+		void OnClick_Toolbar_C2001();
+		object Source_Toolbar_C2016();
+		bool Enable_Toolbar_C2016();
+		void OnClick_Toolbar_C2016();
+		object Source_Toolbar_C2017();
+		bool Enable_Toolbar_C2017();
+		void OnClick_Toolbar_C2017();
+		object Source_Toolbar_C2018();
+		bool Enable_Toolbar_C2018();
+		void OnClick_Toolbar_C2018();
+		object Source_Toolbar_C2020();
+		bool Enable_Toolbar_C2020();
+		void OnClick_Toolbar_C2020();
+		object Source_Toolbar_C2019();
+		bool Enable_Toolbar_C2019();
+		void OnClick_Toolbar_C2019();
+		object Source_Toolbar_C2012();
+		void OnClick_Toolbar_C2012();
+		object Source_Toolbar_C2013();
+		bool Enable_Toolbar_C2013();
+		void OnClick_Toolbar_C2013();
+		object Source_Toolbar_C2010();
+		bool Enable_Toolbar_C2010();
+		void OnClick_Toolbar_C2010();
+		object Source_Toolbar_C2006();
+		bool Enable_Toolbar_C2006();
+		void OnClick_Toolbar_C2006();
+		object Source_Toolbar_C2040();
+		bool Enable_Toolbar_C2040();
+		void OnValidate_Toolbar_C2040();
+		object Source_Toolbar_C2021();
+		void OnClick_Toolbar_C2021();
+		object Source_Toolbar_C2022();
+		void OnValidate_Toolbar_C2022();
+		object Source_Toolbar_C2023();
+		void OnValidate_Toolbar_C2023();
+		void OnProperties_Toolbar_C2023();
+		object Source_Toolbar_C2024();
+		void OnValidate_Toolbar_C2024();
+		object Source_Toolbar_C2004();
+		void OnClick_Toolbar_C2004();
+		object Source_Toolbar_C2015();
+		bool Enable_Toolbar_C2015();
+		void OnClick_Toolbar_C2015();
+		object Source_Toolbar_C2014();
+		bool Enable_Toolbar_C2014();
+		void OnClick_Toolbar_C2014();
+		object Source_Toolbar_C2011();
+		void OnClick_Toolbar_C2011();
+		object Source_Toolbar_C2005();
+		void OnClick_Toolbar_C2005();
+		object Source_Toolbar_C2026();
+		void OnClick_Toolbar_C2026();
+		object Source_Toolbar_C2027();
+		void OnClick_Toolbar_C2027();
+		object Source_Toolbar_C2028();
+		void OnClick_Toolbar_C2028();
+		object Source_Toolbar_C2029();
+		bool Enable_Toolbar_C2029();
+		void OnClick_Toolbar_C2029();
+		object Source_Toolbar_C2030();
+		bool Enable_Toolbar_C2030();
+		void OnClick_Toolbar_C2030();
+		object Source_Toolbar_C2031();
+		bool Enable_Toolbar_C2031();
+		void OnClick_Toolbar_C2031();
+		object Source_Toolbar_C2037();
+		void OnChange_Toolbar_C2037();
+		object Source_Toolbar_C2033();
+		void OnClick_Toolbar_C2033();
+		void OnChange_Toolbar_C2033();
+		object Source_Toolbar_C2034();
+		void OnClick_Toolbar_C2034();
+		void OnChange_Toolbar_C2034();
+		object Source_Toolbar_C2039();
+		void OnChange_Toolbar_C2039();
+		object Source_Toolbar_C2035();
+		void OnClick_Toolbar_C2035();
+		void OnChange_Toolbar_C2035();
+		object Source_Toolbar_C2036();
+		void OnClick_Toolbar_C2036();
+		void OnChange_Toolbar_C2036();
+		object Source_Toolbar_C2038();
+		void OnClick_Toolbar_C2038();
+		void OnChange_Toolbar_C2038();
+		object Source_Toolbar_C2032();
+		void OnValidate_Toolbar_C2032();
+		void OnProperties_Toolbar_C2032();
+		object Source_Toolbar_C2003();
+		void OnClick_Toolbar_C2003();
+		object Source_Toolbar_C2041();
+		void OnClick_Toolbar_C2041();
+		object Source_Panel_C2001();
+		void OnSelect_Vorlauf01();
+		object Source_Vorlauf01_C2001();
+		bool Enable_Vorlauf01_C2001();
+		void OnValidate_Vorlauf01_C2001();
+		object Source_Vorlauf01_C2002();
+		bool Enable_Vorlauf01_C2002();
+		void OnValidate_Vorlauf01_C2002();
+		object Source_Vorlauf01_C2003();
+		bool Enable_Vorlauf01_C2003();
+		void OnValidate_Vorlauf01_C2003();
+		object Source_Vorlauf01_C2004();
+		void OnValidate_Vorlauf01_C2004();
+		object Source_Vorlauf01_C2005();
+		void OnValidate_Vorlauf01_C2005();
+		object Source_Vorlauf01_C2006();
+		void OnValidate_Vorlauf01_C2006();
+		object Source_Vorlauf01_C2007();
+		bool Enable_Vorlauf01_C2007();
+		void OnValidate_Vorlauf01_C2007();
+		object Source_Vorlauf01_C2020();
+		void OnValidate_Vorlauf01_C2020();
+		object Source_Vorlauf01_C2021();
+		bool Enable_Vorlauf01_C2021();
+		void OnClick_Vorlauf01_C2021();
+		object Source_Vorlauf01_C2008();
+		bool Enable_Vorlauf01_C2008();
+		void OnValidate_Vorlauf01_C2008();
+		object Source_Vorlauf01_C2009();
+		bool Enable_Vorlauf01_C2009();
+		void OnValidate_Vorlauf01_C2009();
+		object Source_Vorlauf01_C2010();
+		bool Enable_Vorlauf01_C2010();
+		void OnValidate_Vorlauf01_C2010();
+		object Source_Vorlauf01_C2011();
+		bool Enable_Vorlauf01_C2011();
+		void OnValidate_Vorlauf01_C2011();
+		object Source_Vorlauf01_C2042();
+		bool Enable_Vorlauf01_C2042();
+		void OnValidate_Vorlauf01_C2042();
+		object Source_Vorlauf01_C2043();
+		bool Enable_Vorlauf01_C2043();
+		void OnValidate_Vorlauf01_C2043();
+		object Source_Vorlauf01_C2044();
+		bool Enable_Vorlauf01_C2044();
+		void OnValidate_Vorlauf01_C2044();
+		object Source_Vorlauf01_C2014();
+		bool Enable_Vorlauf01_C2014();
+		void OnValidate_Vorlauf01_C2014();
+		object Source_Vorlauf01_C2015();
+		bool Enable_Vorlauf01_C2015();
+		void OnClick_Vorlauf01_C2015();
+		object Source_Vorlauf01_C2019();
+		bool Enable_Vorlauf01_C2019();
+		void OnValidate_Vorlauf01_C2019();
+		object Source_Vorlauf01_C2012();
+		bool Enable_Vorlauf01_C2012();
+		void OnClick_Vorlauf01_C2012();
+		object Source_Vorlauf01_C2022();
+		object Source_Vorlauf01_C2017();
+		bool Enable_Vorlauf01_C2017();
+		void OnClick_Vorlauf01_C2017();
+		object Source_Vorlauf01_C2016();
+		bool Enable_Vorlauf01_C2016();
+		void OnClick_Vorlauf01_C2016();
+		object Source_Vorlauf01_C2018();
+		bool Enable_Vorlauf01_C2018();
+		void OnValidate_Vorlauf01_C2018();
+		object Source_Vorlauf01_C2029();
+		void OnValidate_Vorlauf01_C2029();
+		object Source_Vorlauf01_C2023();
+		void OnValidate_Vorlauf01_C2023();
+		object Source_Vorlauf01_C2024();
+		void OnValidate_Vorlauf01_C2024();
+		object Source_Vorlauf01_C2025();
+		void OnValidate_Vorlauf01_C2025();
+		object Source_Vorlauf01_C2026();
+		void OnValidate_Vorlauf01_C2026();
+		object Source_Vorlauf01_C2027();
+		void OnValidate_Vorlauf01_C2027();
+		void OnProperties_Vorlauf01_C2027();
+		object Source_Vorlauf01_C2028();
+		void OnValidate_Vorlauf01_C2028();
+		object Source_Vorlauf01_C2030();
+		bool Enable_Vorlauf01_C2030();
+		void OnValidate_Vorlauf01_C2030();
+		object Source_Vorlauf01_C2031();
+		bool Enable_Vorlauf01_C2031();
+		void OnValidate_Vorlauf01_C2031();
+		object Source_Vorlauf01_C2032();
+		bool Enable_Vorlauf01_C2032();
+		void OnValidate_Vorlauf01_C2032();
+		object Source_Vorlauf01_C2033();
+		bool Enable_Vorlauf01_C2033();
+		void OnValidate_Vorlauf01_C2033();
+		object Source_Vorlauf01_C2034();
+		bool Enable_Vorlauf01_C2034();
+		void OnValidate_Vorlauf01_C2034();
+		object Source_Vorlauf01_C2035();
+		bool Enable_Vorlauf01_C2035();
+		void OnValidate_Vorlauf01_C2035();
+		object Source_Vorlauf01_C2036();
+		bool Enable_Vorlauf01_C2036();
+		void OnValidate_Vorlauf01_C2036();
+		object Source_Vorlauf01_C2037();
+		bool Enable_Vorlauf01_C2037();
+		void OnValidate_Vorlauf01_C2037();
+		object Source_Vorlauf01_C2038();
+		bool Enable_Vorlauf01_C2038();
+		void OnValidate_Vorlauf01_C2038();
+		object Source_Vorlauf01_C2039();
+		bool Enable_Vorlauf01_C2039();
+		void OnValidate_Vorlauf01_C2039();
+		object Source_Vorlauf01_C2040();
+		bool Enable_Vorlauf01_C2040();
+		void OnValidate_Vorlauf01_C2040();
+		object Source_Vorlauf01_C2041();
+		bool Enable_Vorlauf01_C2041();
+		void OnValidate_Vorlauf01_C2041();
+		void OnSelect_Vorlauf02();
+		object Source_Vorlauf02_C2001();
+		void OnValidate_Vorlauf02_C2001();
+		void OnProperties_Vorlauf02_C2001();
+		object Source_Vorlauf02_C2002();
+		bool Enable_Vorlauf02_C2002();
+		void OnClick_Vorlauf02_C2002();
+		object Source_Vorlauf02_C2003();
+		bool Enable_Vorlauf02_C2003();
+		void OnValidate_Vorlauf02_C2003();
+		object Source_Vorlauf02_C2004();
+		bool Enable_Vorlauf02_C2004();
+		void OnValidate_Vorlauf02_C2004();
+		object Source_Vorlauf02_C2011();
+		bool Enable_Vorlauf02_C2011();
+		void OnClick_Vorlauf02_C2011();
+		object Source_Vorlauf02_C2012();
+		bool Enable_Vorlauf02_C2012();
+		void OnClick_Vorlauf02_C2012();
+		object Source_Vorlauf02_C2005();
+		bool Enable_Vorlauf02_C2005();
+		void OnValidate_Vorlauf02_C2005();
+		object Source_Vorlauf02_C2007();
+		bool Enable_Vorlauf02_C2007();
+		void OnValidate_Vorlauf02_C2007();
+		object Source_Vorlauf02_C2006();
+		bool Enable_Vorlauf02_C2006();
+		void OnValidate_Vorlauf02_C2006();
+		object Source_Vorlauf02_C2031();
+		bool Enable_Vorlauf02_C2031();
+		void OnValidate_Vorlauf02_C2031();
+		object Source_Vorlauf02_C2008();
+		bool Enable_Vorlauf02_C2008();
+		void OnValidate_Vorlauf02_C2008();
+		object Source_Vorlauf02_C2024();
+		bool Enable_Vorlauf02_C2024();
+		void OnValidate_Vorlauf02_C2024();
+		object Source_Vorlauf02_C2025();
+		bool Enable_Vorlauf02_C2025();
+		void OnValidate_Vorlauf02_C2025();
+		object Source_Vorlauf02_C2026();
+		void OnValidate_Vorlauf02_C2026();
+		object Source_Vorlauf02_C2027();
+		bool Enable_Vorlauf02_C2027();
+		void OnValidate_Vorlauf02_C2027();
+		object Source_Vorlauf02_C2028();
+		bool Enable_Vorlauf02_C2028();
+		void OnValidate_Vorlauf02_C2028();
+		object Source_Vorlauf02_C2029();
+		bool Enable_Vorlauf02_C2029();
+		void OnValidate_Vorlauf02_C2029();
+		object Source_Vorlauf02_C2013();
+		bool Enable_Vorlauf02_C2013();
+		void OnClick_Vorlauf02_C2013();
+		object Source_Vorlauf02_C2014();
+		bool Enable_Vorlauf02_C2014();
+		void OnClick_Vorlauf02_C2014();
+		object Source_Vorlauf02_C2010();
+		bool Enable_Vorlauf02_C2010();
+		void OnClick_Vorlauf02_C2010();
+		object Source_Vorlauf02_C2009();
+		bool Enable_Vorlauf02_C2009();
+		void OnClick_Vorlauf02_C2009();
+		object Source_Vorlauf02_C2015();
+		bool Enable_Vorlauf02_C2015();
+		void OnClick_Vorlauf02_C2015();
+		object Source_Vorlauf02_C2023();
+		bool Enable_Vorlauf02_C2023();
+		void OnClick_Vorlauf02_C2023();
+		object Source_Vorlauf02_C2022();
+		bool Enable_Vorlauf02_C2022();
+		void OnClick_Vorlauf02_C2022();
+		object Source_Vorlauf02_C2030();
+		bool Enable_Vorlauf02_C2030();
+		void OnClick_Vorlauf02_C2030();
+		object Source_Vorlauf02_C2016();
+		bool Enable_Vorlauf02_C2016();
+		void OnClick_Vorlauf02_C2016();
+		object Source_Vorlauf02_C2017();
+		bool Enable_Vorlauf02_C2017();
+		void OnClick_Vorlauf02_C2017();
+		object Source_Vorlauf02_C2018();
+		object Source_Vorlauf02_C2019();
+		bool Enable_Vorlauf02_C2019();
+		void OnClick_Vorlauf02_C2019();
+		object Source_Vorlauf02_C2020();
+		object Source_Vorlauf02_C2021();
+		bool Enable_Vorlauf02_C2021();
+		void OnClick_Vorlauf02_C2021();
+		object Source_Vorlauf02_C2033();
+		bool Enable_Vorlauf02_C2033();
+		void OnClick_Vorlauf02_C2033();
+		object Source_Vorlauf02_C2032();
+		bool Enable_Vorlauf02_C2032();
+		void OnClick_Vorlauf02_C2032();
+		object Source_Vorlauf02_C2035();
+		bool Enable_Vorlauf02_C2035();
+		void OnValidate_Vorlauf02_C2035();
+		void OnProperties_Vorlauf02_C2035();
+		object Source_Vorlauf02_C2039();
+		bool Enable_Vorlauf02_C2039();
+		void OnClick_Vorlauf02_C2039();
+		object Source_Vorlauf02_C2036();
+		bool Enable_Vorlauf02_C2036();
+		void OnValidate_Vorlauf02_C2036();
+		void OnProperties_Vorlauf02_C2036();
+		object Source_Vorlauf02_C2040();
+		bool Enable_Vorlauf02_C2040();
+		void OnClick_Vorlauf02_C2040();
+		object Source_Vorlauf02_C2045();
+		bool Enable_Vorlauf02_C2045();
+		void OnValidate_Vorlauf02_C2045();
+		object Source_Vorlauf02_C2046();
+		bool Enable_Vorlauf02_C2046();
+		void OnValidate_Vorlauf02_C2046();
+		object Source_Vorlauf02_C2037();
+		bool Enable_Vorlauf02_C2037();
+		void OnValidate_Vorlauf02_C2037();
+		void OnProperties_Vorlauf02_C2037();
+		object Source_Vorlauf02_C2041();
+		bool Enable_Vorlauf02_C2041();
+		void OnClick_Vorlauf02_C2041();
+		object Source_Vorlauf02_C2038();
+		bool Enable_Vorlauf02_C2038();
+		void OnValidate_Vorlauf02_C2038();
+		void OnProperties_Vorlauf02_C2038();
+		object Source_Vorlauf02_C2042();
+		bool Enable_Vorlauf02_C2042();
+		void OnClick_Vorlauf02_C2042();
+		object Source_Vorlauf02_C2034();
+		bool Enable_Vorlauf02_C2034();
+		void OnClick_Vorlauf02_C2034();
+		void OnProperties_Vorlauf02_C2034();
+		object Source_Vorlauf02_C2044();
+		bool Enable_Vorlauf02_C2044();
+		void OnClick_Vorlauf02_C2044();
+		object Source_Vorlauf02_C2047();
+		bool Enable_Vorlauf02_C2047();
+		void OnClick_Vorlauf02_C2047();
+		object Source_Vorlauf02_C2048();
+		bool Enable_Vorlauf02_C2048();
+		void OnClick_Vorlauf02_C2048();
+		object Source_Vorlauf02_C2049();
+		bool Enable_Vorlauf02_C2049();
+		void OnClick_Vorlauf02_C2049();
+		object Source_Vorlauf02_C2050();
+		bool Enable_Vorlauf02_C2050();
+		void OnClick_Vorlauf02_C2050();
+		object Source_Vorlauf02_C2043();
+		bool Enable_Vorlauf02_C2043();
+		void OnClick_Vorlauf02_C2043();
+		void OnSelect_Kunde01();
+		object Source_Kunde01_C2008();
+		bool Enable_Kunde01_C2008();
+		void OnValidate_Kunde01_C2008();
+		object Source_Kunde01_C2002();
+		bool Enable_Kunde01_C2002();
+		void OnValidate_Kunde01_C2002();
+		object Source_Kunde01_C2003();
+		void OnValidate_Kunde01_C2003();
+		object Source_Kunde01_C2004();
+		bool Enable_Kunde01_C2004();
+		void OnValidate_Kunde01_C2004();
+		object Source_Kunde01_C2005();
+		void OnValidate_Kunde01_C2005();
+		object Source_Kunde01_C2006();
+		bool Enable_Kunde01_C2006();
+		void OnValidate_Kunde01_C2006();
+		object Source_Kunde01_C2007();
+		bool Enable_Kunde01_C2007();
+		void OnChange_Kunde01_C2007();
+		object Source_Kunde01_C2009();
+		bool Enable_Kunde01_C2009();
+		void OnValidate_Kunde01_C2009();
+		object Source_Kunde01_C2001();
+		void OnClick_Kunde01_C2001();
+		void OnValidate_Kunde01_C2001();
+		bool OnInsert_Kunde01_C2001();
+		bool OnDelete_Kunde01_C2001();
+		object Source_Kunde01_C2010();
+		bool Enable_Kunde01_C2010();
+		void OnChange_Kunde01_C2010();
+		void OnSelect_Text01();
+		object Source_Text01_C2008();
+		bool Enable_Text01_C2008();
+		void OnValidate_Text01_C2008();
+		object Source_Text01_C2002();
+		bool Enable_Text01_C2002();
+		void OnValidate_Text01_C2002();
+		void OnProperties_Text01_C2002();
+		object Source_Text01_C2007();
+		bool Enable_Text01_C2007();
+		void OnClick_Text01_C2007();
+		object Source_Text01_C2001();
+		void OnSetFocus_Text01_C2001();
+		void OnKillFocus_Text01_C2001();
+		object Source_Text01_C2003();
+		bool Enable_Text01_C2003();
+		void OnClick_Text01_C2003();
+		object Source_Text01_C2004();
+		bool Enable_Text01_C2004();
+		void OnClick_Text01_C2004();
+		object Source_Text01_C2009();
+		bool Enable_Text01_C2009();
+		void OnClick_Text01_C2009();
+		object Source_Text01_C2010();
+		void OnClick_Text01_C2010();
+		object Source_Text01_C2005();
+		bool Enable_Text01_C2005();
+		void OnClick_Text01_C2005();
+		object Source_Text01_C2006();
+		bool Enable_Text01_C2006();
+		void OnClick_Text01_C2006();
+		void OnSelect_Text02();
+		object Source_Text02_C2008();
+		bool Enable_Text02_C2008();
+		void OnValidate_Text02_C2008();
+		object Source_Text02_C2002();
+		bool Enable_Text02_C2002();
+		void OnValidate_Text02_C2002();
+		void OnProperties_Text02_C2002();
+		object Source_Text02_C2007();
+		bool Enable_Text02_C2007();
+		void OnClick_Text02_C2007();
+		object Source_Text02_C2001();
+		void OnSetFocus_Text02_C2001();
+		void OnKillFocus_Text02_C2001();
+		object Source_Text02_C2003();
+		bool Enable_Text02_C2003();
+		void OnClick_Text02_C2003();
+		object Source_Text02_C2004();
+		bool Enable_Text02_C2004();
+		void OnClick_Text02_C2004();
+		object Source_Text02_C2009();
+		bool Enable_Text02_C2009();
+		void OnClick_Text02_C2009();
+		object Source_Text02_C2010();
+		void OnClick_Text02_C2010();
+		object Source_Text02_C2005();
+		bool Enable_Text02_C2005();
+		void OnClick_Text02_C2005();
+		object Source_Text02_C2006();
+		bool Enable_Text02_C2006();
+		void OnClick_Text02_C2006();
+		object Source_Text02_C2011();
+		void OnValidate_Text02_C2011();
+		bool OnInsert_Text02_C2011();
+		bool OnDelete_Text02_C2011();
+		bool RecFilter_Text02_C2011();
+		void OnSelect_Vorlauf03();
+		object Source_Vorlauf03_C2001();
+		bool Enable_Vorlauf03_C2001();
+		void OnValidate_Vorlauf03_C2001();
+		object Source_Vorlauf03_C2002();
+		bool Enable_Vorlauf03_C2002();
+		void OnValidate_Vorlauf03_C2002();
+		object Source_Vorlauf03_C2003();
+		bool Enable_Vorlauf03_C2003();
+		void OnValidate_Vorlauf03_C2003();
+		object Source_Vorlauf03_C2004();
+		bool Enable_Vorlauf03_C2004();
+		void OnValidate_Vorlauf03_C2004();
+		object Source_Vorlauf03_C2005();
+		bool Enable_Vorlauf03_C2005();
+		void OnChange_Vorlauf03_C2005();
+		object Source_Vorlauf03_C2027();
+		bool Enable_Vorlauf03_C2027();
+		void OnChange_Vorlauf03_C2027();
+		object Source_Vorlauf03_C2006();
+		void OnValidate_Vorlauf03_C2006();
+		object Source_Vorlauf03_C2007();
+		bool Enable_Vorlauf03_C2007();
+		void OnClick_Vorlauf03_C2007();
+		object Source_Vorlauf03_C2014();
+		void OnValidate_Vorlauf03_C2014();
+		object Source_Vorlauf03_C2015();
+		void OnClick_Vorlauf03_C2015();
+		object Source_Vorlauf03_C2009();
+		bool Enable_Vorlauf03_C2009();
+		void OnClick_Vorlauf03_C2009();
+		object Source_Vorlauf03_C2017();
+		bool Enable_Vorlauf03_C2017();
+		void OnClick_Vorlauf03_C2017();
+		object Source_Vorlauf03_C2018();
+		bool Enable_Vorlauf03_C2018();
+		void OnClick_Vorlauf03_C2018();
+		object Source_Vorlauf03_C2019();
+		bool Enable_Vorlauf03_C2019();
+		void OnClick_Vorlauf03_C2019();
+		object Source_Vorlauf03_C2016();
+		bool Enable_Vorlauf03_C2016();
+		void OnClick_Vorlauf03_C2016();
+		object Source_Vorlauf03_C2020();
+		bool Enable_Vorlauf03_C2020();
+		void OnClick_Vorlauf03_C2020();
+		object Source_Vorlauf03_C2023();
+		bool Enable_Vorlauf03_C2023();
+		void OnClick_Vorlauf03_C2023();
+		object Source_Vorlauf03_C2024();
+		bool Enable_Vorlauf03_C2024();
+		void OnClick_Vorlauf03_C2024();
+		object Source_Vorlauf03_C2008();
+		bool Enable_Vorlauf03_C2008();
+		void OnClick_Vorlauf03_C2008();
+		object Source_Vorlauf03_C2010();
+		bool Enable_Vorlauf03_C2010();
+		void OnClick_Vorlauf03_C2010();
+		object Source_Vorlauf03_C2011();
+		bool Enable_Vorlauf03_C2011();
+		void OnClick_Vorlauf03_C2011();
+		object Source_Vorlauf03_C2012();
+		bool Enable_Vorlauf03_C2012();
+		void OnClick_Vorlauf03_C2012();
+		object Source_Vorlauf03_C2013();
+		bool Enable_Vorlauf03_C2013();
+		void OnClick_Vorlauf03_C2013();
+		object Source_Vorlauf03_C2021();
+		bool Enable_Vorlauf03_C2021();
+		void OnClick_Vorlauf03_C2021();
+		object Source_Vorlauf03_C2022();
+		bool Enable_Vorlauf03_C2022();
+		void OnClick_Vorlauf03_C2022();
+		object Source_Vorlauf03_C2025();
+		void OnClick_Vorlauf03_C2025();
+		object Source_Vorlauf03_C2026();
+		void OnClick_Vorlauf03_C2026();
+		object Source_Vorlauf03_C2028();
+		void OnClick_Vorlauf03_C2028();
+		object Source_Vorlauf03_C2029();
+		void OnClick_Vorlauf03_C2029();
+		object Source_Vorlauf03_C2030();
+		void OnClick_Vorlauf03_C2030();
+		object Source_Vorlauf03_C2032();
+		void OnClick_Vorlauf03_C2032();
+		object Source_Vorlauf03_C2034();
+		void OnClick_Vorlauf03_C2034();
+		object Source_Vorlauf03_C2035();
+		bool Enable_Vorlauf03_C2035();
+		void OnClick_Vorlauf03_C2035();
+		object Source_Vorlauf03_C2033();
+		bool Enable_Vorlauf03_C2033();
+		void OnValidate_Vorlauf03_C2033();
+		object Source_Vorlauf03_C2031();
+		bool Enable_Vorlauf03_C2031();
+		void OnClick_Vorlauf03_C2031();
+		void OnSelect_Page1002();
+		object Source_Page1002_C2001();
+		void OnValidate_Page1002_C2001();
+		bool OnInsert_Page1002_C2001();
+		bool OnDelete_Page1002_C2001();
+		bool RecFilter_Page1002_C2001();
+		void OnSelect_Position();
+		object Source_Position_C2001();
+		bool Enable_Position_C2001();
+		void OnValidate_Position_C2001();
+		object Source_Position_C2013();
+		bool Enable_Position_C2013();
+		void OnValidate_Position_C2013();
+		object Source_Position_C2002();
+		bool Enable_Position_C2002();
+		void OnValidate_Position_C2002();
+		void OnProperties_Position_C2002();
+		object Source_Position_C2003();
+		bool Enable_Position_C2003();
+		void OnClick_Position_C2003();
+		object Source_Position_C2004();
+		bool Enable_Position_C2004();
+		void OnValidate_Position_C2004();
+		object Source_Position_C2005();
+		bool Enable_Position_C2005();
+		void OnValidate_Position_C2005();
+		object Source_Position_C2006();
+		bool Enable_Position_C2006();
+		void OnValidate_Position_C2006();
+		void OnProperties_Position_C2006();
+		object Source_Position_C2007();
+		bool Enable_Position_C2007();
+		void OnClick_Position_C2007();
+		object Source_Position_C2009();
+		bool Enable_Position_C2009();
+		void OnValidate_Position_C2009();
+		object Source_Position_C2010();
+		bool Enable_Position_C2010();
+		void OnValidate_Position_C2010();
+		object Source_Position_C2008();
+		bool Enable_Position_C2008();
+		void OnValidate_Position_C2008();
+		object Source_Position_C2011();
+		bool Enable_Position_C2011();
+		void OnValidate_Position_C2011();
+		object Source_Position_C2012();
+		bool Enable_Position_C2012();
+		void OnValidate_Position_C2012();
+		object Source_Position_C2014();
+		bool Enable_Position_C2014();
+		void OnValidate_Position_C2014();
+		/// <summary>
+		/// Some controls, like this one, expose only focus events and no validate or click hook.
+		/// </summary>
+		object Source_Position_C2015();
+		void OnSetFocus_Position_C2015();
+		void OnKillFocus_Position_C2015();
+		void OnSelect_ZwiSu();
+		object Source_ZwiSu_C2001();
+		void OnClick_ZwiSu_C2001();
+		object Source_ZwiSu_C2003();
+		void OnValidate_ZwiSu_C2003();
+		object Source_ZwiSu_C2005();
+		void OnValidate_ZwiSu_C2005();
+		object Source_ZwiSu_C2007();
+		void OnValidate_ZwiSu_C2007();
+		object Source_ZwiSu_C2002();
+		void OnClick_ZwiSu_C2002();
+		object Source_ZwiSu_C2004();
+		void OnValidate_ZwiSu_C2004();
+		object Source_ZwiSu_C2006();
+		void OnValidate_ZwiSu_C2006();
+		object Source_ZwiSu_C2008();
+		void OnValidate_ZwiSu_C2008();
+		object Source_ZwiSu_C2011();
+		void OnClick_ZwiSu_C2011();
+		object Source_ZwiSu_C2009();
+		void OnClick_ZwiSu_C2009();
+		object Source_ZwiSu_C2010();
+		void OnClick_ZwiSu_C2010();
+		object Source_ZwiSu_C2012();
+		void OnSetFocus_ZwiSu_C2012();
+		void OnKillFocus_ZwiSu_C2012();
+		void OnSelect_SuSp();
+		object Source_SuSp_C2001();
+		void OnValidate_SuSp_C2001();
+		object Source_SuSp_C2002();
+		object Source_SuSp_C2015();
+		void OnClick_SuSp_C2015();
+		object Source_SuSp_C2003();
+		void OnChange_SuSp_C2003();
+		object Source_SuSp_C2004();
+		void OnValidate_SuSp_C2004();
+		object Source_SuSp_C2005();
+		object Source_SuSp_C2006();
+		object Source_SuSp_C2007();
+		object Source_SuSp_C2008();
+		object Source_SuSp_C2009();
+		object Source_SuSp_C2010();
+		object Source_SuSp_C2011();
+		object Source_SuSp_C2012();
+		object Source_SuSp_C2013();
+		void OnSetFocus_SuSp_C2013();
+		void OnKillFocus_SuSp_C2013();
+		object Source_SuSp_C2014();
+		void OnClick_SuSp_C2014();
+		object Source_SuSp_C2016();
+		void OnClick_SuSp_C2016();
+		void OnSelect_Aufmass();
+		object Source_Aufmass_C2019();
+		void OnSetFocus_Aufmass_C2019();
+		void OnValidate_Aufmass_C2019();
+		object Source_Aufmass_C2003();
+		void OnSetFocus_Aufmass_C2003();
+		void OnValidate_Aufmass_C2003();
+		void OnProperties_Aufmass_C2003();
+		object Source_Aufmass_C2009();
+		void OnClick_Aufmass_C2009();
+		object Source_Aufmass_C2004();
+		void OnSetFocus_Aufmass_C2004();
+		void OnValidate_Aufmass_C2004();
+		void OnProperties_Aufmass_C2004();
+		object Source_Aufmass_C2010();
+		void OnClick_Aufmass_C2010();
+		object Source_Aufmass_C2005();
+		void OnSetFocus_Aufmass_C2005();
+		void OnValidate_Aufmass_C2005();
+		object Source_Aufmass_C2006();
+		void OnSetFocus_Aufmass_C2006();
+		void OnValidate_Aufmass_C2006();
+		object Source_Aufmass_C2007();
+		void OnSetFocus_Aufmass_C2007();
+		void OnValidate_Aufmass_C2007();
+		void OnProperties_Aufmass_C2007();
+		object Source_Aufmass_C2008();
+		void OnSetFocus_Aufmass_C2008();
+		void OnValidate_Aufmass_C2008();
+		void OnProperties_Aufmass_C2008();
+		object Source_Aufmass_C2011();
+		void OnClick_Aufmass_C2011();
+		object Source_Aufmass_C2012();
+		bool Enable_Aufmass_C2012();
+		void OnSetFocus_Aufmass_C2012();
+		void OnValidate_Aufmass_C2012();
+		object Source_Aufmass_C2013();
+		void OnClick_Aufmass_C2013();
+		object Source_Aufmass_C2014();
+		void OnClick_Aufmass_C2014();
+		object Source_Aufmass_C2015();
+		bool Enable_Aufmass_C2015();
+		void OnClick_Aufmass_C2015();
+		object Source_Aufmass_C2016();
+		bool Enable_Aufmass_C2016();
+		void OnClick_Aufmass_C2016();
+		object Source_Aufmass_C2017();
+		bool Enable_Aufmass_C2017();
+		void OnClick_Aufmass_C2017();
+		object Source_Aufmass_C2001();
+		void OnValidate_Aufmass_C2001();
+		void OnChange_Aufmass_C2001();
+		bool OnInsert_Aufmass_C2001();
+		bool OnDelete_Aufmass_C2001();
+		object Source_Aufmass_C2002();
+		bool Enable_Aufmass_C2002();
+		void OnSetFocus_Aufmass_C2002();
+		void OnKillFocus_Aufmass_C2002();
+		object Source_Aufmass_C2018();
+		void OnClick_Aufmass_C2018();
+		void OnSelect_TeilRech();
+		object Source_TeilRech_C2010();
+		void OnClick_TeilRech_C2010();
+		object Source_TeilRech_C2001();
+		void OnValidate_TeilRech_C2001();
+		object Source_TeilRech_C2002();
+		void OnValidate_TeilRech_C2002();
+		object Source_TeilRech_C2003();
+		object Source_TeilRech_C2004();
+		void OnValidate_TeilRech_C2004();
+		object Source_TeilRech_C2005();
+		void OnValidate_TeilRech_C2005();
+		object Source_TeilRech_C2006();
+		void OnValidate_TeilRech_C2006();
+		object Source_TeilRech_C2007();
+		object Source_TeilRech_C2008();
+		void OnValidate_TeilRech_C2008();
+		object Source_TeilRech_C2012();
+		void OnClick_TeilRech_C2012();
+		object Source_TeilRech_C2011();
+		void OnValidate_TeilRech_C2011();
+		object Source_TeilRech_C2013();
+		object Source_TeilRech_C2014();
+		void OnValidate_TeilRech_C2014();
+		object Source_TeilRech_C2009();
+		void OnValidate_TeilRech_C2009();
+		object Source_TeilRech_C2016();
+		void OnValidate_TeilRech_C2016();
+		object Source_TeilRech_C2015();
+		void OnClick_TeilRech_C2015();
+		void OnSelect_Mwst();
+		object Source_Mwst_C2001();
+		object Source_Mwst_C2002();
+		bool Enable_Mwst_C2002();
+		void OnValidate_Mwst_C2002();
+		object Source_Mwst_C2003();
+		object Source_Mwst_C2004();
+		object Source_Mwst_C2008();
+		void OnClick_Mwst_C2008();
+		object Source_Mwst_C2005();
+		bool Enable_Mwst_C2005();
+		void OnValidate_Mwst_C2005();
+		object Source_Mwst_C2007();
+		bool Enable_Mwst_C2007();
+		void OnValidate_Mwst_C2007();
+		object Source_Mwst_C2006();
+		bool Enable_Mwst_C2006();
+		void OnValidate_Mwst_C2006();
+		void OnSelect_BtrZeile();
+		object Source_BtrZeile_C2001();
+		object Source_BtrZeile_C2002();
+		void OnValidate_BtrZeile_C2002();
+		object Source_BtrZeile_C2003();
+		void OnValidate_BtrZeile_C2003();
+		object Source_BtrZeile_C2004();
+		object Source_BtrZeile_C2005();
+		void OnValidate_BtrZeile_C2005();
+		object Source_BtrZeile_C2006();
+		void OnValidate_BtrZeile_C2006();
+		object Source_BtrZeile_C2007();
+		void OnSetFocus_BtrZeile_C2007();
+		void OnKillFocus_BtrZeile_C2007();
+		object Source_BtrZeile_C2008();
+		void OnClick_BtrZeile_C2008();
+		void OnSelect_ZuBePos();
+		object Source_ZuBePos_C2001();
+		void OnValidate_ZuBePos_C2001();
+		bool OnInsert_ZuBePos_C2001();
+		bool OnDelete_ZuBePos_C2001();
+		void OnSelect_NeDaten();
+		object Source_NeDaten_C2001();
+		void OnValidate_NeDaten_C2001();
+		bool OnInsert_NeDaten_C2001();
+		bool OnDelete_NeDaten_C2001();
+		void OnSelect_KalkLstg();
+		object Source_KalkLstg_C2001();
+		void OnValidate_KalkLstg_C2001();
+		bool OnInsert_KalkLstg_C2001();
+		bool OnDelete_KalkLstg_C2001();
+		void OnSelect_KalkSumme();
+		object Source_KalkSumme_C2001();
+		void OnValidate_KalkSumme_C2001();
+		bool OnInsert_KalkSumme_C2001();
+		bool OnDelete_KalkSumme_C2001();
+		void OnSelect_KalkTitel();
+		object Source_KalkTitel_C2001();
+		void OnValidate_KalkTitel_C2001();
+		bool OnInsert_KalkTitel_C2001();
+		bool OnDelete_KalkTitel_C2001();
+		void OnSelect_KalkPaket();
+		object Source_KalkPaket_C2001();
+		void OnValidate_KalkPaket_C2001();
+		bool OnInsert_KalkPaket_C2001();
+		bool OnDelete_KalkPaket_C2001();
+		void OnSelect_KalkLstg1();
+		object Source_KalkLstg1_C2001();
+		void OnValidate_KalkLstg1_C2001();
+		bool OnInsert_KalkLstg1_C2001();
+		bool OnDelete_KalkLstg1_C2001();
+		void OnSelect_KalkPaket1();
+		object Source_KalkPaket1_C2001();
+		void OnValidate_KalkPaket1_C2001();
+		bool OnInsert_KalkPaket1_C2001();
+		bool OnDelete_KalkPaket1_C2001();
+		void OnSelect_SuSpTypen();
+		object Source_SuSpTypen_C2001();
+		void OnValidate_SuSpTypen_C2001();
+		void OnChange_SuSpTypen_C2001();
+		bool OnInsert_SuSpTypen_C2001();
+		bool OnDelete_SuSpTypen_C2001();
+		object Source_SuSpTypen_C2002();
+		void OnValidate_SuSpTypen_C2002();
+		bool OnInsert_SuSpTypen_C2002();
+		bool OnDelete_SuSpTypen_C2002();
+		void OnSelect_SuSpMembers();
+		object Source_SuSpMembers_C2001();
+		void OnClick_SuSpMembers_C2001();
+		bool OnInsert_SuSpMembers_C2001();
+		bool OnDelete_SuSpMembers_C2001();
+		void OnProperties_SuSpMembers_C2001();
+		void OnSelect_Titel();
+		object Source_Titel_C2002();
+		bool Enable_Titel_C2002();
+		void OnValidate_Titel_C2002();
+		object Source_Titel_C2006();
+		object Source_Titel_C2004();
+		object Source_Titel_C2003();
+		object Source_Titel_C2005();
+		object Source_Titel_C2007();
+		bool Enable_Titel_C2007();
+		void OnValidate_Titel_C2007();
+		object Source_Titel_C2008();
+		bool Enable_Titel_C2008();
+		void OnValidate_Titel_C2008();
+		object Source_Titel_C2011();
+		object Source_Titel_C2009();
+		bool Enable_Titel_C2009();
+		void OnValidate_Titel_C2009();
+		object Source_Titel_C2010();
+		bool Enable_Titel_C2010();
+		void OnValidate_Titel_C2010();
+		object Source_Titel_C2012();
+		object Source_Titel_C2001();
+		void OnSetFocus_Titel_C2001();
+		void OnKillFocus_Titel_C2001();
+		void OnSelect_BelAufmasse();
+		object Source_BelAufmasse_C2001();
+		void OnValidate_BelAufmasse_C2001();
+		bool OnInsert_BelAufmasse_C2001();
+		bool OnDelete_BelAufmasse_C2001();
+		void OnProperties_BelAufmasse_C2001();
+		object Source_BelAufmasse_C2002();
+		void OnValidate_BelAufmasse_C2002();
+		bool OnInsert_BelAufmasse_C2002();
+		bool OnDelete_BelAufmasse_C2002();
+		void OnSelect_Raumbuch();
+		object Source_Raumbuch_C2001();
+		void OnChange_Raumbuch_C2001();
+		bool OnInsert_Raumbuch_C2001();
+		bool OnDelete_Raumbuch_C2001();
+		object Source_Raumbuch_C2002();
+		void OnValidate_Raumbuch_C2002();
+		void OnChange_Raumbuch_C2002();
+		bool OnInsert_Raumbuch_C2002();
+		bool OnDelete_Raumbuch_C2002();
+		object Source_Raumbuch_C2004();
+		void OnClick_Raumbuch_C2004();
+		void OnValidate_Raumbuch_C2004();
+		bool OnInsert_Raumbuch_C2004();
+		object Source_Raumbuch_C2003();
+		void OnSetFocus_Raumbuch_C2003();
+		void OnKillFocus_Raumbuch_C2003();
+		void OnSelect_Zubehoer();
+		object Source_Zubehoer_C2002();
+		bool Enable_Zubehoer_C2002();
+		void OnValidate_Zubehoer_C2002();
+		object Source_Zubehoer_C2003();
+		bool Enable_Zubehoer_C2003();
+		void OnValidate_Zubehoer_C2003();
+		void OnProperties_Zubehoer_C2003();
+		object Source_Zubehoer_C2004();
+		bool Enable_Zubehoer_C2004();
+		void OnClick_Zubehoer_C2004();
+		object Source_Zubehoer_C2005();
+		bool Enable_Zubehoer_C2005();
+		void OnValidate_Zubehoer_C2005();
+		object Source_Zubehoer_C2006();
+		bool Enable_Zubehoer_C2006();
+		void OnValidate_Zubehoer_C2006();
+		object Source_Zubehoer_C2007();
+		bool Enable_Zubehoer_C2007();
+		void OnValidate_Zubehoer_C2007();
+		void OnProperties_Zubehoer_C2007();
+		object Source_Zubehoer_C2008();
+		bool Enable_Zubehoer_C2008();
+		void OnClick_Zubehoer_C2008();
+		object Source_Zubehoer_C2009();
+		bool Enable_Zubehoer_C2009();
+		void OnValidate_Zubehoer_C2009();
+		object Source_Zubehoer_C2010();
+		bool Enable_Zubehoer_C2010();
+		void OnValidate_Zubehoer_C2010();
+		object Source_Zubehoer_C2011();
+		bool Enable_Zubehoer_C2011();
+		void OnValidate_Zubehoer_C2011();
+		object Source_Zubehoer_C2001();
+		void OnSetFocus_Zubehoer_C2001();
+		void OnKillFocus_Zubehoer_C2001();
+		object Source_Zubehoer_C2014();
+		bool Enable_Zubehoer_C2014();
+		void OnValidate_Zubehoer_C2014();
+		object Source_Zubehoer_C2013();
+		bool Enable_Zubehoer_C2013();
+		void OnValidate_Zubehoer_C2013();
+		object Source_Zubehoer_C2012();
+		void OnSelect_Bild01();
+		object Source_Bild01_C2001();
+		object Source_Bild01_C2002();
+		void OnValidate_Bild01_C2002();
+		object Source_Bild01_C2003();
+		void OnValidate_Bild01_C2003();
+		void OnSelect_LVSumme();
+		object Source_LVSumme_C2001();
+		object Source_LVSumme_C2003();
+		object Source_LVSumme_C2002();
+		object Source_LVSumme_C2004();
+		object Source_LVSumme_C2005();
+		bool Enable_LVSumme_C2005();
+		void OnValidate_LVSumme_C2005();
+		object Source_LVSumme_C2006();
+		bool Enable_LVSumme_C2006();
+		void OnValidate_LVSumme_C2006();
+		object Source_LVSumme_C2007();
+		bool Enable_LVSumme_C2007();
+		void OnValidate_LVSumme_C2007();
+		object Source_LVSumme_C2008();
+		bool Enable_LVSumme_C2008();
+		void OnValidate_LVSumme_C2008();
+		object Source_LVSumme_C2009();
+		void OnClick_LVSumme_C2009();
+		object Source_LVSumme_C2011();
+		object Source_LVSumme_C2010();
+		object Source_LVSumme_C2012();
+		bool Enable_LVSumme_C2012();
+		void OnValidate_LVSumme_C2012();
+		object Source_LVSumme_C2017();
+		bool Enable_LVSumme_C2017();
+		void OnClick_LVSumme_C2017();
+		object Source_LVSumme_C2013();
+		bool Enable_LVSumme_C2013();
+		void OnValidate_LVSumme_C2013();
+		object Source_LVSumme_C2023();
+		bool Enable_LVSumme_C2023();
+		object Source_LVSumme_C2014();
+		bool Enable_LVSumme_C2014();
+		void OnValidate_LVSumme_C2014();
+		object Source_LVSumme_C2020();
+		bool Enable_LVSumme_C2020();
+		void OnClick_LVSumme_C2020();
+		object Source_LVSumme_C2015();
+		bool Enable_LVSumme_C2015();
+		object Source_LVSumme_C2021();
+		bool Enable_LVSumme_C2021();
+		object Source_LVSumme_C2016();
+		bool Enable_LVSumme_C2016();
+		void OnValidate_LVSumme_C2016();
+		object Source_LVSumme_C2018();
+		bool Enable_LVSumme_C2018();
+		void OnClick_LVSumme_C2018();
+		object Source_LVSumme_C2019();
+		bool Enable_LVSumme_C2019();
+		void OnClick_LVSumme_C2019();
+		object Source_LVSumme_C2024();
+		void OnClick_LVSumme_C2024();
+		object Source_LVSumme_C2022();
+		void OnClick_LVSumme_C2022();
+		void OnSelect_Buchen();
+		object Source_Buchen_C2011();
+		bool Enable_Buchen_C2011();
+		void OnValidate_Buchen_C2011();
+		object Source_Buchen_C2009();
+		bool Enable_Buchen_C2009();
+		void OnValidate_Buchen_C2009();
+		object Source_Buchen_C2010();
+		bool Enable_Buchen_C2010();
+		void OnClick_Buchen_C2010();
+		object Source_Buchen_C2001();
+		bool Enable_Buchen_C2001();
+		void OnValidate_Buchen_C2001();
+		object Source_Buchen_C2005();
+		bool Enable_Buchen_C2005();
+		void OnClick_Buchen_C2005();
+		object Source_Buchen_C2002();
+		bool Enable_Buchen_C2002();
+		void OnValidate_Buchen_C2002();
+		object Source_Buchen_C2008();
+		void OnSelect_Floskel();
+		object Source_Floskel_C2001();
+		void OnValidate_Floskel_C2001();
+		object Source_Floskel_C2002();
+		void OnClick_Floskel_C2002();
+		object Source_Floskel_C2003();
+		void OnClick_Floskel_C2003();
+		object Source_Floskel_C2004();
+		void OnClick_Floskel_C2004();
+		object Source_Floskel_C2005();
+		void OnClick_Floskel_C2005();
+		object Source_Floskel_C2006();
+		void OnClick_Floskel_C2006();
+		object Source_Floskel_C2007();
+		void OnClick_Floskel_C2007();
+		object Source_Floskel_C2008();
+		void OnClick_Floskel_C2008();
+		object Source_Floskel_C2009();
+		void OnClick_Floskel_C2009();
+		object Source_Floskel_C2010();
+		void OnClick_Floskel_C2010();
+		object Source_Floskel_C2011();
+		void OnClick_Floskel_C2011();
+		void OnSelect_TextDebug();
+		object Source_TextDebug_C2001();
+		bool Enable_TextDebug_C2001();
+		void OnValidate_TextDebug_C2001();
+		object Source_TextDebug_C2002();
+		bool Enable_TextDebug_C2002();
+		void OnValidate_TextDebug_C2002();
+		object Source_TextDebug_C2003();
+		bool Enable_TextDebug_C2003();
+		void OnValidate_TextDebug_C2003();
+		object Source_TextDebug_C2004();
+		bool Enable_TextDebug_C2004();
+		void OnValidate_TextDebug_C2004();
+		void OnProperties_TextDebug_C2004();
+		object Source_TextDebug_C2012();
+		bool Enable_TextDebug_C2012();
+		void OnClick_TextDebug_C2012();
+		object Source_TextDebug_C2010();
+		bool Enable_TextDebug_C2010();
+		void OnChange_TextDebug_C2010();
+		object Source_TextDebug_C2013();
+		bool Enable_TextDebug_C2013();
+		void OnClick_TextDebug_C2013();
+		object Source_TextDebug_C2014();
+		bool Enable_TextDebug_C2014();
+		void OnClick_TextDebug_C2014();
+		object Source_TextDebug_C2015();
+		bool Enable_TextDebug_C2015();
+		void OnClick_TextDebug_C2015();
+		object Source_TextDebug_C2011();
+		bool Enable_TextDebug_C2011();
+		void OnClick_TextDebug_C2011();
+		object Source_TextDebug_C2006();
+		void OnClick_TextDebug_C2006();
+		object Source_TextDebug_C2008();
+		void OnClick_TextDebug_C2008();
+		object Source_TextDebug_C2007();
+		void OnClick_TextDebug_C2007();
+		object Source_TextDebug_C2009();
+		void OnClick_TextDebug_C2009();
+		object Source_TextDebug_C2016();
+		void OnChange_TextDebug_C2016();
+		object Source_TextDebug_C2005();
+		void OnSetFocus_TextDebug_C2005();
+		void OnKillFocus_TextDebug_C2005();
+		void OnSelect_KGruppen();
+		object Source_KGruppen_C2001();
+		void OnValidate_KGruppen_C2001();
+		bool OnInsert_KGruppen_C2001();
+		bool OnDelete_KGruppen_C2001();
+		void OnProperties_KGruppen_C2001();
+		void OnSelect_UStNachw();
+		object Source_UStNachw_C2001();
+		void OnValidate_UStNachw_C2001();
+		bool OnInsert_UStNachw_C2001();
+		bool OnDelete_UStNachw_C2001();
+		void OnSelect_Gewinn();
+		object Source_Gewinn_C2001();
+		void OnValidate_Gewinn_C2001();
+		bool OnInsert_Gewinn_C2001();
+		bool OnDelete_Gewinn_C2001();
+		void OnSelect_Historie();
+		object Source_Historie_C2001();
+		void OnValidate_Historie_C2001();
+		bool OnInsert_Historie_C2001();
+		bool OnDelete_Historie_C2001();
+		void OnProperties_Historie_C2001();
+		void OnSelect_KGrpSchema();
+		object Source_KGrpSchema_C2001();
+		void OnValidate_KGrpSchema_C2001();
+		bool OnInsert_KGrpSchema_C2001();
+		bool OnDelete_KGrpSchema_C2001();
+		void OnSelect_SuSpRefs();
+		object Source_SuSpRefs_C2001();
+		void OnValidate_SuSpRefs_C2001();
+		bool OnInsert_SuSpRefs_C2001();
+		bool OnDelete_SuSpRefs_C2001();
+		void OnSelect_BelKGruppen();
+		object Source_BelKGruppen_C2001();
+		void OnValidate_BelKGruppen_C2001();
+		bool OnInsert_BelKGruppen_C2001();
+		bool OnDelete_BelKGruppen_C2001();
+		object Source_BelKGruppen_C2002();
+		bool Enable_BelKGruppen_C2002();
+		void OnClick_BelKGruppen_C2002();
+		void OnSelect_Referenzen();
+		object Source_Referenzen_C2001();
+		void OnClick_Referenzen_C2001();
+		void OnValidate_Referenzen_C2001();
+		bool OnInsert_Referenzen_C2001();
+		bool OnDelete_Referenzen_C2001();
+		void OnSelect_GAEBVorlauf();
+		object Source_GAEBVorlauf_C2023();
+		bool Enable_GAEBVorlauf_C2023();
+		void OnValidate_GAEBVorlauf_C2023();
+		object Source_GAEBVorlauf_C2028();
+		bool Enable_GAEBVorlauf_C2028();
+		void OnClick_GAEBVorlauf_C2028();
+		object Source_GAEBVorlauf_C2029();
+		bool Enable_GAEBVorlauf_C2029();
+		void OnClick_GAEBVorlauf_C2029();
+		object Source_GAEBVorlauf_C2030();
+		bool Enable_GAEBVorlauf_C2030();
+		void OnValidate_GAEBVorlauf_C2030();
+		object Source_GAEBVorlauf_C2024();
+		bool Enable_GAEBVorlauf_C2024();
+		void OnValidate_GAEBVorlauf_C2024();
+		object Source_GAEBVorlauf_C2027();
+		bool Enable_GAEBVorlauf_C2027();
+		void OnClick_GAEBVorlauf_C2027();
+		object Source_GAEBVorlauf_C2025();
+		object Source_GAEBVorlauf_C2026();
+		bool Enable_GAEBVorlauf_C2026();
+		void OnClick_GAEBVorlauf_C2026();
+		object Source_GAEBVorlauf_C2032();
+		bool Enable_GAEBVorlauf_C2032();
+		void OnClick_GAEBVorlauf_C2032();
+		object Source_GAEBVorlauf_C2031();
+		bool Enable_GAEBVorlauf_C2031();
+		void OnValidate_GAEBVorlauf_C2031();
+		bool OnInsert_GAEBVorlauf_C2031();
+		bool OnDelete_GAEBVorlauf_C2031();
+		bool RecFilter_GAEBVorlauf_C2031();
+		object Source_GAEBVorlauf_C2033();
+		bool Enable_GAEBVorlauf_C2033();
+		object Source_GAEBVorlauf_C2001();
+		bool Enable_GAEBVorlauf_C2001();
+		void OnValidate_GAEBVorlauf_C2001();
+		object Source_GAEBVorlauf_C2002();
+		bool Enable_GAEBVorlauf_C2002();
+		void OnValidate_GAEBVorlauf_C2002();
+		object Source_GAEBVorlauf_C2003();
+		bool Enable_GAEBVorlauf_C2003();
+		void OnValidate_GAEBVorlauf_C2003();
+		object Source_GAEBVorlauf_C2004();
+		bool Enable_GAEBVorlauf_C2004();
+		void OnValidate_GAEBVorlauf_C2004();
+		object Source_GAEBVorlauf_C2005();
+		bool Enable_GAEBVorlauf_C2005();
+		void OnValidate_GAEBVorlauf_C2005();
+		object Source_GAEBVorlauf_C2006();
+		bool Enable_GAEBVorlauf_C2006();
+		void OnValidate_GAEBVorlauf_C2006();
+		object Source_GAEBVorlauf_C2007();
+		bool Enable_GAEBVorlauf_C2007();
+		void OnValidate_GAEBVorlauf_C2007();
+		object Source_GAEBVorlauf_C2008();
+		bool Enable_GAEBVorlauf_C2008();
+		void OnValidate_GAEBVorlauf_C2008();
+		object Source_GAEBVorlauf_C2010();
+		bool Enable_GAEBVorlauf_C2010();
+		void OnClick_GAEBVorlauf_C2010();
+		object Source_GAEBVorlauf_C2011();
+		bool Enable_GAEBVorlauf_C2011();
+		void OnClick_GAEBVorlauf_C2011();
+		object Source_GAEBVorlauf_C2012();
+		bool Enable_GAEBVorlauf_C2012();
+		void OnClick_GAEBVorlauf_C2012();
+		object Source_GAEBVorlauf_C2013();
+		bool Enable_GAEBVorlauf_C2013();
+		void OnClick_GAEBVorlauf_C2013();
+		object Source_GAEBVorlauf_C2014();
+		bool Enable_GAEBVorlauf_C2014();
+		void OnClick_GAEBVorlauf_C2014();
+		object Source_GAEBVorlauf_C2015();
+		bool Enable_GAEBVorlauf_C2015();
+		void OnClick_GAEBVorlauf_C2015();
+		object Source_GAEBVorlauf_C2016();
+		bool Enable_GAEBVorlauf_C2016();
+		void OnClick_GAEBVorlauf_C2016();
+		object Source_GAEBVorlauf_C2017();
+		bool Enable_GAEBVorlauf_C2017();
+		void OnClick_GAEBVorlauf_C2017();
+		object Source_GAEBVorlauf_C2018();
+		bool Enable_GAEBVorlauf_C2018();
+		void OnClick_GAEBVorlauf_C2018();
+		object Source_GAEBVorlauf_C2019();
+		bool Enable_GAEBVorlauf_C2019();
+		void OnClick_GAEBVorlauf_C2019();
+		object Source_GAEBVorlauf_C2020();
+		bool Enable_GAEBVorlauf_C2020();
+		void OnClick_GAEBVorlauf_C2020();
+		object Source_GAEBVorlauf_C2021();
+		bool Enable_GAEBVorlauf_C2021();
+		void OnClick_GAEBVorlauf_C2021();
+		object Source_GAEBVorlauf_C2022();
+		bool Enable_GAEBVorlauf_C2022();
+		void OnClick_GAEBVorlauf_C2022();
+		object Source_GAEBVorlauf_C2035();
+		bool Enable_GAEBVorlauf_C2035();
+		void OnValidate_GAEBVorlauf_C2035();
+		object Source_GAEBVorlauf_C2036();
+		bool Enable_GAEBVorlauf_C2036();
+		void OnValidate_GAEBVorlauf_C2036();
+		object Source_GAEBVorlauf_C2034();
+		bool Enable_GAEBVorlauf_C2034();
+		void OnValidate_GAEBVorlauf_C2034();
+		object Source_GAEBVorlauf_C2042();
+		bool Enable_GAEBVorlauf_C2042();
+		void OnValidate_GAEBVorlauf_C2042();
+		object Source_GAEBVorlauf_C2009();
+		void OnClick_GAEBVorlauf_C2009();
+		void OnSelect_EPAnteile();
+		object Source_EPAnteile_C2028();
+		bool Enable_EPAnteile_C2028();
+		void OnValidate_EPAnteile_C2028();
+		object Source_EPAnteile_C2019();
+		object Source_EPAnteile_C2016();
+		void OnValidate_EPAnteile_C2016();
+		object Source_EPAnteile_C2017();
+		void OnValidate_EPAnteile_C2017();
+		object Source_EPAnteile_C2003();
+		void OnValidate_EPAnteile_C2003();
+		object Source_EPAnteile_C2004();
+		void OnValidate_EPAnteile_C2004();
+		object Source_EPAnteile_C2005();
+		void OnValidate_EPAnteile_C2005();
+		object Source_EPAnteile_C2006();
+		void OnValidate_EPAnteile_C2006();
+		object Source_EPAnteile_C2007();
+		void OnValidate_EPAnteile_C2007();
+		object Source_EPAnteile_C2008();
+		void OnValidate_EPAnteile_C2008();
+		object Source_EPAnteile_C2009();
+		bool Enable_EPAnteile_C2009();
+		void OnValidate_EPAnteile_C2009();
+		object Source_EPAnteile_C2010();
+		bool Enable_EPAnteile_C2010();
+		void OnValidate_EPAnteile_C2010();
+		object Source_EPAnteile_C2011();
+		bool Enable_EPAnteile_C2011();
+		void OnValidate_EPAnteile_C2011();
+		object Source_EPAnteile_C2012();
+		bool Enable_EPAnteile_C2012();
+		void OnValidate_EPAnteile_C2012();
+		object Source_EPAnteile_C2013();
+		bool Enable_EPAnteile_C2013();
+		void OnValidate_EPAnteile_C2013();
+		object Source_EPAnteile_C2014();
+		bool Enable_EPAnteile_C2014();
+		void OnValidate_EPAnteile_C2014();
+		object Source_EPAnteile_C2029();
+		bool Enable_EPAnteile_C2029();
+		void OnValidate_EPAnteile_C2029();
+		object Source_EPAnteile_C2030();
+		void OnValidate_EPAnteile_C2030();
+		object Source_EPAnteile_C2031();
+		bool Enable_EPAnteile_C2031();
+		void OnValidate_EPAnteile_C2031();
+		object Source_EPAnteile_C2032();
+		object Source_EPAnteile_C2020();
+		bool Enable_EPAnteile_C2020();
+		void OnValidate_EPAnteile_C2020();
+		object Source_EPAnteile_C2021();
+		bool Enable_EPAnteile_C2021();
+		void OnValidate_EPAnteile_C2021();
+		object Source_EPAnteile_C2015();
+		bool Enable_EPAnteile_C2015();
+		void OnClick_EPAnteile_C2015();
+		object Source_EPAnteile_C2001();
+		bool Enable_EPAnteile_C2001();
+		void OnClick_EPAnteile_C2001();
+		object Source_EPAnteile_C2002();
+		bool Enable_EPAnteile_C2002();
+		void OnClick_EPAnteile_C2002();
+		object Source_EPAnteile_C2018();
+		bool Enable_EPAnteile_C2018();
+		void OnClick_EPAnteile_C2018();
+		object Source_EPAnteile_C2022();
+		bool Enable_EPAnteile_C2022();
+		void OnClick_EPAnteile_C2022();
+		object Source_EPAnteile_C2023();
+		bool Enable_EPAnteile_C2023();
+		void OnClick_EPAnteile_C2023();
+		object Source_EPAnteile_C2024();
+		bool Enable_EPAnteile_C2024();
+		void OnClick_EPAnteile_C2024();
+		object Source_EPAnteile_C2025();
+		bool Enable_EPAnteile_C2025();
+		void OnClick_EPAnteile_C2025();
+		object Source_EPAnteile_C2026();
+		bool Enable_EPAnteile_C2026();
+		void OnClick_EPAnteile_C2026();
+		object Source_EPAnteile_C2027();
+		bool Enable_EPAnteile_C2027();
+		void OnClick_EPAnteile_C2027();
+		void OnSelect_Bieter();
+		object Source_Bieter_C2001();
+		void OnValidate_Bieter_C2001();
+		bool OnInsert_Bieter_C2001();
+		bool OnDelete_Bieter_C2001();
+		object Source_Bieter_C2002();
+		void OnClick_Bieter_C2002();
+		void OnSelect_BieterPreise();
+		object Source_BieterPreise_C2001();
+		void OnValidate_BieterPreise_C2001();
+		void OnChange_BieterPreise_C2001();
+		bool OnInsert_BieterPreise_C2001();
+		bool OnDelete_BieterPreise_C2001();
+		object Source_BieterPreise_C2002();
+		void OnValidate_BieterPreise_C2002();
+		bool OnInsert_BieterPreise_C2002();
+		bool OnDelete_BieterPreise_C2002();
+		bool RecFilter_BieterPreise_C2002();
+		void OnProperties_BieterPreise_C2002();
+		void OnSelect_Dimensionen();
+		object Source_Dimensionen_C2001();
+		void OnClick_Dimensionen_C2001();
+		void OnValidate_Dimensionen_C2001();
+		bool OnInsert_Dimensionen_C2001();
+		bool OnDelete_Dimensionen_C2001();
+		void OnProperties_Dimensionen_C2001();
+		void OnSelect_Gemeinkosten();
+		object Source_Gemeinkosten_C2001();
+		void OnSetFocus_Gemeinkosten_C2001();
+		void OnKillFocus_Gemeinkosten_C2001();
+		object Source_Gemeinkosten_C2002();
+		void OnValidate_Gemeinkosten_C2002();
+		object Source_Gemeinkosten_C2003();
+		void OnValidate_Gemeinkosten_C2003();
+		object Source_Gemeinkosten_C2008();
+		void OnValidate_Gemeinkosten_C2008();
+		object Source_Gemeinkosten_C2004();
+		void OnValidate_Gemeinkosten_C2004();
+		object Source_Gemeinkosten_C2005();
+		bool Enable_Gemeinkosten_C2005();
+		void OnValidate_Gemeinkosten_C2005();
+		object Source_Gemeinkosten_C2006();
+		bool Enable_Gemeinkosten_C2006();
+		void OnValidate_Gemeinkosten_C2006();
+		object Source_Gemeinkosten_C2009();
+		bool Enable_Gemeinkosten_C2009();
+		void OnClick_Gemeinkosten_C2009();
+		object Source_Gemeinkosten_C2007();
+		void OnValidate_Gemeinkosten_C2007();
+		void OnSelect_TextDebugS();
+		object Source_TextDebugS_C2001();
+		bool Enable_TextDebugS_C2001();
+		void OnValidate_TextDebugS_C2001();
+		object Source_TextDebugS_C2002();
+		bool Enable_TextDebugS_C2002();
+		void OnValidate_TextDebugS_C2002();
+		object Source_TextDebugS_C2003();
+		bool Enable_TextDebugS_C2003();
+		void OnValidate_TextDebugS_C2003();
+		object Source_TextDebugS_C2004();
+		bool Enable_TextDebugS_C2004();
+		void OnValidate_TextDebugS_C2004();
+		void OnProperties_TextDebugS_C2004();
+		object Source_TextDebugS_C2005();
+		bool Enable_TextDebugS_C2005();
+		void OnClick_TextDebugS_C2005();
+		object Source_TextDebugS_C2006();
+		bool Enable_TextDebugS_C2006();
+		void OnChange_TextDebugS_C2006();
+		object Source_TextDebugS_C2007();
+		bool Enable_TextDebugS_C2007();
+		void OnClick_TextDebugS_C2007();
+		object Source_TextDebugS_C2008();
+		bool Enable_TextDebugS_C2008();
+		void OnClick_TextDebugS_C2008();
+		object Source_TextDebugS_C2009();
+		bool Enable_TextDebugS_C2009();
+		void OnClick_TextDebugS_C2009();
+		object Source_TextDebugS_C2010();
+		bool Enable_TextDebugS_C2010();
+		void OnClick_TextDebugS_C2010();
+		object Source_TextDebugS_C2011();
+		void OnChange_TextDebugS_C2011();
+		object Source_TextDebugS_C2012();
+		void OnSetFocus_TextDebugS_C2012();
+		void OnKillFocus_TextDebugS_C2012();
+		object Source_TextDebugS_C2013();
+		void OnClick_TextDebugS_C2013();
+		void OnValidate_TextDebugS_C2013();
+		bool OnInsert_TextDebugS_C2013();
+		bool OnDelete_TextDebugS_C2013();
+		void OnProperties_TextDebugS_C2013();
+		void OnSelect_Suchvorschlag();
+		object Source_Suchvorschlag_C2001();
+		bool Enable_Suchvorschlag_C2001();
+		void OnSetFocus_Suchvorschlag_C2001();
+		void OnKillFocus_Suchvorschlag_C2001();
+		object Source_Suchvorschlag_C2002();
+		bool Enable_Suchvorschlag_C2002();
+		void OnClick_Suchvorschlag_C2002();
+		void OnChange_Suchvorschlag_C2002();
+		object Source_Suchvorschlag_C2003();
+		bool Enable_Suchvorschlag_C2003();
+		void OnChange_Suchvorschlag_C2003();
+		object Source_Suchvorschlag_C2004();
+		bool Enable_Suchvorschlag_C2004();
+		void OnClick_Suchvorschlag_C2004();
+		object Source_Suchvorschlag_C2006();
+		bool Enable_Suchvorschlag_C2006();
+		void OnClick_Suchvorschlag_C2006();
+		void OnValidate_Suchvorschlag_C2006();
+		bool OnInsert_Suchvorschlag_C2006();
+		bool OnDelete_Suchvorschlag_C2006();
+		object Source_Suchvorschlag_C2005();
+		bool Enable_Suchvorschlag_C2005();
+		void OnClick_Suchvorschlag_C2005();
+		void OnSelect_MwstSplit();
+		object Source_MwstSplit_C2001();
+		void OnValidate_MwstSplit_C2001();
+		bool OnInsert_MwstSplit_C2001();
+		bool OnDelete_MwstSplit_C2001();
+		void OnSelect_MwstTotals();
+		object Source_MwstTotals_C2001();
+		void OnValidate_MwstTotals_C2001();
+		bool OnInsert_MwstTotals_C2001();
+		bool OnDelete_MwstTotals_C2001();
+		void OnSelect_MWStKennzeichen();
+		object Source_MWStKennzeichen_C2001();
+		void OnValidate_MWStKennzeichen_C2001();
+		bool OnInsert_MWStKennzeichen_C2001();
+		bool OnDelete_MWStKennzeichen_C2001();
+		void OnSelect_Dokumente();
+		object Source_Dokumente_C2001();
+		void OnClick_Dokumente_C2001();
+		void OnValidate_Dokumente_C2001();
+		void OnChange_Dokumente_C2001();
+		bool OnInsert_Dokumente_C2001();
+		bool OnDelete_Dokumente_C2001();
+		void OnProperties_Dokumente_C2001();
+		object Source_Dokumente_C2002();
+		void OnSelect_VorlaufMore();
+		void OnSelect_VorlaufSimple();
+		object Source_VorlaufSimple_C2002();
+		bool Enable_VorlaufSimple_C2002();
+		void OnValidate_VorlaufSimple_C2002();
+		object Source_VorlaufSimple_C2003();
+		bool Enable_VorlaufSimple_C2003();
+		void OnValidate_VorlaufSimple_C2003();
+		object Source_VorlaufSimple_C2001();
+		bool Enable_VorlaufSimple_C2001();
+		void OnValidate_VorlaufSimple_C2001();
+		object Source_VorlaufSimple_C2004();
+		bool Enable_VorlaufSimple_C2004();
+		void OnValidate_VorlaufSimple_C2004();
+		object Source_VorlaufSimple_C2005();
+		bool Enable_VorlaufSimple_C2005();
+		void OnValidate_VorlaufSimple_C2005();
+		object Source_VorlaufSimple_C2006();
+		bool Enable_VorlaufSimple_C2006();
+		void OnValidate_VorlaufSimple_C2006();
+		object Source_VorlaufSimple_C2040();
+		bool Enable_VorlaufSimple_C2040();
+		void OnValidate_VorlaufSimple_C2040();
+		object Source_VorlaufSimple_C2041();
+		bool Enable_VorlaufSimple_C2041();
+		void OnValidate_VorlaufSimple_C2041();
+		object Source_VorlaufSimple_C2044();
+		bool Enable_VorlaufSimple_C2044();
+		void OnValidate_VorlaufSimple_C2044();
+		object Source_VorlaufSimple_C2027();
+		bool Enable_VorlaufSimple_C2027();
+		void OnValidate_VorlaufSimple_C2027();
+		object Source_VorlaufSimple_C2028();
+		object Source_VorlaufSimple_C2029();
+		bool Enable_VorlaufSimple_C2029();
+		void OnValidate_VorlaufSimple_C2029();
+		object Source_VorlaufSimple_C2030();
+		bool Enable_VorlaufSimple_C2030();
+		void OnValidate_VorlaufSimple_C2030();
+		object Source_VorlaufSimple_C2031();
+		object Source_VorlaufSimple_C2032();
+		bool Enable_VorlaufSimple_C2032();
+		void OnClick_VorlaufSimple_C2032();
+		object Source_VorlaufSimple_C2033();
+		bool Enable_VorlaufSimple_C2033();
+		void OnValidate_VorlaufSimple_C2033();
+		object Source_VorlaufSimple_C2034();
+		bool Enable_VorlaufSimple_C2034();
+		void OnClick_VorlaufSimple_C2034();
+		object Source_VorlaufSimple_C2042();
+		bool Enable_VorlaufSimple_C2042();
+		void OnClick_VorlaufSimple_C2042();
+		object Source_VorlaufSimple_C2043();
+		bool Enable_VorlaufSimple_C2043();
+		void OnClick_VorlaufSimple_C2043();
+		object Source_VorlaufSimple_C2035();
+		object Source_VorlaufSimple_C2038();
+		void OnClick_VorlaufSimple_C2038();
+		object Source_VorlaufSimple_C2036();
+		bool Enable_VorlaufSimple_C2036();
+		void OnValidate_VorlaufSimple_C2036();
+		object Source_VorlaufSimple_C2037();
+		bool Enable_VorlaufSimple_C2037();
+		void OnClick_VorlaufSimple_C2037();
+		object Source_VorlaufSimple_C2007();
+		bool Enable_VorlaufSimple_C2007();
+		void OnValidate_VorlaufSimple_C2007();
+		object Source_VorlaufSimple_C2022();
+		void OnClick_VorlaufSimple_C2022();
+		object Source_VorlaufSimple_C2008();
+		bool Enable_VorlaufSimple_C2008();
+		void OnValidate_VorlaufSimple_C2008();
+		object Source_VorlaufSimple_C2009();
+		bool Enable_VorlaufSimple_C2009();
+		void OnValidate_VorlaufSimple_C2009();
+		object Source_VorlaufSimple_C2010();
+		bool Enable_VorlaufSimple_C2010();
+		void OnValidate_VorlaufSimple_C2010();
+		object Source_VorlaufSimple_C2011();
+		bool Enable_VorlaufSimple_C2011();
+		void OnValidate_VorlaufSimple_C2011();
+		object Source_VorlaufSimple_C2012();
+		bool Enable_VorlaufSimple_C2012();
+		void OnValidate_VorlaufSimple_C2012();
+		object Source_VorlaufSimple_C2013();
+		bool Enable_VorlaufSimple_C2013();
+		void OnValidate_VorlaufSimple_C2013();
+		object Source_VorlaufSimple_C2014();
+		bool Enable_VorlaufSimple_C2014();
+		void OnValidate_VorlaufSimple_C2014();
+		object Source_VorlaufSimple_C2015();
+		bool Enable_VorlaufSimple_C2015();
+		void OnValidate_VorlaufSimple_C2015();
+		object Source_VorlaufSimple_C2016();
+		bool Enable_VorlaufSimple_C2016();
+		void OnValidate_VorlaufSimple_C2016();
+		object Source_VorlaufSimple_C2017();
+		bool Enable_VorlaufSimple_C2017();
+		void OnValidate_VorlaufSimple_C2017();
+		object Source_VorlaufSimple_C2018();
+		bool Enable_VorlaufSimple_C2018();
+		void OnValidate_VorlaufSimple_C2018();
+		object Source_VorlaufSimple_C2019();
+		bool Enable_VorlaufSimple_C2019();
+		void OnValidate_VorlaufSimple_C2019();
+		object Source_VorlaufSimple_C2020();
+		bool Enable_VorlaufSimple_C2020();
+		void OnValidate_VorlaufSimple_C2020();
+		object Source_VorlaufSimple_C2021();
+		void OnClick_VorlaufSimple_C2021();
+		object Source_VorlaufSimple_C2023();
+		bool Enable_VorlaufSimple_C2023();
+		void OnValidate_VorlaufSimple_C2023();
+		object Source_VorlaufSimple_C2024();
+		bool Enable_VorlaufSimple_C2024();
+		void OnValidate_VorlaufSimple_C2024();
+		object Source_VorlaufSimple_C2025();
+		bool Enable_VorlaufSimple_C2025();
+		void OnValidate_VorlaufSimple_C2025();
+		object Source_VorlaufSimple_C2026();
+		bool Enable_VorlaufSimple_C2026();
+		void OnValidate_VorlaufSimple_C2026();
+		object Source_VorlaufSimple_C2039();
+		void OnSelect_VorlaufXR();
+		object Source_VorlaufXR_C2001();
+		bool Enable_VorlaufXR_C2001();
+		void OnValidate_VorlaufXR_C2001();
+		object Source_VorlaufXR_C2002();
+		bool Enable_VorlaufXR_C2002();
+		void OnValidate_VorlaufXR_C2002();
+		object Source_VorlaufXR_C2003();
+		bool Enable_VorlaufXR_C2003();
+		void OnValidate_VorlaufXR_C2003();
+		object Source_VorlaufXR_C2004();
+		bool Enable_VorlaufXR_C2004();
+		void OnValidate_VorlaufXR_C2004();
+		object Source_VorlaufXR_C2005();
+		bool Enable_VorlaufXR_C2005();
+		void OnValidate_VorlaufXR_C2005();
+		object Source_VorlaufXR_C2006();
+		bool Enable_VorlaufXR_C2006();
+		void OnValidate_VorlaufXR_C2006();
+		object Source_VorlaufXR_C2007();
+		bool Enable_VorlaufXR_C2007();
+		void OnValidate_VorlaufXR_C2007();
+		object Source_VorlaufXR_C2008();
+		bool Enable_VorlaufXR_C2008();
+		void OnValidate_VorlaufXR_C2008();
+		object Source_VorlaufXR_C2009();
+		bool Enable_VorlaufXR_C2009();
+		void OnValidate_VorlaufXR_C2009();
+		object Source_VorlaufXR_C2010();
+		bool Enable_VorlaufXR_C2010();
+		void OnValidate_VorlaufXR_C2010();
+		object Source_VorlaufXR_C2011();
+		bool Enable_VorlaufXR_C2011();
+		void OnClick_VorlaufXR_C2011();
+		object Source_VorlaufXR_C2013();
+		object Source_VorlaufXR_C2012();
+		bool Enable_VorlaufXR_C2012();
+		void OnClick_VorlaufXR_C2012();
+		object Source_VorlaufXR_C2014();
+		void OnSelect_VorlaufOenorm();
+		object Source_VorlaufOenorm_C2001();
+		bool Enable_VorlaufOenorm_C2001();
+		void OnValidate_VorlaufOenorm_C2001();
+		object Source_VorlaufOenorm_C2002();
+		bool Enable_VorlaufOenorm_C2002();
+		void OnValidate_VorlaufOenorm_C2002();
+		object Source_VorlaufOenorm_C2003();
+		bool Enable_VorlaufOenorm_C2003();
+		void OnValidate_VorlaufOenorm_C2003();
+		object Source_VorlaufOenorm_C2004();
+		bool Enable_VorlaufOenorm_C2004();
+		void OnValidate_VorlaufOenorm_C2004();
+		object Source_VorlaufOenorm_C2005();
+		bool Enable_VorlaufOenorm_C2005();
+		void OnValidate_VorlaufOenorm_C2005();
+		object Source_VorlaufOenorm_C2006();
+		bool Enable_VorlaufOenorm_C2006();
+		void OnClick_VorlaufOenorm_C2006();
+		object Source_VorlaufOenorm_C2007();
+	}
+}

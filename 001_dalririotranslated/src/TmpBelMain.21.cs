@@ -1,0 +1,31 @@
+namespace dalririo.translated {
+    using System.Resources;
+    using System.Runtime.InteropServices;
+    using craftsBase;
+    using craftsMgt;
+    using calriDex;
+    
+    
+    [System.Runtime.InteropServices.ComVisibleAttribute(true)]
+    [System.Runtime.InteropServices.GuidAttribute("7435426D-10C0-4B3A-9CA3-BF800006D721")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public partial class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain {
+
+#region        CONSOLIDATED TO LOCAL
+
+        /// <summary>
+        /// Neuen Beleg mit Positionen aus einer anderen Tabelle erzeugen
+        /// </summary>
+        /// <param name="oFORM">Aufrufendes Formular</param>
+        /// <param name="VAStruct">Innenstruktur der Vorlage</param>
+        /// <param name="NewVorlauf">Neuer Prozess</param>
+        private bool VA2Beleg(craftsBase.Interfaces.ICraftsForm oFORM, dynamic VAStruct, craftsMgt.Database.IBelege NewVorlauf) {
+            // Forwards to VA2BelegEx with the fourth argument fixed to false, so every call
+            // through this wrapper takes that variant; callers needing true must call VA2BelegEx
+            // directly. The result of VA2BelegEx is returned unchanged.
+            return VA2BelegEx(oFORM, VAStruct, NewVorlauf, false);
+        }
+
+#endregion
+    }
+}

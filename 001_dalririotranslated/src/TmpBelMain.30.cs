@@ -1,0 +1,90 @@
+using Microsoft.CSharp.RuntimeBinder;
+using System.Runtime.CompilerServices;
+using craftsBase;
+using craftsBase.Modules;
+using craftsMgt;
+using craftsMgt.Database;
+using saDtaConvert2;
+using saPdfLib.Interfaces;
+using saRecordLib;
+using dalririo;
+
+namespace dalririo.translated
+{
+    public partial class TmpBelMain : CDalriRio, ITmpBelMain
+    {
+        /// <summary>
+        /// Walks the direct children of pSrc and copies them under pDstNode, recursing into records
+        /// of type 4 and 6. Always returns true.
+        /// </summary>
+        private bool VA2Beleg_LVMemberChildsV(
+                TmpBelMain DST,
+                dynamic VAStruct,
+                IBelPos pDstNode,
+                IBelPos pSrc,
+                bool bTitelweise,
+                int nLfdNrLast
+                )
+        {
+            IBelPos pSrcNode;
+            IBelPos pInstance;
+            pSrcNode = GetFirstChild(pSrc);
+            // Progress uses the source's running number against the last one, with integer
+            // division: for example, 100 * 37 / 200 gives 18 percent.
+            BSH.BreakPercent = (double)SYSTEM.CastLong(100d * SYSTEM.CastLong(pSrc.m_LfdNr) / nLfdNrLast);
+            for (; !SYSTEM.IsEmpty(pSrcNode); pSrcNode = GetNextSibling(pSrcNode))
+            {
+                // Unmarked children are skipped only when the marked-only option is set.
+                if (!(pSrcNode.m_Marked || !VAStruct.m_bMarkedOnly))
+                {
+                    continue;
+                }
+
+                // Type 7 is always copied; type 8 is copied unless m_bNotZube is set.
+                if ((pSrcNode.m_SatzArt == 7 || (pSrcNode.m_SatzArt == 8 && !VAStruct.m_bNotZube)))
+                {
+                    pInstance = pDstNode.CreateNewInstance();
+                    DoRecordTransfer(DST, pInstance, pSrcNode, false);
+                    pInstance.o_Ebene = (object)(pDstNode.m_Ebene + 1);
+                    pInstance.o_ParentRef = (object)pDstNode.m_RefKey;
+                    pInstance.o_Expanded = (object)false;
+                    pInstance.o_Visible = (object)false;
+                    pInstance.o_MengeVA = (object)0;
+                    pInstance.o_Saved = (object)false;
+                    VA2Beleg_LVMemberLeistgV(DST, VAStruct, pInstance, pSrcNode, pDstNode, nLfdNrLast);
+                }
+
+                // Type 6, and type 4 when not copying title by title, adds no node. Its children
+                // go into the current destination node.
+                if ((pSrcNode.m_SatzArt == 4 || pSrcNode.m_SatzArt == 6))
+                {
+                    if ((bTitelweise && pSrcNode.m_SatzArt == 4))
+                    {
+                        pInstance = pDstNode.CreateNewInstance();
+                        DoRecordTransfer(DST, pInstance, pSrcNode, false);
+                        pInstance.o_Ebene = (object)(pDstNode.m_Ebene + 1);
+                        pInstance.o_Saved = (object)false;
+                        pInstance.o_Expanded = (object)false;
+                        pInstance.o_Visible = (object)false;
+                        pInstance.o_MengeVA = (object)0;
+                        ((IsaRecord)pInstance).Insert();
+                        // The texts are copied after the new group's Insert.
+                        PosTexteKopieren(pInstance, pSrcNode);
+                        VA2Beleg_LVMemberChildsV(DST, VAStruct, pInstance, pSrcNode, true, nLfdNrLast);
+                    }
+                    else
+                    {
+                        // Passing false keeps every deeper level flattened as well.
+                        VA2Beleg_LVMemberChildsV(DST, VAStruct, pDstNode, pSrcNode, false, nLfdNrLast);
+                    }
+
+                }
+
+            }
+
+            return true;
+        }
+
+    }
+
+}

@@ -1,0 +1,48 @@
+using craftsBase.Modules;
+
+namespace dalririo.translated
+{
+    public partial class fm000023_code : CVbsFormModule, dalririo.translated.Ifm000023_code
+    {
+        /// <summary>
+        /// Returns the stored print switch boxed as object, read from the same m_rTmp record that
+        /// the click handlers write.
+        /// </summary>
+        public object Source_Page1005_C2011()
+        {
+            return this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR;
+        }
+
+        public void OnClick_Page1005_C2011()
+        {
+            // Each click inverts the stored value, so the next read of Source_Page1005_C2011 shows
+            // the change; two clicks restore the original setting.
+            this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR = !this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR;
+        }
+
+        public object Source_Page1005_C2012()
+        {
+            return this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE;
+        }
+
+        public void OnClick_Page1005_C2012()
+        {
+            this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE = !this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE;
+        }
+
+        public object Source_Page1005_C2013()
+        {
+            return this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT;
+        }
+
+        public void OnClick_Page1005_C2013()
+      {
+          this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT = !this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT;
+      }
+
+        public object Source_Page1005_C2014()
+        {
+            return this.FORM.SubForm.UserData.m_rTmp.m_DRKNACTEXT;
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using craftsBase.Modules;
+using craftsBase.Source.craftsBase.EmailSendmail;
+using craftsGuiSystem;
+using saAliasLib;
+using saDocLib;
+using saLib;
+using saPDFEngine;
+using saPdfLib;
+using saPlotEngine;
+using saPlotLib;
+using saRecordLib;
+using saReportEngine;
+using saReportLib;
+using saTapeActorLib;
+using saThreadProgress;
+using saTools;
+using saWebLib;
+using saXlIsamLib;
+using System.Collections.Concurrent;
+using System.Drawing.Design;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Mail;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using dalririo.translated;
+using saRecordLib.Draw;
+using VisualBasicPowerPacks;
+using saDtaConvert2;
+using System.Windows.Forms.Design;
+using saXmlHtmlParser;
+
+namespace dalririo.translated.fm001123_code_classes
+{
+	/// <summary>
+	/// Page with no search action, and not an IDS form.
+	/// </summary>
+	public class Page1001 : CVbsClass
+	{
+		
+		private fm001123_code __m_DalriRio;
+		
+		public Page1001(fm001123_code x_Module)
+			: base(x_Module.BSH)
+		{
+			__m_DalriRio = x_Module;
+			Class_Initialize();
+		}
+		
+		~Page1001()
+		{
+			Class_Terminate();
+			__m_DalriRio = null;
+		}
+		private void Class_Initialize()
+		{
+		}
+		
+		private void Class_Terminate()
+		{
+		}
+		
+		public void OnUpdateSubform()
+		{
+		}
+		
+		/// <summary>
+		/// Left empty, so the search command has no effect on this page.
+		/// </summary>
+		public void Handle_CmdSearch()
+		{
+		}
+		
+		public bool IsIdsForm()
+		{
+			return false;
+		}
+	}
+}
