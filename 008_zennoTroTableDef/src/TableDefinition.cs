@@ -926,21 +926,21 @@ namespace zennoTro.TableDef
           sqlCodeCopyright()
       );
 
-      sb.AppendLine("using tortaVia;");
-      sb.AppendLine("using tortaVia.CsvObjects;");
-      sb.AppendLine("using zenmeLixLib;");
+      sb.AppendLine("using craftsMgt;");
+      sb.AppendLine("using craftsMgt.CsvObjects;");
+      sb.AppendLine("using saRecordLib;");
       sb.AppendLine("using System.Runtime.InteropServices;");
       sb.AppendLine();
-      sb.AppendLine("namespace tortaVia.Database\r\n{");
+      sb.AppendLine("namespace craftsMgt.Database\r\n{");
 
       string bsTableTpl = "\tpublic partial class ClassicDatabase\r\n\t{\r\n\t\tpublic C{0} {0}()\r\n\t\t{\r\n"
-                        + "\t\t\tIzenmeLix rec = CreateRecord(MapAlias(\"{0}\"));\r\n"
+                        + "\t\t\tIsaRecord rec = CreateRecord(MapAlias(\"{0}\"));\r\n"
                         + "\t\t\treturn rec != null ? new C{0}(rec) : null;\r\n\t\t}\r\n\t}\r\n\r\n";
       sb.Append(bsTableTpl.Replace("{0}", Alias));
 
       bsTableTpl = "\t[ComVisible(true)]\r\n\t[GuidAttribute(\"{1}\")]\r\n"
                  + "\t[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]\r\n"
-                 + "\tpublic interface I{0} : IzenmeLix\r\n\t{\r\n";
+                 + "\tpublic interface I{0} : IsaRecord\r\n\t{\r\n";
       sb.Append(bsTableTpl
           .Replace("{0}", Alias)
           .Replace("{1}", GuidToIntercafe())
@@ -975,8 +975,8 @@ namespace zennoTro.TableDef
 
 
       bsTableTpl = "\tpublic partial class C{0} : I{0}\r\n\t{\r\n"
-                 + "\t\tprotected IzenmeLix m_rec;\r\n"
-                 + "\t\tpublic C{0}(IzenmeLix rec) { m_rec = rec; }\r\n\r\n";
+                 + "\t\tprotected IsaRecord m_rec;\r\n"
+                 + "\t\tpublic C{0}(IsaRecord rec) { m_rec = rec; }\r\n\r\n";
       sb.Append(bsTableTpl.Replace("{0}", Alias));
 
       // --- protected Access
@@ -986,7 +986,7 @@ namespace zennoTro.TableDef
       sb.AppendLine("\t\tprotected void _xSetI(int nFieldIndex, object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }");
 
       sb.AppendLine();
-      sb.AppendLine("\t\t#region IzenmeLix");
+      sb.AppendLine("\t\t#region IsaRecord");
       sb.AppendLine("\t\tpublic int FieldCount { get { return m_rec.FieldCount; } }");
       sb.AppendLine("\t\tpublic int KeyCount { get { return m_rec.KeyCount; } }");
       sb.AppendLine("\t\tpublic int CurrentKey { get { return m_rec.CurrentKey; } set { m_rec.CurrentKey = value; } }");
@@ -1020,11 +1020,11 @@ namespace zennoTro.TableDef
       sb.AppendLine("\t\tpublic void xSetI(int nFieldIndex, ref object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }");
       sb.AppendLine("\t\tpublic string TableName { get { return m_rec.TableName; } set { /*ignore*/ } }");
       sb.AppendLine("\t\tpublic bool CopyBufferFrom(object pSourceRecord) { return m_rec.CopyBufferFrom(pSourceRecord); }");
-      sb.AppendLine("\t\tpublic IzenmeLix CreateRecord() { return CreateNewInstance(); }");
+      sb.AppendLine("\t\tpublic IsaRecord CreateRecord() { return CreateNewInstance(); }");
       sb.AppendLine("\t\tpublic string GenExportHeader(int lTrenner) { return m_rec.GenExportHeader(lTrenner); }");
       sb.AppendLine("\t\tpublic string GenExportLine(int lTrenner, bool bHochkomma) { return m_rec.GenExportLine(lTrenner, bHochkomma); }");
       sb.AppendLine("\t\tpublic bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma) { return m_rec.ScanImportLine(bsLine, bsFields, lTrenner, bHochkomma); }");
-      sb.AppendLine("\t\tpublic IzenmeLix innerRecord { get { return m_rec; } }");
+      sb.AppendLine("\t\tpublic IsaRecord innerRecord { get { return m_rec; } }");
       sb.AppendLine("\t\tpublic string GetKeyExpression(int nIndex) { return m_rec.GetKeyExpression(nIndex); }");
       sb.AppendLine("\t\t#endregion\r\n");
 
@@ -1068,7 +1068,7 @@ namespace zennoTro.TableDef
 
       bsTableTpl = "\tpublic partial class C{0}_Csv : SqlCsvResult\r\n\t{\r\n"
                  + "\t\tpublic C{0}_Csv() : base() { Attach(\"{1}\"); }\r\n"
-                 + "\t\tpublic int RecId { get { return tortaViaTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }\r\n";
+                 + "\t\tpublic int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }\r\n";
       sb.Append(bsTableTpl
                   .Replace("{0}", Alias)
                   .Replace("{1}", bsExportFields));

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace zennoTro.TableDef
+{
+  /// <summary>
+  /// Beispiel: TableDefTool.exe &lt;datei.str&gt; sql|cs|codebase|cpp [ausgabedatei]
+  /// Liest eine Tabellendefinition und schreibt das SQL-Skript, den C#-Wrapper, die CodeBase-Datei
+  /// oder den C++-Header auf stdout oder in die Ausgabedatei.
+  /// </summary>
+  static class TableDefTool
+  {
+    static int Main(string[] args)
+    {
+      if (args.Length < 2 || args.Length > 3)
+      {
+        Console.Error.WriteLine("Aufruf: TableDefTool <datei.str> sql|cs|codebase|cpp [ausgabedatei]");
+        return 2;
+      }
+
+      string bsCode;
+      try
+      {
+        TableDefinition td = new TableDefinition(args[0]);
+        switch (args[1].ToLowerInvariant())
+        {
+          case "sql": bsCode = td.sqlCodeAll(); break;
+          case "cs": bsCode = td.csCode(); break;
+          case "codebase": bsCode = td.codebaseCode(); break;
+          case "cpp": bsCode = td.code4cppClass(); break;
+          default:
+            Console.Error.WriteLine("Unbekannte Ausgabe '" + args[1] + "' (sql, cs, codebase, cpp)");
+            return 2;
+        }
+      }
+      catch (Exception ex)
+      {
+        // z.B. Datei fehlt, Feld doppelt, Schlüssel ohne Feld
+        Console.Error.WriteLine(args[0] + ": " + ex.Message);
+        return 1;
+      }
+
+      if (args.Length == 3)
+        File.WriteAllText(args[2], bsCode, new UTF8Encoding(false));
+      else
+        Console.Out.Write(bsCode);
+      return 0;
+    }
+  }
+}
