@@ -1,0 +1,262 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using HybridFileStore;
+using zennoTro.TableDef;
+
+namespace zennoTro.Hybrid
+{
+  /// <summary>
+  /// Eine geöffnete Tabelle: Definition, Datei des Speichers und die Schlüssel (sortierte Listen der
+  /// Schlüsselwerte mit angehängter RecId, erst beim ersten Gebrauch gebaut). Es gibt ein Objekt je
+  /// Tabellendatei und Prozess (HybridFileTable.Tag); alle Cursor sperren die Datei.
+  /// </summary>
+  internal class HybridTable
+  {
+    public TableDefinition Def { get; private set; }
+    public HybridFileTable Store { get; private set; }
+
+    /// <summary>
+    /// Physischer Name bzw. Alias der temporären Tabelle
+    /// </summary>
+    public string TableName { get; set; }
+
+    public TableDefinition_Field[] Felder { get; private set; }
+    public TableDefinition_Key[] Keys { get; private set; }
+
+    private readonly Dictionary<string, int> m_FeldIndex = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+    // je Schlüssel, zuletzt (Index Keys.Length) die Satzfolge für Tabellen ohne Schlüssel
+    private readonly List<string>[] m_Index;
+    private static readonly Encoding m_Ansi = Encoding.GetEncoding(1252);
+
+    public HybridTable(TableDefinition def, HybridFileTable store, string bsTableName)
+    {
+      Def = def;
+      Store = store;
+      TableName = bsTableName;
+      Felder = def.Fields.Select(f => f.Value).ToArray();
+      Keys = def.Keys.Select(k => k.Value).ToArray();
+      for (int i = 0; i < Felder.Length; i++)
+        m_FeldIndex[Felder[i].FieldName] = i + 1;
+      m_Index = new List<string>[Keys.Length + 1];
+    }
+
+    /// <summary>
+    /// Feldindex ab 1, 0 wenn es das Feld nicht gibt
+    /// </summary>
+    public int FieldIndex(string bsName)
+    {
+      int nIndex;
+      return bsName != null && m_FeldIndex.TryGetValue(bsName.Trim(), out nIndex) ? nIndex : 0;
+    }
+
+    public TableDefinition_Field Feld(int nIndex)
+    {
+      return nIndex >= 1 && nIndex <= Felder.Length ? Felder[nIndex - 1] : null;
+    }
+
+    /// <summary>
+    /// Leerer Satz: alle Felder Blanks (Texte leer, Zahlen 0, Datum leer, logisch falsch)
+    /// </summary>
+    public void Leeren(byte[] buffer)
+    {
+      for (int i = 0; i < buffer.Length; i++)
+        buffer[i] = (byte)' ';
+    }
+
+    public string RohText(TableDefinition_Field fld, byte[] buffer)
+    {
+      return m_Ansi.GetString(buffer, fld.Offset, fld.FieldLen);
+    }
+
+    public void SetzeRoh(TableDefinition_Field fld, byte[] buffer, string bsRoh)
+    {
+      m_Ansi.GetBytes(bsRoh.PadRight(fld.FieldLen).Substring(0, fld.FieldLen)).CopyTo(buffer, fld.Offset);
+    }
+
+    // Gültiger Schlüssel oder die Satzfolge (Keys.Length)
+    private int Slot(int nKey)
+    {
+      return nKey >= 0 && nKey < Keys.Length ? nKey : Keys.Length;
+    }
+
+    /// <summary>
+    /// Länge des Schlüsselwerts ohne RecId
+    /// </summary>
+    public int KeyLen(int nKey)
+    {
+      int nSlot = Slot(nKey);
+      return nSlot < Keys.Length ? Keys[nSlot].KeyFields.Sum(f => f.FieldLen) : 0;
+    }
+
+    /// <summary>
+    /// Schlüsselwert des Satzes mit RecId (gleiche Werte ordnen nach RecId)
+    /// </summary>
+    public string KeyOf(int nKey, byte[] buffer, int nRecno)
+    {
+      int nSlot = Slot(nKey);
+      if (nSlot < Keys.Length)
+        return Def.GetKeyValueAsString(Keys[nSlot], buffer, nRecno);
+      return nRecno.ToString().PadLeft(10);
+    }
+
+    private static int RecnoOf(string bsEintrag)
+    {
+      return int.Parse(bsEintrag.Substring(bsEintrag.Length - 10).TrimStart());
+    }
+
+    private List<string> Index(int nKey)
+    {
+      int nSlot = Slot(nKey);
+      if (m_Index[nSlot] == null)
+      {
+        List<string> lst = new List<string>();
+        byte[] buffer = Def.CreateDataBuffer();
+        int nCount = Store.RowCount;
+        for (int nRecno = 1; nRecno <= nCount; nRecno++)
+        {
+          if (Store.ReadRow(nRecno, buffer))
+            lst.Add(KeyOf(nSlot, buffer, nRecno));
+        }
+        lst.Sort(StringComparer.Ordinal);
+        m_Index[nSlot] = lst;
+      }
+      return m_Index[nSlot];
+    }
+
+    // erster Eintrag >= bs
+    private static int LowerBound(List<string> lst, string bs)
+    {
+      int nLo = 0, nHi = lst.Count;
+      while (nLo < nHi)
+      {
+        int nMid = (nLo + nHi) / 2;
+        if (string.CompareOrdinal(lst[nMid], bs) < 0)
+          nLo = nMid + 1;
+        else
+          nHi = nMid;
+      }
+      return nLo;
+    }
+
+    private void Eintragen(byte[] buffer, int nRecno)
+    {
+      for (int nSlot = 0; nSlot < m_Index.Length; nSlot++)
+      {
+        if (m_Index[nSlot] == null)
+          continue;
+        string bsKey = KeyOf(nSlot, buffer, nRecno);
+        m_Index[nSlot].Insert(LowerBound(m_Index[nSlot], bsKey), bsKey);
+      }
+    }
+
+    private void Austragen(byte[] buffer, int nRecno)
+    {
+      for (int nSlot = 0; nSlot < m_Index.Length; nSlot++)
+      {
+        if (m_Index[nSlot] == null)
+          continue;
+        string bsKey = KeyOf(nSlot, buffer, nRecno);
+        int i = LowerBound(m_Index[nSlot], bsKey);
+        if (i < m_Index[nSlot].Count && m_Index[nSlot][i] == bsKey)
+          m_Index[nSlot].RemoveAt(i);
+      }
+    }
+
+    // ============== Schreiben (Aufrufer sperrt Store)
+
+    public int Insert(byte[] buffer)
+    {
+      int nRecno = Store.AppendRow(buffer);
+      Eintragen(buffer, nRecno);
+      return nRecno;
+    }
+
+    public bool Update(int nRecno, byte[] buffer)
+    {
+      byte[] alt = Def.CreateDataBuffer();
+      if (!Store.ReadRow(nRecno, alt))
+        return false;
+      Austragen(alt, nRecno);
+      Store.WriteRow(nRecno, buffer);
+      Eintragen(buffer, nRecno);
+      return true;
+    }
+
+    public bool Delete(int nRecno)
+    {
+      byte[] alt = Def.CreateDataBuffer();
+      if (!Store.ReadRow(nRecno, alt))
+        return false;
+      Austragen(alt, nRecno);
+      return Store.DeleteRow(nRecno);
+    }
+
+    // ============== Suchen in Schlüsselfolge; Ergebnis Satznummer, 0 = keiner (Aufrufer sperrt Store)
+
+    public int First(int nKey)
+    {
+      List<string> lst = Index(nKey);
+      return lst.Count > 0 ? RecnoOf(lst[0]) : 0;
+    }
+
+    public int Last(int nKey)
+    {
+      List<string> lst = Index(nKey);
+      return lst.Count > 0 ? RecnoOf(lst[lst.Count - 1]) : 0;
+    }
+
+    /// <summary>
+    /// Satz nach dem Schlüsselwert bsKey (mit RecId)
+    /// </summary>
+    public int Next(int nKey, string bsKey)
+    {
+      List<string> lst = Index(nKey);
+      int i = LowerBound(lst, bsKey);
+      if (i < lst.Count && lst[i] == bsKey)
+        i++;
+      return i < lst.Count ? RecnoOf(lst[i]) : 0;
+    }
+
+    /// <summary>
+    /// Satz vor dem Schlüsselwert bsKey (mit RecId)
+    /// </summary>
+    public int Prev(int nKey, string bsKey)
+    {
+      List<string> lst = Index(nKey);
+      int i = LowerBound(lst, bsKey) - 1;
+      return i >= 0 ? RecnoOf(lst[i]) : 0;
+    }
+
+    /// <summary>
+    /// Erster Satz, dessen Schlüsselwert mit bsPrefix beginnt
+    /// </summary>
+    public int FindFirst(int nKey, string bsPrefix)
+    {
+      List<string> lst = Index(nKey);
+      int i = LowerBound(lst, bsPrefix);
+      return i < lst.Count && lst[i].StartsWith(bsPrefix, StringComparison.Ordinal) ? RecnoOf(lst[i]) : 0;
+    }
+
+    /// <summary>
+    /// Erster Satz, dessen Schlüsselwert &gt;= bsSearch ist
+    /// </summary>
+    public int FindGe(int nKey, string bsSearch)
+    {
+      List<string> lst = Index(nKey);
+      int i = LowerBound(lst, bsSearch);
+      return i < lst.Count ? RecnoOf(lst[i]) : 0;
+    }
+
+    /// <summary>
+    /// Letzter Satz, dessen Schlüsselwert mit bsPrefix beginnt
+    /// </summary>
+    public int FindLast(int nKey, string bsPrefix)
+    {
+      List<string> lst = Index(nKey);
+      int i = LowerBound(lst, bsPrefix + '\uffff') - 1;
+      return i >= 0 && lst[i].StartsWith(bsPrefix, StringComparison.Ordinal) ? RecnoOf(lst[i]) : 0;
+    }
+  }
+}

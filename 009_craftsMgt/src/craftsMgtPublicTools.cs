@@ -1,0 +1,71 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace craftsMgt
+{
+	/// <summary>
+	/// Öffentliche Hilfsfunktionen (Verschlüsselung von Kennwörtern und Verbindungsdaten).
+	/// </summary>
+	public class craftsMgtPublicTools
+	{
+		// Schlüssel, wenn der Aufrufer keinen angibt (null oder "")
+		const string m_DefaultKey = "craftsMgt.Standardschluessel";
+
+		/// <summary>
+		/// Verschlüsselt einen Text: AES (CBC) mit Schlüssel und IV aus SHA-256 von Schlüssel bzw. IV-Text, Ergebnis Base64.
+		/// Gleiche Eingaben geben gleiches Ergebnis, denn gespeicherte Kennwörter werden verschlüsselt verglichen.
+		/// Auch "" ergibt einen nicht leeren Text, damit ein leeres Kennwort nie einem fehlenden gleicht.
+		/// </summary>
+		public string EncryptString(string bsText, string bsKey, string bsIV)
+		{
+			using (Aes oAes = CreateAes(bsKey, bsIV))
+			using (ICryptoTransform oTrans = oAes.CreateEncryptor())
+			{
+				byte[] aPlain = Encoding.UTF8.GetBytes(bsText ?? "");
+				return Convert.ToBase64String(oTrans.TransformFinalBlock(aPlain, 0, aPlain.Length));
+			}
+		}
+
+		/// <summary>
+		/// Entschlüsselt einen mit <see cref="EncryptString"/> erzeugten Text; leer oder nicht entschlüsselbar ergibt "".
+		/// </summary>
+		public string DecryptString(string bsText, string bsKey, string bsIV)
+		{
+			if (string.IsNullOrEmpty(bsText))
+				return "";
+			try
+			{
+				byte[] aCipher = Convert.FromBase64String(bsText.Trim());
+				using (Aes oAes = CreateAes(bsKey, bsIV))
+				using (ICryptoTransform oTrans = oAes.CreateDecryptor())
+					return Encoding.UTF8.GetString(oTrans.TransformFinalBlock(aCipher, 0, aCipher.Length));
+			}
+			catch (FormatException)
+			{
+				return "";
+			}
+			catch (CryptographicException)
+			{
+				return "";
+			}
+		}
+
+		static Aes CreateAes(string bsKey, string bsIV)
+		{
+			if (string.IsNullOrEmpty(bsKey))
+				bsKey = m_DefaultKey;
+			Aes oAes = Aes.Create();
+			oAes.Mode = CipherMode.CBC;
+			oAes.Padding = PaddingMode.PKCS7;
+			using (SHA256 oSha = SHA256.Create())
+			{
+				oAes.Key = oSha.ComputeHash(Encoding.UTF8.GetBytes(bsKey));
+				byte[] aIV = oSha.ComputeHash(Encoding.UTF8.GetBytes("IV:" + (string.IsNullOrEmpty(bsIV) ? bsKey : bsIV)));
+				Array.Resize(ref aIV, 16);
+				oAes.IV = aIV;
+			}
+			return oAes;
+		}
+	}
+}

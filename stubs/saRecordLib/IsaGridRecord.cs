@@ -1,0 +1,22 @@
+// Stand-in fuer saRecordLib.IsaGridRecord der fremden Bibliothek saRecordLib: ein Satz-Cursor,
+// der zugleich eine Tabellenansicht (Grid) ist. Implementiert von 004 craftsGrid; enthaelt die
+// Grid-Member, die die Aufrufer (001, 002) benutzen.
+namespace saRecordLib
+{
+	public interface IsaGridRecord : IsaRecord
+	{
+		void ChangeKeyFilter(int nKey, string bsFilter, int nFilterLen);
+		void SetRecordMarked(int lRecno, bool bMarked);
+		void MarkColumn(int lCol, bool bUnmarkOther);
+		string GetColumnHelp(int lColumnId);
+		void RefreshEx(bool bDown, bool bUp);
+		string InputText { get; }
+		int InputCol { get; }
+		object MarkedList { get; }
+		bool MarkedOnly { get; set; }
+		int CurrentColumn { get; set; }
+		bool Focus { get; set; }
+		string LayoutName { get; set; }
+		int DisplayOffset4NextRefresh { set; }
+	}
+}
