@@ -11,11 +11,18 @@ namespace velvaFen
 	{
 		// https://stackoverflow.com/questions/217902/reading-writing-an-ini-file-in-c-sharp
 		// https://www.codeproject.com/Articles/1966/An-INI-file-handling-class-using-C
-		[DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
-		private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+		// kernel32 gibt es unter Mono nicht: gleiche Aufrufe, verwalteter INI-Leser/-Schreiber aus craftsMgt
+		private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+		{
+			string bsValue = craftsMgt.saConfigManagerLib.saConfigManagerLibFactory.CreateInstance().ProfileStringRead(filePath, section, key, def, size);
+			retVal.Clear().Append(bsValue);
+			return bsValue.Length;
+		}
 
-		[DllImport("kernel32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
-		private static extern int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
+		private static int WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName)
+		{
+			return craftsMgt.saConfigManagerLib.saConfigManagerLibFactory.CreateInstance().ProfileStringWrite(lpFileName, lpAppName, lpKeyName, lpString) ? 1 : 0;
+		}
 
 		public static string ServiceBaseName => "telvovia-Web";
 		public static string ConfigFileName => craftsMgt.craftsMgtServiceConfig.GetConfigFileName(ServiceBaseName);

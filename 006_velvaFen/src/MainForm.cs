@@ -1,4 +1,4 @@
-using tortaVia;
+using tortaViaTools = craftsMgt.craftsMgtTools;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
