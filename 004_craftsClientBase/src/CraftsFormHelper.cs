@@ -274,14 +274,84 @@ namespace craftsClientBase
         private bool m_RecordFilter = false;
 
         /// <summary>
-        /// RecordFilter
+        /// RecordFilter: true lässt im Grid nur die Sätze sehen, für die Grid_RecordFilter() des
+        /// Moduls true liefert.
         /// </summary>
-        public bool RecordFilter { get { return m_RecordFilter; } }
+        public bool RecordFilter
+        {
+            get
+            {
+                return m_RecordFilter;
+            }
+            set
+            {
+                m_RecordFilter = value;
+
+                // Before CallOnInit has built the grid the value is only stored; SetupGrid applies it.
+                if (m_DATA != null)
+                {
+                    m_DATA.SetRecordFilter(m_module.Grid_RecordFilter, m_RecordFilter);
+                }
+            }
+        }
 
         /// <summary>
         /// ValidateGrid
         /// </summary>
         public bool ValidateGrid { get; set; } = false;
+
+        private CVbsMainFormGrid m_GridWithEvents = null;
+
+        /// <summary>
+        /// SetupGrid: richtet den Grid DATA (von CallOnInit aus TableName erzeugt) nach den
+        /// Einstellungen der Form ein, verbindet seine Ereignisse mit den Grid_-Methoden des Moduls
+        /// und legt ihn im Web-Formular an. False, wenn es keinen Grid gibt.
+        /// </summary>
+        public bool SetupGrid()
+        {
+            if (m_module == null || m_site == null || m_DATA == null || m_DATA.Rec == null)
+            {
+                return false;
+            }
+
+            // Layouts and grid options are stored under form, grid and layout name
+            // (e.g. "FM004005", "TMPBELSUSP", "browse").
+            m_DATA.FormName = "FM" + m_module.GetFormNo().ToString().PadLeft(6, '0');
+            m_DATA.GridName = string.IsNullOrEmpty(GridName) ? TableName : GridName;
+            m_DATA.LayoutName = LayoutName;
+
+            // The events are connected once per grid, even when the module calls SetupGrid again.
+            if (m_GridWithEvents != m_DATA)
+            {
+                m_GridWithEvents = m_DATA;
+
+                m_DATA.OnChange += m_module.Grid_OnRecordChange;
+                m_DATA.OnColumnChange += m_module.Grid_OnColumnChange;
+                m_DATA.OnClick += m_module.Grid_OnDblClk;
+                m_DATA.OnHdrClick += m_module.Grid_OnHdrClk;
+                m_DATA.OnProperties += m_module.Grid_OnProperties;
+                m_DATA.OnPrint += m_module.Grid_OnPrint;
+                m_DATA.OnInsert += m_module.Grid_OnInsertRecord;
+                m_DATA.OnDelete += m_module.Grid_OnDeleteRecord;
+                m_DATA.OnAfterDelete += m_module.Grid_OnAfterDelete;
+                m_DATA.OnSetFocus += m_module.Grid_OnSetFocus;
+                m_DATA.OnKillFocus += m_module.Grid_OnKillFocus;
+                m_DATA.OnCalcUserColumn += m_module.Grid_CalcUserCol;
+                m_DATA.OnDesign += m_module.OnDesignGridLayout;
+                // Cells can be edited only when the form asks for validation.
+                if (ValidateGrid)
+                {
+                    m_DATA.OnValidate += m_module.Grid_OnValidate;
+                }
+            }
+
+            m_DATA.SetRecordFilter(m_module.Grid_RecordFilter, m_RecordFilter);
+            m_DATA.ChangeKeyFilter(-1 /* UseDefaultKey */, m_module.Grid_GenKeyPrefix(), KeyFilterLen);
+            m_DATA.LoadColumns(-1);
+
+            // createControl and gridControl_Initialize; from now on messages for "DATA" reach the grid.
+            return m_SiteHelper.AddControl(m_site, m_DATA, true);
+        }
 
         private craftsControlContainer m_SubForm;
 

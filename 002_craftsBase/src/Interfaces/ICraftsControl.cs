@@ -41,8 +41,9 @@ namespace craftsBase.Interfaces
     Bool           =  5,
     Date           =  6,
     Label_Left     =  7,
-
+    Label_LeftCenter = 8,
     Label_Right    =  9,
+    Label_RightCenter = 10,
 
     Search         = 11,
     Text_Center    = 12,
@@ -55,7 +56,28 @@ namespace craftsBase.Interfaces
     PushButton     = 40,
     IconButton     = 40,
     Label_Center   = 41,
-    WebView        = 42
+    WebView        = 42,
+    Button_Center  = 43,
+    TrueFalse      = 44,
+    TIMER          = 45,
+    WEBVIEW        = 46,
+
+    // Spaltentypen des Web-Grids: ihre Namen gehen als Text an die Seite, darum eigene Werte
+    // (ToString() bleibt eindeutig). Gespeicherte Spaltentypen (0..41) kommen unter den Namen oben an.
+    ci_Blank            = 100,
+    ci_Text             = 101,
+    ci_TextReadOnly     = 102,
+    ci_Bool             = 103,
+    ci_Date             = 104,
+    ci_Integer          = 105,
+    ci_Float            = 106,
+    ci_Currency         = 107,
+    ci_Badge            = 108,
+    ci_TextBadgeDummy   = 109,
+    ci_TextNumberDummy  = 110,
+    ci_GridRowSelector  = 111,
+    ci_Combobox         = 112,
+    ci_ComboboxReadOnly = 113
   }
   #endregion
 

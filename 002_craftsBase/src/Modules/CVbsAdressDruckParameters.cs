@@ -1,4 +1,3 @@
-using craftsBase.Gateways;
 using System.Windows;
 
 

@@ -22,7 +22,7 @@ namespace craftsBase.Modules
 			get;
 		}
 
-		public void RunMdiForm(int FormNumber, Object Parameters)
+		public void RunMdiForm(int FormNumber, Object Parameters = null)
 		{
 			RunMdiDocument(FormNumber, Parameters, null);
 		}

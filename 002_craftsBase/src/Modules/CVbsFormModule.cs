@@ -1,7 +1,6 @@
 using System;
 
 using craftsBase.Client;
-using craftsBase.Client.Const;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 

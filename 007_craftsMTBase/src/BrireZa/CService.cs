@@ -27,7 +27,13 @@ namespace craftsMTBase.BrireZa
         private List<CSession> m_Sessions;
         private String m_SqlFolder;
         private String m_FoxFolder;
-        [DllImport("kernel32")] private static extern int GetPrivateProfileString(String section, String key, String def, StringBuilder retVal, int size, String filePath);
+        // kernel32 gibt es unter Mono nicht: gleicher Aufruf, verwalteter INI-Leser aus craftsMgt
+        private static int GetPrivateProfileString(String section, String key, String def, StringBuilder retVal, int size, String filePath)
+        {
+            String bsValue = craftsMgt.saConfigManagerLib.saConfigManagerLibFactory.CreateInstance().ProfileStringRead(filePath, section, key, def, size);
+            retVal.Clear().Append(bsValue);
+            return bsValue.Length;
+        }
 
         public static String ServiceBaseName
         {

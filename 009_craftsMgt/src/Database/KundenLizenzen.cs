@@ -1,0 +1,166 @@
+/*
+-- This file is part of the sample vendor software and is subject to copyright protection.
+-- (C) 2022..2026, All rights reserved by Sample Vendor, Sampletown - Germany
+-- Visit also https://www.vendor.example.
+--
+*/
+
+using craftsMgt;
+using craftsMgt.CsvObjects;
+using saRecordLib;
+using System.Runtime.InteropServices;
+
+namespace craftsMgt.Database
+{
+	public partial class ClassicDatabase
+	{
+		public CKundenLizenzen KundenLizenzen()
+		{
+			IsaRecord rec = CreateRecord(MapAlias("KundenLizenzen"));
+			return rec != null ? new CKundenLizenzen(rec) : null;
+		}
+	}
+
+	[ComVisible(true)]
+	[GuidAttribute("7435426D-10C0-4B3A-9CA3-BF7000308870")]
+	[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+	public interface IKundenLizenzen : IsaRecord
+	{
+		/// <summary>
+		/// DestNr(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1002)] string m_DestNr { get; set; }
+		[DispId(1003)] string x_DestNr { get; set; }
+		[DispId(2002)] object o_DestNr { set; }
+		/// <summary>
+		/// AnlageAm(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1004)] System.DateTime m_AnlageAm { get; set; }
+		[DispId(1005)] System.DateTime x_AnlageAm { get; set; }
+		[DispId(2004)] object o_AnlageAm { set; }
+		/// <summary>
+		/// Status(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1006)] int m_Status { get; set; }
+		[DispId(1007)] int x_Status { get; set; }
+		[DispId(2006)] object o_Status { set; }
+		/// <summary>
+		/// SyncId(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1008)] string m_SyncId { get; set; }
+		[DispId(1009)] string x_SyncId { get; set; }
+		[DispId(2008)] object o_SyncId { set; }
+		/// <summary>
+		/// SyncState(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1010)] int m_SyncState { get; set; }
+		[DispId(1011)] int x_SyncState { get; set; }
+		[DispId(2010)] object o_SyncState { set; }
+
+		[DispId(10001)] IKundenLizenzen CreateNewInstance();
+		[DispId(10002)] void Init();
+	}
+
+	public partial class CKundenLizenzen : IKundenLizenzen
+	{
+		protected IsaRecord m_rec;
+		public CKundenLizenzen(IsaRecord rec) { m_rec = rec; }
+
+		protected object _GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		protected object _xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		protected void _SetI(int nFieldIndex, object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		protected void _xSetI(int nFieldIndex, object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+
+		#region IsaRecord
+		public int FieldCount { get { return m_rec.FieldCount; } }
+		public int KeyCount { get { return m_rec.KeyCount; } }
+		public int CurrentKey { get { return m_rec.CurrentKey; } set { m_rec.CurrentKey = value; } }
+		public int Recno { get { return m_rec.Recno; } }
+		public int BufferAddr { get { return m_rec.BufferAddr; } }
+		public int DbHandle { get { return m_rec.DbHandle; } }
+		public int FieldIndex(string bsName) { return m_rec.FieldIndex(bsName); }
+		public string FieldName(int nIndex) { return m_rec.FieldName(nIndex); }
+		public int FieldType(int nIndex) { return m_rec.FieldType(nIndex); }
+		public int FieldLen(int nIndex) { return m_rec.FieldLen(nIndex); }
+		public int FieldDec(int nIndex) { return m_rec.FieldDec(nIndex); }
+		public object Get(string bsName)  { return m_rec.Get(bsName); }
+		public void Set(string bsName, ref object pValue) { m_rec.Set(bsName, pValue); }
+		public object xGet(string bsName) { return m_rec.xGet(bsName); }
+		public void xSet(string bsName, ref object pValue) { m_rec.xSet(bsName, pValue); }
+		public void GoTop() { m_rec.GoTop(); }
+		public void GoBottom() { m_rec.GoBottom(); }
+		public void GoNext() { m_rec.GoNext(); }
+		public void GoPrev() { m_rec.GoPrev(); }
+		public void Refresh() { m_rec.Refresh(); }
+		public void Update() { m_rec.Update(); }
+		public void Insert() { m_rec.Insert(); }
+		public void Delete() { m_rec.Delete(); }
+		public bool FindFirst(string bsSearch, int nLen) { return m_rec.FindFirst(bsSearch, nLen); }
+		public bool FindLast(string bsSearch, int nLen) { return m_rec.FindLast(bsSearch, nLen); }
+		public bool SeekTo(int lRecno) { return m_rec.SeekTo(lRecno); }
+		public bool FindAndSave(string bsSearch, int nLen) { return m_rec.FindAndSave(bsSearch, nLen); }
+		public object GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		public void SetI(int nFieldIndex, ref object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		public object xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		public void xSetI(int nFieldIndex, ref object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+		public string TableName { get { return m_rec.TableName; } set { /*ignore*/ } }
+		public bool CopyBufferFrom(object pSourceRecord) { return m_rec.CopyBufferFrom(pSourceRecord); }
+		public IsaRecord CreateRecord() { return CreateNewInstance(); }
+		public string GenExportHeader(int lTrenner) { return m_rec.GenExportHeader(lTrenner); }
+		public string GenExportLine(int lTrenner, bool bHochkomma) { return m_rec.GenExportLine(lTrenner, bHochkomma); }
+		public bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma) { return m_rec.ScanImportLine(bsLine, bsFields, lTrenner, bHochkomma); }
+		public IsaRecord innerRecord { get { return m_rec; } }
+		public string GetKeyExpression(int nIndex) { return m_rec.GetKeyExpression(nIndex); }
+		#endregion
+
+		#region IKundenLizenzen Datenfelder
+
+		public string m_DestNr { get { return (string)_GetI(1); } set { _SetI(1, value); } }
+		public object o_DestNr { set { _SetI(1, value); } }
+		public string x_DestNr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+
+		public System.DateTime m_AnlageAm { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public object o_AnlageAm { set { _SetI(2, value); } }
+		public System.DateTime x_AnlageAm { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public int m_Status { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Status { set { _SetI(3, value); } }
+		public int x_Status { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_SyncId { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_SyncId { set { _SetI(4, value); } }
+		public string x_SyncId { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public int m_SyncState { get { return (int)_GetI(5); } set { _SetI(5, value); } }
+		public object o_SyncState { set { _SetI(5, value); } }
+		public int x_SyncState { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
+		#endregion
+
+		#region IKundenLizenzen Funktionen
+		public IKundenLizenzen CreateNewInstance() { return new CKundenLizenzen(m_rec.CreateRecord()); }
+		public void Init() { int nCount = FieldCount;  for (int i = 1; i <= nCount; i++) _SetI(i, ""); }
+		#endregion
+
+	}
+
+	public partial class CKundenLizenzen_Csv : SqlCsvResult
+	{
+		public CKundenLizenzen_Csv() : base() { Attach("RecId;DestNr;AnlageAm;Status;SyncId;SyncState"); }
+		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
+		public string m_DestNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
+		public string core_DestNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+
+		public System.DateTime m_AnlageAm { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string core_AnlageAm { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Status { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_SyncId { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_SyncId { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public int m_SyncState { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_SyncState { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+	}
+}

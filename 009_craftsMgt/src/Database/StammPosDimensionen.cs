@@ -1,0 +1,205 @@
+/*
+-- This file is part of the sample vendor software and is subject to copyright protection.
+-- (C) 2022..2026, All rights reserved by Sample Vendor, Sampletown - Germany
+-- Visit also https://www.vendor.example.
+--
+*/
+
+using craftsMgt;
+using craftsMgt.CsvObjects;
+using saRecordLib;
+using System.Runtime.InteropServices;
+
+namespace craftsMgt.Database
+{
+	public partial class ClassicDatabase
+	{
+		public CStammPosDimensionen StammPosDimensionen()
+		{
+			IsaRecord rec = CreateRecord(MapAlias("StammPosDimensionen"));
+			return rec != null ? new CStammPosDimensionen(rec) : null;
+		}
+	}
+
+	[ComVisible(true)]
+	[GuidAttribute("7435426D-10C0-4B3A-9CA3-BF7000562620")]
+	[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+	public interface IStammPosDimensionen : IsaRecord
+	{
+		/// <summary>
+		/// Lkz(C,2,0) SQL: varchar(2)
+		/// </summary>
+		[DispId(1002)] string m_Lkz { get; set; }
+		[DispId(1003)] string x_Lkz { get; set; }
+		[DispId(2002)] object o_Lkz { set; }
+		/// <summary>
+		/// Artnr(C,18,0) SQL: varchar(18)
+		/// </summary>
+		[DispId(1004)] string m_Artnr { get; set; }
+		[DispId(1005)] string x_Artnr { get; set; }
+		[DispId(2004)] object o_Artnr { set; }
+		/// <summary>
+		/// DimCode(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1006)] string m_DimCode { get; set; }
+		[DispId(1007)] string x_DimCode { get; set; }
+		[DispId(2006)] object o_DimCode { set; }
+		/// <summary>
+		/// DimValue(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1008)] string m_DimValue { get; set; }
+		[DispId(1009)] string x_DimValue { get; set; }
+		[DispId(2008)] object o_DimValue { set; }
+		/// <summary>
+		/// AttmStamp(C,32,0) SQL: varchar(32)
+		/// </summary>
+		[DispId(1010)] string m_AttmStamp { get; set; }
+		[DispId(1011)] string x_AttmStamp { get; set; }
+		[DispId(2010)] object o_AttmStamp { set; }
+		/// <summary>
+		/// CalcSumm(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1012)] bool m_CalcSumm { get; set; }
+		[DispId(1013)] bool x_CalcSumm { get; set; }
+		[DispId(2012)] object o_CalcSumm { set; }
+		/// <summary>
+		/// Comment(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_Comment { get; set; }
+		[DispId(1015)] string x_Comment { get; set; }
+		[DispId(2014)] object o_Comment { set; }
+		/// <summary>
+		/// Quantity(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1016)] double m_Quantity { get; set; }
+		[DispId(1017)] double x_Quantity { get; set; }
+		[DispId(2016)] object o_Quantity { set; }
+
+		[DispId(10001)] IStammPosDimensionen CreateNewInstance();
+		[DispId(10002)] void Init();
+	}
+
+	public partial class CStammPosDimensionen : IStammPosDimensionen
+	{
+		protected IsaRecord m_rec;
+		public CStammPosDimensionen(IsaRecord rec) { m_rec = rec; }
+
+		protected object _GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		protected object _xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		protected void _SetI(int nFieldIndex, object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		protected void _xSetI(int nFieldIndex, object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+
+		#region IsaRecord
+		public int FieldCount { get { return m_rec.FieldCount; } }
+		public int KeyCount { get { return m_rec.KeyCount; } }
+		public int CurrentKey { get { return m_rec.CurrentKey; } set { m_rec.CurrentKey = value; } }
+		public int Recno { get { return m_rec.Recno; } }
+		public int BufferAddr { get { return m_rec.BufferAddr; } }
+		public int DbHandle { get { return m_rec.DbHandle; } }
+		public int FieldIndex(string bsName) { return m_rec.FieldIndex(bsName); }
+		public string FieldName(int nIndex) { return m_rec.FieldName(nIndex); }
+		public int FieldType(int nIndex) { return m_rec.FieldType(nIndex); }
+		public int FieldLen(int nIndex) { return m_rec.FieldLen(nIndex); }
+		public int FieldDec(int nIndex) { return m_rec.FieldDec(nIndex); }
+		public object Get(string bsName)  { return m_rec.Get(bsName); }
+		public void Set(string bsName, ref object pValue) { m_rec.Set(bsName, pValue); }
+		public object xGet(string bsName) { return m_rec.xGet(bsName); }
+		public void xSet(string bsName, ref object pValue) { m_rec.xSet(bsName, pValue); }
+		public void GoTop() { m_rec.GoTop(); }
+		public void GoBottom() { m_rec.GoBottom(); }
+		public void GoNext() { m_rec.GoNext(); }
+		public void GoPrev() { m_rec.GoPrev(); }
+		public void Refresh() { m_rec.Refresh(); }
+		public void Update() { m_rec.Update(); }
+		public void Insert() { m_rec.Insert(); }
+		public void Delete() { m_rec.Delete(); }
+		public bool FindFirst(string bsSearch, int nLen) { return m_rec.FindFirst(bsSearch, nLen); }
+		public bool FindLast(string bsSearch, int nLen) { return m_rec.FindLast(bsSearch, nLen); }
+		public bool SeekTo(int lRecno) { return m_rec.SeekTo(lRecno); }
+		public bool FindAndSave(string bsSearch, int nLen) { return m_rec.FindAndSave(bsSearch, nLen); }
+		public object GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		public void SetI(int nFieldIndex, ref object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		public object xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		public void xSetI(int nFieldIndex, ref object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+		public string TableName { get { return m_rec.TableName; } set { /*ignore*/ } }
+		public bool CopyBufferFrom(object pSourceRecord) { return m_rec.CopyBufferFrom(pSourceRecord); }
+		public IsaRecord CreateRecord() { return CreateNewInstance(); }
+		public string GenExportHeader(int lTrenner) { return m_rec.GenExportHeader(lTrenner); }
+		public string GenExportLine(int lTrenner, bool bHochkomma) { return m_rec.GenExportLine(lTrenner, bHochkomma); }
+		public bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma) { return m_rec.ScanImportLine(bsLine, bsFields, lTrenner, bHochkomma); }
+		public IsaRecord innerRecord { get { return m_rec; } }
+		public string GetKeyExpression(int nIndex) { return m_rec.GetKeyExpression(nIndex); }
+		#endregion
+
+		#region IStammPosDimensionen Datenfelder
+
+		public string m_Lkz { get { return (string)_GetI(1); } set { _SetI(1, value); } }
+		public object o_Lkz { set { _SetI(1, value); } }
+		public string x_Lkz { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+
+		public string m_Artnr { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Artnr { set { _SetI(2, value); } }
+		public string x_Artnr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public string m_DimCode { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_DimCode { set { _SetI(3, value); } }
+		public string x_DimCode { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_DimValue { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_DimValue { set { _SetI(4, value); } }
+		public string x_DimValue { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public string m_AttmStamp { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_AttmStamp { set { _SetI(5, value); } }
+		public string x_AttmStamp { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+
+		public bool m_CalcSumm { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
+		public object o_CalcSumm { set { _SetI(6, value); } }
+		public bool x_CalcSumm { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+
+		public string m_Comment { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Comment { set { _SetI(7, value); } }
+		public string x_Comment { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+
+		public double m_Quantity { get { return (double)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Quantity { set { _SetI(8, value); } }
+		public double x_Quantity { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		#endregion
+
+		#region IStammPosDimensionen Funktionen
+		public IStammPosDimensionen CreateNewInstance() { return new CStammPosDimensionen(m_rec.CreateRecord()); }
+		public void Init() { int nCount = FieldCount;  for (int i = 1; i <= nCount; i++) _SetI(i, ""); }
+		#endregion
+
+	}
+
+	public partial class CStammPosDimensionen_Csv : SqlCsvResult
+	{
+		public CStammPosDimensionen_Csv() : base() { Attach("RecId;Lkz;Artnr;DimCode;DimValue;AttmStamp;CalcSumm;Comment;Quantity"); }
+		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
+		public string m_Lkz { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
+		public string core_Lkz { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+
+		public string m_Artnr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Artnr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public string m_DimCode { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_DimCode { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_DimValue { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_DimValue { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public string m_AttmStamp { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_AttmStamp { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+		public bool m_CalcSumm { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_CalcSumm { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+
+		public string m_Comment { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Comment { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+
+		public double m_Quantity { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Quantity { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+
+	}
+}

@@ -1,0 +1,374 @@
+/*
+-- This file is part of the sample vendor software and is subject to copyright protection.
+-- (C) 2022..2026, All rights reserved by Sample Vendor, Sampletown - Germany
+-- Visit also https://www.vendor.example.
+--
+*/
+
+using craftsMgt;
+using craftsMgt.CsvObjects;
+using saRecordLib;
+using System.Runtime.InteropServices;
+
+namespace craftsMgt.Database
+{
+	public partial class ClassicDatabase
+	{
+		public CWartungsAuftraege WartungsAuftraege()
+		{
+			IsaRecord rec = CreateRecord(MapAlias("WartungsAuftraege"));
+			return rec != null ? new CWartungsAuftraege(rec) : null;
+		}
+	}
+
+	[ComVisible(true)]
+	[GuidAttribute("7435426D-10C0-4B3A-9CA3-BF7000445100")]
+	[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+	public interface IWartungsAuftraege : IsaRecord
+	{
+		/// <summary>
+		/// Ident(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1002)] int m_Ident { get; set; }
+		[DispId(1003)] int x_Ident { get; set; }
+		[DispId(2002)] object o_Ident { set; }
+		/// <summary>
+		/// AnlagenId(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1004)] int m_AnlagenId { get; set; }
+		[DispId(1005)] int x_AnlagenId { get; set; }
+		[DispId(2004)] object o_AnlagenId { set; }
+		/// <summary>
+		/// Datum(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1006)] System.DateTime m_Datum { get; set; }
+		[DispId(1007)] System.DateTime x_Datum { get; set; }
+		[DispId(2006)] object o_Datum { set; }
+		/// <summary>
+		/// ObjektId(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1008)] int m_ObjektId { get; set; }
+		[DispId(1009)] int x_ObjektId { get; set; }
+		[DispId(2008)] object o_ObjektId { set; }
+		/// <summary>
+		/// KdNr(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1010)] string m_KdNr { get; set; }
+		[DispId(1011)] string x_KdNr { get; set; }
+		[DispId(2010)] object o_KdNr { set; }
+		/// <summary>
+		/// Monteur(C,4,0) SQL: varchar(4)
+		/// </summary>
+		[DispId(1012)] string m_Monteur { get; set; }
+		[DispId(1013)] string x_Monteur { get; set; }
+		[DispId(2012)] object o_Monteur { set; }
+		/// <summary>
+		/// Termin(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1014)] System.DateTime m_Termin { get; set; }
+		[DispId(1015)] System.DateTime x_Termin { get; set; }
+		[DispId(2014)] object o_Termin { set; }
+		/// <summary>
+		/// Nr(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1016)] string m_Nr { get; set; }
+		[DispId(1017)] string x_Nr { get; set; }
+		[DispId(2016)] object o_Nr { set; }
+		/// <summary>
+		/// Status(N,2,0) SQL: numeric(2,0)
+		/// </summary>
+		[DispId(1018)] int m_Status { get; set; }
+		[DispId(1019)] int x_Status { get; set; }
+		[DispId(2018)] object o_Status { set; }
+		/// <summary>
+		/// Art(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1020)] int m_Art { get; set; }
+		[DispId(1021)] int x_Art { get; set; }
+		[DispId(2020)] object o_Art { set; }
+		/// <summary>
+		/// BelArt(C,2,0) SQL: varchar(2)
+		/// </summary>
+		[DispId(1022)] string m_BelArt { get; set; }
+		[DispId(1023)] string x_BelArt { get; set; }
+		[DispId(2022)] object o_BelArt { set; }
+		/// <summary>
+		/// BelNr(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1024)] string m_BelNr { get; set; }
+		[DispId(1025)] string x_BelNr { get; set; }
+		[DispId(2024)] object o_BelNr { set; }
+		/// <summary>
+		/// Betreff(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1026)] string m_Betreff { get; set; }
+		[DispId(1027)] string x_Betreff { get; set; }
+		[DispId(2026)] object o_Betreff { set; }
+		/// <summary>
+		/// Locked(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1028)] bool m_Locked { get; set; }
+		[DispId(1029)] bool x_Locked { get; set; }
+		[DispId(2028)] object o_Locked { set; }
+		/// <summary>
+		/// MfrClosed(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1030)] string m_MfrClosed { get; set; }
+		[DispId(1031)] string x_MfrClosed { get; set; }
+		[DispId(2030)] object o_MfrClosed { set; }
+		/// <summary>
+		/// MfrDone(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1032)] string m_MfrDone { get; set; }
+		[DispId(1033)] string x_MfrDone { get; set; }
+		[DispId(2032)] object o_MfrDone { set; }
+		/// <summary>
+		/// MfrDownload(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1034)] string m_MfrDownload { get; set; }
+		[DispId(1035)] string x_MfrDownload { get; set; }
+		[DispId(2034)] object o_MfrDownload { set; }
+		/// <summary>
+		/// MfrStatus(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1036)] int m_MfrStatus { get; set; }
+		[DispId(1037)] int x_MfrStatus { get; set; }
+		[DispId(2036)] object o_MfrStatus { set; }
+		/// <summary>
+		/// MfrUpload(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1038)] string m_MfrUpload { get; set; }
+		[DispId(1039)] string x_MfrUpload { get; set; }
+		[DispId(2038)] object o_MfrUpload { set; }
+		/// <summary>
+		/// PrjNr(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1040)] string m_PrjNr { get; set; }
+		[DispId(1041)] string x_PrjNr { get; set; }
+		[DispId(2040)] object o_PrjNr { set; }
+		/// <summary>
+		/// Uhrzeit(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1042)] string m_Uhrzeit { get; set; }
+		[DispId(1043)] string x_Uhrzeit { get; set; }
+		[DispId(2042)] object o_Uhrzeit { set; }
+
+		[DispId(10001)] IWartungsAuftraege CreateNewInstance();
+		[DispId(10002)] void Init();
+	}
+
+	public partial class CWartungsAuftraege : IWartungsAuftraege
+	{
+		protected IsaRecord m_rec;
+		public CWartungsAuftraege(IsaRecord rec) { m_rec = rec; }
+
+		protected object _GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		protected object _xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		protected void _SetI(int nFieldIndex, object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		protected void _xSetI(int nFieldIndex, object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+
+		#region IsaRecord
+		public int FieldCount { get { return m_rec.FieldCount; } }
+		public int KeyCount { get { return m_rec.KeyCount; } }
+		public int CurrentKey { get { return m_rec.CurrentKey; } set { m_rec.CurrentKey = value; } }
+		public int Recno { get { return m_rec.Recno; } }
+		public int BufferAddr { get { return m_rec.BufferAddr; } }
+		public int DbHandle { get { return m_rec.DbHandle; } }
+		public int FieldIndex(string bsName) { return m_rec.FieldIndex(bsName); }
+		public string FieldName(int nIndex) { return m_rec.FieldName(nIndex); }
+		public int FieldType(int nIndex) { return m_rec.FieldType(nIndex); }
+		public int FieldLen(int nIndex) { return m_rec.FieldLen(nIndex); }
+		public int FieldDec(int nIndex) { return m_rec.FieldDec(nIndex); }
+		public object Get(string bsName)  { return m_rec.Get(bsName); }
+		public void Set(string bsName, ref object pValue) { m_rec.Set(bsName, pValue); }
+		public object xGet(string bsName) { return m_rec.xGet(bsName); }
+		public void xSet(string bsName, ref object pValue) { m_rec.xSet(bsName, pValue); }
+		public void GoTop() { m_rec.GoTop(); }
+		public void GoBottom() { m_rec.GoBottom(); }
+		public void GoNext() { m_rec.GoNext(); }
+		public void GoPrev() { m_rec.GoPrev(); }
+		public void Refresh() { m_rec.Refresh(); }
+		public void Update() { m_rec.Update(); }
+		public void Insert() { m_rec.Insert(); }
+		public void Delete() { m_rec.Delete(); }
+		public bool FindFirst(string bsSearch, int nLen) { return m_rec.FindFirst(bsSearch, nLen); }
+		public bool FindLast(string bsSearch, int nLen) { return m_rec.FindLast(bsSearch, nLen); }
+		public bool SeekTo(int lRecno) { return m_rec.SeekTo(lRecno); }
+		public bool FindAndSave(string bsSearch, int nLen) { return m_rec.FindAndSave(bsSearch, nLen); }
+		public object GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		public void SetI(int nFieldIndex, ref object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		public object xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		public void xSetI(int nFieldIndex, ref object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+		public string TableName { get { return m_rec.TableName; } set { /*ignore*/ } }
+		public bool CopyBufferFrom(object pSourceRecord) { return m_rec.CopyBufferFrom(pSourceRecord); }
+		public IsaRecord CreateRecord() { return CreateNewInstance(); }
+		public string GenExportHeader(int lTrenner) { return m_rec.GenExportHeader(lTrenner); }
+		public string GenExportLine(int lTrenner, bool bHochkomma) { return m_rec.GenExportLine(lTrenner, bHochkomma); }
+		public bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma) { return m_rec.ScanImportLine(bsLine, bsFields, lTrenner, bHochkomma); }
+		public IsaRecord innerRecord { get { return m_rec; } }
+		public string GetKeyExpression(int nIndex) { return m_rec.GetKeyExpression(nIndex); }
+		#endregion
+
+		#region IWartungsAuftraege Datenfelder
+
+		public int m_Ident { get { return (int)_GetI(1); } set { _SetI(1, value); } }
+		public object o_Ident { set { _SetI(1, value); } }
+		public int x_Ident { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
+
+		public int m_AnlagenId { get { return (int)_GetI(2); } set { _SetI(2, value); } }
+		public object o_AnlagenId { set { _SetI(2, value); } }
+		public int x_AnlagenId { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Datum { set { _SetI(3, value); } }
+		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public int m_ObjektId { get { return (int)_GetI(4); } set { _SetI(4, value); } }
+		public object o_ObjektId { set { _SetI(4, value); } }
+		public int x_ObjektId { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public string m_KdNr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_KdNr { set { _SetI(5, value); } }
+		public string x_KdNr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+
+		public string m_Monteur { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Monteur { set { _SetI(6, value); } }
+		public string x_Monteur { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+
+		public System.DateTime m_Termin { get { return (System.DateTime)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Termin { set { _SetI(7, value); } }
+		public System.DateTime x_Termin { get { return (System.DateTime)_xGetI(7); } set { _xSetI(7, value); } }
+
+		public string m_Nr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Nr { set { _SetI(8, value); } }
+		public string x_Nr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+
+		public int m_Status { get { return (int)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Status { set { _SetI(9, value); } }
+		public int x_Status { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
+
+		public int m_Art { get { return (int)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Art { set { _SetI(10, value); } }
+		public int x_Art { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
+
+		public string m_BelArt { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_BelArt { set { _SetI(11, value); } }
+		public string x_BelArt { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+
+		public string m_BelNr { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_BelNr { set { _SetI(12, value); } }
+		public string x_BelNr { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+
+		public string m_Betreff { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Betreff { set { _SetI(13, value); } }
+		public string x_Betreff { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
+
+		public bool m_Locked { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Locked { set { _SetI(14, value); } }
+		public bool x_Locked { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
+
+		public string m_MfrClosed { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_MfrClosed { set { _SetI(15, value); } }
+		public string x_MfrClosed { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+
+		public string m_MfrDone { get { return (string)_GetI(16); } set { _SetI(16, value); } }
+		public object o_MfrDone { set { _SetI(16, value); } }
+		public string x_MfrDone { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+
+		public string m_MfrDownload { get { return (string)_GetI(17); } set { _SetI(17, value); } }
+		public object o_MfrDownload { set { _SetI(17, value); } }
+		public string x_MfrDownload { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+
+		public int m_MfrStatus { get { return (int)_GetI(18); } set { _SetI(18, value); } }
+		public object o_MfrStatus { set { _SetI(18, value); } }
+		public int x_MfrStatus { get { return (int)_xGetI(18); } set { _xSetI(18, value); } }
+
+		public string m_MfrUpload { get { return (string)_GetI(19); } set { _SetI(19, value); } }
+		public object o_MfrUpload { set { _SetI(19, value); } }
+		public string x_MfrUpload { get { return (string)_xGetI(19); } set { _xSetI(19, value); } }
+
+		public string m_PrjNr { get { return (string)_GetI(20); } set { _SetI(20, value); } }
+		public object o_PrjNr { set { _SetI(20, value); } }
+		public string x_PrjNr { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
+
+		public string m_Uhrzeit { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Uhrzeit { set { _SetI(21, value); } }
+		public string x_Uhrzeit { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+		#endregion
+
+		#region IWartungsAuftraege Funktionen
+		public IWartungsAuftraege CreateNewInstance() { return new CWartungsAuftraege(m_rec.CreateRecord()); }
+		public void Init() { int nCount = FieldCount;  for (int i = 1; i <= nCount; i++) _SetI(i, ""); }
+		#endregion
+
+	}
+
+	public partial class CWartungsAuftraege_Csv : SqlCsvResult
+	{
+		public CWartungsAuftraege_Csv() : base() { Attach("RecId;Ident;AnlagenId;Datum;ObjektId;KdNr;Monteur;Termin;Nr;Status;Art;BelArt;BelNr;Betreff;Locked;MfrClosed;MfrDone;MfrDownload;MfrStatus;MfrUpload;PrjNr;Uhrzeit"); }
+		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
+		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+
+		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
+		public string core_AnlagenId { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DateToString(value)); } }
+		public string core_Datum { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public int m_ObjektId { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ObjektId { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public string m_KdNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_KdNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+		public string m_Monteur { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Monteur { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+
+		public System.DateTime m_Termin { get { return craftsMgtTools.DateFromString(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DateToString(value)); } }
+		public string core_Termin { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+
+		public string m_Nr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Nr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+
+		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Status { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+
+		public int m_Art { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Art { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+
+		public string m_BelArt { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_BelArt { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+
+		public string m_BelNr { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_BelNr { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+
+		public string m_Betreff { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_Betreff { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+
+		public bool m_Locked { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Locked { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+
+		public string m_MfrClosed { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_MfrClosed { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+
+		public string m_MfrDone { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
+		public string core_MfrDone { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+
+		public string m_MfrDownload { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
+		public string core_MfrDownload { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+
+		public int m_MfrStatus { get { return craftsMgtTools.StringToInt(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
+		public string core_MfrStatus { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+
+		public string m_MfrUpload { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }
+		public string core_MfrUpload { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+
+		public string m_PrjNr { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
+		public string core_PrjNr { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+
+		public string m_Uhrzeit { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_Uhrzeit { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+
+	}
+}

@@ -1,0 +1,543 @@
+/*
+-- This file is part of the sample vendor software and is subject to copyright protection.
+-- (C) 2022..2026, All rights reserved by Sample Vendor, Sampletown - Germany
+-- Visit also https://www.vendor.example.
+--
+*/
+
+using craftsMgt;
+using craftsMgt.CsvObjects;
+using saRecordLib;
+using System.Runtime.InteropServices;
+
+namespace craftsMgt.Database
+{
+	public partial class ClassicDatabase
+	{
+		public CtempWartungsAbrechnung tempWartungsAbrechnung()
+		{
+			IsaRecord rec = CreateRecord(MapAlias("tempWartungsAbrechnung"));
+			return rec != null ? new CtempWartungsAbrechnung(rec) : null;
+		}
+	}
+
+	[ComVisible(true)]
+	[GuidAttribute("7435426D-10C0-4B3A-9CA3-BF7000753560")]
+	[InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
+	public interface ItempWartungsAbrechnung : IsaRecord
+	{
+		/// <summary>
+		/// Ident(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1002)] int m_Ident { get; set; }
+		[DispId(1003)] int x_Ident { get; set; }
+		[DispId(2002)] object o_Ident { set; }
+		/// <summary>
+		/// AbgerBis(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1004)] System.DateTime m_AbgerBis { get; set; }
+		[DispId(1005)] System.DateTime x_AbgerBis { get; set; }
+		[DispId(2004)] object o_AbgerBis { set; }
+		/// <summary>
+		/// Artnr(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1006)] string m_Artnr { get; set; }
+		[DispId(1007)] string x_Artnr { get; set; }
+		[DispId(2006)] object o_Artnr { set; }
+		/// <summary>
+		/// Beginn(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1008)] System.DateTime m_Beginn { get; set; }
+		[DispId(1009)] System.DateTime x_Beginn { get; set; }
+		[DispId(2008)] object o_Beginn { set; }
+		/// <summary>
+		/// Betrag(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1010)] double m_Betrag { get; set; }
+		[DispId(1011)] double x_Betrag { get; set; }
+		[DispId(2010)] object o_Betrag { set; }
+		/// <summary>
+		/// BisDatum(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1012)] System.DateTime m_BisDatum { get; set; }
+		[DispId(1013)] System.DateTime x_BisDatum { get; set; }
+		[DispId(2012)] object o_BisDatum { set; }
+		/// <summary>
+		/// Done(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1014)] bool m_Done { get; set; }
+		[DispId(1015)] bool x_Done { get; set; }
+		[DispId(2014)] object o_Done { set; }
+		/// <summary>
+		/// Einheit(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1016)] string m_Einheit { get; set; }
+		[DispId(1017)] string x_Einheit { get; set; }
+		[DispId(2016)] object o_Einheit { set; }
+		/// <summary>
+		/// Ende(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1018)] System.DateTime m_Ende { get; set; }
+		[DispId(1019)] System.DateTime x_Ende { get; set; }
+		[DispId(2018)] object o_Ende { set; }
+		/// <summary>
+		/// EP(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1020)] double m_EP { get; set; }
+		[DispId(1021)] double x_EP { get; set; }
+		[DispId(2020)] object o_EP { set; }
+		/// <summary>
+		/// Gebinde(N,12,4) SQL: numeric(12,4)
+		/// </summary>
+		[DispId(1022)] double m_Gebinde { get; set; }
+		[DispId(1023)] double x_Gebinde { get; set; }
+		[DispId(2022)] object o_Gebinde { set; }
+		/// <summary>
+		/// GesamtBetr(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1024)] double m_GesamtBetr { get; set; }
+		[DispId(1025)] double x_GesamtBetr { get; set; }
+		[DispId(2024)] object o_GesamtBetr { set; }
+		/// <summary>
+		/// GesamtGP(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1026)] double m_GesamtGP { get; set; }
+		[DispId(1027)] double x_GesamtGP { get; set; }
+		[DispId(2026)] object o_GesamtGP { set; }
+		/// <summary>
+		/// GP(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1028)] double m_GP { get; set; }
+		[DispId(1029)] double x_GP { get; set; }
+		[DispId(2028)] object o_GP { set; }
+		/// <summary>
+		/// KdNr(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1030)] string m_KdNr { get; set; }
+		[DispId(1031)] string x_KdNr { get; set; }
+		[DispId(2030)] object o_KdNr { set; }
+		/// <summary>
+		/// Ktxt(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1032)] string m_Ktxt { get; set; }
+		[DispId(1033)] string x_Ktxt { get; set; }
+		[DispId(2032)] object o_Ktxt { set; }
+		/// <summary>
+		/// Menge(N,12,4) SQL: numeric(12,4)
+		/// </summary>
+		[DispId(1034)] double m_Menge { get; set; }
+		[DispId(1035)] double x_Menge { get; set; }
+		[DispId(2034)] object o_Menge { set; }
+		/// <summary>
+		/// NewEnde(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1036)] System.DateTime m_NewEnde { get; set; }
+		[DispId(1037)] System.DateTime x_NewEnde { get; set; }
+		[DispId(2036)] object o_NewEnde { set; }
+		/// <summary>
+		/// NewVerlAm(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1038)] System.DateTime m_NewVerlAm { get; set; }
+		[DispId(1039)] System.DateTime x_NewVerlAm { get; set; }
+		[DispId(2038)] object o_NewVerlAm { set; }
+		/// <summary>
+		/// Nr(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1040)] string m_Nr { get; set; }
+		[DispId(1041)] string x_Nr { get; set; }
+		[DispId(2040)] object o_Nr { set; }
+		/// <summary>
+		/// Periode(C,1,0) SQL: varchar(1)
+		/// </summary>
+		[DispId(1042)] string m_Periode { get; set; }
+		[DispId(1043)] string x_Periode { get; set; }
+		[DispId(2042)] object o_Periode { set; }
+		/// <summary>
+		/// Perioden(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1044)] double m_Perioden { get; set; }
+		[DispId(1045)] double x_Perioden { get; set; }
+		[DispId(2044)] object o_Perioden { set; }
+		/// <summary>
+		/// PrPeriode(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1046)] int m_PrPeriode { get; set; }
+		[DispId(1047)] int x_PrPeriode { get; set; }
+		[DispId(2046)] object o_PrPeriode { set; }
+		/// <summary>
+		/// RabattBetr(N,12,4) SQL: numeric(12,4)
+		/// </summary>
+		[DispId(1048)] double m_RabattBetr { get; set; }
+		[DispId(1049)] double x_RabattBetr { get; set; }
+		[DispId(2048)] object o_RabattBetr { set; }
+		/// <summary>
+		/// RabattVH(N,12,4) SQL: numeric(12,4)
+		/// </summary>
+		[DispId(1050)] double m_RabattVH { get; set; }
+		[DispId(1051)] double x_RabattVH { get; set; }
+		[DispId(2050)] object o_RabattVH { set; }
+		/// <summary>
+		/// RechnAn(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1052)] string m_RechnAn { get; set; }
+		[DispId(1053)] string x_RechnAn { get; set; }
+		[DispId(2052)] object o_RechnAn { set; }
+		/// <summary>
+		/// VerlAm(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1054)] System.DateTime m_VerlAm { get; set; }
+		[DispId(1055)] System.DateTime x_VerlAm { get; set; }
+		[DispId(2054)] object o_VerlAm { set; }
+		/// <summary>
+		/// VerlPeriod(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1056)] int m_VerlPeriod { get; set; }
+		[DispId(1057)] int x_VerlPeriod { get; set; }
+		[DispId(2056)] object o_VerlPeriod { set; }
+		/// <summary>
+		/// VerlUm(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1058)] int m_VerlUm { get; set; }
+		[DispId(1059)] int x_VerlUm { get; set; }
+		[DispId(2058)] object o_VerlUm { set; }
+		/// <summary>
+		/// VerlUnit(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1060)] string m_VerlUnit { get; set; }
+		[DispId(1061)] string x_VerlUnit { get; set; }
+		[DispId(2060)] object o_VerlUnit { set; }
+		/// <summary>
+		/// VertrArt(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1062)] string m_VertrArt { get; set; }
+		[DispId(1063)] string x_VertrArt { get; set; }
+		[DispId(2062)] object o_VertrArt { set; }
+		/// <summary>
+		/// VkLohn(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1064)] double m_VkLohn { get; set; }
+		[DispId(1065)] double x_VkLohn { get; set; }
+		[DispId(2064)] object o_VkLohn { set; }
+		/// <summary>
+		/// VkMat(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1066)] double m_VkMat { get; set; }
+		[DispId(1067)] double x_VkMat { get; set; }
+		[DispId(2066)] object o_VkMat { set; }
+		/// <summary>
+		/// VonDatum(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1068)] System.DateTime m_VonDatum { get; set; }
+		[DispId(1069)] System.DateTime x_VonDatum { get; set; }
+		[DispId(2068)] object o_VonDatum { set; }
+
+		[DispId(10001)] ItempWartungsAbrechnung CreateNewInstance();
+		[DispId(10002)] void Init();
+	}
+
+	public partial class CtempWartungsAbrechnung : ItempWartungsAbrechnung
+	{
+		protected IsaRecord m_rec;
+		public CtempWartungsAbrechnung(IsaRecord rec) { m_rec = rec; }
+
+		protected object _GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		protected object _xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		protected void _SetI(int nFieldIndex, object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		protected void _xSetI(int nFieldIndex, object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+
+		#region IsaRecord
+		public int FieldCount { get { return m_rec.FieldCount; } }
+		public int KeyCount { get { return m_rec.KeyCount; } }
+		public int CurrentKey { get { return m_rec.CurrentKey; } set { m_rec.CurrentKey = value; } }
+		public int Recno { get { return m_rec.Recno; } }
+		public int BufferAddr { get { return m_rec.BufferAddr; } }
+		public int DbHandle { get { return m_rec.DbHandle; } }
+		public int FieldIndex(string bsName) { return m_rec.FieldIndex(bsName); }
+		public string FieldName(int nIndex) { return m_rec.FieldName(nIndex); }
+		public int FieldType(int nIndex) { return m_rec.FieldType(nIndex); }
+		public int FieldLen(int nIndex) { return m_rec.FieldLen(nIndex); }
+		public int FieldDec(int nIndex) { return m_rec.FieldDec(nIndex); }
+		public object Get(string bsName)  { return m_rec.Get(bsName); }
+		public void Set(string bsName, ref object pValue) { m_rec.Set(bsName, pValue); }
+		public object xGet(string bsName) { return m_rec.xGet(bsName); }
+		public void xSet(string bsName, ref object pValue) { m_rec.xSet(bsName, pValue); }
+		public void GoTop() { m_rec.GoTop(); }
+		public void GoBottom() { m_rec.GoBottom(); }
+		public void GoNext() { m_rec.GoNext(); }
+		public void GoPrev() { m_rec.GoPrev(); }
+		public void Refresh() { m_rec.Refresh(); }
+		public void Update() { m_rec.Update(); }
+		public void Insert() { m_rec.Insert(); }
+		public void Delete() { m_rec.Delete(); }
+		public bool FindFirst(string bsSearch, int nLen) { return m_rec.FindFirst(bsSearch, nLen); }
+		public bool FindLast(string bsSearch, int nLen) { return m_rec.FindLast(bsSearch, nLen); }
+		public bool SeekTo(int lRecno) { return m_rec.SeekTo(lRecno); }
+		public bool FindAndSave(string bsSearch, int nLen) { return m_rec.FindAndSave(bsSearch, nLen); }
+		public object GetI(int nFieldIndex) { return m_rec.GetI(nFieldIndex); }
+		public void SetI(int nFieldIndex, ref object pValue) { m_rec.SetI(nFieldIndex, ref pValue); }
+		public object xGetI(int nFieldIndex) { return m_rec.xGetI(nFieldIndex); }
+		public void xSetI(int nFieldIndex, ref object pValue) { m_rec.xSetI(nFieldIndex, ref pValue); }
+		public string TableName { get { return m_rec.TableName; } set { /*ignore*/ } }
+		public bool CopyBufferFrom(object pSourceRecord) { return m_rec.CopyBufferFrom(pSourceRecord); }
+		public IsaRecord CreateRecord() { return CreateNewInstance(); }
+		public string GenExportHeader(int lTrenner) { return m_rec.GenExportHeader(lTrenner); }
+		public string GenExportLine(int lTrenner, bool bHochkomma) { return m_rec.GenExportLine(lTrenner, bHochkomma); }
+		public bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma) { return m_rec.ScanImportLine(bsLine, bsFields, lTrenner, bHochkomma); }
+		public IsaRecord innerRecord { get { return m_rec; } }
+		public string GetKeyExpression(int nIndex) { return m_rec.GetKeyExpression(nIndex); }
+		#endregion
+
+		#region ItempWartungsAbrechnung Datenfelder
+
+		public int m_Ident { get { return (int)_GetI(1); } set { _SetI(1, value); } }
+		public object o_Ident { set { _SetI(1, value); } }
+		public int x_Ident { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
+
+		public System.DateTime m_AbgerBis { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public object o_AbgerBis { set { _SetI(2, value); } }
+		public System.DateTime x_AbgerBis { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public string m_Artnr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Artnr { set { _SetI(3, value); } }
+		public string x_Artnr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public System.DateTime m_Beginn { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Beginn { set { _SetI(4, value); } }
+		public System.DateTime x_Beginn { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public double m_Betrag { get { return (double)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Betrag { set { _SetI(5, value); } }
+		public double x_Betrag { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
+
+		public System.DateTime m_BisDatum { get { return (System.DateTime)_GetI(6); } set { _SetI(6, value); } }
+		public object o_BisDatum { set { _SetI(6, value); } }
+		public System.DateTime x_BisDatum { get { return (System.DateTime)_xGetI(6); } set { _xSetI(6, value); } }
+
+		public bool m_Done { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Done { set { _SetI(7, value); } }
+		public bool x_Done { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
+
+		public string m_Einheit { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Einheit { set { _SetI(8, value); } }
+		public string x_Einheit { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+
+		public System.DateTime m_Ende { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Ende { set { _SetI(9, value); } }
+		public System.DateTime x_Ende { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+
+		public double m_EP { get { return (double)_GetI(10); } set { _SetI(10, value); } }
+		public object o_EP { set { _SetI(10, value); } }
+		public double x_EP { get { return (double)_xGetI(10); } set { _xSetI(10, value); } }
+
+		public double m_Gebinde { get { return (double)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Gebinde { set { _SetI(11, value); } }
+		public double x_Gebinde { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
+
+		public double m_GesamtBetr { get { return (double)_GetI(12); } set { _SetI(12, value); } }
+		public object o_GesamtBetr { set { _SetI(12, value); } }
+		public double x_GesamtBetr { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
+
+		public double m_GesamtGP { get { return (double)_GetI(13); } set { _SetI(13, value); } }
+		public object o_GesamtGP { set { _SetI(13, value); } }
+		public double x_GesamtGP { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
+
+		public double m_GP { get { return (double)_GetI(14); } set { _SetI(14, value); } }
+		public object o_GP { set { _SetI(14, value); } }
+		public double x_GP { get { return (double)_xGetI(14); } set { _xSetI(14, value); } }
+
+		public string m_KdNr { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_KdNr { set { _SetI(15, value); } }
+		public string x_KdNr { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+
+		public string m_Ktxt { get { return (string)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Ktxt { set { _SetI(16, value); } }
+		public string x_Ktxt { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+
+		public double m_Menge { get { return (double)_GetI(17); } set { _SetI(17, value); } }
+		public object o_Menge { set { _SetI(17, value); } }
+		public double x_Menge { get { return (double)_xGetI(17); } set { _xSetI(17, value); } }
+
+		public System.DateTime m_NewEnde { get { return (System.DateTime)_GetI(18); } set { _SetI(18, value); } }
+		public object o_NewEnde { set { _SetI(18, value); } }
+		public System.DateTime x_NewEnde { get { return (System.DateTime)_xGetI(18); } set { _xSetI(18, value); } }
+
+		public System.DateTime m_NewVerlAm { get { return (System.DateTime)_GetI(19); } set { _SetI(19, value); } }
+		public object o_NewVerlAm { set { _SetI(19, value); } }
+		public System.DateTime x_NewVerlAm { get { return (System.DateTime)_xGetI(19); } set { _xSetI(19, value); } }
+
+		public string m_Nr { get { return (string)_GetI(20); } set { _SetI(20, value); } }
+		public object o_Nr { set { _SetI(20, value); } }
+		public string x_Nr { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
+
+		public string m_Periode { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Periode { set { _SetI(21, value); } }
+		public string x_Periode { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+
+		public double m_Perioden { get { return (double)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Perioden { set { _SetI(22, value); } }
+		public double x_Perioden { get { return (double)_xGetI(22); } set { _xSetI(22, value); } }
+
+		public int m_PrPeriode { get { return (int)_GetI(23); } set { _SetI(23, value); } }
+		public object o_PrPeriode { set { _SetI(23, value); } }
+		public int x_PrPeriode { get { return (int)_xGetI(23); } set { _xSetI(23, value); } }
+
+		public double m_RabattBetr { get { return (double)_GetI(24); } set { _SetI(24, value); } }
+		public object o_RabattBetr { set { _SetI(24, value); } }
+		public double x_RabattBetr { get { return (double)_xGetI(24); } set { _xSetI(24, value); } }
+
+		public double m_RabattVH { get { return (double)_GetI(25); } set { _SetI(25, value); } }
+		public object o_RabattVH { set { _SetI(25, value); } }
+		public double x_RabattVH { get { return (double)_xGetI(25); } set { _xSetI(25, value); } }
+
+		public string m_RechnAn { get { return (string)_GetI(26); } set { _SetI(26, value); } }
+		public object o_RechnAn { set { _SetI(26, value); } }
+		public string x_RechnAn { get { return (string)_xGetI(26); } set { _xSetI(26, value); } }
+
+		public System.DateTime m_VerlAm { get { return (System.DateTime)_GetI(27); } set { _SetI(27, value); } }
+		public object o_VerlAm { set { _SetI(27, value); } }
+		public System.DateTime x_VerlAm { get { return (System.DateTime)_xGetI(27); } set { _xSetI(27, value); } }
+
+		public int m_VerlPeriod { get { return (int)_GetI(28); } set { _SetI(28, value); } }
+		public object o_VerlPeriod { set { _SetI(28, value); } }
+		public int x_VerlPeriod { get { return (int)_xGetI(28); } set { _xSetI(28, value); } }
+
+		public int m_VerlUm { get { return (int)_GetI(29); } set { _SetI(29, value); } }
+		public object o_VerlUm { set { _SetI(29, value); } }
+		public int x_VerlUm { get { return (int)_xGetI(29); } set { _xSetI(29, value); } }
+
+		public string m_VerlUnit { get { return (string)_GetI(30); } set { _SetI(30, value); } }
+		public object o_VerlUnit { set { _SetI(30, value); } }
+		public string x_VerlUnit { get { return (string)_xGetI(30); } set { _xSetI(30, value); } }
+
+		public string m_VertrArt { get { return (string)_GetI(31); } set { _SetI(31, value); } }
+		public object o_VertrArt { set { _SetI(31, value); } }
+		public string x_VertrArt { get { return (string)_xGetI(31); } set { _xSetI(31, value); } }
+
+		public double m_VkLohn { get { return (double)_GetI(32); } set { _SetI(32, value); } }
+		public object o_VkLohn { set { _SetI(32, value); } }
+		public double x_VkLohn { get { return (double)_xGetI(32); } set { _xSetI(32, value); } }
+
+		public double m_VkMat { get { return (double)_GetI(33); } set { _SetI(33, value); } }
+		public object o_VkMat { set { _SetI(33, value); } }
+		public double x_VkMat { get { return (double)_xGetI(33); } set { _xSetI(33, value); } }
+
+		public System.DateTime m_VonDatum { get { return (System.DateTime)_GetI(34); } set { _SetI(34, value); } }
+		public object o_VonDatum { set { _SetI(34, value); } }
+		public System.DateTime x_VonDatum { get { return (System.DateTime)_xGetI(34); } set { _xSetI(34, value); } }
+		#endregion
+
+		#region ItempWartungsAbrechnung Funktionen
+		public ItempWartungsAbrechnung CreateNewInstance() { return new CtempWartungsAbrechnung(m_rec.CreateRecord()); }
+		public void Init() { int nCount = FieldCount;  for (int i = 1; i <= nCount; i++) _SetI(i, ""); }
+		#endregion
+
+	}
+
+	public partial class CtempWartungsAbrechnung_Csv : SqlCsvResult
+	{
+		public CtempWartungsAbrechnung_Csv() : base() { Attach("RecId;Ident;AbgerBis;Artnr;Beginn;Betrag;BisDatum;Done;Einheit;Ende;EP;Gebinde;GesamtBetr;GesamtGP;GP;KdNr;Ktxt;Menge;NewEnde;NewVerlAm;Nr;Periode;Perioden;PrPeriode;RabattBetr;RabattVH;RechnAn;VerlAm;VerlPeriod;VerlUm;VerlUnit;VertrArt;VkLohn;VkMat;VonDatum"); }
+		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
+		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+
+		public System.DateTime m_AbgerBis { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string core_AbgerBis { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public string m_Artnr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Artnr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public System.DateTime m_Beginn { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string core_Beginn { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public double m_Betrag { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Betrag { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+		public System.DateTime m_BisDatum { get { return craftsMgtTools.DateFromString(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DateToString(value)); } }
+		public string core_BisDatum { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+
+		public bool m_Done { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Done { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+
+		public string m_Einheit { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Einheit { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+
+		public System.DateTime m_Ende { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string core_Ende { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+
+		public double m_EP { get { return craftsMgtTools.StringToDouble(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_EP { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+
+		public double m_Gebinde { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Gebinde { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+
+		public double m_GesamtBetr { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_GesamtBetr { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+
+		public double m_GesamtGP { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_GesamtGP { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+
+		public double m_GP { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_GP { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+
+		public string m_KdNr { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_KdNr { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+
+		public string m_Ktxt { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
+		public string core_Ktxt { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+
+		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Menge { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+
+		public System.DateTime m_NewEnde { get { return craftsMgtTools.DateFromString(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DateToString(value)); } }
+		public string core_NewEnde { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+
+		public System.DateTime m_NewVerlAm { get { return craftsMgtTools.DateFromString(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.DateToString(value)); } }
+		public string core_NewVerlAm { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+
+		public string m_Nr { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
+		public string core_Nr { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+
+		public string m_Periode { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_Periode { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+
+		public double m_Perioden { get { return craftsMgtTools.StringToDouble(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Perioden { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+
+		public int m_PrPeriode { get { return craftsMgtTools.StringToInt(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
+		public string core_PrPeriode { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+
+		public double m_RabattBetr { get { return craftsMgtTools.StringToDouble(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_RabattBetr { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+
+		public double m_RabattVH { get { return craftsMgtTools.StringToDouble(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_RabattVH { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
+
+		public string m_RechnAn { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }
+		public string core_RechnAn { get { return getFieldValue(26); } set { setFieldValue(26, value); } }
+
+		public System.DateTime m_VerlAm { get { return craftsMgtTools.DateFromString(getFieldValue(27)); } set { setFieldValue(27, craftsMgtTools.DateToString(value)); } }
+		public string core_VerlAm { get { return getFieldValue(27); } set { setFieldValue(27, value); } }
+
+		public int m_VerlPeriod { get { return craftsMgtTools.StringToInt(getFieldValue(28)); } set { setFieldValue(28, craftsMgtTools.ObjectToString(value)); } }
+		public string core_VerlPeriod { get { return getFieldValue(28); } set { setFieldValue(28, value); } }
+
+		public int m_VerlUm { get { return craftsMgtTools.StringToInt(getFieldValue(29)); } set { setFieldValue(29, craftsMgtTools.ObjectToString(value)); } }
+		public string core_VerlUm { get { return getFieldValue(29); } set { setFieldValue(29, value); } }
+
+		public string m_VerlUnit { get { return (getFieldValue(30)); } set { setFieldValue(30, (value)); } }
+		public string core_VerlUnit { get { return getFieldValue(30); } set { setFieldValue(30, value); } }
+
+		public string m_VertrArt { get { return (getFieldValue(31)); } set { setFieldValue(31, (value)); } }
+		public string core_VertrArt { get { return getFieldValue(31); } set { setFieldValue(31, value); } }
+
+		public double m_VkLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(32)); } set { setFieldValue(32, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VkLohn { get { return getFieldValue(32); } set { setFieldValue(32, value); } }
+
+		public double m_VkMat { get { return craftsMgtTools.StringToDouble(getFieldValue(33)); } set { setFieldValue(33, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VkMat { get { return getFieldValue(33); } set { setFieldValue(33, value); } }
+
+		public System.DateTime m_VonDatum { get { return craftsMgtTools.DateFromString(getFieldValue(34)); } set { setFieldValue(34, craftsMgtTools.DateToString(value)); } }
+		public string core_VonDatum { get { return getFieldValue(34); } set { setFieldValue(34, value); } }
+
+	}
+}

@@ -1,0 +1,514 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+using craftsBase.Client;
+using craftsBase.Interfaces;
+using craftsBase.Message;
+using craftsBase.Modules;
+using craftsClientBase;
+using craftsMgt.Database;
+using craftsReport;
+using saRecordLib;
+using saXmlHtmlParser.Json;
+using zennoTro.Hybrid;
+
+namespace craftsTests
+{
+  // Die Tests teilen statische Zustände (VbsMessageStack, ErrorDisplay, ClassicDatabase.sqlStructFolder):
+  // sie laufen mit den anderen Tests der Datenbank nacheinander.
+  [Collection("ClassicDatabase")]
+  public class CraftsBaseTests : IDisposable
+  {
+    readonly List<string> m_Errors = new List<string>();
+
+    public CraftsBaseTests()
+    {
+      ErrorDisplay.ShowInfoHandler += OnShowInfo;
+      craftsMgt.craftsMgtTools.GUI_enabled = false;
+    }
+
+    public void Dispose()
+    {
+      ErrorDisplay.ShowInfoHandler -= OnShowInfo;
+    }
+
+    void OnShowInfo(string bsMsg, string bsHeadLine)
+    {
+      m_Errors.Add(bsHeadLine + ": " + bsMsg);
+    }
+
+    static JsonStructure Msg(string bsJson)
+    {
+      return new JsonParser().Parse(bsJson);
+    }
+
+    static void Post(string bsJson)
+    {
+      JsonStructure msg = Msg(bsJson);
+      Assert.True(VbsMessageStack.PostMessage(ref msg));
+    }
+
+    static List<JsonStructure> DrainWeb(string bsTarget)
+    {
+      List<JsonStructure> msgs = new List<JsonStructure>();
+      for (JsonStructure msg = VbsMessageStack.GetWebMessage(bsTarget); msg != null; msg = VbsMessageStack.GetWebMessage(bsTarget))
+        msgs.Add(msg);
+      return msgs;
+    }
+
+    #region VbsMessageStack
+
+    [Fact]
+    public void MessageStack_ScopesKeepTheirOwnQueueInOrder()
+    {
+      Assert.True(VbsMessageStack.RegisterTarget("cbt_queue"));
+      Assert.False(VbsMessageStack.RegisterTarget("cbt_queue"));
+      try
+      {
+        Post("{\"target\":\"app:cbt_queue\",\"msg\":\"eins\"}");
+        Post("{\"target\":\"web:cbt_queue\",\"msg\":\"web\"}");
+        Post("{\"target\":\"app:cbt_queue\",\"msg\":\"zwei\"}");
+
+        Assert.True(VbsMessageStack.HasWebMessages("cbt_queue"));
+        Assert.Equal("eins", VbsMessageStack.GetAppMessage("cbt_queue").GetString("msg"));
+        Assert.Equal("zwei", VbsMessageStack.GetAppMessage("cbt_queue").GetString("msg"));
+        Assert.Null(VbsMessageStack.GetAppMessage("cbt_queue"));
+        Assert.Equal("web", VbsMessageStack.GetWebMessage("cbt_queue").GetString("msg"));
+        Assert.False(VbsMessageStack.HasWebMessages("cbt_queue"));
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_queue");
+      }
+    }
+
+    [Fact]
+    public void MessageStack_RefusesUnknownTargetAndScope()
+    {
+      VbsMessageStack.RegisterTarget("cbt_scope");
+      try
+      {
+        JsonStructure msg = Msg("{\"target\":\"app:cbt_nobody\",\"msg\":\"onClick\"}");
+        Assert.False(VbsMessageStack.PostMessage(ref msg));
+        Assert.Contains(m_Errors, e => e.Contains("unknown target"));
+
+        // beim Schließen einer Seite: still verworfen
+        m_Errors.Clear();
+        msg = Msg("{\"target\":\"app:cbt_nobody\",\"msg\":\"webSiteClosing\"}");
+        Assert.False(VbsMessageStack.PostMessage(ref msg));
+        Assert.DoesNotContain(m_Errors, e => e.Contains("cbt_nobody"));
+
+        msg = Msg("{\"target\":\"dlg:cbt_scope\",\"msg\":\"onClick\"}");
+        Assert.False(VbsMessageStack.PostMessage(ref msg));
+        Assert.Contains(m_Errors, e => e.Contains("unknown scope"));
+        Assert.Null(VbsMessageStack.GetAppMessage("cbt_scope"));
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_scope");
+      }
+    }
+
+    #endregion
+
+    #region CVbsBase Text- und Schlüsselhilfen
+
+    // Die Helfer sind geschützt: so ruft sie auch ein Formular-Skript.
+    class Skript : CVbsBase
+    {
+      public override CVbsBsh BSH { get { return null; } }
+      public static string pKeyStrR(string s, int n) { return KeyStrR(s, n); }
+      public static string pSubStr(string s, int p, int n) { return SubStr(s, p, n); }
+      public static string pLeft(string s, int n) { return Left(s, n); }
+      public static string pRight(string s, int n) { return Right(s, n); }
+      public static string pSavedRight(string s, int n) { return SavedRight(s, n); }
+      public static int pInStr(string s, string f) { return InStr(s, f); }
+      public static int pInStrEx(string s, string f, bool r) { return InStrEx(s, f, r); }
+      public static string pLTrimEx(string s) { return LTrimEx(s); }
+      public static string pIncString(string s) { return IncString(s); }
+    }
+
+    [Fact]
+    public void Base_KeysAreFixedWidthUpperCase()
+    {
+      Assert.Equal("AB  ", CVbsBase.KeyStr("ab", 4));
+      Assert.Equal("ABC", CVbsBase.KeyStr("abcdef", 3));
+      Assert.Equal("  12", Skript.pKeyStrR("12", 4));
+      Assert.Equal("2345", Skript.pKeyStrR("12345", 4));
+      Assert.Equal("B  ", Skript.pSubStr("AB", 2, 3));
+      Assert.Equal(" 7", Skript.pSavedRight("7", 2));
+    }
+
+    [Fact]
+    public void Base_TextHelpersCountFromOneAndDoNotPad()
+    {
+      Assert.Equal("ab", Skript.pLeft("ab", 5));
+      Assert.Equal("cd", Skript.pRight("abcd", 2));
+      Assert.Equal(2, Skript.pInStr("ABAB", "B"));
+      Assert.Equal(4, Skript.pInStrEx("ABAB", "B", true));
+      Assert.Equal(0, Skript.pInStr("AB", "AB "));
+      Assert.Equal("7", Skript.pLTrimEx(" 007"));
+      Assert.Equal("0", Skript.pLTrimEx("0000"));
+      Assert.Equal("b", new CVbsSystem().Token("a;b;c", 1, ';'));
+      Assert.Equal("", new CVbsSystem().Token("a;b;c", 3, ';'));
+    }
+
+    [Fact]
+    public void Base_IncStringCarriesAndDateCompareSortsByYear()
+    {
+      Assert.Equal("0200", Skript.pIncString("0199"));
+      Assert.Equal("000", Skript.pIncString("999"));
+      Assert.Equal("A0", Skript.pIncString("A9"));
+      Assert.True(new Skript().DateCompare("31.12.2023", "01.01.2024") < 0);
+    }
+
+    #endregion
+
+    #region CraftsFormHelper
+
+    class TestSession : CVbsSessionData
+    {
+      public override string sqlConnectString { get { return ""; } }
+      public override string userName { get { return "TEST"; } }
+      public override string clientId { get { return "TESTPC"; } }
+      public override string configName { get { return "test"; } }
+      public override string workDir { get { return Path.GetTempPath(); } }
+      public override string tempPath { get { return Path.GetTempPath(); } }
+      public override string tempPrefix { get { return "cbt_"; } }
+    }
+
+    class TestThreadData : CVbsThreadData
+    {
+      public saRecordLib.IsaDb22Env m_Database;
+      readonly TestSession m_Session = new TestSession();
+      public override CVbsSessionData SessionData { get { return m_Session; } }
+      public override saRecordLib.IsaDb22Env Database { get { return m_Database; } }
+    }
+
+    class TestMain : CVbsMain
+    {
+      public TestMain(CVbsBsh bsh) : base(bsh) { }
+      public override string ClientType { get { return "Test"; } }
+      public override string LoginName { get { return "test"; } }
+      public override string ComputerName { get { return "TESTPC"; } }
+      public override string ProductId { get { return ""; } }
+      public override string GetModulePath() { return AppDomain.CurrentDomain.BaseDirectory; }
+      public override string GetExportPath() { return Path.GetTempPath(); }
+      public override string GetDefDataPath() { return Path.GetTempPath(); }
+      public override string GetIconPath() { return "icons/"; }
+      public override string GetHtmlPath() { return "html/"; }
+      public override string GetFoxPath() { return Path.GetTempPath(); }
+      public override string GetWorkDir() { return Path.GetTempPath(); }
+      public override string GetOleDocDst() { return Path.GetTempPath(); }
+      public override void SetOleDocDst(string cPath) { }
+      public override void MsgYield() { }
+      public override bool IsLinkedAlias(string a, string b) { return false; }
+      public override bool SetClipboardText(string bsText) { return false; }
+    }
+
+    // Der Host der Formulare ohne Fenster: Dialoge öffnet er nicht, er merkt sie sich.
+    class TestBsh : CVbsBsh
+    {
+      public readonly TestThreadData m_ThreadData = new TestThreadData();
+      public readonly List<int> m_Opened = new List<int>();
+      readonly CVbsMain m_Main;
+      public TestBsh() { m_Main = new TestMain(this); }
+      public override CVbsThreadData ThreadData { get { return m_ThreadData; } }
+      public override CVbsMain Main { get { return m_Main; } }
+      public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters) { m_Opened.Add(FormNumber); }
+      public override void RunMdiDocument(int FormNumber, object Parameters, string bsTitle) { m_Opened.Add(FormNumber); }
+      public override int GetMenuChoice(CVbsFormModule ParentForm, string bsOptions) { return 0; }
+      public override string AskOpenFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt, bool disableModify = false) { return ""; }
+      public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return ""; }
+      public override string AskPathName(CVbsFormModule ParentForm) { return ""; }
+      public override void OpenHyperLink(CVbsFormModule ParentForm, string bsLink, bool bInNewTab, bool bIsExtern) { }
+      public override void OpenExternalDocument(CVbsFormModule ParentForm, string bsFileName) { }
+      public override void ShowFileInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
+      public override void ShowFolderInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
+      public override void BreakStart(CVbsFormModule ParentForm, bool bEnableBreak) { }
+      public override void BreakExit(bool bWait4Confirm) { }
+      public override string BreakText { get; set; }
+      public override double BreakPercent { get; set; }
+      public override bool BreakState { get { return false; } }
+      public override void ViewPrtFile(CVbsFormModule ParentForm, string bsName, bool bUnlink) { }
+      public override void PrintPrtFile(CVbsFormModule ParentForm, string cName, string cDeviceName) { }
+    }
+
+    class TestSite : ICraftsFormSite
+    {
+      public ICraftsForm AppForm { get; set; }
+      public void ClosePage() { }
+      public void CloseModalPage() { }
+    }
+
+    // Ein Formular-Skript wie die fmNNNNNN_code in 001: eine Seite mit einem Knopf C2001.
+    class TestForm : CVbsFormModule
+    {
+      public int m_OnInit, m_Clicks, m_AfterInit;
+      public TestForm(CVbsBsh bsh) : base(bsh) { }
+      public override void DalriRioMain() { FORM.GridVisible = false; }
+      public override void OnInit() { m_OnInit++; }
+      public override void OnExit() { }
+      public override int GetFormNo() { return 999; }
+      public override string GetAutoDlgPages() { return "Page1;"; }
+      public override ICraftsSubForm CreateSubFormByName(string bsName)
+      {
+        ICraftsSubForm sf = FORM.Create_SubForm(bsName);
+        IVbsPushButton btn = FORM.Create_IVbsPushButton("C2001");
+        btn.OnClick += () => m_Clicks++;
+        sf.AddControl(btn);
+        return sf;
+      }
+      public void OnSelect_Page1() { FORM.SetSubForm("Page1", 100, 50); }
+      public void OnAfterInit() { m_AfterInit++; }
+    }
+
+    // Ein Dialog so verbunden wie in 003/007: Ziel registriert, Seite meldet webSiteInit/webSiteReady.
+    static CraftsFormHelper OpenForm(string bsId, TestForm form)
+    {
+      VbsMessageStack.RegisterTarget(bsId);
+      TestSite site = new TestSite();
+      CraftsFormHelper helper = new CraftsFormHelper(form, null, site, bsId, "Test");
+      site.AppForm = helper;
+      return helper;
+    }
+
+    static void PumpApp(CraftsFormHelper helper, string bsId)
+    {
+      for (JsonStructure msg = VbsMessageStack.GetAppMessage(bsId); msg != null; msg = VbsMessageStack.GetAppMessage(bsId))
+        helper.HandleMessage(msg);
+    }
+
+    [Fact]
+    public void FormHelper_WebSiteReadyRunsOnInitAfterTheLayout()
+    {
+      TestForm form = new TestForm(new TestBsh());
+      CraftsFormHelper helper = OpenForm("cbt_ready", form);
+      try
+      {
+        Post("{\"target\":\"app:cbt_ready\",\"msg\":\"webSiteInit\"}");
+        Post("{\"target\":\"app:cbt_ready\",\"msg\":\"webSiteReady\"}");
+        PumpApp(helper, "cbt_ready");
+
+        Assert.Equal(1, form.m_OnInit);
+        List<JsonStructure> web = DrainWeb("cbt_ready");
+        Assert.Equal("invoke", web[0].GetString("msg"));
+        Assert.StartsWith("updateFormLayout('{", web[0].GetString("script"));
+        Assert.Contains("\"gridVisible\":\"0\"", web[0].GetString("script"));
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_ready");
+      }
+    }
+
+    [Fact]
+    public void FormHelper_ControlEventReachesControlThroughItsSubForm()
+    {
+      TestForm form = new TestForm(new TestBsh());
+      CraftsFormHelper helper = OpenForm("cbt_ctrl", form);
+      try
+      {
+        helper.CallOnInit();
+        helper.DlgPages = "(auto)";
+        List<JsonStructure> web = DrainWeb("cbt_ctrl");
+        Assert.Contains(web, m => m.GetString("script").StartsWith("pushButtonControl_Initialize('{\"fullControlName\":\"SubForm_C2001\""));
+
+        // "SubForm_C2001": erst die Seite "SubForm" (Teil vor '_'), dann ihr Knopf C2001
+        Assert.True(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"SubForm_C2001\"}")));
+        Assert.Equal(1, form.m_Clicks);
+
+        // unbekanntes Control der Seite und unbekannte Seite
+        Assert.False(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"SubForm_C2099\"}")));
+        Assert.Contains(m_Errors, e => e.Contains("SubForm unhandled messages"));
+        Assert.False(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2001\"}")));
+        Assert.Equal(1, form.m_Clicks);
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_ctrl");
+      }
+    }
+
+    [Fact]
+    public void FormHelper_PostEventCallsModuleMemberByName()
+    {
+      TestForm form = new TestForm(new TestBsh());
+      CraftsFormHelper helper = OpenForm("cbt_post", form);
+      try
+      {
+        helper.PostEvent("OnAfterInit");
+        PumpApp(helper, "cbt_post");
+        Assert.Equal(1, form.m_AfterInit);
+
+        helper.PostEvent("OnGibtEsNicht");
+        PumpApp(helper, "cbt_post");
+        Assert.Contains(m_Errors, e => e.Contains("OnGibtEsNicht"));
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_post");
+      }
+    }
+
+    #endregion
+
+    #region craftsGrid
+
+    // Ein Formular mit Grid wie fm004005: Tabelle, Schlüsselfilter über Grid_GenKeyPrefix und
+    // Satzfilter über Grid_RecordFilter werden in DalriRioMain gesetzt, SetupGrid in OnInit.
+    class GridForm : TestForm
+    {
+      public string m_ChangedTo;
+      public int m_ColumnChanges;
+      public GridForm(CVbsBsh bsh) : base(bsh) { }
+      public override void DalriRioMain()
+      {
+        FORM.TableName = "Materialliste";
+        FORM.KeyFilterLen = 1;
+        FORM.RecordFilter = true;
+      }
+      public override void OnInit()
+      {
+        if (FORM.SetupGrid())
+        {
+          DATA.CurrentKey = 0;
+          DATA.GoTop();
+        }
+      }
+      public override string Grid_GenKeyPrefix() { return "A"; }
+      public override bool Grid_RecordFilter() { return (string)DATA.xGet("Text") != "skip"; }
+      public override void Grid_OnRecordChange() { m_ChangedTo = (string)DATA.Get("Text"); }
+      public override void Grid_OnColumnChange() { m_ColumnChanges++; }
+    }
+
+    [Fact]
+    public void Grid_PagesThroughFilteredRecords()
+    {
+      string bsRoot = Path.Combine(Path.GetTempPath(), "cbt_grid_" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(Path.Combine(bsRoot, "sql"));
+      File.WriteAllText(Path.Combine(bsRoot, "sql", "Materialliste.str"),
+        "ALIAS=Material\nFIELD=Gruppe,C,1\nFIELD=Nr,N,4\nFIELD=Text,C,10\nPKEY=Haupt,Gruppe+Nr\n");
+      ClassicDatabase.sqlStructFolder = Path.Combine(bsRoot, "sql");
+      ClassicDatabase db = new ClassicDatabase();
+      db.OnCreateEnv += () => new HybridDbEnv();
+      int nRowsPerPage = craftsGrid.RowsPerPage;
+      try
+      {
+        Assert.True(db.Open("Data Source=" + bsRoot + ";Initial Catalog=daten"));
+        IsaRecord rec = db.CreateRecord("Materialliste");
+        foreach (string bsSatz in new[] { "A1a1", "A2a2", "A3skip", "A4a4", "A5a5", "A6a6", "B1b1" })
+        {
+          rec.SeekTo(0);
+          rec.Set("Gruppe", bsSatz.Substring(0, 1));
+          rec.Set("Nr", int.Parse(bsSatz.Substring(1, 1)));
+          rec.Set("Text", bsSatz.Substring(2));
+          rec.Insert();
+        }
+
+        craftsGrid.RowsPerPage = 3;
+        TestBsh bsh = new TestBsh();
+        bsh.m_ThreadData.m_Database = db;
+        GridForm form = new GridForm(bsh);
+        CraftsFormHelper helper = OpenForm("cbt_grid", form);
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"webSiteInit\"}");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"webSiteReady\"}");
+        PumpApp(helper, "cbt_grid");
+
+        craftsGrid grid = (craftsGrid)form.DATA;
+        Func<string> texte = () =>
+        {
+          string bsTexte = "";
+          foreach (craftsGridRow row in grid.Rows)
+          {
+            rec.SeekTo(row.RecId);
+            bsTexte += (string)rec.Get("Text") + " ";
+          }
+          return bsTexte.Trim();
+        };
+        Assert.Equal("a1 a2 a4", texte());
+        Assert.Contains(DrainWeb("cbt_grid"), m => m.GetString("script").StartsWith("gridControl_modifyRows('{\"fullControlName\":\"DATA\""));
+
+        // weiter nach unten: höchstens anderthalb Seiten bleiben, oben fällt weg; B1 liegt außerhalb des Schlüsselfilters
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"down\",\"count\":\"2\"}");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"down\",\"count\":\"2\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a4 a5 a6", texte());
+
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\",\"count\":\"0\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a1 a2 a4", texte());
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"bottom\",\"count\":\"0\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a4 a5 a6", texte());
+
+        // "DATA" ist der volle Name des Grids: die Ereignisse erreichen die Grid_-Methoden des Moduls
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onChange\",\"control\":\"DATA\",\"rowId\":\"" + grid.Rows[1].RowId + "\"}");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"1003\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a5", form.m_ChangedTo);
+        Assert.Equal(1, form.m_ColumnChanges);
+      }
+      finally
+      {
+        craftsGrid.RowsPerPage = nRowsPerPage;
+        VbsMessageStack.UnregisterTarget("cbt_grid");
+        db.Close();
+        ClassicDatabase.sqlStructFolder = null;
+        Directory.Delete(bsRoot, true);
+      }
+    }
+
+    #endregion
+
+    #region CReportExec
+
+    [Fact]
+    public void ReportExec_RefusesUnknownReportAndCrystalModule()
+    {
+      string bsWork = Path.Combine(Path.GetTempPath(), "cbt_rep_" + Guid.NewGuid().ToString("N"));
+      string bsReports = Path.Combine(bsWork, "reports");
+      Directory.CreateDirectory(Path.Combine(bsWork, "work"));
+      Directory.CreateDirectory(bsReports);
+      File.WriteAllText(Path.Combine(bsReports, "rp0001.rpt"), "");
+
+      List<string> trace = new List<string>();
+      TraceListener listener = new ActionListener(trace.Add);
+      Trace.Listeners.Add(listener);
+      try
+      {
+        CReportExec exec = new CReportExec();
+        exec.Config = new craftsMgt.craftsMgtConfigData() { workDir = Path.Combine(bsWork, "work") };
+
+        Assert.False(exec.execute("rp9999", "", Path.Combine(bsWork, "out.spl")));
+        Assert.Contains(trace, t => t.Contains("rp9999 wurde nicht gefunden"));
+
+        // ohne Crystal-Reports wird die .rpt nicht gesucht; mit: gefunden, aber abgelehnt
+        Assert.False(exec.execute("rp0001", "", Path.Combine(bsWork, "out.spl")));
+        Assert.Contains(trace, t => t.Contains("rp0001 wurde nicht gefunden"));
+        exec.enableCrystalReports(true);
+        exec.enableMessages(false);
+        Assert.False(exec.execute("rp0001", "", Path.Combine(bsWork, "out.spl")));
+        Assert.Contains(trace, t => t.Contains("Crystal-Reports") && t.Contains("rp0001.rpt"));
+      }
+      finally
+      {
+        Trace.Listeners.Remove(listener);
+        Directory.Delete(bsWork, true);
+      }
+    }
+
+    class ActionListener : TraceListener
+    {
+      readonly Action<string> m_Action;
+      public ActionListener(Action<string> action) { m_Action = action; }
+      public override void Write(string message) { m_Action(message); }
+      public override void WriteLine(string message) { m_Action(message); }
+    }
+
+    #endregion
+  }
+}
