@@ -260,5 +260,93 @@ namespace craftsTests
       Assert.Equal("Postenliste", ClassicDatabase.MapAlias("posten"));
       Assert.Equal("tmpAuswahl", ClassicDatabase.MapAlias("tmpAuswahl"));
     }
+
+    [Fact]
+    public void ShippedSeedRows_FillAFreshDataFolder()
+    {
+      // mitgelieferte Definitionen und Vorgaben: sql\ neben dem Programm
+      ClassicDatabase.sqlStructFolder = null;
+      ClassicDatabase db = new ClassicDatabase();
+      db.OnCreateEnv += () => new HybridDbEnv();
+      Assert.True(db.Open("Data Source=" + m_bsRoot + ";Initial Catalog=frisch"));
+      m_Dbs.Add(db);
+
+      // wie 003/007 CreateForm: Formularnummer rechtsbündig auf 6
+      CCodeUnits recForm = new CCodeUnits(db.CreateRecord("CodeUnits"));
+      Assert.True(recForm.FindFirst("    85", 6));
+
+      // wie Formular 85: Hauptmenüs über Schlüssel 1, Einträge ab der Kopfzeile über Schlüssel 0;
+      // jeder Eintrag öffnet ein Formular, das CodeUnits kennt, unter dessen Titel
+      CMenu recMenu = new CMenu(db.CreateRecord("Menu"));
+      int nEintraege = 0;
+      foreach (string bsMenu in "2003;2005;2007;2006;2004;2008".Split(';'))
+      {
+        recMenu.CurrentKey = 1;
+        if (!recMenu.FindFirst("0" + bsMenu + "   0", 9))
+          continue;
+        recMenu.CurrentKey = 0;
+        Assert.True(recMenu.FindFirst(bsMenu + "   0", 8));
+        for (recMenu.GoNext(); recMenu.Recno != 0 && recMenu.m_MenuId == int.Parse(bsMenu); recMenu.GoNext())
+        {
+          Assert.Equal(4, recMenu.m_MenuType);
+          Assert.True(recForm.FindFirst(recMenu.m_CommandId.ToString().PadLeft(6), 6));
+          Assert.Equal(recForm.m_Descr, recMenu.m_Descr);
+          nEintraege++;
+        }
+      }
+      Assert.NotEqual(0, nEintraege);
+    }
+
+    [Fact]
+    public void DateField_IsTextInWrapperAndIsoInBuffer()
+    {
+      // die mitgelieferte Definition (bin/sql), Schlüssel 0 = AnlagenId+Datum+MeldLfdNr+LfdNr
+      File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "WartungsMeldungsZeilen.str"),
+        Path.Combine(m_bsRoot, "sql", "WartungsMeldungsZeilen.str"));
+      CWartungsMeldungsZeilen rec = Open().WartungsMeldungsZeilen();
+      rec.SeekTo(0);
+      rec.m_AnlagenId = 17;
+      rec.m_Datum = "05.03.2024";
+      rec.Insert();
+      Assert.Equal("17\t2024-03-05\t\t\t", rec.GenExportLine(9, false));
+
+      // Schlüssel wie in WartStamm: dd.MM.yyyy umgestellt zu yyyy-MM-dd
+      IWartungsMeldungsZeilen recZeile = rec.CreateNewInstance();
+      Assert.True(recZeile.FindFirst("      17" + "2024-03-05", 18));
+      Assert.Equal("05.03.2024", recZeile.m_Datum);
+
+      // leer: im Puffer Blanks, im Wrapper "00.00.0000"; ISO-Text (Vorgabezeilen) wird gelesen
+      rec.o_Datum = "";
+      Assert.Equal("00.00.0000", rec.m_Datum);
+      Assert.Equal("17\t\t\t\t", rec.GenExportLine(9, false));
+      rec.x_Datum = "2024-12-24";
+      Assert.Equal("24.12.2024", rec.x_Datum);
+    }
+
+    [Fact]
+    public void FindFirstR_SearchesWholeTextAndNotEmpty()
+    {
+      IsaRecord rec = Open().CreateRecord("Postenliste");
+      Add(rec, "00000012", "AN", 1, "a");
+      Add(rec, "00000012", "AN", 2, "b");
+      Add(rec, "00000012", "RE", 3, "c");
+      Add(rec, "0000001", "AN", 4, "d");
+
+      // die ganze Länge zählt, auch Blanks am Ende: "0000001 " ist nicht "00000012"
+      Assert.True(rec.FindLastR("0000001 "));
+      Assert.Equal("d", Text(rec));
+      Assert.True(rec.FindLastR("00000012AN"));
+      Assert.Equal("b", Text(rec));
+
+      // Löschschleife wie in WartStamm: entfernt genau die passenden Sätze
+      while (rec.FindFirstR("00000012AN"))
+        rec.Delete();
+      Assert.True(rec.FindFirstR("00000012"));
+      Assert.Equal("c", Text(rec));
+
+      // ein leerer Suchtext findet nichts, statt beim ersten Satz zu landen
+      Assert.False(rec.FindFirstR(""));
+      Assert.Equal(0, rec.Recno);
+    }
   }
 }

@@ -125,7 +125,7 @@ namespace craftsTests
       Assert.Contains("namespace craftsMgt.Database", bsCs);
       Assert.Contains("public interface IBPos : IsaRecord", bsCs);
       Assert.Contains("public partial class CBPos_Csv : SqlCsvResult", bsCs);
-      Assert.Contains("public System.DateTime m_Datum { get { return (System.DateTime)_GetI(5); }", bsCs);
+      Assert.Contains("public string m_Datum { get { return (string)_GetI(5); }", bsCs);
       Assert.DoesNotContain("tortaVia", bsCs);
       Assert.DoesNotContain("zenmeLix", bsCs);
     }

@@ -5,17 +5,12 @@ using System.Linq;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using craftsBase.Database;
-using craftsBase.Main.Psdk;
 using craftsBase.Modules;
 using craftsClientBase;
 using craftsMgt;
 using craftsWebViewClient.craftsBase;
-using craftsMgt.MgtGlobals;
 using saRecordLib;
 using saXmlHtmlParser.Json;
-using Message = craftsBase.Message.Message;
-using craftsBase.Main;
 
 namespace craftsWebViewClient
 {
@@ -230,11 +225,11 @@ namespace craftsWebViewClient
 
         private void TabControl_ControlRemoved(object sender, EventArgs e)
         {
-            if (tabControl.SelectedIndex < tabControl.TabCount)
+            if (tabControl.SelectedIndex < tabControl.TabCount - 1)
             {
                 tabControl.SelectedIndex += 1;
             }
-            else
+            else if (tabControl.SelectedIndex > 0 && tabControl.SelectedIndex < tabControl.TabCount) // Mono: Auswahl zeigt evtl. noch auf die entfernte Seite
             {
                 tabControl.SelectedIndex -= 1;
             }

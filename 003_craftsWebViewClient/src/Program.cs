@@ -1,17 +1,11 @@
 using craftsBase.Client;
-using craftsBase.Main;
-using craftsBase.Main.Psdk;
 using craftsClientBase;
 using craftsMgt;
 using craftsMgt.saConfigManagerLib;
-using craftsMgt.saPsdkAppLib;
-using craftsMgt.saPsdkServiceLib;
 using calriDex.Revised;
 using System;
-using static craftsBase.Message.MessageTools;
 using System.Windows.Forms;
 using System.Linq;
-using craftsMgt.MgtGlobals;
 using System.Security.Principal;
 
 
@@ -44,10 +38,11 @@ namespace craftsWebViewClient
         }
 
         /// <summary>
-        /// Reads optional overrides from the WebViewClient section of the service INI file. An
+        /// Reads optional overrides from the WebViewClient section of the service INI file, and
+        /// once a configuration is chosen from its section (what velvaFen saves). An
         /// empty value keeps the built-in default.
         /// </summary>
-        private static void ReadSettings()
+        internal static void ReadSettings(string bsProfile = "WebViewClient")
         {
             IsaConfigManager m_ConfigManager = saConfigManagerLibFactory.CreateInstance();
             var m_Process = System.Diagnostics.Process.GetCurrentProcess();
@@ -56,7 +51,6 @@ namespace craftsWebViewClient
             // -------------------------------------------------------------
 
             string bsIniFile = craftsMgtServiceConfig.GetConfigFileName("telvovia-Web");
-            string bsProfile = "WebViewClient";
 
             var aRead = m_ConfigManager.ProfileStringRead(bsIniFile, bsProfile, "WebViewFolder", "", 1024);
             if (!string.IsNullOrEmpty(aRead)) // wird ggf automatisch ermittelt

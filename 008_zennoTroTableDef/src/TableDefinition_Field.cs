@@ -7,7 +7,7 @@
 //              c  Text ANSI (nur alte Tabellen, sonst wie C)
 //              u  Text, wird in Großbuchstaben gespeichert
 //              N  Zahl, Länge einschließlich Dezimalpunkt und Vorzeichen, Dezimalen = Nachkommastellen
-//              D  Datum, Länge 10 (im Puffer yyyy-MM-dd)
+//              D  Datum, Länge 10 (im Puffer yyyy-MM-dd; im Wrapper ein string "dd.MM.yyyy", leer "00.00.0000")
 //              L  logisch, Länge 1 (im Puffer 1/0)
 //   Länge      Breite des Felds im Satzpuffer (Zeichen)
 //   Dezimalen  nur bei N, sonst 0 (fehlt = 0)
@@ -141,7 +141,7 @@ namespace zennoTro.TableDef
     // ============== C#
 
     /// <summary>
-    /// Der erzeugte Code hat kein "using System;"
+    /// Der erzeugte Code hat kein "using System;". Ein Datum ist ein string wie im Code der Teile (dd.MM.yyyy).
     /// </summary>
     public string csFieldType
     {
@@ -150,7 +150,6 @@ namespace zennoTro.TableDef
         switch (FieldType)
         {
           case "N": return IsInteger ? "int" : "double";
-          case "D": return "System.DateTime";
           case "L": return "bool";
           default: return "string";
         }
@@ -158,7 +157,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// CSV-Spalte (string) in den C#-Typ; bei Text keine Umwandlung
+    /// CSV-Spalte (string) in den C#-Typ; bei Text und Datum (string) keine Umwandlung
     /// </summary>
     public string csvDecodeProc
     {
@@ -167,7 +166,6 @@ namespace zennoTro.TableDef
         switch (FieldType)
         {
           case "N": return IsInteger ? "craftsMgtTools.StringToInt" : "craftsMgtTools.StringToDouble";
-          case "D": return "craftsMgtTools.DateFromString";
           case "L": return "craftsMgtTools.StringToBool";
           default: return "";
         }
@@ -175,7 +173,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// C#-Typ in die CSV-Spalte; Zahlen mit Dezimalpunkt (csvEncodeExtraParamter)
+    /// C#-Typ in die CSV-Spalte; Zahlen mit Dezimalpunkt (csvEncodeExtraParamter), Text und Datum wie sie sind
     /// </summary>
     public string csvEncodeProc
     {
@@ -184,7 +182,6 @@ namespace zennoTro.TableDef
         switch (FieldType)
         {
           case "N": return IsInteger ? "craftsMgtTools.ObjectToString" : "craftsMgtTools.DoubleToCoreString";
-          case "D": return "craftsMgtTools.DateToString";
           case "L": return "craftsMgtTools.ObjectToString";
           default: return "";
         }

@@ -7,7 +7,6 @@ using craftsBase.Client;
 using craftsBase.Message;
 using craftsBase.Modules;
 
-using craftsMgt.Cursors;
 using craftsMgt.Database;
 using craftsMgt;
 

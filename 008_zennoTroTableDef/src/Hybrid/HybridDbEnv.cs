@@ -160,10 +160,12 @@ namespace zennoTro.Hybrid
 
     /// <summary>
     /// Legt eine leere temporäre Tabelle nach der Strukturdatei an; Alias ist der Dateiname ohne Endung
-    /// (bei Bedarf mit _2, _3, ...). "" wenn die Strukturdatei fehlt.
+    /// (bei Bedarf mit _2, _3, ...). Ohne Endung ist NAME.STR gemeint. "" wenn die Strukturdatei fehlt.
     /// </summary>
     public string OpenTempTable(string bsStructureFile)
     {
+      if (!string.IsNullOrEmpty(bsStructureFile) && !Path.HasExtension(bsStructureFile.Replace('\\', Path.DirectorySeparatorChar)))
+        bsStructureFile += ".STR";
       string bsDefinition = string.IsNullOrEmpty(bsStructureFile) ? null : FindeDatei(bsStructureFile);
       if (bsDefinition == null)
       {

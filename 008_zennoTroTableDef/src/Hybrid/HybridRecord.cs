@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
+using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;
 using zennoTro.TableDef;
@@ -137,12 +138,37 @@ namespace zennoTro.Hybrid
       return fld != null ? fld.FieldDec : 0;
     }
 
-    public object Get(string bsName) { return m_Tab.Def.GetFieldByName(bsName, m_Buffer); }
-    public void Set(string bsName, ref object pValue) { m_Tab.Def.SetFieldByName(bsName, m_Buffer, pValue ?? ""); }
+    public object Get(string bsName) { return GetI(FieldIndex(bsName)); }
+    public void Set(string bsName, ref object pValue) { SetI(FieldIndex(bsName), ref pValue); }
     public object xGet(string bsName) { return Get(bsName); }
     public void xSet(string bsName, ref object pValue) { Set(bsName, ref pValue); }
-    public object GetI(int nFieldIndex) { return m_Tab.Def.GetFieldByIndex(nFieldIndex - 1, m_Buffer); }
-    public void SetI(int nFieldIndex, ref object pValue) { m_Tab.Def.SetFieldByIndex(nFieldIndex - 1, m_Buffer, pValue ?? ""); }
+
+    /// <summary>
+    /// Feldwert: Text als string, Zahl als int/double, logisch als bool; ein Datum (im Puffer yyyy-MM-dd)
+    /// als string "dd.MM.yyyy", das leere Datum als "00.00.0000" (so vergleicht und zerlegt es der Code).
+    /// </summary>
+    public object GetI(int nFieldIndex)
+    {
+      object oValue = m_Tab.Def.GetFieldByIndex(nFieldIndex - 1, m_Buffer);
+      if (!(oValue is DateTime))
+        return oValue;
+      string bsDatum = craftsMgtTools.DateToString((DateTime)oValue);
+      return bsDatum != "" ? bsDatum : "00.00.0000";
+    }
+
+    /// <summary>
+    /// Setzt ein Feld; ein Datum darf Text sein, wie ihn craftsMgtTools.DateFromString liest ("dd.MM.yyyy",
+    /// "yyyy-MM-dd" aus GenExportLine, ...); "", "00.00.0000" und Ungültiges geben das leere Datum.
+    /// </summary>
+    public void SetI(int nFieldIndex, ref object pValue)
+    {
+      object oValue = pValue ?? "";
+      TableDefinition_Field fld = m_Tab.Feld(nFieldIndex);
+      if (fld != null && fld.FieldType == "D" && !(oValue is DateTime))
+        oValue = craftsMgtTools.DateFromString(craftsMgtTools.ObjectToString(oValue));
+      m_Tab.Def.SetFieldByIndex(nFieldIndex - 1, m_Buffer, oValue);
+    }
+
     public object xGetI(int nFieldIndex) { return GetI(nFieldIndex); }
     public void xSetI(int nFieldIndex, ref object pValue) { SetI(nFieldIndex, ref pValue); }
 

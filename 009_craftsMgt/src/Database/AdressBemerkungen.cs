@@ -47,14 +47,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// DatumAen(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_DatumAen { get; set; }
-		[DispId(1009)] System.DateTime x_DatumAen { get; set; }
+		[DispId(1008)] string m_DatumAen { get; set; }
+		[DispId(1009)] string x_DatumAen { get; set; }
 		[DispId(2008)] object o_DatumAen { set; }
 		/// <summary>
 		/// DatumAnl(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1010)] System.DateTime m_DatumAnl { get; set; }
-		[DispId(1011)] System.DateTime x_DatumAnl { get; set; }
+		[DispId(1010)] string m_DatumAnl { get; set; }
+		[DispId(1011)] string x_DatumAnl { get; set; }
 		[DispId(2010)] object o_DatumAnl { set; }
 
 		[DispId(10001)] IAdressBemerkungen CreateNewInstance();
@@ -127,13 +127,13 @@ namespace craftsMgt.Database
 		public object o_Bemerkung { set { _SetI(3, value); } }
 		public string x_Bemerkung { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_DatumAen { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_DatumAen { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_DatumAen { set { _SetI(4, value); } }
-		public System.DateTime x_DatumAen { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_DatumAen { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public System.DateTime m_DatumAnl { get { return (System.DateTime)_GetI(5); } set { _SetI(5, value); } }
+		public string m_DatumAnl { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_DatumAnl { set { _SetI(5, value); } }
-		public System.DateTime x_DatumAnl { get { return (System.DateTime)_xGetI(5); } set { _xSetI(5, value); } }
+		public string x_DatumAnl { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 		#endregion
 
 		#region IAdressBemerkungen Funktionen
@@ -156,10 +156,10 @@ namespace craftsMgt.Database
 		public string m_Bemerkung { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_Bemerkung { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_DatumAen { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumAen { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_DatumAen { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public System.DateTime m_DatumAnl { get { return craftsMgtTools.DateFromString(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumAnl { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_DatumAnl { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 	}

@@ -167,14 +167,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// DatumAende(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1048)] System.DateTime m_DatumAende { get; set; }
-		[DispId(1049)] System.DateTime x_DatumAende { get; set; }
+		[DispId(1048)] string m_DatumAende { get; set; }
+		[DispId(1049)] string x_DatumAende { get; set; }
 		[DispId(2048)] object o_DatumAende { set; }
 		/// <summary>
 		/// DatumAnlag(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1050)] System.DateTime m_DatumAnlag { get; set; }
-		[DispId(1051)] System.DateTime x_DatumAnlag { get; set; }
+		[DispId(1050)] string m_DatumAnlag { get; set; }
+		[DispId(1051)] string x_DatumAnlag { get; set; }
 		[DispId(2050)] object o_DatumAnlag { set; }
 		/// <summary>
 		/// Dokument(C,40,0) SQL: varchar(40)
@@ -573,13 +573,13 @@ namespace craftsMgt.Database
 		public object o_DatenHerk { set { _SetI(23, value); } }
 		public string x_DatenHerk { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public System.DateTime m_DatumAende { get { return (System.DateTime)_GetI(24); } set { _SetI(24, value); } }
+		public string m_DatumAende { get { return (string)_GetI(24); } set { _SetI(24, value); } }
 		public object o_DatumAende { set { _SetI(24, value); } }
-		public System.DateTime x_DatumAende { get { return (System.DateTime)_xGetI(24); } set { _xSetI(24, value); } }
+		public string x_DatumAende { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
 
-		public System.DateTime m_DatumAnlag { get { return (System.DateTime)_GetI(25); } set { _SetI(25, value); } }
+		public string m_DatumAnlag { get { return (string)_GetI(25); } set { _SetI(25, value); } }
 		public object o_DatumAnlag { set { _SetI(25, value); } }
-		public System.DateTime x_DatumAnlag { get { return (System.DateTime)_xGetI(25); } set { _xSetI(25, value); } }
+		public string x_DatumAnlag { get { return (string)_xGetI(25); } set { _xSetI(25, value); } }
 
 		public string m_Dokument { get { return (string)_GetI(26); } set { _SetI(26, value); } }
 		public object o_Dokument { set { _SetI(26, value); } }
@@ -826,10 +826,10 @@ namespace craftsMgt.Database
 		public string m_DatenHerk { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
 		public string core_DatenHerk { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public System.DateTime m_DatumAende { get { return craftsMgtTools.DateFromString(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumAende { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
 		public string core_DatumAende { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
-		public System.DateTime m_DatumAnlag { get { return craftsMgtTools.DateFromString(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumAnlag { get { return (getFieldValue(25)); } set { setFieldValue(25, (value)); } }
 		public string core_DatumAnlag { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
 
 		public string m_Dokument { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }

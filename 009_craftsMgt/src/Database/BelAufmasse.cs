@@ -65,8 +65,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1014)] System.DateTime m_Datum { get; set; }
-		[DispId(1015)] System.DateTime x_Datum { get; set; }
+		[DispId(1014)] string m_Datum { get; set; }
+		[DispId(1015)] string x_Datum { get; set; }
 		[DispId(2014)] object o_Datum { set; }
 		/// <summary>
 		/// Statistik(L,1,0) SQL: bit
@@ -157,9 +157,9 @@ namespace craftsMgt.Database
 		public object o_Bez1 { set { _SetI(6, value); } }
 		public string x_Bez1 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(7); } set { _SetI(7, value); } }
+		public string m_Datum { get { return (string)_GetI(7); } set { _SetI(7, value); } }
 		public object o_Datum { set { _SetI(7, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(7); } set { _xSetI(7, value); } }
+		public string x_Datum { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public bool m_Statistik { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Statistik { set { _SetI(8, value); } }
@@ -195,7 +195,7 @@ namespace craftsMgt.Database
 		public string m_Bez1 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_Bez1 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
 		public string core_Datum { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public bool m_Statistik { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }

@@ -395,8 +395,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// ONLB_Date(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1124)] System.DateTime m_ONLB_Date { get; set; }
-		[DispId(1125)] System.DateTime x_ONLB_Date { get; set; }
+		[DispId(1124)] string m_ONLB_Date { get; set; }
+		[DispId(1125)] string x_ONLB_Date { get; set; }
 		[DispId(2124)] object o_ONLB_Date { set; }
 		/// <summary>
 		/// ONLB_Frei(L,1,0) SQL: bit
@@ -437,26 +437,26 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// RefDate1(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1138)] System.DateTime m_RefDate1 { get; set; }
-		[DispId(1139)] System.DateTime x_RefDate1 { get; set; }
+		[DispId(1138)] string m_RefDate1 { get; set; }
+		[DispId(1139)] string x_RefDate1 { get; set; }
 		[DispId(2138)] object o_RefDate1 { set; }
 		/// <summary>
 		/// RefDate2(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1140)] System.DateTime m_RefDate2 { get; set; }
-		[DispId(1141)] System.DateTime x_RefDate2 { get; set; }
+		[DispId(1140)] string m_RefDate2 { get; set; }
+		[DispId(1141)] string x_RefDate2 { get; set; }
 		[DispId(2140)] object o_RefDate2 { set; }
 		/// <summary>
 		/// RefDate3(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1142)] System.DateTime m_RefDate3 { get; set; }
-		[DispId(1143)] System.DateTime x_RefDate3 { get; set; }
+		[DispId(1142)] string m_RefDate3 { get; set; }
+		[DispId(1143)] string x_RefDate3 { get; set; }
 		[DispId(2142)] object o_RefDate3 { set; }
 		/// <summary>
 		/// RefDate4(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1144)] System.DateTime m_RefDate4 { get; set; }
-		[DispId(1145)] System.DateTime x_RefDate4 { get; set; }
+		[DispId(1144)] string m_RefDate4 { get; set; }
+		[DispId(1145)] string x_RefDate4 { get; set; }
 		[DispId(2144)] object o_RefDate4 { set; }
 		/// <summary>
 		/// RefNo1(C,40,0) SQL: varchar(40)
@@ -629,8 +629,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// ZuschFrist(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1202)] System.DateTime m_ZuschFrist { get; set; }
-		[DispId(1203)] System.DateTime x_ZuschFrist { get; set; }
+		[DispId(1202)] string m_ZuschFrist { get; set; }
+		[DispId(1203)] string x_ZuschFrist { get; set; }
 		[DispId(2202)] object o_ZuschFrist { set; }
 
 		[DispId(10001)] IBelKopfExt CreateNewInstance();
@@ -935,9 +935,9 @@ namespace craftsMgt.Database
 		public object o_ONLB_Bez { set { _SetI(61, value); } }
 		public string x_ONLB_Bez { get { return (string)_xGetI(61); } set { _xSetI(61, value); } }
 
-		public System.DateTime m_ONLB_Date { get { return (System.DateTime)_GetI(62); } set { _SetI(62, value); } }
+		public string m_ONLB_Date { get { return (string)_GetI(62); } set { _SetI(62, value); } }
 		public object o_ONLB_Date { set { _SetI(62, value); } }
-		public System.DateTime x_ONLB_Date { get { return (System.DateTime)_xGetI(62); } set { _xSetI(62, value); } }
+		public string x_ONLB_Date { get { return (string)_xGetI(62); } set { _xSetI(62, value); } }
 
 		public bool m_ONLB_Frei { get { return (bool)_GetI(63); } set { _SetI(63, value); } }
 		public object o_ONLB_Frei { set { _SetI(63, value); } }
@@ -963,21 +963,21 @@ namespace craftsMgt.Database
 		public object o_ProgVers { set { _SetI(68, value); } }
 		public int x_ProgVers { get { return (int)_xGetI(68); } set { _xSetI(68, value); } }
 
-		public System.DateTime m_RefDate1 { get { return (System.DateTime)_GetI(69); } set { _SetI(69, value); } }
+		public string m_RefDate1 { get { return (string)_GetI(69); } set { _SetI(69, value); } }
 		public object o_RefDate1 { set { _SetI(69, value); } }
-		public System.DateTime x_RefDate1 { get { return (System.DateTime)_xGetI(69); } set { _xSetI(69, value); } }
+		public string x_RefDate1 { get { return (string)_xGetI(69); } set { _xSetI(69, value); } }
 
-		public System.DateTime m_RefDate2 { get { return (System.DateTime)_GetI(70); } set { _SetI(70, value); } }
+		public string m_RefDate2 { get { return (string)_GetI(70); } set { _SetI(70, value); } }
 		public object o_RefDate2 { set { _SetI(70, value); } }
-		public System.DateTime x_RefDate2 { get { return (System.DateTime)_xGetI(70); } set { _xSetI(70, value); } }
+		public string x_RefDate2 { get { return (string)_xGetI(70); } set { _xSetI(70, value); } }
 
-		public System.DateTime m_RefDate3 { get { return (System.DateTime)_GetI(71); } set { _SetI(71, value); } }
+		public string m_RefDate3 { get { return (string)_GetI(71); } set { _SetI(71, value); } }
 		public object o_RefDate3 { set { _SetI(71, value); } }
-		public System.DateTime x_RefDate3 { get { return (System.DateTime)_xGetI(71); } set { _xSetI(71, value); } }
+		public string x_RefDate3 { get { return (string)_xGetI(71); } set { _xSetI(71, value); } }
 
-		public System.DateTime m_RefDate4 { get { return (System.DateTime)_GetI(72); } set { _SetI(72, value); } }
+		public string m_RefDate4 { get { return (string)_GetI(72); } set { _SetI(72, value); } }
 		public object o_RefDate4 { set { _SetI(72, value); } }
-		public System.DateTime x_RefDate4 { get { return (System.DateTime)_xGetI(72); } set { _xSetI(72, value); } }
+		public string x_RefDate4 { get { return (string)_xGetI(72); } set { _xSetI(72, value); } }
 
 		public string m_RefNo1 { get { return (string)_GetI(73); } set { _SetI(73, value); } }
 		public object o_RefNo1 { set { _SetI(73, value); } }
@@ -1091,9 +1091,9 @@ namespace craftsMgt.Database
 		public object o_ZUAB_BRUTTO { set { _SetI(100, value); } }
 		public double x_ZUAB_BRUTTO { get { return (double)_xGetI(100); } set { _xSetI(100, value); } }
 
-		public System.DateTime m_ZuschFrist { get { return (System.DateTime)_GetI(101); } set { _SetI(101, value); } }
+		public string m_ZuschFrist { get { return (string)_GetI(101); } set { _SetI(101, value); } }
 		public object o_ZuschFrist { set { _SetI(101, value); } }
-		public System.DateTime x_ZuschFrist { get { return (System.DateTime)_xGetI(101); } set { _xSetI(101, value); } }
+		public string x_ZuschFrist { get { return (string)_xGetI(101); } set { _xSetI(101, value); } }
 		#endregion
 
 		#region IBelKopfExt Funktionen
@@ -1290,7 +1290,7 @@ namespace craftsMgt.Database
 		public string m_ONLB_Bez { get { return (getFieldValue(61)); } set { setFieldValue(61, (value)); } }
 		public string core_ONLB_Bez { get { return getFieldValue(61); } set { setFieldValue(61, value); } }
 
-		public System.DateTime m_ONLB_Date { get { return craftsMgtTools.DateFromString(getFieldValue(62)); } set { setFieldValue(62, craftsMgtTools.DateToString(value)); } }
+		public string m_ONLB_Date { get { return (getFieldValue(62)); } set { setFieldValue(62, (value)); } }
 		public string core_ONLB_Date { get { return getFieldValue(62); } set { setFieldValue(62, value); } }
 
 		public bool m_ONLB_Frei { get { return craftsMgtTools.StringToBool(getFieldValue(63)); } set { setFieldValue(63, craftsMgtTools.ObjectToString(value)); } }
@@ -1311,16 +1311,16 @@ namespace craftsMgt.Database
 		public int m_ProgVers { get { return craftsMgtTools.StringToInt(getFieldValue(68)); } set { setFieldValue(68, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ProgVers { get { return getFieldValue(68); } set { setFieldValue(68, value); } }
 
-		public System.DateTime m_RefDate1 { get { return craftsMgtTools.DateFromString(getFieldValue(69)); } set { setFieldValue(69, craftsMgtTools.DateToString(value)); } }
+		public string m_RefDate1 { get { return (getFieldValue(69)); } set { setFieldValue(69, (value)); } }
 		public string core_RefDate1 { get { return getFieldValue(69); } set { setFieldValue(69, value); } }
 
-		public System.DateTime m_RefDate2 { get { return craftsMgtTools.DateFromString(getFieldValue(70)); } set { setFieldValue(70, craftsMgtTools.DateToString(value)); } }
+		public string m_RefDate2 { get { return (getFieldValue(70)); } set { setFieldValue(70, (value)); } }
 		public string core_RefDate2 { get { return getFieldValue(70); } set { setFieldValue(70, value); } }
 
-		public System.DateTime m_RefDate3 { get { return craftsMgtTools.DateFromString(getFieldValue(71)); } set { setFieldValue(71, craftsMgtTools.DateToString(value)); } }
+		public string m_RefDate3 { get { return (getFieldValue(71)); } set { setFieldValue(71, (value)); } }
 		public string core_RefDate3 { get { return getFieldValue(71); } set { setFieldValue(71, value); } }
 
-		public System.DateTime m_RefDate4 { get { return craftsMgtTools.DateFromString(getFieldValue(72)); } set { setFieldValue(72, craftsMgtTools.DateToString(value)); } }
+		public string m_RefDate4 { get { return (getFieldValue(72)); } set { setFieldValue(72, (value)); } }
 		public string core_RefDate4 { get { return getFieldValue(72); } set { setFieldValue(72, value); } }
 
 		public string m_RefNo1 { get { return (getFieldValue(73)); } set { setFieldValue(73, (value)); } }
@@ -1407,7 +1407,7 @@ namespace craftsMgt.Database
 		public double m_ZUAB_BRUTTO { get { return craftsMgtTools.StringToDouble(getFieldValue(100)); } set { setFieldValue(100, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_ZUAB_BRUTTO { get { return getFieldValue(100); } set { setFieldValue(100, value); } }
 
-		public System.DateTime m_ZuschFrist { get { return craftsMgtTools.DateFromString(getFieldValue(101)); } set { setFieldValue(101, craftsMgtTools.DateToString(value)); } }
+		public string m_ZuschFrist { get { return (getFieldValue(101)); } set { setFieldValue(101, (value)); } }
 		public string core_ZuschFrist { get { return getFieldValue(101); } set { setFieldValue(101, value); } }
 
 	}

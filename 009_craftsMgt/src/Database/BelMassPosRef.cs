@@ -71,8 +71,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1016)] System.DateTime m_Datum { get; set; }
-		[DispId(1017)] System.DateTime x_Datum { get; set; }
+		[DispId(1016)] string m_Datum { get; set; }
+		[DispId(1017)] string x_Datum { get; set; }
 		[DispId(2016)] object o_Datum { set; }
 		/// <summary>
 		/// REBSumme(C,40,0) SQL: varchar(40)
@@ -167,9 +167,9 @@ namespace craftsMgt.Database
 		public object o_BaRef { set { _SetI(7, value); } }
 		public string x_BaRef { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(8); } set { _SetI(8, value); } }
+		public string m_Datum { get { return (string)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Datum { set { _SetI(8, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(8); } set { _xSetI(8, value); } }
+		public string x_Datum { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_REBSumme { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_REBSumme { set { _SetI(9, value); } }
@@ -208,7 +208,7 @@ namespace craftsMgt.Database
 		public string m_BaRef { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
 		public string core_BaRef { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_Datum { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_REBSumme { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }

@@ -77,14 +77,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// DatumFile(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_DatumFile { get; set; }
-		[DispId(1019)] System.DateTime x_DatumFile { get; set; }
+		[DispId(1018)] string m_DatumFile { get; set; }
+		[DispId(1019)] string x_DatumFile { get; set; }
 		[DispId(2018)] object o_DatumFile { set; }
 		/// <summary>
 		/// DatumScan(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1020)] System.DateTime m_DatumScan { get; set; }
-		[DispId(1021)] System.DateTime x_DatumScan { get; set; }
+		[DispId(1020)] string m_DatumScan { get; set; }
+		[DispId(1021)] string x_DatumScan { get; set; }
 		[DispId(2020)] object o_DatumScan { set; }
 		/// <summary>
 		/// DocType(N,8,0) SQL: numeric(8,0)
@@ -201,13 +201,13 @@ namespace craftsMgt.Database
 		public object o_ContType { set { _SetI(8, value); } }
 		public int x_ContType { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_DatumFile { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_DatumFile { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_DatumFile { set { _SetI(9, value); } }
-		public System.DateTime x_DatumFile { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_DatumFile { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public System.DateTime m_DatumScan { get { return (System.DateTime)_GetI(10); } set { _SetI(10, value); } }
+		public string m_DatumScan { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_DatumScan { set { _SetI(10, value); } }
-		public System.DateTime x_DatumScan { get { return (System.DateTime)_xGetI(10); } set { _xSetI(10, value); } }
+		public string x_DatumScan { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
 		public int m_DocType { get { return (int)_GetI(11); } set { _SetI(11, value); } }
 		public object o_DocType { set { _SetI(11, value); } }
@@ -261,10 +261,10 @@ namespace craftsMgt.Database
 		public int m_ContType { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ContType { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_DatumFile { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumFile { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_DatumFile { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public System.DateTime m_DatumScan { get { return craftsMgtTools.DateFromString(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.DateToString(value)); } }
+		public string m_DatumScan { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_DatumScan { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
 		public int m_DocType { get { return craftsMgtTools.StringToInt(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }

@@ -53,8 +53,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BelDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1010)] System.DateTime m_BelDatum { get; set; }
-		[DispId(1011)] System.DateTime x_BelDatum { get; set; }
+		[DispId(1010)] string m_BelDatum { get; set; }
+		[DispId(1011)] string x_BelDatum { get; set; }
 		[DispId(2010)] object o_BelDatum { set; }
 		/// <summary>
 		/// Bemerkung(C,40,0) SQL: varchar(40)
@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_Datum { get; set; }
-		[DispId(1019)] System.DateTime x_Datum { get; set; }
+		[DispId(1018)] string m_Datum { get; set; }
+		[DispId(1019)] string x_Datum { get; set; }
 		[DispId(2018)] object o_Datum { set; }
 		/// <summary>
 		/// FileName(C,120,0) SQL: varchar(120)
@@ -203,9 +203,9 @@ namespace craftsMgt.Database
 		public object o_LfdNr { set { _SetI(4, value); } }
 		public int x_LfdNr { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public System.DateTime m_BelDatum { get { return (System.DateTime)_GetI(5); } set { _SetI(5, value); } }
+		public string m_BelDatum { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_BelDatum { set { _SetI(5, value); } }
-		public System.DateTime x_BelDatum { get { return (System.DateTime)_xGetI(5); } set { _xSetI(5, value); } }
+		public string x_BelDatum { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
 		public string m_Bemerkung { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_Bemerkung { set { _SetI(6, value); } }
@@ -219,9 +219,9 @@ namespace craftsMgt.Database
 		public object o_BshLogin { set { _SetI(8, value); } }
 		public string x_BshLogin { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_Datum { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Datum { set { _SetI(9, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_Datum { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_FileName { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_FileName { set { _SetI(10, value); } }
@@ -279,7 +279,7 @@ namespace craftsMgt.Database
 		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
 		public string core_LfdNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public System.DateTime m_BelDatum { get { return craftsMgtTools.DateFromString(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DateToString(value)); } }
+		public string m_BelDatum { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_BelDatum { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 		public string m_Bemerkung { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
@@ -291,7 +291,7 @@ namespace craftsMgt.Database
 		public string m_BshLogin { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_BshLogin { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Datum { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_FileName { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }

@@ -149,14 +149,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BAUBEGINN(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1042)] System.DateTime m_BAUBEGINN { get; set; }
-		[DispId(1043)] System.DateTime x_BAUBEGINN { get; set; }
+		[DispId(1042)] string m_BAUBEGINN { get; set; }
+		[DispId(1043)] string x_BAUBEGINN { get; set; }
 		[DispId(2042)] object o_BAUBEGINN { set; }
 		/// <summary>
 		/// BAUFERTIG(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1044)] System.DateTime m_BAUFERTIG { get; set; }
-		[DispId(1045)] System.DateTime x_BAUFERTIG { get; set; }
+		[DispId(1044)] string m_BAUFERTIG { get; set; }
+		[DispId(1045)] string x_BAUFERTIG { get; set; }
 		[DispId(2044)] object o_BAUFERTIG { set; }
 		/// <summary>
 		/// BAUPHAAKT(N,8,0) SQL: numeric(8,0)
@@ -629,8 +629,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// SUBMISSION(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1202)] System.DateTime m_SUBMISSION { get; set; }
-		[DispId(1203)] System.DateTime x_SUBMISSION { get; set; }
+		[DispId(1202)] string m_SUBMISSION { get; set; }
+		[DispId(1203)] string x_SUBMISSION { get; set; }
 		[DispId(2202)] object o_SUBMISSION { set; }
 		/// <summary>
 		/// SUMMEEKFR(N,15,2) SQL: numeric(15,2)
@@ -749,8 +749,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// ZAHLDATUM(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1242)] System.DateTime m_ZAHLDATUM { get; set; }
-		[DispId(1243)] System.DateTime x_ZAHLDATUM { get; set; }
+		[DispId(1242)] string m_ZAHLDATUM { get; set; }
+		[DispId(1243)] string x_ZAHLDATUM { get; set; }
 		[DispId(2242)] object o_ZAHLDATUM { set; }
 		/// <summary>
 		/// ZUHAENDEN(C,40,0) SQL: varchar(40)
@@ -909,13 +909,13 @@ namespace craftsMgt.Database
 		public object o_AUFMAT { set { _SetI(20, value); } }
 		public double x_AUFMAT { get { return (double)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public System.DateTime m_BAUBEGINN { get { return (System.DateTime)_GetI(21); } set { _SetI(21, value); } }
+		public string m_BAUBEGINN { get { return (string)_GetI(21); } set { _SetI(21, value); } }
 		public object o_BAUBEGINN { set { _SetI(21, value); } }
-		public System.DateTime x_BAUBEGINN { get { return (System.DateTime)_xGetI(21); } set { _xSetI(21, value); } }
+		public string x_BAUBEGINN { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public System.DateTime m_BAUFERTIG { get { return (System.DateTime)_GetI(22); } set { _SetI(22, value); } }
+		public string m_BAUFERTIG { get { return (string)_GetI(22); } set { _SetI(22, value); } }
 		public object o_BAUFERTIG { set { _SetI(22, value); } }
-		public System.DateTime x_BAUFERTIG { get { return (System.DateTime)_xGetI(22); } set { _xSetI(22, value); } }
+		public string x_BAUFERTIG { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 
 		public int m_BAUPHAAKT { get { return (int)_GetI(23); } set { _SetI(23, value); } }
 		public object o_BAUPHAAKT { set { _SetI(23, value); } }
@@ -1229,9 +1229,9 @@ namespace craftsMgt.Database
 		public object o_STRASSE { set { _SetI(100, value); } }
 		public string x_STRASSE { get { return (string)_xGetI(100); } set { _xSetI(100, value); } }
 
-		public System.DateTime m_SUBMISSION { get { return (System.DateTime)_GetI(101); } set { _SetI(101, value); } }
+		public string m_SUBMISSION { get { return (string)_GetI(101); } set { _SetI(101, value); } }
 		public object o_SUBMISSION { set { _SetI(101, value); } }
-		public System.DateTime x_SUBMISSION { get { return (System.DateTime)_xGetI(101); } set { _xSetI(101, value); } }
+		public string x_SUBMISSION { get { return (string)_xGetI(101); } set { _xSetI(101, value); } }
 
 		public double m_SUMMEEKFR { get { return (double)_GetI(102); } set { _SetI(102, value); } }
 		public object o_SUMMEEKFR { set { _SetI(102, value); } }
@@ -1309,9 +1309,9 @@ namespace craftsMgt.Database
 		public object o_WAEHRUNG { set { _SetI(120, value); } }
 		public string x_WAEHRUNG { get { return (string)_xGetI(120); } set { _xSetI(120, value); } }
 
-		public System.DateTime m_ZAHLDATUM { get { return (System.DateTime)_GetI(121); } set { _SetI(121, value); } }
+		public string m_ZAHLDATUM { get { return (string)_GetI(121); } set { _SetI(121, value); } }
 		public object o_ZAHLDATUM { set { _SetI(121, value); } }
-		public System.DateTime x_ZAHLDATUM { get { return (System.DateTime)_xGetI(121); } set { _xSetI(121, value); } }
+		public string x_ZAHLDATUM { get { return (string)_xGetI(121); } set { _xSetI(121, value); } }
 
 		public string m_ZUHAENDEN { get { return (string)_GetI(122); } set { _SetI(122, value); } }
 		public object o_ZUHAENDEN { set { _SetI(122, value); } }
@@ -1397,10 +1397,10 @@ namespace craftsMgt.Database
 		public double m_AUFMAT { get { return craftsMgtTools.StringToDouble(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_AUFMAT { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public System.DateTime m_BAUBEGINN { get { return craftsMgtTools.DateFromString(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.DateToString(value)); } }
+		public string m_BAUBEGINN { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
 		public string core_BAUBEGINN { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public System.DateTime m_BAUFERTIG { get { return craftsMgtTools.DateFromString(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.DateToString(value)); } }
+		public string m_BAUFERTIG { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
 		public string core_BAUFERTIG { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
 		public int m_BAUPHAAKT { get { return craftsMgtTools.StringToInt(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
@@ -1637,7 +1637,7 @@ namespace craftsMgt.Database
 		public string m_STRASSE { get { return (getFieldValue(100)); } set { setFieldValue(100, (value)); } }
 		public string core_STRASSE { get { return getFieldValue(100); } set { setFieldValue(100, value); } }
 
-		public System.DateTime m_SUBMISSION { get { return craftsMgtTools.DateFromString(getFieldValue(101)); } set { setFieldValue(101, craftsMgtTools.DateToString(value)); } }
+		public string m_SUBMISSION { get { return (getFieldValue(101)); } set { setFieldValue(101, (value)); } }
 		public string core_SUBMISSION { get { return getFieldValue(101); } set { setFieldValue(101, value); } }
 
 		public double m_SUMMEEKFR { get { return craftsMgtTools.StringToDouble(getFieldValue(102)); } set { setFieldValue(102, craftsMgtTools.DoubleToCoreString(value, ".")); } }
@@ -1697,7 +1697,7 @@ namespace craftsMgt.Database
 		public string m_WAEHRUNG { get { return (getFieldValue(120)); } set { setFieldValue(120, (value)); } }
 		public string core_WAEHRUNG { get { return getFieldValue(120); } set { setFieldValue(120, value); } }
 
-		public System.DateTime m_ZAHLDATUM { get { return craftsMgtTools.DateFromString(getFieldValue(121)); } set { setFieldValue(121, craftsMgtTools.DateToString(value)); } }
+		public string m_ZAHLDATUM { get { return (getFieldValue(121)); } set { setFieldValue(121, (value)); } }
 		public string core_ZAHLDATUM { get { return getFieldValue(121); } set { setFieldValue(121, value); } }
 
 		public string m_ZUHAENDEN { get { return (getFieldValue(122)); } set { setFieldValue(122, (value)); } }

@@ -41,8 +41,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1006)] System.DateTime m_Datum { get; set; }
-		[DispId(1007)] System.DateTime x_Datum { get; set; }
+		[DispId(1006)] string m_Datum { get; set; }
+		[DispId(1007)] string x_Datum { get; set; }
 		[DispId(2006)] object o_Datum { set; }
 
 		[DispId(10001)] IBestellAbruf CreateNewInstance();
@@ -111,9 +111,9 @@ namespace craftsMgt.Database
 		public object o_LfdNr { set { _SetI(2, value); } }
 		public int x_LfdNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(3); } set { _SetI(3, value); } }
+		public string m_Datum { get { return (string)_GetI(3); } set { _SetI(3, value); } }
 		public object o_Datum { set { _SetI(3, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(3); } set { _xSetI(3, value); } }
+		public string x_Datum { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 		#endregion
 
 		#region IBestellAbruf Funktionen
@@ -133,7 +133,7 @@ namespace craftsMgt.Database
 		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_LfdNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_Datum { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 	}

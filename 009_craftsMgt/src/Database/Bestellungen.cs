@@ -41,8 +41,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// AbgabeDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1006)] System.DateTime m_AbgabeDatum { get; set; }
-		[DispId(1007)] System.DateTime x_AbgabeDatum { get; set; }
+		[DispId(1006)] string m_AbgabeDatum { get; set; }
+		[DispId(1007)] string x_AbgabeDatum { get; set; }
 		[DispId(2006)] object o_AbgabeDatum { set; }
 		/// <summary>
 		/// ABNr(C,20,0) SQL: varchar(20)
@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_Datum { get; set; }
-		[DispId(1019)] System.DateTime x_Datum { get; set; }
+		[DispId(1018)] string m_Datum { get; set; }
+		[DispId(1019)] string x_Datum { get; set; }
 		[DispId(2018)] object o_Datum { set; }
 		/// <summary>
 		/// INFO1(C,40,0) SQL: varchar(40)
@@ -161,8 +161,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// PrBindDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1046)] System.DateTime m_PrBindDatum { get; set; }
-		[DispId(1047)] System.DateTime x_PrBindDatum { get; set; }
+		[DispId(1046)] string m_PrBindDatum { get; set; }
+		[DispId(1047)] string x_PrBindDatum { get; set; }
 		[DispId(2046)] object o_PrBindDatum { set; }
 		/// <summary>
 		/// ReplArtNr(L,1,0) SQL: bit
@@ -197,8 +197,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// TERMIN(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1058)] System.DateTime m_TERMIN { get; set; }
-		[DispId(1059)] System.DateTime x_TERMIN { get; set; }
+		[DispId(1058)] string m_TERMIN { get; set; }
+		[DispId(1059)] string x_TERMIN { get; set; }
 		[DispId(2058)] object o_TERMIN { set; }
 		/// <summary>
 		/// VersArt(C,40,0) SQL: varchar(40)
@@ -279,9 +279,9 @@ namespace craftsMgt.Database
 		public object o_PRJNR { set { _SetI(2, value); } }
 		public string x_PRJNR { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public System.DateTime m_AbgabeDatum { get { return (System.DateTime)_GetI(3); } set { _SetI(3, value); } }
+		public string m_AbgabeDatum { get { return (string)_GetI(3); } set { _SetI(3, value); } }
 		public object o_AbgabeDatum { set { _SetI(3, value); } }
-		public System.DateTime x_AbgabeDatum { get { return (System.DateTime)_xGetI(3); } set { _xSetI(3, value); } }
+		public string x_AbgabeDatum { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
 		public string m_ABNr { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_ABNr { set { _SetI(4, value); } }
@@ -303,9 +303,9 @@ namespace craftsMgt.Database
 		public object o_BETREFF { set { _SetI(8, value); } }
 		public string x_BETREFF { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_Datum { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Datum { set { _SetI(9, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_Datum { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_INFO1 { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_INFO1 { set { _SetI(10, value); } }
@@ -359,9 +359,9 @@ namespace craftsMgt.Database
 		public object o_OZMaske { set { _SetI(22, value); } }
 		public string x_OZMaske { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public System.DateTime m_PrBindDatum { get { return (System.DateTime)_GetI(23); } set { _SetI(23, value); } }
+		public string m_PrBindDatum { get { return (string)_GetI(23); } set { _SetI(23, value); } }
 		public object o_PrBindDatum { set { _SetI(23, value); } }
-		public System.DateTime x_PrBindDatum { get { return (System.DateTime)_xGetI(23); } set { _xSetI(23, value); } }
+		public string x_PrBindDatum { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
 		public bool m_ReplArtNr { get { return (bool)_GetI(24); } set { _SetI(24, value); } }
 		public object o_ReplArtNr { set { _SetI(24, value); } }
@@ -383,9 +383,9 @@ namespace craftsMgt.Database
 		public object o_STATUS { set { _SetI(28, value); } }
 		public string x_STATUS { get { return (string)_xGetI(28); } set { _xSetI(28, value); } }
 
-		public System.DateTime m_TERMIN { get { return (System.DateTime)_GetI(29); } set { _SetI(29, value); } }
+		public string m_TERMIN { get { return (string)_GetI(29); } set { _SetI(29, value); } }
 		public object o_TERMIN { set { _SetI(29, value); } }
-		public System.DateTime x_TERMIN { get { return (System.DateTime)_xGetI(29); } set { _xSetI(29, value); } }
+		public string x_TERMIN { get { return (string)_xGetI(29); } set { _xSetI(29, value); } }
 
 		public string m_VersArt { get { return (string)_GetI(30); } set { _SetI(30, value); } }
 		public object o_VersArt { set { _SetI(30, value); } }
@@ -413,7 +413,7 @@ namespace craftsMgt.Database
 		public string m_PRJNR { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_PRJNR { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public System.DateTime m_AbgabeDatum { get { return craftsMgtTools.DateFromString(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DateToString(value)); } }
+		public string m_AbgabeDatum { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_AbgabeDatum { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 		public string m_ABNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
@@ -431,7 +431,7 @@ namespace craftsMgt.Database
 		public string m_BETREFF { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_BETREFF { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Datum { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_INFO1 { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
@@ -473,7 +473,7 @@ namespace craftsMgt.Database
 		public string m_OZMaske { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
 		public string core_OZMaske { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public System.DateTime m_PrBindDatum { get { return craftsMgtTools.DateFromString(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.DateToString(value)); } }
+		public string m_PrBindDatum { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
 		public string core_PrBindDatum { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
 		public bool m_ReplArtNr { get { return craftsMgtTools.StringToBool(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
@@ -491,7 +491,7 @@ namespace craftsMgt.Database
 		public string m_STATUS { get { return (getFieldValue(28)); } set { setFieldValue(28, (value)); } }
 		public string core_STATUS { get { return getFieldValue(28); } set { setFieldValue(28, value); } }
 
-		public System.DateTime m_TERMIN { get { return craftsMgtTools.DateFromString(getFieldValue(29)); } set { setFieldValue(29, craftsMgtTools.DateToString(value)); } }
+		public string m_TERMIN { get { return (getFieldValue(29)); } set { setFieldValue(29, (value)); } }
 		public string core_TERMIN { get { return getFieldValue(29); } set { setFieldValue(29, value); } }
 
 		public string m_VersArt { get { return (getFieldValue(30)); } set { setFieldValue(30, (value)); } }

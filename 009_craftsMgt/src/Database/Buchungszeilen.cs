@@ -101,8 +101,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BelDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1026)] System.DateTime m_BelDatum { get; set; }
-		[DispId(1027)] System.DateTime x_BelDatum { get; set; }
+		[DispId(1026)] string m_BelDatum { get; set; }
+		[DispId(1027)] string x_BelDatum { get; set; }
 		[DispId(2026)] object o_BelDatum { set; }
 		/// <summary>
 		/// Haben(N,15,2) SQL: numeric(15,2)
@@ -259,9 +259,9 @@ namespace craftsMgt.Database
 		public object o_AusglBtr { set { _SetI(12, value); } }
 		public double x_AusglBtr { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public System.DateTime m_BelDatum { get { return (System.DateTime)_GetI(13); } set { _SetI(13, value); } }
+		public string m_BelDatum { get { return (string)_GetI(13); } set { _SetI(13, value); } }
 		public object o_BelDatum { set { _SetI(13, value); } }
-		public System.DateTime x_BelDatum { get { return (System.DateTime)_xGetI(13); } set { _xSetI(13, value); } }
+		public string x_BelDatum { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
 		public double m_Haben { get { return (double)_GetI(14); } set { _SetI(14, value); } }
 		public object o_Haben { set { _SetI(14, value); } }
@@ -343,7 +343,7 @@ namespace craftsMgt.Database
 		public double m_AusglBtr { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_AusglBtr { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public System.DateTime m_BelDatum { get { return craftsMgtTools.DateFromString(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DateToString(value)); } }
+		public string m_BelDatum { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
 		public string core_BelDatum { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
 		public double m_Haben { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }

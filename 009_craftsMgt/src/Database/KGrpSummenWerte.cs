@@ -59,8 +59,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1012)] System.DateTime m_Datum { get; set; }
-		[DispId(1013)] System.DateTime x_Datum { get; set; }
+		[DispId(1012)] string m_Datum { get; set; }
+		[DispId(1013)] string x_Datum { get; set; }
 		[DispId(2012)] object o_Datum { set; }
 		/// <summary>
 		/// EkFremd(N,15,2) SQL: numeric(15,2)
@@ -183,9 +183,9 @@ namespace craftsMgt.Database
 		public object o_Bez1 { set { _SetI(5, value); } }
 		public string x_Bez1 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(6); } set { _SetI(6, value); } }
+		public string m_Datum { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_Datum { set { _SetI(6, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(6); } set { _xSetI(6, value); } }
+		public string x_Datum { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
 		public double m_EkFremd { get { return (double)_GetI(7); } set { _SetI(7, value); } }
 		public object o_EkFremd { set { _SetI(7, value); } }
@@ -242,7 +242,7 @@ namespace craftsMgt.Database
 		public string m_Bez1 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_Bez1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_Datum { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 		public double m_EkFremd { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }

@@ -71,8 +71,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BuchDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1016)] System.DateTime m_BuchDatum { get; set; }
-		[DispId(1017)] System.DateTime x_BuchDatum { get; set; }
+		[DispId(1016)] string m_BuchDatum { get; set; }
+		[DispId(1017)] string x_BuchDatum { get; set; }
 		[DispId(2016)] object o_BuchDatum { set; }
 		/// <summary>
 		/// AusglFuer(C,20,0) SQL: varchar(20)
@@ -119,8 +119,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BelegDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1032)] System.DateTime m_BelegDatum { get; set; }
-		[DispId(1033)] System.DateTime x_BelegDatum { get; set; }
+		[DispId(1032)] string m_BelegDatum { get; set; }
+		[DispId(1033)] string x_BelegDatum { get; set; }
 		[DispId(2032)] object o_BelegDatum { set; }
 		/// <summary>
 		/// Betrag(N,15,2) SQL: numeric(15,2)
@@ -377,9 +377,9 @@ namespace craftsMgt.Database
 		public object o_Joined { set { _SetI(7, value); } }
 		public bool x_Joined { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public System.DateTime m_BuchDatum { get { return (System.DateTime)_GetI(8); } set { _SetI(8, value); } }
+		public string m_BuchDatum { get { return (string)_GetI(8); } set { _SetI(8, value); } }
 		public object o_BuchDatum { set { _SetI(8, value); } }
-		public System.DateTime x_BuchDatum { get { return (System.DateTime)_xGetI(8); } set { _xSetI(8, value); } }
+		public string x_BuchDatum { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_AusglFuer { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_AusglFuer { set { _SetI(9, value); } }
@@ -409,9 +409,9 @@ namespace craftsMgt.Database
 		public object o_AusglSKto { set { _SetI(15, value); } }
 		public string x_AusglSKto { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public System.DateTime m_BelegDatum { get { return (System.DateTime)_GetI(16); } set { _SetI(16, value); } }
+		public string m_BelegDatum { get { return (string)_GetI(16); } set { _SetI(16, value); } }
 		public object o_BelegDatum { set { _SetI(16, value); } }
-		public System.DateTime x_BelegDatum { get { return (System.DateTime)_xGetI(16); } set { _xSetI(16, value); } }
+		public string x_BelegDatum { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
 
 		public double m_Betrag { get { return (double)_GetI(17); } set { _SetI(17, value); } }
 		public object o_Betrag { set { _SetI(17, value); } }
@@ -558,7 +558,7 @@ namespace craftsMgt.Database
 		public bool m_Joined { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Joined { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public System.DateTime m_BuchDatum { get { return craftsMgtTools.DateFromString(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DateToString(value)); } }
+		public string m_BuchDatum { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_BuchDatum { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_AusglFuer { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
@@ -582,7 +582,7 @@ namespace craftsMgt.Database
 		public string m_AusglSKto { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
 		public string core_AusglSKto { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public System.DateTime m_BelegDatum { get { return craftsMgtTools.DateFromString(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.DateToString(value)); } }
+		public string m_BelegDatum { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
 		public string core_BelegDatum { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
 		public double m_Betrag { get { return craftsMgtTools.StringToDouble(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DoubleToCoreString(value, ".")); } }

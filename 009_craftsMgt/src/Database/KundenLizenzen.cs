@@ -35,8 +35,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// AnlageAm(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1004)] System.DateTime m_AnlageAm { get; set; }
-		[DispId(1005)] System.DateTime x_AnlageAm { get; set; }
+		[DispId(1004)] string m_AnlageAm { get; set; }
+		[DispId(1005)] string x_AnlageAm { get; set; }
 		[DispId(2004)] object o_AnlageAm { set; }
 		/// <summary>
 		/// Status(N,8,0) SQL: numeric(8,0)
@@ -119,9 +119,9 @@ namespace craftsMgt.Database
 		public object o_DestNr { set { _SetI(1, value); } }
 		public string x_DestNr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public System.DateTime m_AnlageAm { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public string m_AnlageAm { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_AnlageAm { set { _SetI(2, value); } }
-		public System.DateTime x_AnlageAm { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+		public string x_AnlageAm { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
 		public int m_Status { get { return (int)_GetI(3); } set { _SetI(3, value); } }
 		public object o_Status { set { _SetI(3, value); } }
@@ -150,7 +150,7 @@ namespace craftsMgt.Database
 		public string m_DestNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_DestNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public System.DateTime m_AnlageAm { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string m_AnlageAm { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_AnlageAm { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }

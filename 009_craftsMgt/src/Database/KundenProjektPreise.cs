@@ -47,8 +47,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// AblDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_AblDatum { get; set; }
-		[DispId(1009)] System.DateTime x_AblDatum { get; set; }
+		[DispId(1008)] string m_AblDatum { get; set; }
+		[DispId(1009)] string x_AblDatum { get; set; }
 		[DispId(2008)] object o_AblDatum { set; }
 		/// <summary>
 		/// AbwAufLohn(L,1,0) SQL: bit
@@ -247,9 +247,9 @@ namespace craftsMgt.Database
 		public object o_LkzNr { set { _SetI(3, value); } }
 		public string x_LkzNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_AblDatum { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_AblDatum { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_AblDatum { set { _SetI(4, value); } }
-		public System.DateTime x_AblDatum { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_AblDatum { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public bool m_AbwAufLohn { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
 		public object o_AbwAufLohn { set { _SetI(5, value); } }
@@ -356,7 +356,7 @@ namespace craftsMgt.Database
 		public string m_LkzNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_LkzNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_AblDatum { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_AblDatum { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_AblDatum { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public bool m_AbwAufLohn { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }

@@ -47,8 +47,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_Datum { get; set; }
-		[DispId(1009)] System.DateTime x_Datum { get; set; }
+		[DispId(1008)] string m_Datum { get; set; }
+		[DispId(1009)] string x_Datum { get; set; }
 		[DispId(2008)] object o_Datum { set; }
 		/// <summary>
 		/// KladCode(C,20,0) SQL: varchar(20)
@@ -89,8 +89,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// ERDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1022)] System.DateTime m_ERDatum { get; set; }
-		[DispId(1023)] System.DateTime x_ERDatum { get; set; }
+		[DispId(1022)] string m_ERDatum { get; set; }
+		[DispId(1023)] string x_ERDatum { get; set; }
 		[DispId(2022)] object o_ERDatum { set; }
 		/// <summary>
 		/// Eurokurs(N,12,4) SQL: numeric(12,4)
@@ -235,9 +235,9 @@ namespace craftsMgt.Database
 		public object o_AdrNr { set { _SetI(3, value); } }
 		public string x_AdrNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_Datum { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Datum { set { _SetI(4, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_Datum { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public string m_KladCode { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_KladCode { set { _SetI(5, value); } }
@@ -263,9 +263,9 @@ namespace craftsMgt.Database
 		public object o_BuText { set { _SetI(10, value); } }
 		public string x_BuText { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public System.DateTime m_ERDatum { get { return (System.DateTime)_GetI(11); } set { _SetI(11, value); } }
+		public string m_ERDatum { get { return (string)_GetI(11); } set { _SetI(11, value); } }
 		public object o_ERDatum { set { _SetI(11, value); } }
-		public System.DateTime x_ERDatum { get { return (System.DateTime)_xGetI(11); } set { _xSetI(11, value); } }
+		public string x_ERDatum { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
 		public double m_Eurokurs { get { return (double)_GetI(12); } set { _SetI(12, value); } }
 		public object o_Eurokurs { set { _SetI(12, value); } }
@@ -336,7 +336,7 @@ namespace craftsMgt.Database
 		public string m_AdrNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_AdrNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Datum { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public string m_KladCode { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
@@ -357,7 +357,7 @@ namespace craftsMgt.Database
 		public string m_BuText { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_BuText { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public System.DateTime m_ERDatum { get { return craftsMgtTools.DateFromString(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DateToString(value)); } }
+		public string m_ERDatum { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
 		public string core_ERDatum { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
 		public double m_Eurokurs { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }

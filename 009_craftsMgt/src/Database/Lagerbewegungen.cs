@@ -131,8 +131,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BuchDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1036)] System.DateTime m_BuchDatum { get; set; }
-		[DispId(1037)] System.DateTime x_BuchDatum { get; set; }
+		[DispId(1036)] string m_BuchDatum { get; set; }
+		[DispId(1037)] string x_BuchDatum { get; set; }
 		[DispId(2036)] object o_BuchDatum { set; }
 		/// <summary>
 		/// Einheit(C,40,0) SQL: varchar(40)
@@ -333,9 +333,9 @@ namespace craftsMgt.Database
 		public object o_Bez1 { set { _SetI(17, value); } }
 		public string x_Bez1 { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public System.DateTime m_BuchDatum { get { return (System.DateTime)_GetI(18); } set { _SetI(18, value); } }
+		public string m_BuchDatum { get { return (string)_GetI(18); } set { _SetI(18, value); } }
 		public object o_BuchDatum { set { _SetI(18, value); } }
-		public System.DateTime x_BuchDatum { get { return (System.DateTime)_xGetI(18); } set { _xSetI(18, value); } }
+		public string x_BuchDatum { get { return (string)_xGetI(18); } set { _xSetI(18, value); } }
 
 		public string m_Einheit { get { return (string)_GetI(19); } set { _SetI(19, value); } }
 		public object o_Einheit { set { _SetI(19, value); } }
@@ -448,7 +448,7 @@ namespace craftsMgt.Database
 		public string m_Bez1 { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
 		public string core_Bez1 { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public System.DateTime m_BuchDatum { get { return craftsMgtTools.DateFromString(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DateToString(value)); } }
+		public string m_BuchDatum { get { return (getFieldValue(18)); } set { setFieldValue(18, (value)); } }
 		public string core_BuchDatum { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
 		public string m_Einheit { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }

@@ -75,7 +75,7 @@ namespace craftsMgt.Database
 		[DispId(1017)] string x_EventName { get; set; }
 		[DispId(2016)] object o_EventName { set; }
 		/// <summary>
-		/// IconName(C,7,0) SQL: varchar(7)
+		/// IconName(C,8,0) SQL: varchar(8)
 		/// </summary>
 		[DispId(1018)] string m_IconName { get; set; }
 		[DispId(1019)] string x_IconName { get; set; }

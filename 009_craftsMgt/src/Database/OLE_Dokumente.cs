@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_Datum { get; set; }
-		[DispId(1019)] System.DateTime x_Datum { get; set; }
+		[DispId(1018)] string m_Datum { get; set; }
+		[DispId(1019)] string x_Datum { get; set; }
 		[DispId(2018)] object o_Datum { set; }
 		/// <summary>
 		/// Bemerkung(C,60,0) SQL: varchar(60)
@@ -177,9 +177,9 @@ namespace craftsMgt.Database
 		public object o_DocType { set { _SetI(8, value); } }
 		public int x_DocType { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_Datum { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Datum { set { _SetI(9, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_Datum { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_Bemerkung { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_Bemerkung { set { _SetI(10, value); } }
@@ -221,7 +221,7 @@ namespace craftsMgt.Database
 		public int m_DocType { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_DocType { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Datum { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_Bemerkung { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }

@@ -119,14 +119,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datumlager(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1032)] System.DateTime m_Datumlager { get; set; }
-		[DispId(1033)] System.DateTime x_Datumlager { get; set; }
+		[DispId(1032)] string m_Datumlager { get; set; }
+		[DispId(1033)] string x_Datumlager { get; set; }
 		[DispId(2032)] object o_Datumlager { set; }
 		/// <summary>
 		/// Datumpreis(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1034)] System.DateTime m_Datumpreis { get; set; }
-		[DispId(1035)] System.DateTime x_Datumpreis { get; set; }
+		[DispId(1034)] string m_Datumpreis { get; set; }
+		[DispId(1035)] string x_Datumpreis { get; set; }
 		[DispId(2034)] object o_Datumpreis { set; }
 		/// <summary>
 		/// Durchek(N,15,2) SQL: numeric(15,2)
@@ -269,8 +269,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// OmdDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1082)] System.DateTime m_OmdDatum { get; set; }
-		[DispId(1083)] System.DateTime x_OmdDatum { get; set; }
+		[DispId(1082)] string m_OmdDatum { get; set; }
+		[DispId(1083)] string x_OmdDatum { get; set; }
 		[DispId(2082)] object o_OmdDatum { set; }
 		/// <summary>
 		/// Pe(N,2,0) SQL: numeric(2,0)
@@ -475,13 +475,13 @@ namespace craftsMgt.Database
 		public object o_D6 { set { _SetI(15, value); } }
 		public string x_D6 { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public System.DateTime m_Datumlager { get { return (System.DateTime)_GetI(16); } set { _SetI(16, value); } }
+		public string m_Datumlager { get { return (string)_GetI(16); } set { _SetI(16, value); } }
 		public object o_Datumlager { set { _SetI(16, value); } }
-		public System.DateTime x_Datumlager { get { return (System.DateTime)_xGetI(16); } set { _xSetI(16, value); } }
+		public string x_Datumlager { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public System.DateTime m_Datumpreis { get { return (System.DateTime)_GetI(17); } set { _SetI(17, value); } }
+		public string m_Datumpreis { get { return (string)_GetI(17); } set { _SetI(17, value); } }
 		public object o_Datumpreis { set { _SetI(17, value); } }
-		public System.DateTime x_Datumpreis { get { return (System.DateTime)_xGetI(17); } set { _xSetI(17, value); } }
+		public string x_Datumpreis { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
 
 		public double m_Durchek { get { return (double)_GetI(18); } set { _SetI(18, value); } }
 		public object o_Durchek { set { _SetI(18, value); } }
@@ -575,9 +575,9 @@ namespace craftsMgt.Database
 		public object o_NeAnteil { set { _SetI(40, value); } }
 		public bool x_NeAnteil { get { return (bool)_xGetI(40); } set { _xSetI(40, value); } }
 
-		public System.DateTime m_OmdDatum { get { return (System.DateTime)_GetI(41); } set { _SetI(41, value); } }
+		public string m_OmdDatum { get { return (string)_GetI(41); } set { _SetI(41, value); } }
 		public object o_OmdDatum { set { _SetI(41, value); } }
-		public System.DateTime x_OmdDatum { get { return (System.DateTime)_xGetI(41); } set { _xSetI(41, value); } }
+		public string x_OmdDatum { get { return (string)_xGetI(41); } set { _xSetI(41, value); } }
 
 		public int m_Pe { get { return (int)_GetI(42); } set { _SetI(42, value); } }
 		public object o_Pe { set { _SetI(42, value); } }
@@ -692,10 +692,10 @@ namespace craftsMgt.Database
 		public string m_D6 { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
 		public string core_D6 { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public System.DateTime m_Datumlager { get { return craftsMgtTools.DateFromString(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.DateToString(value)); } }
+		public string m_Datumlager { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
 		public string core_Datumlager { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public System.DateTime m_Datumpreis { get { return craftsMgtTools.DateFromString(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DateToString(value)); } }
+		public string m_Datumpreis { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
 		public string core_Datumpreis { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
 		public double m_Durchek { get { return craftsMgtTools.StringToDouble(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DoubleToCoreString(value, ".")); } }
@@ -767,7 +767,7 @@ namespace craftsMgt.Database
 		public bool m_NeAnteil { get { return craftsMgtTools.StringToBool(getFieldValue(40)); } set { setFieldValue(40, craftsMgtTools.ObjectToString(value)); } }
 		public string core_NeAnteil { get { return getFieldValue(40); } set { setFieldValue(40, value); } }
 
-		public System.DateTime m_OmdDatum { get { return craftsMgtTools.DateFromString(getFieldValue(41)); } set { setFieldValue(41, craftsMgtTools.DateToString(value)); } }
+		public string m_OmdDatum { get { return (getFieldValue(41)); } set { setFieldValue(41, (value)); } }
 		public string core_OmdDatum { get { return getFieldValue(41); } set { setFieldValue(41, value); } }
 
 		public int m_Pe { get { return craftsMgtTools.StringToInt(getFieldValue(42)); } set { setFieldValue(42, craftsMgtTools.ObjectToString(value)); } }

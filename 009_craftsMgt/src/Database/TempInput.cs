@@ -47,8 +47,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Value(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_Value { get; set; }
-		[DispId(1009)] System.DateTime x_Value { get; set; }
+		[DispId(1008)] string m_Value { get; set; }
+		[DispId(1009)] string x_Value { get; set; }
 		[DispId(2008)] object o_Value { set; }
 		/// <summary>
 		/// ValueDec(N,8,0) SQL: numeric(8,0)
@@ -145,9 +145,9 @@ namespace craftsMgt.Database
 		public object o_Prompt { set { _SetI(3, value); } }
 		public string x_Prompt { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_Value { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_Value { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Value { set { _SetI(4, value); } }
-		public System.DateTime x_Value { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_Value { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public int m_ValueDec { get { return (int)_GetI(5); } set { _SetI(5, value); } }
 		public object o_ValueDec { set { _SetI(5, value); } }
@@ -186,7 +186,7 @@ namespace craftsMgt.Database
 		public string m_Prompt { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_Prompt { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_Value { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_Value { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Value { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public int m_ValueDec { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }

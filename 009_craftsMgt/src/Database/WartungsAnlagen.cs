@@ -59,8 +59,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Naechste(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1012)] System.DateTime m_Naechste { get; set; }
-		[DispId(1013)] System.DateTime x_Naechste { get; set; }
+		[DispId(1012)] string m_Naechste { get; set; }
+		[DispId(1013)] string x_Naechste { get; set; }
 		[DispId(2012)] object o_Naechste { set; }
 		/// <summary>
 		/// AnlTyp(N,8,0) SQL: numeric(8,0)
@@ -125,14 +125,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Garantie(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1034)] System.DateTime m_Garantie { get; set; }
-		[DispId(1035)] System.DateTime x_Garantie { get; set; }
+		[DispId(1034)] string m_Garantie { get; set; }
+		[DispId(1035)] string x_Garantie { get; set; }
 		[DispId(2034)] object o_Garantie { set; }
 		/// <summary>
 		/// Inbetrieb(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1036)] System.DateTime m_Inbetrieb { get; set; }
-		[DispId(1037)] System.DateTime x_Inbetrieb { get; set; }
+		[DispId(1036)] string m_Inbetrieb { get; set; }
+		[DispId(1037)] string x_Inbetrieb { get; set; }
 		[DispId(2036)] object o_Inbetrieb { set; }
 		/// <summary>
 		/// KzMark(N,8,0) SQL: numeric(8,0)
@@ -143,14 +143,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Letzte(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1040)] System.DateTime m_Letzte { get; set; }
-		[DispId(1041)] System.DateTime x_Letzte { get; set; }
+		[DispId(1040)] string m_Letzte { get; set; }
+		[DispId(1041)] string x_Letzte { get; set; }
 		[DispId(2040)] object o_Letzte { set; }
 		/// <summary>
 		/// LRechDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1042)] System.DateTime m_LRechDatum { get; set; }
-		[DispId(1043)] System.DateTime x_LRechDatum { get; set; }
+		[DispId(1042)] string m_LRechDatum { get; set; }
+		[DispId(1043)] string x_LRechDatum { get; set; }
 		[DispId(2042)] object o_LRechDatum { set; }
 		/// <summary>
 		/// Mieter(C,15,0) SQL: varchar(15)
@@ -167,14 +167,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// RechDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1048)] System.DateTime m_RechDatum { get; set; }
-		[DispId(1049)] System.DateTime x_RechDatum { get; set; }
+		[DispId(1048)] string m_RechDatum { get; set; }
+		[DispId(1049)] string x_RechDatum { get; set; }
 		[DispId(2048)] object o_RechDatum { set; }
 		/// <summary>
 		/// Termin(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1050)] System.DateTime m_Termin { get; set; }
-		[DispId(1051)] System.DateTime x_Termin { get; set; }
+		[DispId(1050)] string m_Termin { get; set; }
+		[DispId(1051)] string x_Termin { get; set; }
 		[DispId(2050)] object o_Termin { set; }
 		/// <summary>
 		/// Uhrzeit(C,8,0) SQL: varchar(8)
@@ -267,9 +267,9 @@ namespace craftsMgt.Database
 		public object o_KzCheck { set { _SetI(5, value); } }
 		public int x_KzCheck { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public System.DateTime m_Naechste { get { return (System.DateTime)_GetI(6); } set { _SetI(6, value); } }
+		public string m_Naechste { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_Naechste { set { _SetI(6, value); } }
-		public System.DateTime x_Naechste { get { return (System.DateTime)_xGetI(6); } set { _xSetI(6, value); } }
+		public string x_Naechste { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
 		public int m_AnlTyp { get { return (int)_GetI(7); } set { _SetI(7, value); } }
 		public object o_AnlTyp { set { _SetI(7, value); } }
@@ -311,25 +311,25 @@ namespace craftsMgt.Database
 		public object o_Dimension5 { set { _SetI(16, value); } }
 		public string x_Dimension5 { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public System.DateTime m_Garantie { get { return (System.DateTime)_GetI(17); } set { _SetI(17, value); } }
+		public string m_Garantie { get { return (string)_GetI(17); } set { _SetI(17, value); } }
 		public object o_Garantie { set { _SetI(17, value); } }
-		public System.DateTime x_Garantie { get { return (System.DateTime)_xGetI(17); } set { _xSetI(17, value); } }
+		public string x_Garantie { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public System.DateTime m_Inbetrieb { get { return (System.DateTime)_GetI(18); } set { _SetI(18, value); } }
+		public string m_Inbetrieb { get { return (string)_GetI(18); } set { _SetI(18, value); } }
 		public object o_Inbetrieb { set { _SetI(18, value); } }
-		public System.DateTime x_Inbetrieb { get { return (System.DateTime)_xGetI(18); } set { _xSetI(18, value); } }
+		public string x_Inbetrieb { get { return (string)_xGetI(18); } set { _xSetI(18, value); } }
 
 		public int m_KzMark { get { return (int)_GetI(19); } set { _SetI(19, value); } }
 		public object o_KzMark { set { _SetI(19, value); } }
 		public int x_KzMark { get { return (int)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public System.DateTime m_Letzte { get { return (System.DateTime)_GetI(20); } set { _SetI(20, value); } }
+		public string m_Letzte { get { return (string)_GetI(20); } set { _SetI(20, value); } }
 		public object o_Letzte { set { _SetI(20, value); } }
-		public System.DateTime x_Letzte { get { return (System.DateTime)_xGetI(20); } set { _xSetI(20, value); } }
+		public string x_Letzte { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public System.DateTime m_LRechDatum { get { return (System.DateTime)_GetI(21); } set { _SetI(21, value); } }
+		public string m_LRechDatum { get { return (string)_GetI(21); } set { _SetI(21, value); } }
 		public object o_LRechDatum { set { _SetI(21, value); } }
-		public System.DateTime x_LRechDatum { get { return (System.DateTime)_xGetI(21); } set { _xSetI(21, value); } }
+		public string x_LRechDatum { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
 		public string m_Mieter { get { return (string)_GetI(22); } set { _SetI(22, value); } }
 		public object o_Mieter { set { _SetI(22, value); } }
@@ -339,13 +339,13 @@ namespace craftsMgt.Database
 		public object o_Monteur { set { _SetI(23, value); } }
 		public string x_Monteur { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public System.DateTime m_RechDatum { get { return (System.DateTime)_GetI(24); } set { _SetI(24, value); } }
+		public string m_RechDatum { get { return (string)_GetI(24); } set { _SetI(24, value); } }
 		public object o_RechDatum { set { _SetI(24, value); } }
-		public System.DateTime x_RechDatum { get { return (System.DateTime)_xGetI(24); } set { _xSetI(24, value); } }
+		public string x_RechDatum { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
 
-		public System.DateTime m_Termin { get { return (System.DateTime)_GetI(25); } set { _SetI(25, value); } }
+		public string m_Termin { get { return (string)_GetI(25); } set { _SetI(25, value); } }
 		public object o_Termin { set { _SetI(25, value); } }
-		public System.DateTime x_Termin { get { return (System.DateTime)_xGetI(25); } set { _xSetI(25, value); } }
+		public string x_Termin { get { return (string)_xGetI(25); } set { _xSetI(25, value); } }
 
 		public string m_Uhrzeit { get { return (string)_GetI(26); } set { _SetI(26, value); } }
 		public object o_Uhrzeit { set { _SetI(26, value); } }
@@ -382,7 +382,7 @@ namespace craftsMgt.Database
 		public int m_KzCheck { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
 		public string core_KzCheck { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public System.DateTime m_Naechste { get { return craftsMgtTools.DateFromString(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DateToString(value)); } }
+		public string m_Naechste { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_Naechste { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 		public int m_AnlTyp { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
@@ -415,19 +415,19 @@ namespace craftsMgt.Database
 		public string m_Dimension5 { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
 		public string core_Dimension5 { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public System.DateTime m_Garantie { get { return craftsMgtTools.DateFromString(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DateToString(value)); } }
+		public string m_Garantie { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
 		public string core_Garantie { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public System.DateTime m_Inbetrieb { get { return craftsMgtTools.DateFromString(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DateToString(value)); } }
+		public string m_Inbetrieb { get { return (getFieldValue(18)); } set { setFieldValue(18, (value)); } }
 		public string core_Inbetrieb { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
 		public int m_KzMark { get { return craftsMgtTools.StringToInt(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
 		public string core_KzMark { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public System.DateTime m_Letzte { get { return craftsMgtTools.DateFromString(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DateToString(value)); } }
+		public string m_Letzte { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
 		public string core_Letzte { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public System.DateTime m_LRechDatum { get { return craftsMgtTools.DateFromString(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.DateToString(value)); } }
+		public string m_LRechDatum { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
 		public string core_LRechDatum { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
 		public string m_Mieter { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
@@ -436,10 +436,10 @@ namespace craftsMgt.Database
 		public string m_Monteur { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
 		public string core_Monteur { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public System.DateTime m_RechDatum { get { return craftsMgtTools.DateFromString(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.DateToString(value)); } }
+		public string m_RechDatum { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
 		public string core_RechDatum { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
-		public System.DateTime m_Termin { get { return craftsMgtTools.DateFromString(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.DateToString(value)); } }
+		public string m_Termin { get { return (getFieldValue(25)); } set { setFieldValue(25, (value)); } }
 		public string core_Termin { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
 
 		public string m_Uhrzeit { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }

@@ -35,8 +35,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1004)] System.DateTime m_Datum { get; set; }
-		[DispId(1005)] System.DateTime x_Datum { get; set; }
+		[DispId(1004)] string m_Datum { get; set; }
+		[DispId(1005)] string x_Datum { get; set; }
 		[DispId(2004)] object o_Datum { set; }
 		/// <summary>
 		/// LfdNr(N,8,0) SQL: numeric(8,0)
@@ -65,8 +65,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Termin(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1014)] System.DateTime m_Termin { get; set; }
-		[DispId(1015)] System.DateTime x_Termin { get; set; }
+		[DispId(1014)] string m_Termin { get; set; }
+		[DispId(1015)] string x_Termin { get; set; }
 		[DispId(2014)] object o_Termin { set; }
 		/// <summary>
 		/// Monteur(C,4,0) SQL: varchar(4)
@@ -215,9 +215,9 @@ namespace craftsMgt.Database
 		public object o_AnlagenId { set { _SetI(1, value); } }
 		public int x_AnlagenId { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public string m_Datum { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_Datum { set { _SetI(2, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+		public string x_Datum { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
 		public int m_LfdNr { get { return (int)_GetI(3); } set { _SetI(3, value); } }
 		public object o_LfdNr { set { _SetI(3, value); } }
@@ -235,9 +235,9 @@ namespace craftsMgt.Database
 		public object o_AuftragId { set { _SetI(6, value); } }
 		public int x_AuftragId { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public System.DateTime m_Termin { get { return (System.DateTime)_GetI(7); } set { _SetI(7, value); } }
+		public string m_Termin { get { return (string)_GetI(7); } set { _SetI(7, value); } }
 		public object o_Termin { set { _SetI(7, value); } }
-		public System.DateTime x_Termin { get { return (System.DateTime)_xGetI(7); } set { _xSetI(7, value); } }
+		public string x_Termin { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public string m_Monteur { get { return (string)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Monteur { set { _SetI(8, value); } }
@@ -310,7 +310,7 @@ namespace craftsMgt.Database
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_Datum { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
@@ -325,7 +325,7 @@ namespace craftsMgt.Database
 		public int m_AuftragId { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AuftragId { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public System.DateTime m_Termin { get { return craftsMgtTools.DateFromString(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DateToString(value)); } }
+		public string m_Termin { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
 		public string core_Termin { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public string m_Monteur { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }

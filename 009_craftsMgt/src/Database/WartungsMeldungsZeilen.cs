@@ -35,8 +35,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1004)] System.DateTime m_Datum { get; set; }
-		[DispId(1005)] System.DateTime x_Datum { get; set; }
+		[DispId(1004)] string m_Datum { get; set; }
+		[DispId(1005)] string x_Datum { get; set; }
 		[DispId(2004)] object o_Datum { set; }
 		/// <summary>
 		/// MeldLfdNr(N,8,0) SQL: numeric(8,0)
@@ -119,9 +119,9 @@ namespace craftsMgt.Database
 		public object o_AnlagenId { set { _SetI(1, value); } }
 		public int x_AnlagenId { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public string m_Datum { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_Datum { set { _SetI(2, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+		public string x_Datum { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
 		public int m_MeldLfdNr { get { return (int)_GetI(3); } set { _SetI(3, value); } }
 		public object o_MeldLfdNr { set { _SetI(3, value); } }
@@ -150,7 +150,7 @@ namespace craftsMgt.Database
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_Datum { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 		public int m_MeldLfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }

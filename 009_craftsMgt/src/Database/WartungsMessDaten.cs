@@ -29,8 +29,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1002)] System.DateTime m_Datum { get; set; }
-		[DispId(1003)] System.DateTime x_Datum { get; set; }
+		[DispId(1002)] string m_Datum { get; set; }
+		[DispId(1003)] string x_Datum { get; set; }
 		[DispId(2002)] object o_Datum { set; }
 		/// <summary>
 		/// Bez(C,40,0) SQL: varchar(40)
@@ -115,9 +115,9 @@ namespace craftsMgt.Database
 
 		#region IWartungsMessDaten Datenfelder
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(1); } set { _SetI(1, value); } }
+		public string m_Datum { get { return (string)_GetI(1); } set { _SetI(1, value); } }
 		public object o_Datum { set { _SetI(1, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(1); } set { _xSetI(1, value); } }
+		public string x_Datum { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
 		public string m_Bez { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_Bez { set { _SetI(2, value); } }
@@ -147,7 +147,7 @@ namespace craftsMgt.Database
 	{
 		public CWartungsMessDaten_Csv() : base() { Attach("RecId;Datum;Bez;Messwert;Sollwert;Zusatz"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Datum { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
 		public string m_Bez { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }

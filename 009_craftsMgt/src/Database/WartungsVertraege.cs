@@ -53,8 +53,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// AbgerBis(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1010)] System.DateTime m_AbgerBis { get; set; }
-		[DispId(1011)] System.DateTime x_AbgerBis { get; set; }
+		[DispId(1010)] string m_AbgerBis { get; set; }
+		[DispId(1011)] string x_AbgerBis { get; set; }
 		[DispId(2010)] object o_AbgerBis { set; }
 		/// <summary>
 		/// AbrPeriode(N,8,0) SQL: numeric(8,0)
@@ -83,8 +83,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Beginn(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1020)] System.DateTime m_Beginn { get; set; }
-		[DispId(1021)] System.DateTime x_Beginn { get; set; }
+		[DispId(1020)] string m_Beginn { get; set; }
+		[DispId(1021)] string x_Beginn { get; set; }
 		[DispId(2020)] object o_Beginn { set; }
 		/// <summary>
 		/// Einheit(C,40,0) SQL: varchar(40)
@@ -95,8 +95,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Ende(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1024)] System.DateTime m_Ende { get; set; }
-		[DispId(1025)] System.DateTime x_Ende { get; set; }
+		[DispId(1024)] string m_Ende { get; set; }
+		[DispId(1025)] string x_Ende { get; set; }
 		[DispId(2024)] object o_Ende { set; }
 		/// <summary>
 		/// EP(N,15,2) SQL: numeric(15,2)
@@ -161,8 +161,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// VerlAm(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1046)] System.DateTime m_VerlAm { get; set; }
-		[DispId(1047)] System.DateTime x_VerlAm { get; set; }
+		[DispId(1046)] string m_VerlAm { get; set; }
+		[DispId(1047)] string x_VerlAm { get; set; }
 		[DispId(2046)] object o_VerlAm { set; }
 		/// <summary>
 		/// VerlUm(N,8,0) SQL: numeric(8,0)
@@ -179,8 +179,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// VertrDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1052)] System.DateTime m_VertrDatum { get; set; }
-		[DispId(1053)] System.DateTime x_VertrDatum { get; set; }
+		[DispId(1052)] string m_VertrDatum { get; set; }
+		[DispId(1053)] string x_VertrDatum { get; set; }
 		[DispId(2052)] object o_VertrDatum { set; }
 		/// <summary>
 		/// VkLohn(N,15,2) SQL: numeric(15,2)
@@ -269,9 +269,9 @@ namespace craftsMgt.Database
 		public object o_KdNr { set { _SetI(4, value); } }
 		public string x_KdNr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public System.DateTime m_AbgerBis { get { return (System.DateTime)_GetI(5); } set { _SetI(5, value); } }
+		public string m_AbgerBis { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_AbgerBis { set { _SetI(5, value); } }
-		public System.DateTime x_AbgerBis { get { return (System.DateTime)_xGetI(5); } set { _xSetI(5, value); } }
+		public string x_AbgerBis { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
 		public int m_AbrPeriode { get { return (int)_GetI(6); } set { _SetI(6, value); } }
 		public object o_AbrPeriode { set { _SetI(6, value); } }
@@ -289,17 +289,17 @@ namespace craftsMgt.Database
 		public object o_Artnr { set { _SetI(9, value); } }
 		public string x_Artnr { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public System.DateTime m_Beginn { get { return (System.DateTime)_GetI(10); } set { _SetI(10, value); } }
+		public string m_Beginn { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_Beginn { set { _SetI(10, value); } }
-		public System.DateTime x_Beginn { get { return (System.DateTime)_xGetI(10); } set { _xSetI(10, value); } }
+		public string x_Beginn { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
 		public string m_Einheit { get { return (string)_GetI(11); } set { _SetI(11, value); } }
 		public object o_Einheit { set { _SetI(11, value); } }
 		public string x_Einheit { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public System.DateTime m_Ende { get { return (System.DateTime)_GetI(12); } set { _SetI(12, value); } }
+		public string m_Ende { get { return (string)_GetI(12); } set { _SetI(12, value); } }
 		public object o_Ende { set { _SetI(12, value); } }
-		public System.DateTime x_Ende { get { return (System.DateTime)_xGetI(12); } set { _xSetI(12, value); } }
+		public string x_Ende { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
 		public double m_EP { get { return (double)_GetI(13); } set { _SetI(13, value); } }
 		public object o_EP { set { _SetI(13, value); } }
@@ -341,9 +341,9 @@ namespace craftsMgt.Database
 		public object o_Summe { set { _SetI(22, value); } }
 		public double x_Summe { get { return (double)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public System.DateTime m_VerlAm { get { return (System.DateTime)_GetI(23); } set { _SetI(23, value); } }
+		public string m_VerlAm { get { return (string)_GetI(23); } set { _SetI(23, value); } }
 		public object o_VerlAm { set { _SetI(23, value); } }
-		public System.DateTime x_VerlAm { get { return (System.DateTime)_xGetI(23); } set { _xSetI(23, value); } }
+		public string x_VerlAm { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
 		public int m_VerlUm { get { return (int)_GetI(24); } set { _SetI(24, value); } }
 		public object o_VerlUm { set { _SetI(24, value); } }
@@ -353,9 +353,9 @@ namespace craftsMgt.Database
 		public object o_VerlUnit { set { _SetI(25, value); } }
 		public string x_VerlUnit { get { return (string)_xGetI(25); } set { _xSetI(25, value); } }
 
-		public System.DateTime m_VertrDatum { get { return (System.DateTime)_GetI(26); } set { _SetI(26, value); } }
+		public string m_VertrDatum { get { return (string)_GetI(26); } set { _SetI(26, value); } }
 		public object o_VertrDatum { set { _SetI(26, value); } }
-		public System.DateTime x_VertrDatum { get { return (System.DateTime)_xGetI(26); } set { _xSetI(26, value); } }
+		public string x_VertrDatum { get { return (string)_xGetI(26); } set { _xSetI(26, value); } }
 
 		public double m_VkLohn { get { return (double)_GetI(27); } set { _SetI(27, value); } }
 		public object o_VkLohn { set { _SetI(27, value); } }
@@ -389,7 +389,7 @@ namespace craftsMgt.Database
 		public string m_KdNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_KdNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public System.DateTime m_AbgerBis { get { return craftsMgtTools.DateFromString(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DateToString(value)); } }
+		public string m_AbgerBis { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_AbgerBis { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 		public int m_AbrPeriode { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
@@ -404,13 +404,13 @@ namespace craftsMgt.Database
 		public string m_Artnr { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Artnr { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public System.DateTime m_Beginn { get { return craftsMgtTools.DateFromString(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.DateToString(value)); } }
+		public string m_Beginn { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_Beginn { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
 		public string m_Einheit { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
 		public string core_Einheit { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public System.DateTime m_Ende { get { return craftsMgtTools.DateFromString(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DateToString(value)); } }
+		public string m_Ende { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
 		public string core_Ende { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
 		public double m_EP { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
@@ -443,7 +443,7 @@ namespace craftsMgt.Database
 		public double m_Summe { get { return craftsMgtTools.StringToDouble(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Summe { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public System.DateTime m_VerlAm { get { return craftsMgtTools.DateFromString(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.DateToString(value)); } }
+		public string m_VerlAm { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
 		public string core_VerlAm { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
 		public int m_VerlUm { get { return craftsMgtTools.StringToInt(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
@@ -452,7 +452,7 @@ namespace craftsMgt.Database
 		public string m_VerlUnit { get { return (getFieldValue(25)); } set { setFieldValue(25, (value)); } }
 		public string core_VerlUnit { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
 
-		public System.DateTime m_VertrDatum { get { return craftsMgtTools.DateFromString(getFieldValue(26)); } set { setFieldValue(26, craftsMgtTools.DateToString(value)); } }
+		public string m_VertrDatum { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }
 		public string core_VertrDatum { get { return getFieldValue(26); } set { setFieldValue(26, value); } }
 
 		public double m_VkLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(27)); } set { setFieldValue(27, craftsMgtTools.DoubleToCoreString(value, ".")); } }

@@ -65,8 +65,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// FDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1014)] System.DateTime m_FDatum { get; set; }
-		[DispId(1015)] System.DateTime x_FDatum { get; set; }
+		[DispId(1014)] string m_FDatum { get; set; }
+		[DispId(1015)] string x_FDatum { get; set; }
 		[DispId(2014)] object o_FDatum { set; }
 		/// <summary>
 		/// MahnStufe(N,2,0) SQL: numeric(2,0)
@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BELDATUM(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_BELDATUM { get; set; }
-		[DispId(1019)] System.DateTime x_BELDATUM { get; set; }
+		[DispId(1018)] string m_BELDATUM { get; set; }
+		[DispId(1019)] string x_BELDATUM { get; set; }
 		[DispId(2018)] object o_BELDATUM { set; }
 		/// <summary>
 		/// Betreff1(C,40,0) SQL: varchar(40)
@@ -143,8 +143,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// SDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1040)] System.DateTime m_SDatum { get; set; }
-		[DispId(1041)] System.DateTime x_SDatum { get; set; }
+		[DispId(1040)] string m_SDatum { get; set; }
+		[DispId(1041)] string x_SDatum { get; set; }
 		[DispId(2040)] object o_SDatum { set; }
 		/// <summary>
 		/// SkontoSatz(N,15,2) SQL: numeric(15,2)
@@ -253,17 +253,17 @@ namespace craftsMgt.Database
 		public object o_Status { set { _SetI(6, value); } }
 		public string x_Status { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public System.DateTime m_FDatum { get { return (System.DateTime)_GetI(7); } set { _SetI(7, value); } }
+		public string m_FDatum { get { return (string)_GetI(7); } set { _SetI(7, value); } }
 		public object o_FDatum { set { _SetI(7, value); } }
-		public System.DateTime x_FDatum { get { return (System.DateTime)_xGetI(7); } set { _xSetI(7, value); } }
+		public string x_FDatum { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public int m_MahnStufe { get { return (int)_GetI(8); } set { _SetI(8, value); } }
 		public object o_MahnStufe { set { _SetI(8, value); } }
 		public int x_MahnStufe { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_BELDATUM { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_BELDATUM { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_BELDATUM { set { _SetI(9, value); } }
-		public System.DateTime x_BELDATUM { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_BELDATUM { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_Betreff1 { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_Betreff1 { set { _SetI(10, value); } }
@@ -305,9 +305,9 @@ namespace craftsMgt.Database
 		public object o_Netto { set { _SetI(19, value); } }
 		public double x_Netto { get { return (double)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public System.DateTime m_SDatum { get { return (System.DateTime)_GetI(20); } set { _SetI(20, value); } }
+		public string m_SDatum { get { return (string)_GetI(20); } set { _SetI(20, value); } }
 		public object o_SDatum { set { _SetI(20, value); } }
-		public System.DateTime x_SDatum { get { return (System.DateTime)_xGetI(20); } set { _xSetI(20, value); } }
+		public string x_SDatum { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
 		public double m_SkontoSatz { get { return (double)_GetI(21); } set { _SetI(21, value); } }
 		public object o_SkontoSatz { set { _SetI(21, value); } }
@@ -355,13 +355,13 @@ namespace craftsMgt.Database
 		public string m_Status { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_Status { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public System.DateTime m_FDatum { get { return craftsMgtTools.DateFromString(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DateToString(value)); } }
+		public string m_FDatum { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
 		public string core_FDatum { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public int m_MahnStufe { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_MahnStufe { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_BELDATUM { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_BELDATUM { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_BELDATUM { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_Betreff1 { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
@@ -394,7 +394,7 @@ namespace craftsMgt.Database
 		public double m_Netto { get { return craftsMgtTools.StringToDouble(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Netto { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public System.DateTime m_SDatum { get { return craftsMgtTools.DateFromString(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DateToString(value)); } }
+		public string m_SDatum { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
 		public string core_SDatum { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
 		public double m_SkontoSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.DoubleToCoreString(value, ".")); } }

@@ -47,8 +47,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_Datum { get; set; }
-		[DispId(1009)] System.DateTime x_Datum { get; set; }
+		[DispId(1008)] string m_Datum { get; set; }
+		[DispId(1009)] string x_Datum { get; set; }
 		[DispId(2008)] object o_Datum { set; }
 		/// <summary>
 		/// BuchNr(C,8,0) SQL: varchar(8)
@@ -193,9 +193,9 @@ namespace craftsMgt.Database
 		public object o_BelNr { set { _SetI(3, value); } }
 		public string x_BelNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_Datum { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_Datum { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Datum { set { _SetI(4, value); } }
-		public System.DateTime x_Datum { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_Datum { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public string m_BuchNr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_BuchNr { set { _SetI(5, value); } }
@@ -266,7 +266,7 @@ namespace craftsMgt.Database
 		public string m_BelNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_BelNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_Datum { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_Datum { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Datum { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public string m_BuchNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }

@@ -35,8 +35,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// AbgerBis(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1004)] System.DateTime m_AbgerBis { get; set; }
-		[DispId(1005)] System.DateTime x_AbgerBis { get; set; }
+		[DispId(1004)] string m_AbgerBis { get; set; }
+		[DispId(1005)] string x_AbgerBis { get; set; }
 		[DispId(2004)] object o_AbgerBis { set; }
 		/// <summary>
 		/// Artnr(C,20,0) SQL: varchar(20)
@@ -47,8 +47,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Beginn(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] System.DateTime m_Beginn { get; set; }
-		[DispId(1009)] System.DateTime x_Beginn { get; set; }
+		[DispId(1008)] string m_Beginn { get; set; }
+		[DispId(1009)] string x_Beginn { get; set; }
 		[DispId(2008)] object o_Beginn { set; }
 		/// <summary>
 		/// Betrag(N,15,2) SQL: numeric(15,2)
@@ -59,8 +59,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// BisDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1012)] System.DateTime m_BisDatum { get; set; }
-		[DispId(1013)] System.DateTime x_BisDatum { get; set; }
+		[DispId(1012)] string m_BisDatum { get; set; }
+		[DispId(1013)] string x_BisDatum { get; set; }
 		[DispId(2012)] object o_BisDatum { set; }
 		/// <summary>
 		/// Done(L,1,0) SQL: bit
@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// Ende(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] System.DateTime m_Ende { get; set; }
-		[DispId(1019)] System.DateTime x_Ende { get; set; }
+		[DispId(1018)] string m_Ende { get; set; }
+		[DispId(1019)] string x_Ende { get; set; }
 		[DispId(2018)] object o_Ende { set; }
 		/// <summary>
 		/// EP(N,15,2) SQL: numeric(15,2)
@@ -131,14 +131,14 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// NewEnde(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1036)] System.DateTime m_NewEnde { get; set; }
-		[DispId(1037)] System.DateTime x_NewEnde { get; set; }
+		[DispId(1036)] string m_NewEnde { get; set; }
+		[DispId(1037)] string x_NewEnde { get; set; }
 		[DispId(2036)] object o_NewEnde { set; }
 		/// <summary>
 		/// NewVerlAm(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1038)] System.DateTime m_NewVerlAm { get; set; }
-		[DispId(1039)] System.DateTime x_NewVerlAm { get; set; }
+		[DispId(1038)] string m_NewVerlAm { get; set; }
+		[DispId(1039)] string x_NewVerlAm { get; set; }
 		[DispId(2038)] object o_NewVerlAm { set; }
 		/// <summary>
 		/// Nr(C,20,0) SQL: varchar(20)
@@ -185,8 +185,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// VerlAm(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1054)] System.DateTime m_VerlAm { get; set; }
-		[DispId(1055)] System.DateTime x_VerlAm { get; set; }
+		[DispId(1054)] string m_VerlAm { get; set; }
+		[DispId(1055)] string x_VerlAm { get; set; }
 		[DispId(2054)] object o_VerlAm { set; }
 		/// <summary>
 		/// VerlPeriod(N,8,0) SQL: numeric(8,0)
@@ -227,8 +227,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// VonDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1068)] System.DateTime m_VonDatum { get; set; }
-		[DispId(1069)] System.DateTime x_VonDatum { get; set; }
+		[DispId(1068)] string m_VonDatum { get; set; }
+		[DispId(1069)] string x_VonDatum { get; set; }
 		[DispId(2068)] object o_VonDatum { set; }
 
 		[DispId(10001)] ItempWartungsAbrechnung CreateNewInstance();
@@ -293,25 +293,25 @@ namespace craftsMgt.Database
 		public object o_Ident { set { _SetI(1, value); } }
 		public int x_Ident { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public System.DateTime m_AbgerBis { get { return (System.DateTime)_GetI(2); } set { _SetI(2, value); } }
+		public string m_AbgerBis { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_AbgerBis { set { _SetI(2, value); } }
-		public System.DateTime x_AbgerBis { get { return (System.DateTime)_xGetI(2); } set { _xSetI(2, value); } }
+		public string x_AbgerBis { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
 		public string m_Artnr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
 		public object o_Artnr { set { _SetI(3, value); } }
 		public string x_Artnr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public System.DateTime m_Beginn { get { return (System.DateTime)_GetI(4); } set { _SetI(4, value); } }
+		public string m_Beginn { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Beginn { set { _SetI(4, value); } }
-		public System.DateTime x_Beginn { get { return (System.DateTime)_xGetI(4); } set { _xSetI(4, value); } }
+		public string x_Beginn { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public double m_Betrag { get { return (double)_GetI(5); } set { _SetI(5, value); } }
 		public object o_Betrag { set { _SetI(5, value); } }
 		public double x_Betrag { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public System.DateTime m_BisDatum { get { return (System.DateTime)_GetI(6); } set { _SetI(6, value); } }
+		public string m_BisDatum { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_BisDatum { set { _SetI(6, value); } }
-		public System.DateTime x_BisDatum { get { return (System.DateTime)_xGetI(6); } set { _xSetI(6, value); } }
+		public string x_BisDatum { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
 		public bool m_Done { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
 		public object o_Done { set { _SetI(7, value); } }
@@ -321,9 +321,9 @@ namespace craftsMgt.Database
 		public object o_Einheit { set { _SetI(8, value); } }
 		public string x_Einheit { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public System.DateTime m_Ende { get { return (System.DateTime)_GetI(9); } set { _SetI(9, value); } }
+		public string m_Ende { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Ende { set { _SetI(9, value); } }
-		public System.DateTime x_Ende { get { return (System.DateTime)_xGetI(9); } set { _xSetI(9, value); } }
+		public string x_Ende { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public double m_EP { get { return (double)_GetI(10); } set { _SetI(10, value); } }
 		public object o_EP { set { _SetI(10, value); } }
@@ -357,13 +357,13 @@ namespace craftsMgt.Database
 		public object o_Menge { set { _SetI(17, value); } }
 		public double x_Menge { get { return (double)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public System.DateTime m_NewEnde { get { return (System.DateTime)_GetI(18); } set { _SetI(18, value); } }
+		public string m_NewEnde { get { return (string)_GetI(18); } set { _SetI(18, value); } }
 		public object o_NewEnde { set { _SetI(18, value); } }
-		public System.DateTime x_NewEnde { get { return (System.DateTime)_xGetI(18); } set { _xSetI(18, value); } }
+		public string x_NewEnde { get { return (string)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public System.DateTime m_NewVerlAm { get { return (System.DateTime)_GetI(19); } set { _SetI(19, value); } }
+		public string m_NewVerlAm { get { return (string)_GetI(19); } set { _SetI(19, value); } }
 		public object o_NewVerlAm { set { _SetI(19, value); } }
-		public System.DateTime x_NewVerlAm { get { return (System.DateTime)_xGetI(19); } set { _xSetI(19, value); } }
+		public string x_NewVerlAm { get { return (string)_xGetI(19); } set { _xSetI(19, value); } }
 
 		public string m_Nr { get { return (string)_GetI(20); } set { _SetI(20, value); } }
 		public object o_Nr { set { _SetI(20, value); } }
@@ -393,9 +393,9 @@ namespace craftsMgt.Database
 		public object o_RechnAn { set { _SetI(26, value); } }
 		public string x_RechnAn { get { return (string)_xGetI(26); } set { _xSetI(26, value); } }
 
-		public System.DateTime m_VerlAm { get { return (System.DateTime)_GetI(27); } set { _SetI(27, value); } }
+		public string m_VerlAm { get { return (string)_GetI(27); } set { _SetI(27, value); } }
 		public object o_VerlAm { set { _SetI(27, value); } }
-		public System.DateTime x_VerlAm { get { return (System.DateTime)_xGetI(27); } set { _xSetI(27, value); } }
+		public string x_VerlAm { get { return (string)_xGetI(27); } set { _xSetI(27, value); } }
 
 		public int m_VerlPeriod { get { return (int)_GetI(28); } set { _SetI(28, value); } }
 		public object o_VerlPeriod { set { _SetI(28, value); } }
@@ -421,9 +421,9 @@ namespace craftsMgt.Database
 		public object o_VkMat { set { _SetI(33, value); } }
 		public double x_VkMat { get { return (double)_xGetI(33); } set { _xSetI(33, value); } }
 
-		public System.DateTime m_VonDatum { get { return (System.DateTime)_GetI(34); } set { _SetI(34, value); } }
+		public string m_VonDatum { get { return (string)_GetI(34); } set { _SetI(34, value); } }
 		public object o_VonDatum { set { _SetI(34, value); } }
-		public System.DateTime x_VonDatum { get { return (System.DateTime)_xGetI(34); } set { _xSetI(34, value); } }
+		public string x_VonDatum { get { return (string)_xGetI(34); } set { _xSetI(34, value); } }
 		#endregion
 
 		#region ItempWartungsAbrechnung Funktionen
@@ -440,19 +440,19 @@ namespace craftsMgt.Database
 		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public System.DateTime m_AbgerBis { get { return craftsMgtTools.DateFromString(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DateToString(value)); } }
+		public string m_AbgerBis { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_AbgerBis { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 		public string m_Artnr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_Artnr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public System.DateTime m_Beginn { get { return craftsMgtTools.DateFromString(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DateToString(value)); } }
+		public string m_Beginn { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Beginn { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public double m_Betrag { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Betrag { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public System.DateTime m_BisDatum { get { return craftsMgtTools.DateFromString(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DateToString(value)); } }
+		public string m_BisDatum { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_BisDatum { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 		public bool m_Done { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
@@ -461,7 +461,7 @@ namespace craftsMgt.Database
 		public string m_Einheit { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_Einheit { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public System.DateTime m_Ende { get { return craftsMgtTools.DateFromString(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DateToString(value)); } }
+		public string m_Ende { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Ende { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public double m_EP { get { return craftsMgtTools.StringToDouble(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.DoubleToCoreString(value, ".")); } }
@@ -488,10 +488,10 @@ namespace craftsMgt.Database
 		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Menge { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public System.DateTime m_NewEnde { get { return craftsMgtTools.DateFromString(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DateToString(value)); } }
+		public string m_NewEnde { get { return (getFieldValue(18)); } set { setFieldValue(18, (value)); } }
 		public string core_NewEnde { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public System.DateTime m_NewVerlAm { get { return craftsMgtTools.DateFromString(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.DateToString(value)); } }
+		public string m_NewVerlAm { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }
 		public string core_NewVerlAm { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
 		public string m_Nr { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
@@ -515,7 +515,7 @@ namespace craftsMgt.Database
 		public string m_RechnAn { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }
 		public string core_RechnAn { get { return getFieldValue(26); } set { setFieldValue(26, value); } }
 
-		public System.DateTime m_VerlAm { get { return craftsMgtTools.DateFromString(getFieldValue(27)); } set { setFieldValue(27, craftsMgtTools.DateToString(value)); } }
+		public string m_VerlAm { get { return (getFieldValue(27)); } set { setFieldValue(27, (value)); } }
 		public string core_VerlAm { get { return getFieldValue(27); } set { setFieldValue(27, value); } }
 
 		public int m_VerlPeriod { get { return craftsMgtTools.StringToInt(getFieldValue(28)); } set { setFieldValue(28, craftsMgtTools.ObjectToString(value)); } }
@@ -536,7 +536,7 @@ namespace craftsMgt.Database
 		public double m_VkMat { get { return craftsMgtTools.StringToDouble(getFieldValue(33)); } set { setFieldValue(33, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_VkMat { get { return getFieldValue(33); } set { setFieldValue(33, value); } }
 
-		public System.DateTime m_VonDatum { get { return craftsMgtTools.DateFromString(getFieldValue(34)); } set { setFieldValue(34, craftsMgtTools.DateToString(value)); } }
+		public string m_VonDatum { get { return (getFieldValue(34)); } set { setFieldValue(34, (value)); } }
 		public string core_VonDatum { get { return getFieldValue(34); } set { setFieldValue(34, value); } }
 
 	}

@@ -89,8 +89,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// RDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1022)] System.DateTime m_RDatum { get; set; }
-		[DispId(1023)] System.DateTime x_RDatum { get; set; }
+		[DispId(1022)] string m_RDatum { get; set; }
+		[DispId(1023)] string x_RDatum { get; set; }
 		[DispId(2022)] object o_RDatum { set; }
 		/// <summary>
 		/// Standort(C,15,0) SQL: varchar(15)
@@ -101,8 +101,8 @@ namespace craftsMgt.Database
 		/// <summary>
 		/// WDatum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1026)] System.DateTime m_WDatum { get; set; }
-		[DispId(1027)] System.DateTime x_WDatum { get; set; }
+		[DispId(1026)] string m_WDatum { get; set; }
+		[DispId(1027)] string x_WDatum { get; set; }
 		[DispId(2026)] object o_WDatum { set; }
 
 		[DispId(10001)] ItmpObAn CreateNewInstance();
@@ -203,17 +203,17 @@ namespace craftsMgt.Database
 		public object o_ObjNr { set { _SetI(10, value); } }
 		public string x_ObjNr { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public System.DateTime m_RDatum { get { return (System.DateTime)_GetI(11); } set { _SetI(11, value); } }
+		public string m_RDatum { get { return (string)_GetI(11); } set { _SetI(11, value); } }
 		public object o_RDatum { set { _SetI(11, value); } }
-		public System.DateTime x_RDatum { get { return (System.DateTime)_xGetI(11); } set { _xSetI(11, value); } }
+		public string x_RDatum { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
 		public string m_Standort { get { return (string)_GetI(12); } set { _SetI(12, value); } }
 		public object o_Standort { set { _SetI(12, value); } }
 		public string x_Standort { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public System.DateTime m_WDatum { get { return (System.DateTime)_GetI(13); } set { _SetI(13, value); } }
+		public string m_WDatum { get { return (string)_GetI(13); } set { _SetI(13, value); } }
 		public object o_WDatum { set { _SetI(13, value); } }
-		public System.DateTime x_WDatum { get { return (System.DateTime)_xGetI(13); } set { _xSetI(13, value); } }
+		public string x_WDatum { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 		#endregion
 
 		#region ItmpObAn Funktionen
@@ -257,13 +257,13 @@ namespace craftsMgt.Database
 		public string m_ObjNr { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_ObjNr { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public System.DateTime m_RDatum { get { return craftsMgtTools.DateFromString(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DateToString(value)); } }
+		public string m_RDatum { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
 		public string core_RDatum { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
 		public string m_Standort { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
 		public string core_Standort { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public System.DateTime m_WDatum { get { return craftsMgtTools.DateFromString(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DateToString(value)); } }
+		public string m_WDatum { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
 		public string core_WDatum { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
 	}
