@@ -1,15 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
-using craftsBase.Base;
 using craftsBase.Modules;
 using craftsMgt.Database;
-using craftsMgt.Interfaces;
 using craftsMgt.saScriptLib;
 using saRecordLib;
-using saRecordLib.Base;
 using saXmlHtmlParser;
-using saXmlHtmlParser.Base;
-using saXmlHtmlParser.DomExtensions;
 
 namespace dalririo.translated {
 

@@ -1,12 +1,7 @@
 using craftsBase;
 using craftsBase.Modules;
-using craftsBase.WaWiNG;
-using craftsBase.WaWiNG.Enums;
-using craftsBase.WaWiNG.Exceptions;
-using craftsBase.WaWiNG.Wrappers;
 using craftsMgt;
 using craftsMgt.Database;
-using saDatabase;
 using saRecordLib;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;

@@ -2,14 +2,9 @@
 using craftsBase;
 using craftsBase.Client;
 using craftsBase.Modules;
-using craftsBase.Plugin;
-using craftsBase.Plugin.xml;
-using craftsBase.Plugin.Schemas;
-using mUtility;
 using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 using static craftsBase.Modules.STATICS; // alle statischen Classen, Konstanten gleich vorhanden ob Modul oder nicht
 namespace dalririo.translated
 {

@@ -1,10 +1,8 @@
 using System;
-using craftsBase.Core;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
-using craftsMgt.SystemCode;
 using saRecordLib;
 
 namespace dalririo.translated

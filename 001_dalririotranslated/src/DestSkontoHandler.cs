@@ -2,17 +2,10 @@
 using craftsBase;
 using craftsBase.Client;
 using craftsBase.Modules;
-using craftsBase.Plugin;
-using craftsBase.Plugin.xml;
-using craftsBase.Plugin.Schemas;
-using mUtility;
 using Microsoft.VisualBasic;
-using saRecordLib.Forms;
 using craftsReport;
 using saDtaConvert2;
-using saDtaConvert2.Forms;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;

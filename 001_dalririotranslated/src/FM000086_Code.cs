@@ -5,12 +5,9 @@ namespace dalririo.translated
     using System;
     using static craftsBase.Modules.CVbsBase;
     using static craftsBase.Modules.vbsSystem;
-    using saDataTable;
     using saRecordLib;
-    using saSystem;
     using craftsMgt.Database;
     using saDtaConvert2;
-    using saDocument;
     using craftsMgt;
 
     #region ThisModule

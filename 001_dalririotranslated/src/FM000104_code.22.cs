@@ -5,7 +5,6 @@ namespace dalririo.translated
     using System.Data.Common;
 
     using craftsBase.Interfaces;
-    using craftsBase.Controls;
     using craftsBase.Modules;
 
 	// C2046(CONTROL): Edit

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using saXmlHtml;
 using craftsMgt.Database;
 
 namespace dalririo.translated

@@ -6,10 +6,8 @@ namespace dalririo.translated
 	using global::craftsBase.Modules;
 	using global::craftsBase.Interfaces;
 	using global::craftsMgt.Database;
-	using global::craftsMgt.Gui.Interfaces;
 	using global::craftsReport;
 	using global::saRecordLib;
-	using global::saXmlHtmlParser.Interfaces;
 	using static global::craftsBase.Modules.CVbsExtensions;
 	
 	[ComVisible(true)]

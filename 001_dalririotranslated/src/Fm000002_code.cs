@@ -2,12 +2,9 @@ using craftsBase.Modules;
 using System;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsBase.Commands;
 using craftsBase.Interfaces;
 using saRecordLib;
-using craftsMgt.XML;
 using craftsReport.Interfaces;
-using craftsMgt.Recordset;
 using calriDex;
 
 namespace dalririo.translated {

@@ -3,12 +3,9 @@ using System;
 using System.Reflection;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsBase.Commands;
 using craftsBase.Interfaces;
 using saRecordLib;
-using craftsMgt.XML;
 using craftsReport.Interfaces;
-using craftsMgt.Recordset;
 using System.Collections.Generic;
 using saXmlHtmlParser.Json;
 

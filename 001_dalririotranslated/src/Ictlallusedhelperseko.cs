@@ -1,14 +1,7 @@
-using Microsoft.Office.Interop.Excel;
 using saDtaConvert2;
-using saXmlHtmlParser.Delving;
 using System;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
-using pdf = calriDex.Pdf;
-using calriDex.Pdf.Report; using rdoConst = craftsMgt.Constants.RecordDao;
-using text = craftsMgt.Utils.Texts;
-using sql = craftsMgt.Utils.SQL;
-using sekoConst = calriDex.Utils.Seko.SekoConst;
 
 namespace dalririo.translated
 {

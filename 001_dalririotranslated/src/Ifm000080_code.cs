@@ -1,7 +1,6 @@
 using craftsBase.Interfaces;
 using craftsMgt;
 using craftsMgt.Database;
-using saDbRecord.Interfaces;
 using System;
 using System.Runtime.InteropServices;
 

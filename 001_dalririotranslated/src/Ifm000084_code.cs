@@ -1,5 +1,4 @@
 using craftsMgt.Database;
-using saDbRecord.Interfaces;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,6 +1,5 @@
 using craftsBase.Interfaces;
 using craftsMgt.Database;
-using saDbRecord.Interfaces;
 using System;
 using System.Runtime.InteropServices;
 

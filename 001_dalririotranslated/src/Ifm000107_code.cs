@@ -2,11 +2,8 @@ using System;
 using System.Web;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using OfficeOpenXml;
 using craftsBase.Interfaces;
-using craftsBase.Database;
 using craftsMgt.Database;
-using craftsLib;
 
 namespace dalririo.translated
 {

@@ -2,10 +2,7 @@ using System;
 using System.Web;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using OfficeOpenXml;
 using craftsBase.Interfaces;
-using craftsBase.Database;
-using craftsLib;
 
 namespace dalririo.translated
 {

@@ -2,10 +2,8 @@ using System;
 using System.Web;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using OfficeOpenXml;
 using craftsMgt.Database;
 using craftsBase.Interfaces;
-using craftsLib;
 
 namespace dalririo.translated
 {

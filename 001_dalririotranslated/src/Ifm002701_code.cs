@@ -1,26 +1,12 @@
-using saCode;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using saAppServices;
 using System.Data.SqlTypes;
-using saScriptLib;
-using saScriptLib.Tools;
-using saScreenLib;
-using saScreenLib.ctls;
 using craftsBase.Interfaces;
-using common.libsa;
-using craftsGlobal;
-using craftsGlobal.lib;
-using craftsGlobal.modules;
 using craftsBase;
-using craftsBase.modules;
 using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
-using craftsMgt.libCT;
-using craftsScreenTools;
-using craftsScreenTools.Zmdi;
 
 namespace dalririo.translated
 {

@@ -1,34 +1,9 @@
-using saCode;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using saAppServices;
-using saScriptLib.Tools;
 using craftsMgt.saScriptLib;
-using saScriptLib;
-using saSemLib;
-using saReportLib.Viewer;
-using saDocuments;
-using saDocLib;
 using craftsMgt.Database;
-using saDBScriptLib.Zmdi;
-using saScreenLib;
-using saScreenLib.ctls;
-using saScreenLib.Zmdi;
-using common.libParser;
-using saQueryLib;
-using common.libsa;
-using craftsGlobal.lib;
-using craftsGlobal.modules;
-using craftsReport.lib;
-using craftsReport.modules;
-using saOffice;
-using craftsNumberCycle;
 using craftsBase.Interfaces;
-using craftsBase.Objects;
-using common.libCT;
-using craftsBase.modules;
-using craftsReport.saScriptLib;
 
 namespace dalririo.translated
 {

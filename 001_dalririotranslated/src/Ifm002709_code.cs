@@ -1,28 +1,11 @@
-using saCode;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using saAppServices;
-using saScriptLib.Tools;
-using saScriptLib;
-using saSemLib;
-using saOffice;
 using craftsMgt.Database;
-using saDBScriptLib.Zmdi;
-using saScreenLib;
-using saScreenLib.ctls;
-using saScreenLib.Zmdi;
-using common.libsa;
-using craftsGlobal.lib;
-using craftsGlobal.modules;
-using craftsNumberCycle;
 using craftsBase.Interfaces;
-using craftsBase.Objects;
 using craftsMgt;
 using craftsBase;
-using craftsBase.modules;
 using craftsMgt.saScriptLib;
-using dbClient;
 
 namespace dalririo.translated
 {

@@ -2,7 +2,6 @@ using craftsBase.Interfaces;
 using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
-using text = craftsMgt.Utils.Texts;
 
 namespace dalririo.translated
 {

@@ -3,9 +3,6 @@ using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DataAccess.Classes;
-using DataAccess.Interfaces;
-using text = craftsMgt.Utils.Texts;
 
 namespace dalririo.translated
 {

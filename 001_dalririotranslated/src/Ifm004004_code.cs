@@ -3,7 +3,6 @@ using craftsMgt.Database;
 using System;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using text = craftsMgt.Utils.Texts;
 
 
 namespace dalririo.translated

@@ -1,14 +1,9 @@
 using craftsBase.Interfaces;
-using craftsMgt.About;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using craftsMgt.Database;
 using calriDex;
-using Microsoft.Office.Interop.Excel;
-using rdoConst = craftsMgt.Constants.RecordDao;
-using text = craftsMgt.Utils.Texts;
-using funcs = craftsMgt.Utils.Functions;
 
 namespace dalririo.translated
 {

@@ -4,10 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 using dalririo.translated.fm004000_code_classes;
 using mdlBelMain = dalririo.translated.fm004000_code_base;
-using rdoConst = craftsMgt.Constants.RecordDao;
-using text = craftsMgt.Utils.Texts;
-using funcs = craftsMgt.Utils.Functions;
-using stub = craftsMgt.Utils.STUB;
 using _funcs = dalririo.translated.mdlCommonTranslated;
 
 namespace dalririo.translated

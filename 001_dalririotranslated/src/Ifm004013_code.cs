@@ -4,8 +4,6 @@ using System;
 using System.Runtime.InteropServices;
 
 //util
-using rdoConst = craftsMgt.Constants.RecordDao;
-using funcs = craftsMgt.Utils.Functions;
 
 namespace dalririo.translated
 {

@@ -2,11 +2,6 @@ using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using global = craftsMgt.Utils.Globals;
-using text = craftsMgt.Utils.Texts;
-using rdoConst = craftsMgt.Constants.RecordDao;
-using funcs = craftsMgt.Utils.Functions;
-using rdoData=craftsMgt.Constants.RecordDao;
 
 namespace dalririo.translated
 {

@@ -1,10 +1,6 @@
-using craftsMgt.Utils.OpenXML;
 using System;
 using System.IO.Packaging;
 using System.Runtime.InteropServices;
-using text = craftsMgt.Utils.Texts;
-using rdoConst = craftsMgt.Constants.RecordDao;
-using funcs = craftsMgt.Utils.Functions;
 
 namespace dalririo.translated
 {

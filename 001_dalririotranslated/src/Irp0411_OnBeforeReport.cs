@@ -1,23 +1,11 @@
 using craftsBase.Interfaces;
-using calriDex.Utils;
-using craftsMgt.Constants;
 using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
-using dalririo.translated.classes;
-using model = calriDex.Pdf.Model;
-using rep = calriDex.Pdf.Report;
-using rdoConst = craftsMgt.Constants.RecordDao;
-using text = craftsMgt.Utils.Texts;
-using sql = craftsMgt.Utils.SQL;
-using funcs = craftsMgt.Utils.Functions;
 using mdlCommonTranslatedTest = dalririo.translated.mdlCommonTranslated;
 using _funcs = dalririo.translated.mdlCommonTranslated;
 using System.Runtime.Remoting;
 using System.Runtime.CompilerServices;
-using static craftsMgt.Constants.RecordDao;
-using rptTest.OLE;
-using calriDex.Utils.Seko;
 
 namespace dalririo.translated
 {

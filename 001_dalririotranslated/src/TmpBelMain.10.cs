@@ -1,21 +1,10 @@
 using craftsMgt.Database;
 using craftsBase.Modules;
-using BSLib;
 using craftsMgt;
-using saDataDb.Transaction;
 using saPdfLib;
-using craftsDtaConvert2;
 using saRecordLib;
-using saDataDb;
-using saDataDb.Query;
-using exDocuments;
 using craftsReport;
-using Office = Microsoft.Office.Core;
-using ExcelExport;
-using XmlHtmlInterfaces;
 using System.Xml.XPath;
-using craftsMgt.DefaultServerCallback;
-using VSY = VBMemberHelper.VBAliases;
 
 
 namespace dalririo.translated

@@ -1,13 +1,11 @@
 namespace dalririo.translated
 {
   using saRecordLib;
-  using saRecordLib.Flags;
   using System;
   using System.Diagnostics.CodeAnalysis;
   
   using craftsBase.Modules;
 using craftsMgt.Database;
-using saFlags = saRecordLib.Flags;
 using db = System.Data;  // Namespace alias to avoid conflict  
 
   public partial class TmpBelMain : CDalriRio, ITmpBelMain

@@ -1,14 +1,7 @@
 using craftsBase.Modules;
 using saRecordLib;
 using craftsMgt.Database;
-using saFuncLib.OpenAi;
-using craftsMgt.Settings;
-using saXml;
-using saComboboxLib;
-using craftsMgt.Database.Manuell;
 using System.ComponentModel.DataAnnotations;
-using static saFuncLib.CDialogPublic;
-using saTextPublicLib;
 using System.CodeDom;
 
 namespace dalririo.translated

@@ -8,7 +8,7 @@ namespace dalririo.translated
 	[Guid("7435426D-10C0-4B3A-9CA3-BF800006D721")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComVisible(true)]
-	public class TmpBelMain : CDalriRio, ITmpBelMain
+	public partial class TmpBelMain : CDalriRio, ITmpBelMain
 	{
 		public craftsMgt.Database.IBelege mVorlauf { get; set; }
 		public craftsMgt.Database.IBelKopfExt mVorlaufEx { get; set; }

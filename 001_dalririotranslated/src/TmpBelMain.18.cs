@@ -1,13 +1,9 @@
 using craftsMgt.Database;
-using craftsMgt.Architecture;
 using craftsBase.Modules;
-using craftsReport.Script;
 using saRecordLib;
-using craftsMgt.Business;
 using System.Windows.Forms;
 using craftsBase;
 using saDtaConvert2;
-using saRecordLib.Define;
 
 namespace dalririo.translated
 {

@@ -1,8 +1,6 @@
-using craftsBase.Helpers;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
-using craftsMgt.Executable;
 using saRecordLib;
 
 namespace dalririo.translated

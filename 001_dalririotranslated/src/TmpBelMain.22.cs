@@ -1,22 +1,13 @@
-using saDtaConvert;
-using saXmlHtml;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using saPdfLib;
 using craftsReport;
 using craftsMgt;
-using craftsMgt.BKG;
 using saXmlHtmlParser;
-using saOleItemPdf;
 using craftsMgt.Database;
-using saOreDict;
-using saOreString;
-using craftsLV.Interfaces;
 namespace dalririo.translated
 {
-    using compat;
-    using static vbs;
 
     public partial class TmpBelMain : CDalriRio, ITmpBelMain
     {

@@ -2,17 +2,12 @@ using System;
 using System.Runtime.InteropServices;
 using saRecordLib;
 using craftsBase.Modules;
-using saAppLib;
 using craftsMgt;
 using craftsMgt.Database;
 using craftsReport;
 using System.Data.SqlClient;
-using saDateLib;
 using saPdfLib;
 using saXmlHtmlParser;
-using saMultiTable;
-using saDtaConvert2.Export;
-using saXmlHtml;
 
 namespace dalririo.translated
 {

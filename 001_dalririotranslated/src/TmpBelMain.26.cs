@@ -1,19 +1,12 @@
 using craftsBase;
-using saRtfUtil;
-using craftsMgt.DBTabelle;
 using saRecordLib;
 using craftsMgt.Database;
 using static craftsBase.Modules.CDalriRio;
-using saLangLib;
 using System.Runtime.InteropServices.ComTypes;
 using craftsReport;
-using craftsMgt.DBTabelle.Field;
 using System.Windows.Forms;
 using craftsMgt;
-using craftsMgt.Dialog;
-using craftsMgt.Idlg;
 using dalririo.translated;
-using saReportLib;
 using saPdfLib;
 using saDtaConvert2;
 

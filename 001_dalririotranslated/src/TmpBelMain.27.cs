@@ -1,18 +1,11 @@
 using System.Runtime.CompilerServices;
 using saDtaConvert2;
 using saPdfLib;
-using saXmlHtmlParser.utils;
 using craftsBase;
-using craftsBase.DbGlb;
 using craftsBase.Modules;
 using craftsReport;
 using craftsMgt;
-using craftsMgt.Base;
 using craftsMgt.Database;
-using craftsMgt.Modules;
-using craftsMgt.Reports;
-using craftsMgt.Vergabe;
-using craftsMgt.Vpi;
 
 namespace dalririo.translated
 {

@@ -1,10 +1,8 @@
 using Microsoft.CSharp;
 using saRecordLib;
-using saRecordLib.ClassExtensions;
 using saXmlHtmlParser;
 using craftsBase.Modules;
 using craftsBase;
-using craftsBase.Modules.DataAccess;
 using craftsMgt.Database;
 namespace dalririo.translated
 {

@@ -5,7 +5,6 @@ namespace dalririo.translated
     using System.Runtime.CompilerServices;
     using craftsBase.Modules;
     using craftsMgt.Database;
-    using craftsMgt.Report.Writer;
     using saRecordLib;
 
     /// <summary>

@@ -1,36 +1,10 @@
 using craftsBase.Modules;
-using craftsBase.IDebug7;
 using saRecordLib;
-using saRecordLib.Recordset;
-using craftsBase.Kernel;
-using saRecordLib.SqlPersist.Attributes;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
-using _nl2iif.SystemLib.core;
 using saDtaConvert2;
-using craftsMgt.PdfLib.EngineType.Pdfn;
-using saPageModel;
-using saPageModel.Interfaces;
-using craftsReport.StreamBased;
-using _nl2iif.SystemLib.core.TemplateLib;
 using System.IO;
-using craftsReport.FlowTokens;
-using saPageModel.Interfaces.PageElements;
-using saCssParser.Interfaces;
-using craftsListLib.Item;
-using craftsListLib.Interfaces.Item.Container;
-using saCssModel;
-using craftsCssCache;
-using saFilter.IDebug7;
-using saFilter;
 using static calriDex.Util;
-using OpenHtmlToPdf;
-using craftsMgt.PdfLib.Pdf;
-using saDebug.Interfaces;
-using craftsSearchLib.Types;
-using saPageManager.Interfaces;
-using saPdfLib.Utils;
-using calriDex.Maps;
 
 namespace dalririo.translated
 {

@@ -3,9 +3,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
-using saXmlHtmlParser.Interfaces;
-using static CDataClasses;
-using static Constants;
 
 namespace dalririo.translated
 {

@@ -1,11 +1,5 @@
-using craftsBase.Database;
-using craftsBase.Forms;
-using craftsBase.Global;
-using craftsBase.Initialisierung;
 using craftsBase.Modules;
-using craftsBase.Utilities;
 using craftsMgt;
-using craftsMgt.Base;
 
 namespace dalririo.translated
 {

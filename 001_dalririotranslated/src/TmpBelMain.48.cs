@@ -1,23 +1,13 @@
 using System;
-using saScriptLib;
-using saXScriptLib;
-using CommonLibrary;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using craftsMgt.Database;
-using craftsMgt.Modules.Database;
-using craftsMgt.Modules.Database.Warenbestände;
-using craftsMgt.Scripting;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 using craftsBase.Client;
-using VBS_Server;
 using saRecordLib;
 using saXmlHtmlParser.Xml;
 using craftsMgt;
-using craftsBase.Server.API;
-using saServer.API;
-using beltypeconverter;
 
 namespace dalririo.translated
 {

@@ -1,16 +1,12 @@
 namespace dalririo.translated
 {	using System;
-	using sa;
-	using sa.Text;
-	using sa.Data;
 	using craftsMgt.Database;
 	
 	using System.Runtime.InteropServices;
 	using saRecordLib;
-	using sasRecordDHLib.Interface;
 	
 	[Guid("7435426D-10C0-4B3A-9CA3-BF800006D721"), ClassInterface(ClassInterfaceType.None), ComVisible(true)]
-	public class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain
+	public partial class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain
 	{
 		public int nMinProgVersPosition { get; set; }
 		public IBelege mVorlauf { get; set; }

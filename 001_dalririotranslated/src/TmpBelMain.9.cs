@@ -10,8 +10,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using craftsBase;
 using craftsBase.Modules;
 
-using saBase.Interfaces;
-using saBase.Clipboard;
 
 using saRecordLib;
 
@@ -23,7 +21,6 @@ using craftsReport;
 using saPdfLib;
 using saXmlHtmlParser;
 
-using craftsXML;
 
 namespace dalririo.translated
 {

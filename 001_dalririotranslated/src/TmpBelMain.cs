@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using csharpx;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;
-using dalririo.extended;
 using dalririo.translated.TmpBelMain_classes;
 namespace dalririo.translated
 {

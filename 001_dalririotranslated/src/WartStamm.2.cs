@@ -1,6 +1,5 @@
 using System;
 using saRecordLib;
-using saXmlHtml;
 using craftsMgt;
 using saDtaConvert2;
 using craftsReport;

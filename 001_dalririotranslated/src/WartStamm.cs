@@ -7,10 +7,9 @@ namespace dalririo.translated
 	using craftsReport;
 	using System;
 	using saRecordLib;
-	using sharpVbs;
 
 	[ComVisible(true), System.Runtime.InteropServices.Guid("7435426D-10C0-4B3A-9CA3-BF8000061521"), ClassInterface(ClassInterfaceType.None)]
-	public class WartStamm: CDalriRio, IWartStamm
+	public partial class WartStamm: CDalriRio, IWartStamm
 	{
 		public WartStamm(CVbsFormModule param_Form) : base(param_Form)
 		{

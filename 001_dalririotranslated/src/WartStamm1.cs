@@ -1,41 +1,8 @@
 using craftsBase.Modules;
-using craftsBase.Constants;
-using craftsBase.Constants.SYSTEM;
-using craftsBase.Constants.BSHProps;
-using craftsBase.Constants.BSHProps.BSHFs99Props;
-using craftsBase.Constants.BSHProps.BSHFs21Props;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROB;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBAP;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBHK;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBHW;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBED;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBHP;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBLM;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21BaPROBLW;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StATATR;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StBUMMAS;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StEAAKBLA;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StEAORTER;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StPAUSCHA;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StPRTEXTE;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21StZEK;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21MaVK;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21MaVK.BSHFs21MaVKEuIntrastat;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21MaVK.BSHFs21MaVKExportKontrollen;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21MaVK.BSHFs21MaVKFahrtenbuch;
-using craftsBase.Constants.BSHProps.BSHFs21Props.BSHFs21MaVK.BSHFs21MaVKPersDaten;
-using craftsBase.Constants.BSHProps.BSHFs15Props;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.BSHelper;
-using craftsMgt.Execution;
 using saRecordLib;
-using craftsMgt.Execution.FormTypes;
-using craftsMgt.Execution.FormTypes.BSHDocumentTypes;
 using craftsMgt.saScriptLib;
-using craftsBase.Modules.Base;
-using craftsBase.Modules.FormHandling;
-using craftsBase.Modules.Utility;
 
 
 

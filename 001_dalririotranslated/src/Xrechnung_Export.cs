@@ -6,7 +6,6 @@ using global::System.Collections.Generic;
 using global::System.Xml;
 using global::craftsMgt.Database;
 using global::craftsBase.Interfaces;
-using global::craftsBase.Structures;
 using global::craftsBase.Modules;
 using global::saRecordLib;
 

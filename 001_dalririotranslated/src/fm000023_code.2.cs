@@ -1,20 +1,14 @@
 using System.Dynamic;
 
 // VBS-Import Units
-using ScriptPlus.Script;
 
 using craftsBase;
 using craftsBase.Modules;
-using craftsBase.Report;
-using craftsBase.Managed;
 
 
-using saFileSystem;
 using saRecordLib;
-using craftsMgt.saRecordLib;
 using craftsMgt.saScriptLib;
 using craftsReport;
-using craftsMgt.saLogging;
 using dalririo.translated.fm000023_code_classes;
 
 namespace dalririo.translated

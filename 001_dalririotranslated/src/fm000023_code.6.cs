@@ -12,14 +12,8 @@ namespace dalririo.translated
 //
 
 
-using craftsBase.Globals;
-using craftsBase.Enums;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using COBaseLib;
-using COBaseLib.Enums;
-using COBaseLib.Interfaces;
-using saRecLib;
 using Microsoft.VisualBasic;
     public partial class fm000023_code : CVbsFormModule, Ifm000023_code
     {

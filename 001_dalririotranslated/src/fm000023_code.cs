@@ -7,9 +7,7 @@ namespace dalririo.translated {
     using saPdfLib;
     using saPdfLib.Interfaces;
     using saRecordLib;
-    using saRecordLib.Interfaces;
     using saXmlHtmlParser;
-    using saXmlHtmlParser.Interfaces;
     using System.Runtime.InteropServices;
     
     

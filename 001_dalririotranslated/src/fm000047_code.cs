@@ -21,18 +21,12 @@ using System.Security.Policy;
 using System.Security.Cryptography;
 
 using saDtaConvert2;
-using saDtaConvert2.TwinTable;
 
 using saPdfLib;
 using saPdfLib.Interfaces;
 
 using saRecordLib;
-using saRecordLib.RecordTools;
-using saRecordLib.Interfaces;
 
-using saXmlHtmlParser.ContentOutput;
-using saXmlHtmlParser.Interfaces;
-using saXmlHtmlParser.Syntax;
 
 namespace dalririo.translated
 {

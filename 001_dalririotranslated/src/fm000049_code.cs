@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using saXmlHtml.Interfaces;
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;

@@ -1,31 +1,12 @@
-using craftsMgt.shared;
 using craftsBase;
-using craftsBase.DTA;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Persistent;
-using craftsBase.Transient;
-using craftsBase.Util;
-using craftsBase.Validate;
 
 using craftsMgt;
-using craftsMgt.CRM;
-using craftsMgt.DIV;
-using craftsMgt.FBL3;
-using craftsMgt.FBS3;
-using craftsMgt.Main;
-using craftsMgt.Persistent;
-using craftsMgt.STA.Interfaces;
-using craftsMgt.DocManager;
-using craftsMgt.DIV.Interfaces;
 
-using saSQLib.database;
-using saSQLib.Interfaces;
 
 using System.Windows.Forms;
-using saPDFlib.Interfaces.Barcodes;
 
-using Microsoft.Office.Interop.Access.Dao;
 
 namespace dalririo.translated
 {

@@ -1,5 +1,3 @@
-using craftsBase.Base;
-using craftsBase.Control;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
 using craftsBase;
-using craftsBase.Model;
-using craftsBase.Trace;
-using craftsBase.Error;
-using craftsBase.Extensions;
 using saRecordLib;
 using saXmlHtmlParser;
-using saXmlHtml;
 using craftsReport;
 using saDtaConvert2;
 

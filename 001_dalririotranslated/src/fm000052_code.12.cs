@@ -3,22 +3,9 @@ using Microsoft.Win32;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.DataAccess;
 using craftsMgt;
 using craftsReport;
 using craftsReport.Interfaces;
-using saRecord.Interfaces;
-using saRecord.DataAccess;
-using SaStdLib.Interfaces;
-using SaStdLib;
-using SaDtaConverter2.Interfaces;
-using SaDtaConverter2;
-using saXmlHtmlParser.Interfaces;
-using saXmlHtmlParser.Interfaces.Document;
-using saXmlHtmlParser.Interfaces.Document.HTMLTag;
-using SaPdfLib.Interfaces;
-using SaPdfLib.Interfaces.Document;
-using SaPdfLib.Interfaces.Document.HTMLTag;
 namespace dalririo.translated
 {
     public partial class fm000052_code: CVbsFormModule,Ifm000052_code

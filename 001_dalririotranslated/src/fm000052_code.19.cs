@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsBase.Exceptions;
 
 using craftsMgt.Database;
 

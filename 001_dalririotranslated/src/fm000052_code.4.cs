@@ -3,20 +3,15 @@ using System.Linq;
 
 using Microsoft.CSharp;
 
-using vbsApp;
 using dalririo;
-using atNetUtilClients;
-using dalririo.report;
 
 using saPdfLib;
 using saDtaConvert2;
 
 
-using saXmlHtml;
 using saXmlHtmlParser;
 
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 
 
 

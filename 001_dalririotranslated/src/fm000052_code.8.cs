@@ -1,6 +1,5 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsMgt.craftsMgtControlHelper;
 using craftsMgt.Database;
 using calriDex.Revised;
 using saRecordLib;

@@ -2,14 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using craftsSystem;
-using craftsInterfaces;
 using craftsMgt.Database;
 
-using dalririo.visBase;
-using dalririo.visForms_Support;
-using dalririo.visMessages_Support;
-using dalririo.visWebControl_Support;
 
 namespace dalririo.translated {
 	[ClassInterface(ClassInterfaceType.None)]

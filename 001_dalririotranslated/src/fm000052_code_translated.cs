@@ -6,7 +6,6 @@ using craftsMgt.Database;
 using saRecordLib;
 using saPdfLib;
 using saDtaConvert2;
-using craftsBase.Classes.Core;
 
 
 namespace dalririo.translated

@@ -3,10 +3,8 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsReport.Interfaces;
 using saPdfLib;
-using saDtaConvert.Interfaces;
 using craftsMgt.Database;
 using System.Windows.Forms;
-using sa.Xml.Html;
 
 namespace dalririo.translated
 {

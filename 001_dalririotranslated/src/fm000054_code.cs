@@ -5,7 +5,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using System.Windows.Forms;
-using sa.Xml.Html;
 
 namespace dalririo.translated
 {

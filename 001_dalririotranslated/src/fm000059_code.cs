@@ -1,6 +1,4 @@
-using saXmlHtml.Interfaces;
 using craftsMgt.Database;
-using craftsMgt.Textverarbeitung.Interfaces;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsReport.Interfaces;

@@ -1,6 +1,4 @@
 using System;
-using sa_df1_fs.df1;
-using sa_df1_fs.df1.lib.vbs;
 
 namespace dalririo.translated
 {

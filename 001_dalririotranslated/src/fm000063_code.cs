@@ -4,7 +4,6 @@ using saDtaConvert2;
 using craftsMgt.Database;
 using calriDex;
 using dalririo;
-using craftsMgt.UserDB;
 
 namespace dalririo.translated
 {

@@ -1,14 +1,9 @@
 using saDtaConvert2;
 using saPdfLib;
 using saXmlHtmlParser;
-using saXmlHtmlParser.Interfaces;
-using saXmlHtmlParser.Translated;
 using System;
 using System.Runtime.InteropServices;
-using vbs;
-using vbs.modext;
 using dalririo.translated;
-using dalririo.Global;
 using saRecordLib;
 
 namespace dalririo.translated

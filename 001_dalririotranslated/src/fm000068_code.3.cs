@@ -6,9 +6,7 @@ using saRecordLib;
 using saXmlHtmlParser;
 using saDtaConvert2;
 using craftsReport;
-using saDtaConvert2.DtaDataConversion;
 using saPdfLib;
-using saXmlHtml.Interfaces;
 using calriDex;
 
 namespace dalririo.translated

@@ -1,6 +1,5 @@
 using System;
 
-using craftsBase.Enum;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 

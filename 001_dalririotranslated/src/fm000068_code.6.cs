@@ -1,15 +1,8 @@
 using System.Runtime.InteropServices;
 using Microsoft.VisualBasic;
 using craftsBase;
-using craftsBase.Extensions;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Mgt;
-using craftsBase.Dta;
-using craftsBase.Search;
-using craftsBase.Shell;
-using craftsBase.Utils;
-using craftsBase.Interfaces.SAPDF;
 namespace dalririo.translated
 {
     [ComVisible(true)]

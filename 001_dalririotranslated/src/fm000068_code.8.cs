@@ -2,11 +2,8 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsReport.Reportgenerator;
-using saXMLHTMLParser;
 using saRecordLib;
 using saDtaConvert2;
-using saPDFlib;
 
 
 namespace dalririo.translated

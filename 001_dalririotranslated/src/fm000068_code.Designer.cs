@@ -2,15 +2,8 @@ namespace dalririo.translated
 {
     using craftsBase;
     using craftsBase.Interfaces;
-    using craftsBase.Enums;
-    using craftsBase.Functions;
-    using craftsBase.VB6Constants;
     using craftsBase.Modules;
-    using craftsBase.Help;
     using err = craftsBase.CraftsError;
-    using range = craftsBase.Enums.E_Ranges;
-    using VBRUN;
-    using DBFactory.Interfaces;
     
     public partial class fm000068_code : CVbsFormModule, Ifm000068_code
     {

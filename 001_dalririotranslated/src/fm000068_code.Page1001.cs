@@ -1,16 +1,6 @@
 using System.Windows.Forms;
-using craftsBase.ActiveX;
-using craftsBase.Base;
-using craftsBase.Dlg;
-using craftsBase.EventArgs;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Support;
-using craftsBase.Controls;
-using craftsBase.Forms;
-using craftsBase.Syswin;
-using craftsBase.Tabela;
-using craftsBase.Text;
 
 namespace dalririo.translated
 {

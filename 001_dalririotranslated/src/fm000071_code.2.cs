@@ -2,7 +2,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
-using saXmlHtml.Interfaces;
 using saXmlHtmlParser;
 using System;
 

@@ -1,21 +1,14 @@
 using System.Windows.Forms;
 
 using craftsBase;
-using craftsBase.Database;
-using craftsBase.DynArray;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsReport;
-using sa.Globals;
-using sa.MiscLib;
 
 using saRecordLib;
-using saRecordLib.Interfaces;
 
 using craftsReport.Interfaces;
-using sa.Dta;
 
-using static saXmlHTML.CHtmlGenerator;
 
 using craftsMgt.Database;
 

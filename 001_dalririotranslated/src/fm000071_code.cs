@@ -1,13 +1,10 @@
 using System;
 
 using saRecordLib;
-using saXmlHtml.Interfaces;
 using saPdfLib.Interfaces;
 using craftsBase.Interfaces;
-using dalririo.CSharp;
 using craftsBase.Modules;
 using craftsMgt.Database;
-using calriDex.CSharp;
 
 namespace dalririo.translated
 {

@@ -1,6 +1,5 @@
 using System;
 using craftsBase.Modules;
-using success.craftsBase;
 using craftsBase.Interfaces;
 using saRecordLib;
 using craftsReport.Interfaces;
@@ -9,8 +8,6 @@ using System.Runtime.InteropServices;
 using craftsMgt.Database;
 using System.Data.SqlTypes;
 using craftsMgt;
-using saDtaConvert2.TaskInterface;
-using Success.Base.CraftsBase.Interfaces;
 
 using dalririo.translated.fm000072_code_classes;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using craftsBase.Modules;
-using BseSystem;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
 

@@ -1,6 +1,5 @@
 using System;
 using craftsBase.Modules;
-using BseSystem;
 using craftsBase.Interfaces;
 //----- api start -----//
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using System;
 using craftsBase.Modules;
-using BseSystem;
 using craftsBase.Interfaces;
 
 namespace dalririo.translated

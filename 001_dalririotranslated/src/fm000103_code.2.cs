@@ -1,22 +1,11 @@
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsMgt;
-using craftsMgt.Controls;
 using craftsMgt.Database;
-using craftsMgt.Reporting;
 using saRecordLib;
-using saXmlHtmlLib;
-using saXmlHtmlParser.Interfaces;
 using craftsReport.Interfaces;
-using saDtaConvert2.Dta;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 using static craftsBase.Modules.CVbsBase;
-using saDtaConvert2.Abstract;
-using saDtaConvert2.Interfaces;
-using saDtaConvert2.SEPA.SCT;
-using saDtaConvert2.SEPA.SDD;
-using craftsMgt.Forms; 
 
 namespace dalririo.translated
 {

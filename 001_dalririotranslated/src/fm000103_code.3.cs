@@ -1,9 +1,5 @@
-using csReportDef;
-using csReportGen;
-using craftsBase.Extensions;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using saBankList.Enums;
 
 namespace dalririo.translated
 {

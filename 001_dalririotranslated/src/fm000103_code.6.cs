@@ -1,12 +1,9 @@
 namespace dalririo.translated
 {
     using craftsBase;
-    using craftsBase.Components;
-    using craftsBase.Extentions;
     using craftsBase.Interfaces;
     using craftsBase.Modules;
     using saRecordLib;
-    using saRecordLib.Clases;
     using craftsMgt;
 
     public partial class fm000103_code: craftsBase.Modules.CVbsFormModule, dalririo.translated.Ifm000103_code

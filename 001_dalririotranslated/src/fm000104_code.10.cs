@@ -1,5 +1,3 @@
-using craftsBase.Core;
-using craftsBase.Interop;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 namespace dalririo.translated {

@@ -4,19 +4,8 @@ namespace dalririo.translated
     using saXmlHtmlParser;
     using craftsBase;
     using craftsBase.Interfaces;
-    using craftsBase.Forms;
-    using craftsBase.Menu;
-    using craftsBase.SubForm;
-    using craftsBase.Tables;
-    using craftsBase.Tables.Classic;
     using craftsBase.Modules;
     using saRecordLib;
-    using saRecordLib.Interfaces;
-    using saRecordLib.Enums;
-    using saRecordLib.RecordLib;
-    using saRecordLib.RecordLib.Classic;
-    using saXmlHtml.Interfaces;
-    using saXmlHtmlParser.interfaces;
     using saPdfLib;
     using saPdfLib.Interfaces;
 

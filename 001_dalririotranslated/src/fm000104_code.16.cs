@@ -6,22 +6,10 @@ using System.EnterpriseServices;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 
-using saback.Interfaces;
-using sautilities.Interfaces;
 
-using saEDB.Interfaces;
-using saCommonInterfaces;
 
 // referenced by using that instance's public name (e.g. zur)
-using zur = saInterfaces.zur.Names;
-using zur2 = sabase2crafts.Interfaces.zur.Names2;
 
-using sautilities;
-using saUtilities;
-using saInterfaces;
-using saInterfaces.Modules;
-using app =    saInterfaces.app;
-using gbl =    saInterfaces.gbl;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 

@@ -1,8 +1,4 @@
 using craftsBase;
-using craftsBase.Classes;
-using craftsBase.Forms;
-using cc = craftsBase.Classes;
-using fo = craftsBase.Forms;
 namespace dalririo.translated
 {
 	public partial class fm000104_code : craftsBase.Modules.CVbsFormModule, Ifm000104_code

@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.DataSets;
-using craftsBase.Vba;
-using craftsBase.Vbs;
-using craftsBase.Extensions;
-using craftsBase.Specialized;
 
 namespace dalririo.translated
 {

@@ -6,8 +6,6 @@ namespace dalririo.translated
 	using craftsBase.Interfaces;
 	using craftsBase.Modules;
 	using saRecordLib;
-	using vbsSchema;
-	using vbsSchema.Funcs;
 
 	[ComVisible(true)]
 	[Guid("7435426D-10C0-4B3A-9CA3-BF800004B051")]

@@ -6,8 +6,6 @@ namespace dalririo.translated
 	using saDtaConvert2;
 	using craftsBase.Modules;
 	using craftsReport;
-	using craftsMgt.File;
-	using craftsMgt.Report;
 	using craftsMgt.Database;
 	using craftsMgt;
 

@@ -1,6 +1,4 @@
 using System;
-using craftsBase.Builtin;
-using craftsBase.Helpers;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 
@@ -8,10 +6,8 @@ namespace dalririo.translated
 {
     using Microsoft.Win32;
     using System;
-    using VbsMsgBox = craftsBase.Builtin.VbsMsgBox;
     using craftsBase.Modules;
     using craftsBase.Interfaces;
-    using craftsBase.Helpers;
 
     public partial class fm000104_code : CVbsFormModule, Ifm000104_code
     {

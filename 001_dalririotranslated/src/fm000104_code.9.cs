@@ -1,7 +1,6 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using saDtaConvert2;
-using craftsBase.Globals;
 
 namespace dalririo.translated
 {

@@ -3,9 +3,7 @@ using System.Runtime.InteropServices;
 using craftsBase;
 using craftsBase.Modules;
 using saRecordLib;
-using saCommonLib;
 using craftsBase.Interfaces;
-using Global;
 using craftsMgt.Database;
 
 namespace dalririo.translated

@@ -8,7 +8,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsReport;
-using craftsReport.ReportModel;
 using saRecordLib;
 using static craftsBase.Modules.CVbsBase;
 using csharp = System;

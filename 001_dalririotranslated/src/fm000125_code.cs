@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using saLib.Vba;
-using saLib.Vba.Forms;
-using saLib.Generic;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsMgt.Interfaces;
 namespace dalririo.translated
 {
     /// <summary>

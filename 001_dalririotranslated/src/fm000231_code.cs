@@ -6,16 +6,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using craftsBase;
 using craftsBase.Modules;
-using craftsBase.Routines;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Interfaces;
 using craftsMgt.Routines;
 using saDtaConvert2;
 using saPdfLib;
 using saPdfLib.Interfaces;
 using saRecordLib;
-using saXmlHtml.Interfaces;
 using saXmlHtmlParser;
 
 namespace dalririo.translated

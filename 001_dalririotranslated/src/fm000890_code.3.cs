@@ -1,13 +1,10 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 using saRecordLib;
 using System;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using dalririo.common;
-using dalririo.Translator.Globals;
 
 namespace dalririo.translated
 {

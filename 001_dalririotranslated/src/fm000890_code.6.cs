@@ -1,31 +1,14 @@
 using System.Security.Principal;
 
 using craftsBase.Interfaces;
-using craftsBase.Controls;
 using craftsBase.Modules;
 
-using saBase.Interfaces;
 
 
-using saDtaConvert2.Interfaces;
-using craftsClasses.Interfaces;
-using saPdfLib.Lib.API;
-using saPdfLib.Lib.GDI;
 using System.Drawing.Printing;
 
 
 
-using vbs;
-using av.vbs.init;
-using av.vbs.base2;
-using av.vbs.draw;
-using av.vbs.edit;
-using av.vbs.lb;
-using av.vbs.sec;
-using av.vbs.splitter;
-using av.vbs.user;
-using av.vbs.frame;
-using saXmlHtml.Interfaces;
 
 namespace dalririo.translated
 {

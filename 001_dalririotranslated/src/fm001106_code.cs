@@ -4,11 +4,9 @@ using craftsBase;
 using craftsBase.Interfaces;
 using craftsMgt;
 using craftsBase.Modules;
-using craftsBase.Implementation;
 using System.Runtime;
 using saRecordLib;
 using craftsMgt.Database;
-using craftsMgt.Concurrency;
 
 namespace dalririo.translated
 {

@@ -4,7 +4,6 @@ namespace dalririo.translated
 {
 	using craftsBase = global::craftsBase;
 	using craftsMgt = global::craftsMgt;
-	using saDats = global::saDats;
 	using saRecordLib = global::saRecordLib;
 	using System.Runtime.CompilerServices;
 	using System.Windows.Forms;

@@ -1,23 +1,15 @@
 using System.Windows.Forms;
 
-using AwlBase.Forms;
-using AwlBase.Interfaces;
 using craftsMgt;
-using saRecordLib.RecordManager;
 using craftsReport;
 using craftsReport.Interfaces;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.DynamicObjects;
 
 using System.Data.Common;
 using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Text;
-using saPdfLib.Block;
-using saPdfLib.Fonts;
-using saPdfLib.Material;
 
 namespace dalririo.translated
 {

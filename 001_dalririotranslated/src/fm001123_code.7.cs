@@ -3,15 +3,7 @@ using System.Windows.Forms;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Tools;
-using calriDex.Print;
-using calriDex.Report;
-using calriDex.String;
-using calriDex.Toolbars;
-using calriDex.VbsCommandButton;
-using calriDex.VbsWebBrowser;
 using saRecordLib;
-using dalririo.helper;
 
 namespace dalririo.translated
 {

@@ -4,7 +4,6 @@ using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
-using craftsMgt.OfficeServices;
 using saRecordLib;
 
 namespace dalririo.translated

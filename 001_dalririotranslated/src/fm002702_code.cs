@@ -2,7 +2,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
-using craftsReport.Classes;
 using craftsReport.Interfaces;
 using saRecordLib;
 using System;

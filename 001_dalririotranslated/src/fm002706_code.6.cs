@@ -1,22 +1,12 @@
-using craftsBase.VBAInterfaces;
 using craftsBase.Interfaces;
 using craftsBase;
 using craftsBase.Modules;
-using craftsBase.CraftsControls;
-using craftsBase.Controls;
 using saXmlHtmlParser;
-using saXmlHtmlParser.Html;
-using craftsBase.CraftsControls;
 using System.Data.Common;
 using saRecordLib;
 using craftsMgt;
-using craftsMgt.Modules;
-using craftsBase.Data;
-using saXmlHtmlParser.Xslt;
 using System.Xml.Xsl;
-using saSQL;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 using saPdfLib;
 
 namespace dalririo.translated

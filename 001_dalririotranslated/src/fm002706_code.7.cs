@@ -1,7 +1,5 @@
 using craftsBase;
 using craftsBase.Interfaces;
-using craftsBase.Error;
-using saXmlHtmlParser.Interfaces;
 using craftsReport;
 using saPdfLib.Interfaces;
 using saPdfLib;

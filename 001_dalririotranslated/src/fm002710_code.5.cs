@@ -1,6 +1,5 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using saXmlHtml.Interfaces;
 namespace dalririo.translated
 {
     public partial class fm002710_code : CVbsFormModule, Ifm002710_code

@@ -1,12 +1,4 @@
-using craftsConstants.global;
-using craftsConstants.locale;
-using craftsReport.Report;
-using craftsXmlLib.saXml;
-using saDtaConvert2.Conversions;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
-using saXmlHtmlParser.HTMLParser;
-using saXmlHtmlParser.HTMLToPDF;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 

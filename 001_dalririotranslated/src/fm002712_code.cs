@@ -1,7 +1,6 @@
 using saRecordLib;
 using System;
 using System.Runtime.InteropServices;
-using craftsBase.Database;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;

@@ -8,7 +8,6 @@ using craftsMgt;
 using craftsMgt.Database;
 using craftsReport;
 using saRecordLib;
-using saRecordLib.Forms;
 
 namespace dalririo.translated
 {

@@ -10,7 +10,7 @@ namespace dalririo.translated
     /// class by it.
     /// </summary>
     [ComVisible(true), Guid("7435426D-10C0-4B3A-9CA3-BF800004AD11"), ClassInterface(ClassInterfaceType.None)]
-    public class fm004000_code : CVbsFormModule, Ifm004000_code
+    public partial class fm004000_code : CVbsFormModule, Ifm004000_code
     {
         private TmpBelMain _oBTree;
         public ICraftsSubForm Toolbar { get; set; }

@@ -1,13 +1,7 @@
-using craftsBase.Forms;
-using craftsBase.Helpers;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsHelpersDotNet;
 using craftsMgt.Database;
-using saDtaConvert2.Export;
 using saRecordLib;
-using saXmlHtmlParser.Implementation;
-using T004000;
 
 namespace dalririo.translated
 {

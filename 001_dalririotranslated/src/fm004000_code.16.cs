@@ -9,10 +9,8 @@ namespace dalririo.translated
 {
     using craftsBase.Interfaces;
     using craftsBase.Modules;
-    using craftsMgt.Interfaces;
     using craftsReport.Interfaces;
     using saPdfLib.Interfaces;
-    using saXmlHtml.Interfaces;
 
     /// <summary>Kalkulation zeitenermittelt</summary>
     public partial class fm004000_code : CVbsFormModule, Ifm004000_code // class definition

@@ -6,8 +6,6 @@ using static craftsMgt.Modules.CDatabaseBase;
 using static craftsMgt.Modules.CDatabaseIO;
 using static craftsMgt.Modules.CFormularioBase;
 using static saRecordLib.CVbsRecordBase;
-using static saXmlHtmlParser.Modules.CXmlHtmlParserBase;
-using static saXmlHtmlParser.Modules.CXmlHtmlFormulas;
 
 #region PROJECT_SPECIFIC_USINGS
 #endregion PROJECT_SPECIFIC_USINGS

@@ -1,11 +1,8 @@
 using System;
-using craftsBase.Fastreports;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Modules.Codegeneration;
 using craftsMgt.Database;
 using saRecordLib;
-using saRecordLib.IsaRecord;
 
 namespace dalririo.translated {
     // Code-File Module fm004000_code deklarieren.

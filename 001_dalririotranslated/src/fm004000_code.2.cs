@@ -5,10 +5,7 @@ using craftsBase.Modules;
 using craftsMgt.Database;
 using craftsBase.Interfaces;
 using saRecordLib;
-using saRecordLibVBS.Implementations;
 using saPdfLib.Interfaces;
-using saPdfLib.DocView;
-using saPdfLib.StreamRender;
 
 namespace dalririo.translated
 {

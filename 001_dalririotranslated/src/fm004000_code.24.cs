@@ -2,7 +2,6 @@ using System.Runtime.InteropServices;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 using System.Drawing.Text;
-using vbs01.Report;
 using System.Resources;
 using System.Web.UI.WebControls;
 

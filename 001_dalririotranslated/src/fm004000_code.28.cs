@@ -1,7 +1,4 @@
 using craftsBase.Interfaces;
-using craftsBase.DalsInterfaces;
-using craftsBase.Enums;
-using vbsenum.translated;
 using craftsBase;
 
 namespace dalririo.translated

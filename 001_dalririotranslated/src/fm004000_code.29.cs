@@ -1,5 +1,4 @@
 using craftsBase.Modules;
-using craftsMgt.Modules;
 
 namespace dalririo.translated
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using craftsBase;
-using craftsBase.Database;
-using craftsBase.Enums;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;

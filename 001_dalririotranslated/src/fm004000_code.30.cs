@@ -1,6 +1,5 @@
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsMgt.Entities;
 using craftsBase;
 
 namespace dalririo.translated

@@ -9,7 +9,6 @@ using map004 = craftsBase.Modules.ModuleType_Map004NoInteractive;
 using map003 = craftsBase.Modules.ModuleType_Map003;
 using vbsbase = craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Misc;
 using craftsBase.Interfaces;
 
 using vbs = craftsBase.Modules.CVbsGlobal_Static;

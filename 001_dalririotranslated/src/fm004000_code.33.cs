@@ -1,7 +1,4 @@
 using craftsBase;
-using craftsBase.Attributes;
-using craftsBase.Enums;
-using craftsBase.Helper;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using System.Runtime.CompilerServices;
@@ -9,11 +6,7 @@ using System.Windows.Forms;
 using craftsMgt;
 using saDtaConvert2;
 using saXmlHtmlParser;
-using craftsBase.DataBinding;
 using saRecordLib;
-using craftsMgt.DataBinding;
-using calriDex.Helper;
-using saRecordLib.Interfaces;
 namespace dalririo.translated
 {
     public partial class fm004000_code : CVbsFormModule, Ifm004000_code

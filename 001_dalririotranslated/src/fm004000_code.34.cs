@@ -3,16 +3,10 @@
 #pragma warning disable CS8600
 
 using Microsoft.VisualBasic;
-using sa.Standard;
-using craftsBase.Const;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using saXmlHtml.Interfaces;
 using saPdfLib.Interfaces;
-using craftsBase.SchemaOrg;
-using craftsReport.CraftsReport;
 using craftsReport.Interfaces;
-using craftsReport.Report;
 namespace dalririo.translated
 {
 public partial class fm004000_code : CVbsFormModule, Ifm004000_code

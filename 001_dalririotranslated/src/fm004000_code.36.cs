@@ -1,25 +1,5 @@
-using craftsBase.Base;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsBase.FormManager.Controls;
-using craftsBase.Actions;
-using craftsBase.CalcFields;
-using craftsBase.InputVerify;
-using craftsBase.Options;
-using craftsBase.Printer;
-using craftsBase.RecordLinks;
-using craftsBase.Snippets;
-using craftsBase.Updates;
-using craftsBase.UserDialogs;
-using craftsBase.Utilities;
-using craftsBase.VBEvents;
-using craftsBase.VBSErrors;
-using craftsBase.Visitor;
-using craftsBase.VBS.Structs;
-using craftsBase.VBS.Declares;
-using saXmlHtml.Html.Dom;
-using saXmlHtml.Css.Dom;
-using core = craftsBase.Core;
 
 namespace dalririo.translated
 {

@@ -1,10 +1,8 @@
 namespace dalririo.translated
 {
-    using craftsBase.Functions;
     using craftsBase.Interfaces;
     using craftsBase.Modules;
     using craftsMgt;
-    using saxmlmodule;
     using saRecordLib;
     using craftsBase;
 

@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using craftsBase;
-using craftsBase.Core;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 

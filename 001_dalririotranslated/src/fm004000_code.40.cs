@@ -1,9 +1,6 @@
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 
-using dalririo.@base;
-using dalririo.dataclasses;
-using dalririo.enums;
 
 namespace dalririo.translated
 {

@@ -1,26 +1,13 @@
-using BaseObjects;
-using BaseObjects.BaseClasses;
-using BaseObjects.Interfaces;
 
-using BaseOptions.Globals;
-using BaseOptions.Interfaces;
 
-using BaseControls.BaseClasses;
-using BaseControls.Interfaces;
 
-using BaseBrowserControls.BaseClasses;
-using BaseBrowserControls.Interfaces;
 
-using BaseComponents.BaseClasses;
-using BaseComponents.Interfaces;
 
-using Office;
 
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
 using System.CodeDom;
 
-using CraftsBase.SHV;
 
 namespace dalririo.translated
 {

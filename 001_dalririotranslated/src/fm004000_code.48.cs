@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using System.Xml.Xsl;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsBase.Startup;
 
 #pragma warning disable IDE1006 // Naming rule violation
 namespace dalririo.translated {

@@ -5,7 +5,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 
 using saRecordLib;
 

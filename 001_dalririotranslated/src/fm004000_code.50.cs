@@ -1,14 +1,8 @@
 using System.Drawing.Design;
 
 using craftsBase;
-using craftsBase.Controls;
-using craftsBase.Elements;
-using craftsBase.Findings;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Workflows;
-using craftsBase.Workspaces;
-using craftsBase.vbs2cs.Help;
 
 namespace dalririo.translated {
   public partial class fm004000_code : CVbsFormModule, Ifm004000_code {

@@ -1,18 +1,7 @@
-using craftsBase.AbstractDatasets;
-using craftsBase.Collections;
-using craftsBase.Config;
-using craftsBase.Db;
-using craftsBase.Enums;
-using craftsBase.Enums.Db;
-using craftsBase.Enums.Events;
-using craftsBase.Enums.Gui;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Utils;
-using craftsReport.Enums;
 using craftsReport.Interfaces;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 
 namespace dalririo.translated
 {

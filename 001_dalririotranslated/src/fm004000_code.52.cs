@@ -1,29 +1,12 @@
-using craftsBase.Attributes;
-using craftsBase.Constants;
-using craftsBase.Editors;
-using craftsBase.Enums;
-using craftsBase.Formdesign;
-using craftsBase.Handler;
-using craftsBase.Implementation;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
-using craftsMgt.Interfaces;
-using craftsMgt.IO.Data;
-using craftsOfficeNEProject;
-using craftsOfficeNEProject.Forms;
-using craftsOfficeNEProject.Types;
 using saDtaConvert2;
 using saPdfLib;
 using saPdfLib.Interfaces;
 using saRecordLib;
-using saRecordLib.Interfaces;
-using saXmlHtmlParser.Interfaces;
-using saXmlHtml.Interfaces;
 using System.Windows.Forms;
-using thisAddIn;
 using dalririo;
-using vbs.Constants;
 namespace dalririo.translated
 {
     public partial class fm004000_code : CVbsFormModule, Ifm004000_code

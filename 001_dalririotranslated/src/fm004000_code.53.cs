@@ -2,7 +2,6 @@ namespace dalririo.translated
 {
     using System.Xml.XPath;
 
-    using Interfaces;
     using craftsBase.Modules;
     using craftsBase.Interfaces;
 

@@ -1,13 +1,6 @@
 using System;
-using cBase;
 using dalririo.translated;
-using csExtensions;
-using cRecordLib;
-using mDtaConvert2;
 using System.Windows.Forms;
-using csXmlHtml;
-using cReport;
-using cMgt;
 using static dalririo.translated.vbConstDecl;
 using static dalririo.translated.ModVbs2Cs;
 using craftsBase.Modules;

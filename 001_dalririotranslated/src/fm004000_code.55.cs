@@ -1,12 +1,7 @@
 namespace dalririo.translated {
     using craftsBase;
-    using craftsBase.Data;
-    using craftsBase.Dialogs;
     using craftsBase.Interfaces;
     using craftsBase.Modules;
-    using craftsBase.Modules.LVReader;
-    using craftsBase.Reports;
-    using craftsBase.Tables;
     using craftsMgt;
     
     public partial class fm004000_code : Modules.CVbsFormModule, Ifm004000_code {

@@ -1,4 +1,3 @@
-using VBS;
 using craftsBase;
 
 namespace dalririo.translated

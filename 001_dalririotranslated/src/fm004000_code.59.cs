@@ -3,7 +3,6 @@ using saPdfLib.Interfaces;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 
-using craftsBase.DatenServer2;
 
 namespace dalririo.translated
 {

@@ -3,9 +3,6 @@ using craftsBase.Interfaces;
 using craftsMgt.Database;
 using saRecordLib;
 using saXmlHtmlParser;
-using saDtaWrapClass;
-using saXmlHtmlGen;
-using dalririo.imported;
 
 using  calriDex.Revised;
 

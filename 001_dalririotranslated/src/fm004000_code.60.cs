@@ -1,4 +1,3 @@
-using CraftsScripting.Code;
 using craftsBase.Interfaces;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Compatibility.VB6;

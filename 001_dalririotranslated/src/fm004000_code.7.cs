@@ -3,13 +3,8 @@ using System;
 using saRecordLib;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsMgt.Interfaces;
-using craftsFrmLib.Interfaces;
-using saXmlHtml.Interfaces;
 
 using craftsMgt.Database;
-using craftsBase.FormServices;
-using craftsFrmLib.FormServices;
 using calriDex;
 
 namespace dalririo.translated

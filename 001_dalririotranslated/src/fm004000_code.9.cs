@@ -11,7 +11,6 @@ using saDtaConvert2;
 using saPdfLib;
 using saPdfLib.Interfaces;
 
-using saXmlHtml.Interfaces;
 
 
 

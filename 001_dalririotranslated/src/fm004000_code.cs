@@ -1,26 +1,16 @@
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.CSharp.RuntimeBinder;
-using craftsComCtl;
-using saToolControls;
 using saRecordLib;
-using saPrintEngLib;
 using saXmlHtmlParser;
-using saXmlHtml;
-using VbScript;
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Forms;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Forms;
-using craftsMgt.Reports;
-using craftsLofo.Interfaces;
 using saDtaConvert2;
 using saPdfLib;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 using craftsReport;
 
 namespace dalririo.translated

@@ -1,6 +1,5 @@
 using craftsBase.Modules;
 using craftsBase.Interfaces;
-using craftsBase.Toolbox;
 using System;
 
 

@@ -1,4 +1,3 @@
-using craftsComponents;
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;

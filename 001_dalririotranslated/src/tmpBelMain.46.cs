@@ -1,19 +1,12 @@
 using craftsBase.Interfaces;
 using craftsMgt.Database;
 using saXmlHtmlParser.Xml;
-using craftsMgt.Tools;
 using System.Runtime.CompilerServices;
-using craftsMgt.FileUtils;
 using saXmlHtmlParser;
-using craftsBase.Tools;
-using saXmlHtml.Interfaces;
 using craftsBase.Modules;
 using saPdfLib.Interfaces;
 using saPdfLib;
 using saRecordLib;
-using craftsMgt.Interfaces;
-using saXmlHtmlParser.Interfaces;
-using craftsMgt.Base;
 
 namespace dalririo.translated
 {

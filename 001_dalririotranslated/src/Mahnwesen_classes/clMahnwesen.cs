@@ -1,9 +1,7 @@
 using craftsBase.Interfaces;
-using craftsBase.Enums;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using craftsMgt;
-using saDtaConvert2.Interfaces;
 using saRecordLib;
 using craftsReport;
 

@@ -1,4 +1,3 @@
-using craftsBase.Enums;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;

@@ -1,13 +1,7 @@
 using craftsMgt.Database;
-using modDef;
-using rdoConst = craftsMgt.Constants.RecordDao;
 using System;
 using System.Runtime.InteropServices;
-using text = craftsMgt.Utils.Texts;
-using funcs = craftsMgt.Utils.Functions;
 using System.Windows.Forms;
-using static calriDex.Utils.Header.HeaderDef;
-using _funcs = craftsMgt.Utils.Functions;
 using System.Linq.Expressions;
 using dalririo.translated.fm004000_code_classes;
 

@@ -1,21 +1,13 @@
 #pragma warning disable CS0067,CS0108,CS0109,CS0162,CS0219,CS0168
 using System;
-using saRecordLib.Forms;
-using craftsBase.Plugin;
-using saXmlHtmlParser.Plugin;
 using craftsReport;
 using saDtaConvert2;
-using saDtaConvert2.Forms;
 using Microsoft.VisualBasic;
 using saRecordLib;
 using craftsBase;
 using craftsBase.Client;
 using craftsBase.Modules;
-using craftsBase.Plugin.xml;
-using craftsBase.Plugin.Schemas;
-using mUtility;
 using saPdfLib.Interfaces;
-using saXmlHtml.Interfaces;
 namespace dalririo.translated.WartStamm_classes
 {
 	//                                                    closeup

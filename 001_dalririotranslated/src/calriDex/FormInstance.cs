@@ -5,7 +5,6 @@ using System.Reflection;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 using saRecordLib;
 
 namespace calriDex

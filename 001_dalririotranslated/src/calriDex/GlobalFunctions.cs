@@ -5,7 +5,6 @@ using saRecordLib;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 
 
 namespace calriDex

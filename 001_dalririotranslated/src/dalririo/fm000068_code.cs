@@ -1,18 +1,6 @@
 #undef DEBUG
-using SaPdfLib;
-using SaXmlHtmlParser;
-using craftsML.saReportMgt;
-using CraftsGlobals.Interfaces;
-using CraftsGlobals.Modules;
-using craftsML.saRecordLib;
-using craftsML.saXmlTablesDcl;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using craftsBase.Objects;
-using craftsML.saReportMgt.Report_DynamicLists;
-using craftsML.saReportMgt.ReportFromXml;
-using saFileIO;
-using craftsML.saRecord;
 
 namespace dalririo
 {

@@ -3,7 +3,6 @@ using craftsBase.Interfaces;
 using saRecordLib;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 using System.Windows.Forms;
 
 namespace dalririo.translated.fm000023_code_classes

@@ -3,7 +3,6 @@ using craftsBase.Interfaces;
 using saRecordLib;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Modules;
 using craftsMgt.saScriptLib;
 using System.Windows.Forms;
 

@@ -1,21 +1,6 @@
 using craftsBase.Modules;
-using craftsBase.Source.craftsBase.EmailSendmail;
-using craftsGuiSystem;
-using saAliasLib;
-using saDocLib;
-using saLib;
-using saPDFEngine;
 using saPdfLib;
-using saPlotEngine;
-using saPlotLib;
 using saRecordLib;
-using saReportEngine;
-using saReportLib;
-using saTapeActorLib;
-using saThreadProgress;
-using saTools;
-using saWebLib;
-using saXlIsamLib;
 using System.Collections.Concurrent;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
@@ -28,8 +13,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using dalririo.translated;
-using saRecordLib.Draw;
-using VisualBasicPowerPacks;
 using saDtaConvert2;
 using System.Windows.Forms.Design;
 using saXmlHtmlParser;
@@ -39,7 +22,7 @@ namespace dalririo.translated.fm000072_code_classes
 	/// <summary>
 	/// Looks up booking lines by transaction number and returns their date.
 	/// </summary>
-	public class TrnLookup : CVbsClass
+	public partial class TrnLookup : CVbsClass
 	{
 		
 		public craftsMgt.Database.IBuchungszeilen m_recTRN {get; set;}

@@ -9,7 +9,7 @@ namespace dalririo.translated.fm000072_code_classes {
     [System.Runtime.InteropServices.ComVisible(true)]
     [System.Runtime.InteropServices.Guid("7435426D-10C9-4B3A-9CA3-BF800004B4E1")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class TrnLookup : CVbsClass, ITrnLookup {
+    public partial class TrnLookup : CVbsClass, ITrnLookup {
         public TrnLookup(CDalriRio oSuper) {
             m_Transactions = new CCollection();
             m_Transactions.Sorted = true;

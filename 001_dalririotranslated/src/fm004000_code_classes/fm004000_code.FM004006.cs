@@ -2,7 +2,6 @@ namespace dalririo.translated.fm004000_code_classes
 {
     using saRecordLib;
     using saXmlHtmlParser.Xml;
-    using craftsBase.Interfaces.Extensions;
     using craftsBase.Modules;
     using craftsMgt.Database;
 

@@ -1,5 +1,4 @@
 using craftsBase.Interfaces;
-using craftsBase.Enums;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;

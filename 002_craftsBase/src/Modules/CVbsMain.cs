@@ -14,7 +14,7 @@ namespace craftsBase.Modules
 	/// Benutzer-Optionen und Belege. Die Clients (003 WebView, 007 Web-Dienst) liefern die Angaben
 	/// ihrer Umgebung durch die abstrakten Member.
 	/// </summary>
-	public abstract class CVbsMain : CVbsClass
+	public abstract partial class CVbsMain : CVbsClass
 	{
 		public CVbsMain(CVbsBsh param_Bsh)
 			: base(param_Bsh)
