@@ -75,15 +75,20 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Beendet den Prozess des Dienstes.
+		/// Beendet den Prozess des Dienstes (SIGTERM, nach 10 s hart).
 		/// </summary>
 		public void Stop()
 		{
 			Process oProcess = ServiceRegistry.GetRunningProcess(ServiceName);
 			if (oProcess == null)
 				throw new InvalidOperationException("Der Dienst '" + ServiceName + "' läuft nicht.");
-			oProcess.Kill();
-			oProcess.WaitForExit(5000);
+			// erst SIGTERM, damit brireZa seinen Dienst ordentlich herunterfährt (CService.ShutDown); danach hart
+			try { Process.Start("kill", oProcess.Id.ToString()).WaitForExit(2000); } catch (Exception) { }
+			if (!oProcess.WaitForExit(10000))
+			{
+				oProcess.Kill();
+				oProcess.WaitForExit(5000);
+			}
 			ServiceRegistry.SetProcessId(ServiceName, 0);
 		}
 	}
