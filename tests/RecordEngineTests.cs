@@ -183,7 +183,7 @@ namespace craftsTests
       IsaRecord rec = Open().CreateRecord("Postenliste");
       rec.GoTop();
       Assert.Equal("Aus der Vorgabe", Text(rec));
-      Assert.Equal("00000003\t\t5\tAus der Vorgabe\t", rec.GenExportLine(9, false));
+      Assert.Equal("00000003\t\t5\tAus der Vorgabe\t0", rec.GenExportLine(9, false));
       rec.GoNext();
       Assert.Equal(0, rec.Recno);
     }
@@ -308,7 +308,7 @@ namespace craftsTests
       rec.m_AnlagenId = 17;
       rec.m_Datum = "05.03.2024";
       rec.Insert();
-      Assert.Equal("17\t2024-03-05\t\t\t", rec.GenExportLine(9, false));
+      Assert.Equal("17\t2024-03-05\t0\t0\t", rec.GenExportLine(9, false));
 
       // Schlüssel wie in WartStamm: dd.MM.yyyy umgestellt zu yyyy-MM-dd
       IWartungsMeldungsZeilen recZeile = rec.CreateNewInstance();
@@ -318,7 +318,7 @@ namespace craftsTests
       // leer: im Puffer Blanks, im Wrapper "00.00.0000"; ISO-Text (Vorgabezeilen) wird gelesen
       rec.o_Datum = "";
       Assert.Equal("00.00.0000", rec.m_Datum);
-      Assert.Equal("17\t\t\t\t", rec.GenExportLine(9, false));
+      Assert.Equal("17\t\t0\t0\t", rec.GenExportLine(9, false));
       rec.x_Datum = "2024-12-24";
       Assert.Equal("24.12.2024", rec.x_Datum);
     }

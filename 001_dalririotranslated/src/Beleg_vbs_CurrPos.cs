@@ -10,7 +10,7 @@ namespace dalririo.translated
   {
     private IBeleg_vbs m_Beleg;
 
-    public Beleg_vbs_CurrPos(Beleg_vbs Beleg)
+    public Beleg_vbs_CurrPos(IBeleg_vbs Beleg)
     {
       this.m_Beleg = (IBeleg_vbs) Beleg;
     }

@@ -6,8 +6,6 @@ using craftsBase.Client;
 using craftsBase.Modules;
 using Microsoft.VisualBasic;
 using craftsReport;
-using saDtaConvert2;
-using saPdfLib.Interfaces;
 using craftsMgt;
 using saRecordLib;
 using craftsMgt.Database;

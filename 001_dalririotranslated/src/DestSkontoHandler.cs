@@ -4,8 +4,6 @@ using craftsBase.Client;
 using craftsBase.Modules;
 using Microsoft.VisualBasic;
 using craftsReport;
-using saDtaConvert2;
-using saPdfLib.Interfaces;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;

@@ -1,4 +1,3 @@
-using saDtaConvert2;
 using System;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;

@@ -5,7 +5,6 @@ using craftsReport;
 using craftsReport.Interfaces;
 using craftsMgt.Database;
 using saRecordLib;
-using saDtaConvert2;
 
 namespace dalririo.translated
 {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -48,6 +49,31 @@ namespace craftsMgt
 			catch (CryptographicException)
 			{
 				return "";
+			}
+		}
+
+		/// <summary>
+		/// Schreibt die Base64-Daten (z.B. eine hochgeladene Datei) als Datei; false, wenn der Text
+		/// kein Base64 ist oder die Datei nicht geschrieben werden kann.
+		/// </summary>
+		public bool SaveFileFromBase64Text(string bsFileName, string bsBase64)
+		{
+			try
+			{
+				File.WriteAllBytes(bsFileName, Convert.FromBase64String(bsBase64 ?? ""));
+				return true;
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (IOException)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return false;
 			}
 		}
 

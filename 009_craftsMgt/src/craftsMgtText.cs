@@ -25,5 +25,13 @@ namespace craftsMgt
 	public class craftsMgtTextML
 	{
 		protected List<string> m_Lines = new List<string>();
+
+		/// <summary>
+		/// Zeile nLine (ab 0); außerhalb des Textes "".
+		/// </summary>
+		public string Line(int nLine)
+		{
+			return (nLine >= 0 && nLine < m_Lines.Count) ? m_Lines[nLine] : "";
+		}
 	}
 }

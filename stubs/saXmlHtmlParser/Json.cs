@@ -44,6 +44,11 @@ namespace saXmlHtmlParser.Json
 			m_Object[bsName] = new JValue(dValue);
 		}
 
+		public void Add(string bsName, bool bValue)
+		{
+			m_Object[bsName] = new JValue(bValue);
+		}
+
 		public void Add(JsonElement element)
 		{
 			m_Object[element.m_Name] = element.m_Value;

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using dalririo.translated.fm004000_code_classes;
 
 namespace dalririo.translated.TmpBelMain_classes
 {

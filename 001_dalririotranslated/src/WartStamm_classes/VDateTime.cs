@@ -1,13 +1,11 @@
 #pragma warning disable CS0067,CS0108,CS0109,CS0162,CS0219,CS0168
 using System;
 using craftsReport;
-using saDtaConvert2;
 using Microsoft.VisualBasic;
 using saRecordLib;
 using craftsBase;
 using craftsBase.Client;
 using craftsBase.Modules;
-using saPdfLib.Interfaces;
 namespace dalririo.translated.WartStamm_classes
 {
 	//                                                    closeup

@@ -48,6 +48,7 @@ namespace craftsBase.Interfaces
     Search         = 11,
     Text_Center    = 12,
     Text_Right     = 13,
+    Static         = 14,
 
     // expansion
     Bookmark       = 28,

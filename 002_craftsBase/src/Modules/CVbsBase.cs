@@ -29,6 +29,15 @@ namespace craftsBase.Modules
 
 		#endregion
 
+		#region Nachkommastellen
+
+		/// <summary>
+		/// Zwei Nachkommastellen (Beträge, Prozente): Stellen für Rundung und Vergleich.
+		/// </summary>
+		public const int DEC_2 = 2;
+
+		#endregion
+
 		#region Properties
 
 		public abstract CVbsBsh BSH

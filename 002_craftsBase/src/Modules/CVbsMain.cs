@@ -6,6 +6,7 @@ using System.Text;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;
+using Licence;
 
 namespace craftsBase.Modules
 {
@@ -63,52 +64,94 @@ namespace craftsBase.Modules
 		#region Lizenz / Rechte
 
 		/// <summary>
-		/// Module, die nur mit gültiger Lizenz freigeschaltet sind (Namen wie sie die Skripte prüfen).
+		/// Module, die nur die Lizenz freischaltet: die Namen, die die Skripte mit TestRight prüfen
+		/// und die kein Recht des Benutzers (Feld der Tabelle Benutzer) sind.
 		/// </summary>
 		private static readonly string[] m_LizenzModule =
 		{
-			"HWP500", "HWP700", "HWPGAEB", "HWPWartung", "Gaeb", "Provider", "Win", "SQL", "SQLplus",
-			"DATEV", "MfrPortal", "ZUGFeRD", "Fibu", "Lager", "Wartung", "Kalkulation", "Kassenbuch",
-			"Aufmass", "Buchblatt", "Mahnwesen", "Planung", "Service", "Ueberwachung"
+			"HWP500", "HWP700", "HWPGAEB", "HWPWartung", "DATEV", "ZUGFeRD", "MfrPortal", "Win",
+			"SQL", "SQLplus", "Fibu", "Buchblatt", "Planung", "BelArt05", "BelArt06", "BelArt09"
 		};
 
 		/// <summary>
-		/// Ablaufdatum der Lizenz (TT.MM.JJJJ). Ein Lizenzserver ist nicht vorhanden: es gibt keine
-		/// Lizenz, darum ist das Datum leer und jede Lizenzprüfung verweigert.
+		/// Lizenz der Sitzung vom Lizenzdienst, angefragt mit der Produkt-ID des Klienten.
 		/// </summary>
-		public string GetLicenceExpirationDate()
+		public CSessionLicence GetSessionLicence()
 		{
-			return "";
-		}
-
-		private bool LicenceValid()
-		{
-			string bsDate = GetLicenceExpirationDate();
-			return !string.IsNullOrEmpty(bsDate) && craftsMgtTools.DateFromString(bsDate) >= DateTime.Today;
+			return LicenceService.GetSessionLicence(ProductId);
 		}
 
 		/// <summary>
-		/// Lizenzpflichtige Module brauchen eine gültige Lizenz. Benutzerrechte (Admin, Adr_Neu,
-		/// Rng_Loe, ...) stehen in SessionData.Permissions; sind keine geladen (Demoversion), gilt
-		/// keine Einschränkung. Ein Recht, das in der geladenen Liste fehlt, ist nicht erteilt.
+		/// Ablaufdatum der Lizenz (TT.MM.JJJJ), leer ohne Lizenz.
+		/// </summary>
+		public string GetLicenceExpirationDate()
+		{
+			return GetSessionLicence().ExpirationDate;
+		}
+
+		/// <summary>
+		/// Gültig ist eine Lizenz mit freigeschalteten Modulen, die heute nicht abgelaufen ist.
+		/// </summary>
+		private bool LicenceValid()
+		{
+			CSessionLicence oLizenz = GetSessionLicence();
+			string bsDate = oLizenz.ExpirationDate;
+			return oLizenz.getHwpBits() != 0 && !string.IsNullOrEmpty(bsDate) && craftsMgtTools.DateFromString(bsDate) >= DateTime.Today;
+		}
+
+		/// <summary>
+		/// Ein lizenzpflichtiges Modul braucht eine gültige Lizenz. Jedes andere Recht (Admin,
+		/// Adr_Neu, Rng_Loe, ...) ist das gleichnamige logische Feld im Satz des angemeldeten
+		/// Benutzers in der Tabelle Benutzer; ein Recht ohne Feld ist nicht erteilt.
 		/// </summary>
 		public bool TestRight(string bsRight)
 		{
 			foreach (string bsModul in m_LizenzModule)
 			{
-				if (string.Equals(bsModul, bsRight, StringComparison.OrdinalIgnoreCase) && !LicenceValid())
+				if (string.Equals(bsModul, bsRight, StringComparison.OrdinalIgnoreCase))
 				{
-					return false;
+					return LicenceValid();
 				}
 			}
 
-			Dictionary<string, bool> Permissions = BSH.ThreadData.SessionData.Permissions;
-			if (Permissions == null)
-			{
-				return true;
-			}
+			Dictionary<string, bool> Permissions = GetUserPermissions();
 			bool bValue;
-			return Permissions.TryGetValue(bsRight, out bValue) && bValue;
+			return Permissions != null && Permissions.TryGetValue(bsRight, out bValue) && bValue;
+		}
+
+		/// <summary>
+		/// Rechte des angemeldeten Benutzers: die logischen Felder seines Satzes in Benutzer
+		/// (Schlüssel 0, Anmeldename); ohne Satz keine. Einmal je Sitzung gelesen und in
+		/// SessionData.Permissions gehalten; null, solange keine Datenbank offen ist.
+		/// </summary>
+		private Dictionary<string, bool> GetUserPermissions()
+		{
+			CVbsSessionData SessionData = BSH.ThreadData.SessionData;
+			if (SessionData.Permissions != null)
+			{
+				return SessionData.Permissions;
+			}
+			IsaRecord rec = BSH.CreateRecord("Benutzer");
+			if (rec == null)
+			{
+				return null;
+			}
+
+			Dictionary<string, bool> Permissions = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+			CTalbeto_Benutzer recUser = new CTalbeto_Benutzer(rec);
+			recUser.CurrentKey = 0;
+			if (recUser.FindFirst(KeyStr(CStr(BSH.CurrentUserName), 20), 20))
+			{
+				for (int i = 1; i <= recUser.FieldCount; i++)
+				{
+					if (recUser.FieldType(i) == 'L')
+					{
+						Permissions[recUser.FieldName(i)] = (bool)recUser.GetI(i);
+					}
+				}
+			}
+			SessionData.Permissions = Permissions;
+			return Permissions;
 		}
 
 		#endregion

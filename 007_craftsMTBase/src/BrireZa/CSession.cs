@@ -7,7 +7,6 @@ using craftsMgt;
 using calriDex.Revised;
 using craftsMgt.Database;
 using System.Threading;
-using craftsMgt.InterfaceTypes;
 using saXmlHtmlParser.Json;
 using craftsBase.Interfaces;
 using craftsClientBase;

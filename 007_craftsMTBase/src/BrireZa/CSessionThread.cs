@@ -9,7 +9,6 @@ using calriDex;
 using calriDex.Revised;
 using craftsMgt.Database;
 using System.Threading;
-using craftsMgt.InterfaceTypes;
 using saXmlHtmlParser.Json;
 using craftsBase.Interfaces;
 using craftsClientBase;

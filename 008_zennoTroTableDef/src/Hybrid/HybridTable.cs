@@ -63,6 +63,9 @@ namespace zennoTro.Hybrid
     {
       for (int i = 0; i < buffer.Length; i++)
         buffer[i] = (byte)' ';
+      for (int i = 0; i < Felder.Length; i++)
+        if (Felder[i].FieldType == "N" || Felder[i].FieldType == "L")
+          Def.SetFieldByIndex(i, buffer, 0);
     }
 
     public string RohText(TableDefinition_Field fld, byte[] buffer)

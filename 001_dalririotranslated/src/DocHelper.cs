@@ -1,0 +1,442 @@
+using System;
+using System.IO;
+using craftsBase.Interfaces;
+using craftsBase.Modules;
+using craftsMgt;
+using craftsMgt.Database;
+using saRecordLib;
+
+namespace dalririo.translated
+{
+    /// <summary>
+    /// Dokumente der Ablage (OLE-Dokumente): Ordner je Projekt, Adresse und Benutzer unter dem
+    /// Ablageordner (Main.GetOleDocDst), Namen neuer Dokumente, Öffnen, und die Verweise in der
+    /// Tabelle DokumentenVerweise. Ein kurzer Dokumentname ist relativ zum Ablageordner.
+    /// </summary>
+    public class DocHelper : CDalriRio, IDocHelper
+    {
+        public DocHelper(CVbsFormModule Form) : base(Form)
+        {
+        }
+
+        public override void DalriRioMain()
+        {
+        }
+
+        public override void OnInit()
+        {
+            mFileFind = new craftsMgtFileFind();
+        }
+
+        public override void OnDestroy()
+        {
+            mFORM = null;
+        }
+
+        public IcraftsMgtFileFind mFileFind { get; set; }
+
+        public ICraftsForm mFORM { get; set; }
+
+        public void SetFORM(object oFORM)
+        {
+            mFORM = oFORM as ICraftsForm;
+        }
+
+        #region Namen
+
+        private string OleDocDst
+        {
+            get { return BSH.Main.GetOleDocDst(); }
+        }
+
+        public bool IsDirectory(string cDocName)
+        {
+            return Directory.Exists(MakeOleDocName(cDocName));
+        }
+
+        public bool FileExists(string cDocName)
+        {
+            return File.Exists(MakeOleDocName(cDocName));
+        }
+
+        /// <summary>
+        /// Endung ohne Punkt: "lv.x83" gibt "x83".
+        /// </summary>
+        public string FileExtension(string cDocName)
+        {
+            return Path.GetExtension(CStr(cDocName).Replace('\\', '/')).TrimStart('.');
+        }
+
+        /// <summary>
+        /// Name ohne Ordner und Endung: "c:\a\lv.x83" gibt "lv".
+        /// </summary>
+        public string FileStammName(string cDocName)
+        {
+            return Path.GetFileNameWithoutExtension(CStr(cDocName).Replace('\\', '/'));
+        }
+
+        /// <summary>
+        /// Liegt das Dokument in der Ablage (kurzer Name oder Pfad unter dem Ablageordner)?
+        /// </summary>
+        public bool IsOleDocName(string cDocName)
+        {
+            if (string.IsNullOrEmpty(cDocName))
+            {
+                return false;
+            }
+            string bsDst = SYSTEM.GetFullPathName(OleDocDst).TrimEnd('\\', '/');
+            string bsName = SYSTEM.GetFullPathName(MakeOleDocName(cDocName));
+            return bsName.Length > bsDst.Length
+                && bsName.StartsWith(bsDst, StringComparison.OrdinalIgnoreCase)
+                && (bsName[bsDst.Length] == '\\' || bsName[bsDst.Length] == '/');
+        }
+
+        /// <summary>
+        /// Vollständiger Name: ein kurzer Name liegt im Ablageordner, ein Pfad bleibt.
+        /// </summary>
+        public string MakeOleDocName(string cDocName)
+        {
+            string bsName = CStr(cDocName);
+            if (bsName == "" || Path.IsPathRooted(bsName.Replace('\\', '/')))
+            {
+                return bsName;
+            }
+            return OleDocDst.TrimEnd('\\', '/') + "\\" + bsName;
+        }
+
+        /// <summary>
+        /// Symbol der Liste je Art: Ordner, PDF, Text, Tabelle, Bild, sonst Datei.
+        /// </summary>
+        public string IconName(string cDocName)
+        {
+            if (IsDirectory(cDocName))
+            {
+                return "16ordner";
+            }
+            switch (FileExtension(cDocName).ToLowerInvariant())
+            {
+                case "pdf":
+                    return "16pdf";
+                case "doc":
+                case "docx":
+                case "odt":
+                case "rtf":
+                case "txt":
+                    return "16text";
+                case "xls":
+                case "xlsx":
+                case "ods":
+                case "csv":
+                    return "16tabell";
+                case "jpg":
+                case "jpeg":
+                case "png":
+                case "gif":
+                case "bmp":
+                    return "16bild";
+            }
+            return "16datei";
+        }
+
+        /// <summary>
+        /// Bilder zeigen sich selbst: ihr vollständiger Name; andere Dokumente haben kein Bild ("").
+        /// </summary>
+        public string PictureName(string cDocName)
+        {
+            return IconName(cDocName) == "16bild" ? MakeOleDocName(cDocName) : "";
+        }
+
+        #endregion
+
+        #region Ordner
+
+        /// <summary>
+        /// Ordner aus Vorsatz und Nummer unter dem Ablageordner; er wird angelegt, wenn er fehlt.
+        /// </summary>
+        private string GetFolder(string bsPrefix, string bsNr)
+        {
+            string bsFolder = OleDocDst.TrimEnd('\\', '/') + "\\" + bsPrefix + CStr(bsNr).Trim();
+            craftsMgtTools.CreateDirEx(bsFolder, false);
+            return bsFolder;
+        }
+
+        public string GetPrjFolder(string cNr)
+        {
+            return GetFolder(BSH.Main.GetOleDocFolderPrefixPrj(), cNr);
+        }
+
+        public string GetAdrFolder(string cNr)
+        {
+            return GetFolder(BSH.Main.GetOleDocFolderPrefixAdr(), cNr);
+        }
+
+        public string GetUserFolder()
+        {
+            return GetFolder(BSH.Main.GetOleDocFolderPrefixUsr(), BSH.CurrentUserName);
+        }
+
+        #endregion
+
+        #region Neue Dokumente
+
+        /// <summary>
+        /// Name für ein neues Dokument im Ordner des Projektes, sonst der Adresse, sonst des
+        /// Benutzers: cDefName mit der Endung cExtension (ohne Punkt), bei vorhandener Datei mit
+        /// Zähler "(1)", "(2)", ... Mit fAsk wählt der Benutzer den Namen; "" bei Abbruch.
+        /// </summary>
+        public string NewOleDocName(string cPrjNr, string cAdrNr, string cExtension, bool fAsk, string cDefName)
+        {
+            string bsFolder;
+            if (CStr(cPrjNr).Trim() != "")
+            {
+                bsFolder = GetPrjFolder(cPrjNr);
+            }
+            else if (CStr(cAdrNr).Trim() != "")
+            {
+                bsFolder = GetAdrFolder(cAdrNr);
+            }
+            else
+            {
+                bsFolder = GetUserFolder();
+            }
+
+            string bsName = CStr(cDefName).Trim();
+            if (bsName == "")
+            {
+                bsName = "Dokument";
+            }
+            string bsExt = CStr(cExtension).TrimStart('.');
+            if (bsExt != "")
+            {
+                bsExt = "." + bsExt;
+            }
+            string bsResult = bsFolder + "\\" + bsName + bsExt;
+            for (int nIdx = 1; File.Exists(bsResult); nIdx++)
+            {
+                bsResult = bsFolder + "\\" + bsName + "(" + nIdx + ")" + bsExt;
+            }
+
+            if (fAsk)
+            {
+                bsResult = BSH.AskSaveFileName(FormModule, bsResult, CStr(cExtension).TrimStart('.'));
+            }
+            return bsResult;
+        }
+
+        /// <summary>
+        /// Legt zum Beleg (ITmpBelMain) ein Dokument aus der Vorlage cObjectName (Name mit oder
+        /// ohne Endung im Vorlagenordner) im Projektordner an, trägt es als Verweis ein und öffnet es.
+        /// </summary>
+        public void CreateOleDoc4Beleg(object oBTree, string cObjectName)
+        {
+            ITmpBelMain oBeleg = oBTree as ITmpBelMain;
+            if (oBeleg == null || oBeleg.mVorlauf == null)
+            {
+                return;
+            }
+            string bsVorlage = FindTemplate(cObjectName);
+            if (bsVorlage == "")
+            {
+                Confirm2("", "Die Vorlage " + cObjectName + " fehlt.", BSH.Main.GetOleDocTemplateName(""));
+                return;
+            }
+
+            IBelege recAmvz = oBeleg.mVorlauf;
+            string bsZiel = NewOleDocName(recAmvz.m_PRJNR, recAmvz.m_KDNR, FileExtension(bsVorlage), false,
+                FileStammName(bsVorlage) + "_" + LTrim(recAmvz.m_BELEGART) + "-" + LTrim(recAmvz.m_BELEGNR));
+            try
+            {
+                File.Copy(bsVorlage, bsZiel);
+            }
+            catch (Exception e)
+            {
+                Confirm2("", "Das Dokument konnte nicht angelegt werden.", bsZiel + "\r\n" + e.Message);
+                return;
+            }
+            RegisterOleDoc(bsZiel, recAmvz.m_KDNR, recAmvz.m_PRJNR, FileStammName(bsVorlage) + " " + LTrim(recAmvz.m_BELEGNR));
+            ShellOpen(bsZiel);
+        }
+
+        /// <summary>
+        /// Vollständiger Name der Vorlage; ohne Endung die erste Datei dieses Namens; "" wenn keine.
+        /// </summary>
+        private string FindTemplate(string cObjectName)
+        {
+            string bsVorlage = BSH.Main.GetOleDocTemplateName(cObjectName);
+            if (File.Exists(bsVorlage))
+            {
+                return bsVorlage;
+            }
+            string bsFound = "";
+            if (mFileFind.FindFirst(bsVorlage + ".*"))
+            {
+                bsFound = Path.Combine(Path.GetDirectoryName(bsVorlage), mFileFind.Name);
+            }
+            mFileFind.Close();
+            return bsFound;
+        }
+
+        /// <summary>
+        /// Trägt das Dokument in DokumentenVerweise ein (laufende Nummer je Projekt, Beschreibung,
+        /// heutiges Datum); Dokumente der Ablage mit kurzem Namen. False ohne Tabelle.
+        /// </summary>
+        public bool RegisterOleDoc(string cDocname, string cDestnr, string cPrjnr, string cDescrip)
+        {
+            if (!BSH.TestTable("DokumentenVerweise"))
+            {
+                return false;
+            }
+            IOLE_Dokumente rec = Create_OLE_Dokumente();
+            rec.CurrentKey = 0;
+            int nLfdNr = 1;
+            if (rec.FindLast(KeyStr(cPrjnr, 8) + "  " + KeyStr("", 8), 18))
+            {
+                nLfdNr = rec.m_LfdNr + 1;
+            }
+            rec.SeekTo(0);
+            rec.m_PrjNr = CStr(cPrjnr);
+            rec.m_KdNr = CStr(cDestnr);
+            rec.m_LfdNr = nLfdNr;
+            rec.m_FileName = ShortOleDocName(cDocname);
+            rec.m_Bemerkung = CStr(cDescrip);
+            rec.m_Datum = BSH.DateStr("H");
+            rec.Insert();
+            return rec.Recno != 0;
+        }
+
+        /// <summary>
+        /// Kurzer Name (relativ zum Ablageordner) für Dokumente der Ablage, sonst der Name selbst.
+        /// </summary>
+        private string ShortOleDocName(string cDocName)
+        {
+            if (!IsOleDocName(cDocName))
+            {
+                return CStr(cDocName);
+            }
+            string bsDst = SYSTEM.GetFullPathName(OleDocDst).TrimEnd('\\', '/');
+            return SYSTEM.GetFullPathName(MakeOleDocName(cDocName)).Substring(bsDst.Length + 1);
+        }
+
+        #endregion
+
+        #region Öffnen
+
+        public void ShellOpen(string cDocName)
+        {
+            BSH.OpenExternalDocument(FormModule, MakeOleDocName(cDocName));
+        }
+
+        #endregion
+
+        #region Verweise (Satz als object)
+
+        /// <summary>
+        /// Der Satz des Aufrufers als Verweis auf ein Dokument (DokumentenVerweise).
+        /// </summary>
+        private IOLE_Dokumente DocRec(object rec)
+        {
+            return new COLE_Dokumente(((IsaRecord)rec).innerRecord);
+        }
+
+        public void R_ShellOpen(object rec)
+        {
+            ShellOpen(DocRec(rec).m_FileName);
+        }
+
+        /// <summary>
+        /// Verweis für eine Adresse: Kundennummer und heutiges Datum; nChoice 0 ohne Datei, sonst
+        /// wählt der Benutzer die Datei (false bei Abbruch).
+        /// </summary>
+        public bool R_InitOleDoc4Dest(object recDoc, object recDest, int nChoice)
+        {
+            IOLE_Dokumente rDoc = DocRec(recDoc);
+            rDoc.m_KdNr = CStr(((IsaRecord)recDest).Get("DESTDEBNR"));
+            return InitOleDoc(rDoc, nChoice);
+        }
+
+        /// <summary>
+        /// Verweis für einen Beleg: Projekt, Belegart, Belegnummer, Kunde und heutiges Datum;
+        /// nChoiceParam wie bei R_InitOleDoc4Dest.
+        /// </summary>
+        public bool R_InitOleDoc4Amvz(object recDoc, object recAmvz, int nChoiceParam)
+        {
+            IOLE_Dokumente rDoc = DocRec(recDoc);
+            IsaRecord rAmvz = (IsaRecord)recAmvz;
+            rDoc.m_PrjNr = CStr(rAmvz.Get("PRJNR"));
+            rDoc.m_BelArt = CStr(rAmvz.Get("BELEGART"));
+            rDoc.m_BelNr = CStr(rAmvz.Get("BELEGNR"));
+            rDoc.m_KdNr = CStr(rAmvz.Get("KDNR"));
+            return InitOleDoc(rDoc, nChoiceParam);
+        }
+
+        private bool InitOleDoc(IOLE_Dokumente rDoc, int nChoice)
+        {
+            rDoc.m_Datum = BSH.DateStr("H");
+            if (nChoice == 0)
+            {
+                return true;
+            }
+            string bsFile = BSH.AskOpenFileName(FormModule, "", "");
+            if (bsFile == "")
+            {
+                return false;
+            }
+            rDoc.m_FileName = ShortOleDocName(bsFile);
+            return true;
+        }
+
+        public bool R_ExistsOnAdrFolder(object recDoc)
+        {
+            return File.Exists(R_MakeAdrOleDocName(recDoc));
+        }
+
+        public bool R_ExistsOnPrjFolder(object recDoc)
+        {
+            return File.Exists(R_MakePrjOleDocName(recDoc));
+        }
+
+        public bool R_Exists(object recDoc)
+        {
+            return FileExists(DocRec(recDoc).m_FileName);
+        }
+
+        public bool R_IsFolder(object recDoc)
+        {
+            return IsDirectory(DocRec(recDoc).m_FileName);
+        }
+
+        public bool R_IsOleDocName(object recDoc)
+        {
+            return IsOleDocName(DocRec(recDoc).m_FileName);
+        }
+
+        /// <summary>
+        /// Steht der Verweis mit kurzem Namen (ohne Ordner vorn) in der Tabelle?
+        /// </summary>
+        public bool R_IsShortOleDocName(object recDoc)
+        {
+            string bsName = DocRec(recDoc).m_FileName;
+            return bsName != "" && !Path.IsPathRooted(bsName.Replace('\\', '/'));
+        }
+
+        /// <summary>
+        /// Name der Datei des Verweises im Ordner seiner Adresse.
+        /// </summary>
+        public string R_MakeAdrOleDocName(object recDoc)
+        {
+            IOLE_Dokumente rDoc = DocRec(recDoc);
+            return GetAdrFolder(rDoc.m_KdNr) + "\\" + Path.GetFileName(rDoc.m_FileName.Replace('\\', '/'));
+        }
+
+        /// <summary>
+        /// Name der Datei des Verweises im Ordner seines Projektes.
+        /// </summary>
+        public string R_MakePrjOleDocName(object recDoc)
+        {
+            IOLE_Dokumente rDoc = DocRec(recDoc);
+            return GetPrjFolder(rDoc.m_PrjNr) + "\\" + Path.GetFileName(rDoc.m_FileName.Replace('\\', '/'));
+        }
+
+        #endregion
+    }
+}

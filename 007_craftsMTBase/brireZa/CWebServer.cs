@@ -1,0 +1,378 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using craftsBase.Client;
+using craftsBase.Message;
+using craftsMgt;
+using craftsMTBase.CraftsBase;
+using saXmlHtmlParser.Json;
+
+namespace craftsMTBase.BrireZa
+{
+    /// <summary>
+    /// HTTP-Seite einer Service-Instanz, Vertrag im Kopf von html/webApp/crafts.js. Lauscht auf den
+    /// Präfixen der Einstellung HttpListen (mehrere durch ';' getrennt); &lt;root&gt; ist der Pfad des Präfixes.
+    ///   POST &lt;root&gt;login             Anmeldung (user, password, clientId), startet den StartForm-Dialog
+    ///   POST &lt;root&gt;app/&lt;s&gt;/&lt;d&gt;      eine Nachricht der Seite an "app:&lt;d&gt;"
+    ///   GET  &lt;root&gt;web/&lt;s&gt;/&lt;d&gt;      alle wartenden Nachrichten an "web:&lt;d&gt;" als JSON-Array
+    ///   GET  &lt;root&gt;iis/onetimeLink.aspx?download=&lt;Name&gt;   Einmal-Download aus dem Temp-Ordner
+    ///   GET  &lt;root&gt;&lt;Ordnername&gt;/...   Dateien der WebRootFolders ("html" = html\ neben dem Programm, wenn nicht eingestellt)
+    /// </summary>
+    public class CWebServer
+    {
+        // VbsMessageStack hat keine Sperre: jeder Zugriff des Hosts darauf und auf m_Dialogs geht über diese.
+        static readonly Object m_StackLock = new Object();
+
+        CService                           m_Service        = null;
+        HttpListener                       m_Listener       = null;
+        Thread                             m_ListenThread   = null;
+        List<String>                       m_RootPaths      = new List<String>();
+        Dictionary<String, String>         m_WebRootFolders = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
+        Dictionary<String, String>         m_MimeTypes      = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
+        // Dialog-ID -> Worker; ein Modaldialog steht mit dem Worker, in dessen Thread er läuft.
+        Dictionary<String, CSessionThread> m_Dialogs        = new Dictionary<String, CSessionThread>();
+
+        public CWebServer(CService paramService)
+        {
+            m_Service = paramService;
+        }
+
+        /// <summary>
+        /// Liest HttpListen, WebRootFolders und MimeTypes der Instanz und beginnt zu lauschen.
+        /// </summary>
+        public bool Start()
+        {
+            String bsListen = m_Service.GetProfileValue("HttpListen");
+            m_Listener = new HttpListener();
+            try
+            {
+                foreach (String bsEntry in bsListen.Split(new char[] { ';', '|', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    String bsPrefix = bsEntry.EndsWith("/") ? bsEntry : bsEntry + "/";
+                    m_Listener.Prefixes.Add(bsPrefix);
+                    m_RootPaths.Add(bsPrefix.Substring(bsPrefix.IndexOf('/', bsPrefix.IndexOf("://") + 3)));
+                }
+                if (m_RootPaths.Count == 0)
+                {
+                    ErrorDisplay.Show("HttpListen ist für " + m_Service.Name + " nicht eingestellt.");
+                    return false;
+                }
+                // Der längste passende Pfad gewinnt.
+                m_RootPaths.Sort((a, b) => b.Length - a.Length);
+                m_WebRootFolders["html"] = craftsMgtTools.GetMainModulePath() + "html";
+                foreach (KeyValuePair<String, String> Pair in ReadPairs("WebRootFolders"))
+                    m_WebRootFolders[Pair.Key] = Path.Combine(craftsMgtTools.GetMainModulePath(), Pair.Value.Replace('\\', Path.DirectorySeparatorChar));
+                foreach (KeyValuePair<String, String> Pair in ReadPairs("MimeTypes"))
+                    m_MimeTypes["." + Pair.Key.TrimStart('.')] = Pair.Value;
+                m_Listener.Start();
+            }
+            catch (Exception ex)
+            {
+                ErrorDisplay.Show("HttpListen " + bsListen + ": " + craftsMgtTools.GetMessageFromException(ex));
+                return false;
+            }
+            ImplementCVbsBsh.static_OnShowMdiDocument += OnShowMdiDocument;
+            m_ListenThread = new Thread(ListenLoop);
+            m_ListenThread.IsBackground = true;
+            m_ListenThread.Start();
+            ErrorDisplay.ShowInfo("HttpListen: " + bsListen);
+            return true;
+        }
+
+        public void Stop()
+        {
+            ImplementCVbsBsh.static_OnShowMdiDocument -= OnShowMdiDocument;
+            if (m_Listener != null) m_Listener.Close();
+            if (m_ListenThread != null) m_ListenThread.Join(5000);
+            ErrorDisplay.ShowInfo("HttpListen beendet.");
+        }
+
+        /// <summary>
+        /// Einstellung im Format von velvaFen (SettingKeyValueGrid): "Schlüssel=Wert|Schlüssel=Wert".
+        /// </summary>
+        private List<KeyValuePair<String, String>> ReadPairs(String bsKey)
+        {
+            List<KeyValuePair<String, String>> Pairs = new List<KeyValuePair<String, String>>();
+            foreach (String bsPair in m_Service.GetProfileValue(bsKey).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int nEq = bsPair.IndexOf('=');
+                if (nEq > 0) Pairs.Add(new KeyValuePair<String, String>(bsPair.Substring(0, nEq).Trim(), bsPair.Substring(nEq + 1).Trim()));
+            }
+            return Pairs;
+        }
+
+        private void ListenLoop()
+        {
+            while (m_Listener.IsListening)
+            {
+                HttpListenerContext Context;
+                try
+                {
+                    Context = m_Listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    break;      // Stop
+                }
+                ThreadPool.QueueUserWorkItem(HandleRequest, Context);
+            }
+        }
+
+        private void HandleRequest(Object o)
+        {
+            HttpListenerContext Context = (HttpListenerContext)o;
+            HttpListenerRequest Request = Context.Request;
+            try
+            {
+                String bsRoot = m_RootPaths.Find(r => Request.Url.AbsolutePath.StartsWith(r, StringComparison.OrdinalIgnoreCase));
+                String[] Parts = (bsRoot == null) ? new String[] { "?" } : Request.Url.AbsolutePath.Substring(bsRoot.Length).Split('/');
+                for (int i = 0; i < Parts.Length; i++) Parts[i] = Uri.UnescapeDataString(Parts[i]);
+                bool bGet = (Request.HttpMethod == "GET");
+                bool bPost = (Request.HttpMethod == "POST");
+
+                if (bPost && (Parts.Length == 1) && (Parts[0] == "login"))     HandleLogin(Context, bsRoot);
+                else if (bPost && (Parts.Length == 3) && (Parts[0] == "app"))  HandleAppMessage(Context, Parts[1], Parts[2]);
+                else if (bGet && (Parts.Length == 3) && (Parts[0] == "web"))   HandleWebMessages(Context, Parts[1], Parts[2]);
+                else if (bGet && (Parts.Length == 2) && (Parts[0] == "iis") && String.Equals(Parts[1], "onetimeLink.aspx", StringComparison.OrdinalIgnoreCase))
+                    HandleDownload(Context, Request.QueryString["download"]);
+                else if (bGet && (Parts.Length == 1) && (Parts[0] == ""))      Context.Response.Redirect(bsRoot + m_Service.GetProfileValue("WebLoginPage").TrimStart('/'));
+                else if (bGet)                                                 HandleFile(Context, Parts);
+                else                                                           Send(Context, 404, null, null);
+            }
+            catch (Exception ex)
+            {
+                ErrorDisplay.ShowInfo(craftsMgtTools.GetMessageFromException(ex), "brireZa " + Request.HttpMethod + " " + Request.RawUrl);
+                try { Send(Context, 500, null, null); } catch (Exception) { }
+            }
+            finally
+            {
+                try { Context.Response.Close(); } catch (Exception) { }
+            }
+        }
+
+        #region Anmeldung und Nachrichten
+
+        private void HandleLogin(HttpListenerContext Context, String bsRoot)
+        {
+            NameValueCollection Form = HttpUtility.ParseQueryString(ReadBody(Context.Request));
+            String bsUser = Form["user"] ?? "";
+            String bsClientId = Form["clientId"];
+            if (String.IsNullOrEmpty(bsClientId)) bsClientId = Context.Request.RemoteEndPoint.Address.ToString();
+
+            CSession Session;
+            lock (m_Service) Session = m_Service.CreateSession();
+            if (Session == null)
+            {
+                SendLoginRefused(Context, "Der Service " + m_Service.Name + " ist nicht bereit.");
+                return;
+            }
+            if (!Session.Start(bsUser, Form["password"] ?? "", bsClientId))
+            {
+                lock (m_Service) Session.Close();
+                ErrorDisplay.ShowInfo("Anmeldung von " + bsUser + " (" + bsClientId + ") abgelehnt.");
+                SendLoginRefused(Context, "Benutzer oder Kennwort ist falsch.");
+                return;
+            }
+            CSessionThread Worker = Session.CreateThread(0, null, null);
+            // Erst wenn der Worker sein Ziel angemeldet und sein Formular erzeugt hat, nimmt er Nachrichten an;
+            // scheitert er vorher, hat er sich aus der Session entfernt.
+            for (int i = 3000; (Worker != null) && (!Worker.Running || Worker.FormStartPending) && (i > 0); i--)
+            {
+                if (Session.IsInactive) Worker = null;
+                else                    Thread.Sleep(10);
+            }
+            if (Worker == null)
+            {
+                lock (m_Service) Session.Close();
+                SendLoginRefused(Context, "Der Startdialog konnte nicht geöffnet werden.");
+                return;
+            }
+            lock (m_StackLock) m_Dialogs[Worker.ID] = Worker;
+
+            JsonStructure Answer = JsonAnswer(true);
+            Answer.Add("sessionId", Session.ID);
+            Answer.Add("dialogId", Worker.ID);
+            Answer.Add("page", bsRoot + m_Service.GetProfileValue("WebMainPage").TrimStart('/'));
+            SendJson(Context, Answer.AsJson());
+        }
+
+        private void SendLoginRefused(HttpListenerContext Context, String bsMessage)
+        {
+            JsonStructure Answer = JsonAnswer(false);
+            Answer.Add("message", bsMessage);
+            SendJson(Context, Answer.AsJson());
+        }
+
+        private void HandleAppMessage(HttpListenerContext Context, String bsSessionId, String bsDialogId)
+        {
+            JsonStructure msg = new JsonParser().Parse(ReadBody(Context.Request));
+            if (msg == null)
+            {
+                Send(Context, 400, null, null);
+                return;
+            }
+            msg.Add("target", "app:" + bsDialogId);
+            bool bPosted;
+            lock (m_StackLock)
+            {
+                CSessionThread Worker = FindDialog(bsSessionId, bsDialogId);
+                bPosted = (Worker != null) && Worker.Running && VbsMessageStack.PostMessage(ref msg);
+            }
+            if (bPosted) SendJson(Context, JsonAnswer(true).AsJson());
+            else         Send(Context, 404, null, null);
+        }
+
+        private void HandleWebMessages(HttpListenerContext Context, String bsSessionId, String bsDialogId)
+        {
+            StringBuilder sb = new StringBuilder("[");
+            lock (m_StackLock)
+            {
+                CSessionThread Worker = FindDialog(bsSessionId, bsDialogId);
+                if ((Worker == null) || !Worker.Running)
+                {
+                    // Ein beendeter Worker (BSH gesetzt, läuft nicht mehr) verlässt die Liste mit seinen Modaldialogen.
+                    if ((Worker != null) && (Worker.BSH != null))
+                        foreach (String bsId in new List<String>(m_Dialogs.Keys))
+                            if (m_Dialogs[bsId] == Worker) m_Dialogs.Remove(bsId);
+                    Send(Context, 404, null, null);
+                    return;
+                }
+                JsonStructure msg;
+                while ((msg = VbsMessageStack.GetWebMessage(bsDialogId)) != null)
+                {
+                    // Modaldialoge laufen im Thread des Workers; die Seite erfährt ihre ID nur aus modalBegin.
+                    switch (msg.GetString("msg"))
+                    {
+                        case "modalBegin" : m_Dialogs[msg.GetString("dialogId")] = Worker;  break;
+                        case "modalEnd"   : m_Dialogs.Remove(msg.GetString("dialogId"));     break;
+                    }
+                    if (sb.Length > 1) sb.Append(',');
+                    sb.Append(msg.AsJson());
+                }
+            }
+            sb.Append(']');
+            SendJson(Context, sb.ToString());
+        }
+
+        /// <summary>
+        /// Ein Dialog, den ein anderer (RunMdiDocument) geöffnet hat; die Seite erfährt ihn aus newFormCreated.
+        /// </summary>
+        private void OnShowMdiDocument(CSessionThread newThread)
+        {
+            lock (m_StackLock) m_Dialogs[newThread.ID] = newThread;
+        }
+
+        /// <summary>
+        /// Der Worker des Dialogs, wenn er zu dieser Session gehört, sonst null. Nur unter m_StackLock.
+        /// </summary>
+        private CSessionThread FindDialog(String bsSessionId, String bsDialogId)
+        {
+            CSessionThread Worker;
+            if (!m_Dialogs.TryGetValue(bsDialogId, out Worker) || (Worker.Session.ID != bsSessionId)) return null;
+            return Worker;
+        }
+
+        private static JsonStructure JsonAnswer(bool bOk)
+        {
+            // Die Seite prüft einen echten Wahrheitswert, kein "1"/"0".
+            return new JsonParser().Parse(bOk ? "{\"ok\":true}" : "{\"ok\":false}");
+        }
+        #endregion
+
+        #region Dateien
+
+        /// <summary>
+        /// Einmal-Link von ImplementCVbsBsh.CreateOneTimeLink: die Datei tempPrefix + Name im Temp-Ordner wird
+        /// einmal ausgeliefert und dann gelöscht.
+        /// </summary>
+        private void HandleDownload(HttpListenerContext Context, String bsName)
+        {
+            // Nur Namen, wie CreateOneTimeLink sie bildet (Guid und Endung): kein Pfad aus dem Temp-Ordner hinaus.
+            if (String.IsNullOrEmpty(bsName) || !Regex.IsMatch(bsName, @"^[0-9A-Za-z\-]+(\.[0-9A-Za-z]+)?$"))
+            {
+                Send(Context, 404, null, null);
+                return;
+            }
+            String bsFile = Path.Combine(m_Service.tempPath, m_Service.tempPrefix + bsName);
+            byte[] Data;
+            try
+            {
+                Data = File.ReadAllBytes(bsFile);
+                File.Delete(bsFile);
+            }
+            catch (Exception)
+            {
+                Send(Context, 404, null, null);
+                return;
+            }
+            Send(Context, 200, GetMimeType(bsName), Data);
+        }
+
+        private void HandleFile(HttpListenerContext Context, String[] Parts)
+        {
+            String bsFolder;
+            if ((Parts.Length < 2) || !m_WebRootFolders.TryGetValue(Parts[0], out bsFolder))
+            {
+                Send(Context, 404, null, null);
+                return;
+            }
+            for (int i = 1; i < Parts.Length; i++)
+            {
+                if ((Parts[i] == "") || (Parts[i] == ".") || (Parts[i] == "..") || (Parts[i].IndexOfAny(new char[] { '/', '\\', ':' }) >= 0))
+                {
+                    Send(Context, 404, null, null);
+                    return;
+                }
+            }
+            String bsFile = Path.Combine(bsFolder, String.Join(Path.DirectorySeparatorChar.ToString(), Parts, 1, Parts.Length - 1));
+            if (!File.Exists(bsFile))
+            {
+                Send(Context, 404, null, null);
+                return;
+            }
+            Send(Context, 200, GetMimeType(bsFile), File.ReadAllBytes(bsFile));
+        }
+
+        /// <summary>
+        /// Zuerst die Einstellung MimeTypes (".svg=image/svg+xml"), sonst die Liste des Frameworks.
+        /// </summary>
+        private String GetMimeType(String bsFile)
+        {
+            String bsType;
+            if (m_MimeTypes.TryGetValue(Path.GetExtension(bsFile), out bsType)) return bsType;
+            return MimeMapping.GetMimeMapping(bsFile);
+        }
+        #endregion
+
+        #region HTTP
+
+        private static String ReadBody(HttpListenerRequest Request)
+        {
+            using (StreamReader Reader = new StreamReader(Request.InputStream, Encoding.UTF8))
+                return Reader.ReadToEnd();
+        }
+
+        private static void SendJson(HttpListenerContext Context, String bsJson)
+        {
+            Context.Response.Headers["Cache-Control"] = "no-store";
+            Send(Context, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(bsJson));
+        }
+
+        private static void Send(HttpListenerContext Context, int nStatus, String bsContentType, byte[] Data)
+        {
+            HttpListenerResponse Response = Context.Response;
+            Response.StatusCode = nStatus;
+            if (bsContentType != null) Response.ContentType = bsContentType;
+            if (Data == null) Data = new byte[0];
+            Response.ContentLength64 = Data.Length;
+            Response.OutputStream.Write(Data, 0, Data.Length);
+        }
+        #endregion
+    }
+}

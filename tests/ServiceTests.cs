@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using calriDex;
+using craftsBase.Client;
+using craftsBase.Message;
+using craftsMgt;
+using craftsMgt.Database;
+using craftsMTBase.BrireZa;
+using DemoCompany;
+using saXmlHtmlParser.Json;
+using Xunit;
+
+namespace craftsTests
+{
+  // Die Tests mit der Demofirma setzen CRAFTS_CONFIG_DIR und benutzen die statischen ClassicDatabase.sqlStructFolder,
+  // MessageLog und VbsMessageStack (dieser ohne Sperre, Worker laufen in eigenen Threads): die Sammlung "craftsConfig"
+  // läuft darum allein, nach allen parallelen Sammlungen (auch nach "ClassicDatabase").
+  [CollectionDefinition("craftsConfig", DisableParallelization = true)]
+  public class CraftsConfigCollection { }
+
+  /// <summary>
+  /// Demofirma (stubs/DemoCompany) in einem Temp-Einstellungsordner; Meldungen von ErrorDisplay werden gesammelt.
+  /// </summary>
+  public sealed class DemoUmgebung : IDisposable
+  {
+    readonly string m_OldFolder = Environment.GetEnvironmentVariable(craftsMgtServiceConfig.ConfigFolderVariable);
+    readonly string m_OldStruct = ClassicDatabase.sqlStructFolder;
+    readonly string m_OldLog = MessageLog.LogFileName;
+    readonly string m_Folder = Path.Combine(Path.GetTempPath(), "craftsDemo_" + Guid.NewGuid().ToString("N"));
+    public readonly List<string> Fehler = new List<string>();
+
+    public DemoUmgebung()
+    {
+      Environment.SetEnvironmentVariable(craftsMgtServiceConfig.ConfigFolderVariable, m_Folder);
+      ErrorDisplay.ShowInfoHandler += Melden;
+      Assert.NotEqual("", DemoFirma.Anlegen());
+    }
+
+    void Melden(string bsMsg, string bsHeadLine)
+    {
+      if (bsHeadLine != null) lock (Fehler) Fehler.Add(bsHeadLine + ": " + bsMsg);
+    }
+
+    public void Dispose()
+    {
+      ErrorDisplay.ShowInfoHandler -= Melden;
+      MessageLog.LogFileName = m_OldLog;
+      ClassicDatabase.sqlStructFolder = m_OldStruct;
+      Environment.SetEnvironmentVariable(craftsMgtServiceConfig.ConfigFolderVariable, m_OldFolder);
+      try { Directory.Delete(m_Folder, true); } catch (IOException) { }
+    }
+
+    // Nachrichten an "web:<id>" sammeln, bis eine bsExpected enthält (höchstens 20 s); eine Zeile je Nachricht,
+    // bei "invoke" ihr Skript
+    public static string WebMessages(string bsId, string bsExpected)
+    {
+      StringBuilder sb = new StringBuilder();
+      for (int i = 0; i < 2000 && sb.ToString().IndexOf(bsExpected, StringComparison.Ordinal) < 0; i++)
+      {
+        JsonStructure msg = VbsMessageStack.GetWebMessage(bsId);
+        if (msg == null) Thread.Sleep(10);
+        else             sb.Append(msg.GetString("script") ?? msg.AsJson()).Append('\n');
+      }
+      return sb.ToString();
+    }
+  }
+
+  // 007 craftsMTBase mit der Demofirma: Service, Anmeldung, Startformular 85 mit seinen Nachrichten, Rückfrage 82.
+  [Collection("craftsConfig")]
+  public class ServiceTests : IDisposable
+  {
+    readonly DemoUmgebung m_Demo = new DemoUmgebung();
+    readonly CService m_Service = new CService();
+    readonly List<CSessionThread> m_Threads = new List<CSessionThread>();
+
+    public ServiceTests()
+    {
+      Assert.True(m_Service.Start(DemoFirma.Instanz));
+    }
+
+    public void Dispose()
+    {
+      m_Service.ShutDown();
+      // Worker schließen ihre Datenbank, nachdem die Seite ihre Nachrichten abgeholt hat
+      foreach (CSessionThread t in m_Threads)
+        for (int i = 0; i < 1000 && t.Running; i++)
+        {
+          while (VbsMessageStack.GetWebMessage(t.ID) != null) { }
+          Thread.Sleep(10);
+        }
+      m_Demo.Dispose();
+    }
+
+    static void Post(string bsId, string bsJson)
+    {
+      JsonStructure msg = new JsonParser().Parse(bsJson);
+      msg.Add("target", "app:" + bsId);
+      Assert.True(VbsMessageStack.PostMessage(ref msg));
+    }
+
+    // angemeldete Session mit dem StartForm-Dialog, der Nachrichten annimmt
+    CSessionThread StartDialog()
+    {
+      CSession Session = m_Service.CreateSession();
+      Assert.True(Session.Start(DemoFirma.Benutzer.ToLowerInvariant(), DemoFirma.Kennwort, "test-pc"));
+      CSessionThread t = Session.CreateThread(0, null, null);
+      m_Threads.Add(t);
+      for (int i = 0; i < 2000 && (!t.Running || t.FormStartPending) && !Session.IsInactive; i++) Thread.Sleep(10);
+      Assert.True(t.Running && !t.FormStartPending, string.Join("\n", m_Demo.Fehler));
+      return t;
+    }
+
+    [Fact]
+    public void Start_InstanceWithoutDatabase_Refused()
+    {
+      Assert.NotNull(m_Service.CreateSession());
+      CService Service = new CService();
+      Assert.False(Service.Start("ohneDaten"));
+      Assert.Null(Service.CreateSession());
+    }
+
+    [Fact]
+    public void SessionStart_RightPassword_WrongRefused()
+    {
+      CSession Session = m_Service.CreateSession();
+      Assert.True(Session.Start(DemoFirma.Benutzer, DemoFirma.Kennwort, "test-pc"));
+      Assert.Equal(DemoFirma.Benutzer, Session.userName);
+      CSession Other = m_Service.CreateSession();
+      Assert.False(Other.Start(DemoFirma.Benutzer, DemoFirma.Kennwort + "x", "test-pc"));
+    }
+
+    [Fact]
+    public void CreateThread_StartForm85_TempTablesAndFirstMessages()
+    {
+      CSessionThread t = StartDialog();
+      Assert.Equal(85, t.FormNumber);
+      Assert.Equal("Startseite", t.Title);
+      foreach (string bsAlias in new[] { "tmpBelSuSp", "tmpBelSuSpRef", "tmpBelTree", "tmpBelDisplay", "tmpKGSummen",
+                                          "tmpBelPosMwstSplit", "tmpBelegMwstSummen", "tmpBelegMwstKennzeichen" })
+        Assert.True(t.BSH.TestTable(bsAlias), bsAlias);
+
+      Post(t.ID, "{\"msg\":\"webSiteInit\"}");
+      Post(t.ID, "{\"msg\":\"webSiteReady\"}");
+      string bsMsgs = DemoUmgebung.WebMessages(t.ID, "webViewControl_Navigate");
+      Assert.Contains("updateFormLayout(", bsMsgs);
+      Assert.Contains("tabControl_selectPage(", bsMsgs);
+      Assert.Contains("\"typeName\":\"container\",\"id\":\"SubForm\"", bsMsgs);
+      Assert.Contains("webViewControl_Initialize(", bsMsgs);
+      Assert.Contains("startMenu.html?controlId=SubForm_C2001", bsMsgs);
+    }
+
+    [Fact]
+    public void ConfirmDialog82_AnsweredThroughMessages()
+    {
+      CSessionThread t = StartDialog();
+      Post(t.ID, "{\"msg\":\"webSiteInit\"}");
+      Post(t.ID, "{\"msg\":\"webSiteReady\"}");
+      DemoUmgebung.WebMessages(t.ID, "webViewControl_Navigate");
+
+      // Kopfzeile eines Menüs (Typ 0) wählen: Formular 85 fragt mit Confirm2 (Formular 82, modal)
+      Post(t.ID, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-0\"}");
+      string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
+      string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
+
+      Post(bsModal, "{\"msg\":\"webSiteInit\"}");
+      Post(bsModal, "{\"msg\":\"webSiteReady\"}");
+      DemoUmgebung.WebMessages(bsModal, "Confirm2.html");
+      Post(bsModal, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"updateAll\"}");
+      Assert.Contains("wird nicht mehr unterst", DemoUmgebung.WebMessages(bsModal, "setInfoText"));
+
+      Post(bsModal, "{\"msg\":\"onClick\",\"control\":\"SubForm_C2002\"}");
+      string bsEnd = DemoUmgebung.WebMessages(t.ID, "modalEnd");
+      Assert.Contains(bsModal, bsEnd);
+      Assert.True(t.Running);
+    }
+
+    [Fact]
+    public void FormInstance_NumberWithoutForm_Null()
+    {
+      Assert.Null(FormInstance.CreateInstance(9999, null));
+    }
+  }
+}
