@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using craftsMgt;
@@ -122,6 +123,27 @@ namespace craftsTests
       string bsMsgs = await PollUntil(a, "addMenuItem");
       Assert.Contains("setOutline", bsMsgs);
       Assert.Contains("demo|DEMO|Web|test-pc", bsMsgs);
+    }
+
+    [Fact]
+    public async Task MenuEntry_OpensForm12_AsNewDialog()
+    {
+      JsonStructure a = await Login(DemoFirma.Kennwort);
+      await Start(a);
+      // Eintrag 4 des Systemmenüs (Menu.tsv) ist Formular 12: Formular 85 ruft RunMdiForm, die Seite erfährt den neuen Dialog
+      Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2004-4\"}"));
+      Match m = Regex.Match(await PollUntil(a, "newFormCreated"), "newFormCreated\".*?\"dialogId\"\\s*:\\s*\"([^\"]+)\"");
+      Assert.True(m.Success);
+      JsonStructure d = new JsonStructure();
+      d.Add("sessionId", a.GetString("sessionId"));
+      d.Add("dialogId", m.Groups[1].Value);
+      // wie die Seite: webSiteInit wiederholen, bis der neue Worker angemeldet ist
+      HttpStatusCode nStatus = HttpStatusCode.NotFound;
+      for (int i = 0; i < 100 && nStatus != HttpStatusCode.OK; i++)
+        if ((nStatus = await Post(d, "{\"msg\":\"webSiteInit\"}")) != HttpStatusCode.OK) await Task.Delay(100);
+      Assert.Equal(HttpStatusCode.OK, nStatus);
+      Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"webSiteReady\"}"));
+      Assert.Contains("about.html", await PollUntil(d, "about.html"));
     }
 
     [Fact]
