@@ -281,7 +281,9 @@ namespace craftsMTBase.BrireZa
         private static JsonStructure JsonAnswer(bool bOk)
         {
             // Die Seite prüft einen echten Wahrheitswert, kein "1"/"0".
-            return new JsonParser().Parse(bOk ? "{\"ok\":true}" : "{\"ok\":false}");
+            JsonStructure Answer = new JsonStructure();
+            Answer.Add("ok", bOk);
+            return Answer;
         }
         #endregion
 

@@ -87,18 +87,8 @@ namespace craftsMgt.Database
 			if (bsConnectString.IndexOf('=') < 0)
 				return FullPath(bsConnectString);
 
-			string bsSource = "", bsCatalog = "";
-			foreach (string bsTeil in bsConnectString.Split(';'))
-			{
-				int nPos = bsTeil.IndexOf('=');
-				if (nPos <= 0)
-					continue;
-				string bsName = bsTeil.Substring(0, nPos).Trim();
-				if (string.Equals(bsName, "Data Source", StringComparison.OrdinalIgnoreCase))
-					bsSource = bsTeil.Substring(nPos + 1).Trim();
-				else if (string.Equals(bsName, "Initial Catalog", StringComparison.OrdinalIgnoreCase))
-					bsCatalog = bsTeil.Substring(nPos + 1).Trim();
-			}
+			craftsMgtTokenDictionary tokens = craftsMgtTools.ListTokens(bsConnectString);
+			string bsSource = tokens.Get("Data Source"), bsCatalog = tokens.Get("Initial Catalog");
 			if (bsSource == "")
 				return "";
 			return bsCatalog == "" ? FullPath(bsSource) : Path.Combine(FullPath(bsSource), bsCatalog);
