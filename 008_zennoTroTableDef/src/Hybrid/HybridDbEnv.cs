@@ -42,21 +42,16 @@ namespace zennoTro.Hybrid
     // Pfad der Definition einer permanenten Tabelle oder null
     private string Definition(string bsName)
     {
-      string bsPfad;
-      for (int nVersuch = 0; nVersuch < 2; nVersuch++)
+      if (m_Definitionen == null)
       {
-        if (m_Definitionen == null || nVersuch > 0)
-        {
-          m_Definitionen = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-          if (Directory.Exists(m_bsStructFolder))
-            foreach (string bsDatei in Directory.GetFiles(m_bsStructFolder))
-              if (string.Equals(Path.GetExtension(bsDatei), ".str", StringComparison.OrdinalIgnoreCase))
-                m_Definitionen[Path.GetFileNameWithoutExtension(bsDatei)] = bsDatei;
-        }
-        if (m_Definitionen.TryGetValue(bsName, out bsPfad))
-          return bsPfad;
+        m_Definitionen = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        if (Directory.Exists(m_bsStructFolder))
+          foreach (string bsDatei in Directory.GetFiles(m_bsStructFolder))
+            if (string.Equals(Path.GetExtension(bsDatei), ".str", StringComparison.OrdinalIgnoreCase))
+              m_Definitionen[Path.GetFileNameWithoutExtension(bsDatei)] = bsDatei;
       }
-      return null;
+      string bsPfad;
+      return m_Definitionen.TryGetValue(bsName, out bsPfad) ? bsPfad : null;
     }
 
     // Datei auch bei anderer Groß-/Kleinschreibung und mit '\' als Trenner finden
