@@ -193,7 +193,7 @@ namespace dalririo.translated {
             a.cy = 8;
             a.Visible = true;
             a.Enabled = true;
-            a.InputType = craftsBase.Interfaces.craftsInputType.craftsStatic;
+            a.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return a;
         }
         private craftsBase.Interfaces.IVbsEdit Create_Toolbar_IVbsEdit_2001() {
@@ -422,7 +422,7 @@ namespace dalririo.translated {
             a.cy = 8;
             a.Visible = true;
             a.Enabled = true;
-            a.InputType = craftsBase.Interfaces.craftsInputType.craftsStatic;
+            a.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return a;
         }
         private craftsBase.Interfaces.IVbsStatic Create_Page1001_IVbsStatic_1003() {
@@ -434,7 +434,7 @@ namespace dalririo.translated {
             a.cy = 8;
             a.Visible = true;
             a.Enabled = true;
-            a.InputType = craftsBase.Interfaces.craftsInputType.craftsStatic;
+            a.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return a;
         }
         private craftsBase.Interfaces.IVbsStatic Create_Page1001_IVbsStatic_1004() {
@@ -446,7 +446,7 @@ namespace dalririo.translated {
             a.cy = 8;
             a.Visible = true;
             a.Enabled = true;
-            a.InputType = craftsBase.Interfaces.craftsInputType.craftsStatic;
+            a.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return a;
         }
         private craftsBase.Interfaces.IVbsEdit Create_Page1001_IVbsEdit_2001() {

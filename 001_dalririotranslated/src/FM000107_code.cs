@@ -503,7 +503,7 @@ namespace dalririo.translated
 			oCraftsControl.cy = 8;
 			oCraftsControl.Visible = true;
 			oCraftsControl.Enabled = true;
-			oCraftsControl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNONE;
+			oCraftsControl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return oCraftsControl;
 		}
 		

@@ -166,7 +166,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInput7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -180,7 +180,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInput7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -207,7 +207,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInput7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -221,7 +221,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInput7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -248,7 +248,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInput7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 

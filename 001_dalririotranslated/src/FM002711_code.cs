@@ -1542,7 +1542,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1557,7 +1557,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1572,7 +1572,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1587,7 +1587,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1602,7 +1602,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1617,7 +1617,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1632,7 +1632,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1647,7 +1647,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1662,7 +1662,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1677,7 +1677,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1692,7 +1692,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1707,7 +1707,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1722,7 +1722,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1737,7 +1737,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1752,7 +1752,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1767,7 +1767,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1782,7 +1782,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1797,7 +1797,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1812,7 +1812,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -1827,7 +1827,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -2923,7 +2923,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -2938,7 +2938,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -2953,7 +2953,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -2968,7 +2968,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -3180,7 +3180,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -3195,7 +3195,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -3210,7 +3210,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -3225,7 +3225,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 
@@ -3240,7 +3240,7 @@ namespace dalririo.translated
 			c.cy = 8;
 			c.Visible = true;
 			c.Enabled = true;
-			c.InputType = craftsInputType.craftsInputTypeAlphaNumeric;
+			c.InputType = craftsInputType.Static;
 			return c;
 		}
 

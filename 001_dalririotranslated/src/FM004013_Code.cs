@@ -743,7 +743,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.kcraftsAny;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
 

@@ -392,7 +392,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.csIALIGN;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return ctrl;
         }
 

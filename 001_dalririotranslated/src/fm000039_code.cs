@@ -454,7 +454,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.TYPE_STRING;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 

@@ -1410,7 +1410,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.csText;
+            oControl.InputType = craftsInputType.Static;
             return oControl;
         }
         

@@ -270,7 +270,7 @@ namespace dalririo.translated
                 c.cy = 8;
                 c.Visible = true;
                 c.Enabled = true;
-                c.InputType = craftsInputType.craftsInputDescription;
+                c.InputType = craftsInputType.Static;
 
                 return c;
             }

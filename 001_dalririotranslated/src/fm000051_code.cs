@@ -120,7 +120,7 @@ namespace dalririo.translated
 			tmpVbsStatic.y = 5;
 			tmpVbsStatic.Visible = true;
 			tmpVbsStatic.Enabled = true;
-			tmpVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.IT_CharacterValue;
+			tmpVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			result = tmpVbsStatic;
 			return result;
 		}

@@ -32,7 +32,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -54,7 +54,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -76,7 +76,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = false;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -98,7 +98,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = false;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -116,7 +116,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -134,7 +134,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -156,7 +156,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -174,7 +174,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -192,7 +192,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -210,7 +210,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }
@@ -228,7 +228,7 @@ namespace dalririo.translated
             ((ICraftsControl)result).cy = 8;
             ((ICraftsControl)result).Visible = true;
             ((ICraftsControl)result).Enabled = true;
-            ((ICraftsControl)result).InputType = craftsInputType.IT_NONE;
+            ((ICraftsControl)result).InputType = craftsInputType.Static;
             
             return result;
         }

@@ -549,7 +549,7 @@ namespace dalririo.translated
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
             // Every label on this page uses cit_Text as its InputType.
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -568,7 +568,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         private craftsBase.Interfaces.IVbsStatic Create_Page1002_IVbsStatic_1005()
@@ -583,7 +583,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -601,7 +601,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         private craftsBase.Interfaces.IVbsStatic Create_Page1002_IVbsStatic_1007()
@@ -616,7 +616,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         private craftsBase.Interfaces.IVbsStatic Create_Page1002_IVbsStatic_1008()
@@ -631,7 +631,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -652,7 +652,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -672,7 +672,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -691,7 +691,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         /// <summary>
@@ -712,7 +712,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.cit_Text;
+            Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }
         #endregion

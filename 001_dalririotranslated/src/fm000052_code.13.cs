@@ -314,7 +314,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.vbcsTelephone;
+            obj.InputType = craftsInputType.Static;
             return (IVbsStatic) obj;
         }
 
@@ -330,7 +330,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.vbcsTelephone;
+            obj.InputType = craftsInputType.Static;
             return (IVbsStatic) obj;
         }
 
@@ -346,7 +346,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.vbcsTelephone;
+            obj.InputType = craftsInputType.Static;
             return (IVbsStatic) obj;
         }
 
@@ -360,7 +360,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.vbcsTelephone;
+            obj.InputType = craftsInputType.Static;
             return (IVbsStatic) obj;
         }
 
@@ -374,7 +374,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.vbcsTelephone;
+            obj.InputType = craftsInputType.Static;
             return (IVbsStatic) obj;
         }
 

@@ -356,7 +356,7 @@ namespace dalririo.translated
 			C1002.Visible = true;
 			C1002.Enabled = true;
 			// craftsInputLabel makes this static a plain label rather than an input.
-			C1002.InputType = craftsInputType.craftsInputLabel;
+			C1002.InputType = craftsInputType.Static;
 
 			return C1002;
 		}
@@ -373,7 +373,7 @@ namespace dalririo.translated
 			C1003.cy = 8;
 			C1003.Visible = true;
 			C1003.Enabled = true;
-			C1003.InputType = craftsInputType.craftsInputLabel;
+			C1003.InputType = craftsInputType.Static;
 
 			return C1003;
 		}
@@ -390,7 +390,7 @@ namespace dalririo.translated
 			C1004.cy = 8;
 			C1004.Visible = true;
 			C1004.Enabled = true;
-			C1004.InputType = craftsInputType.craftsInputLabel;
+			C1004.InputType = craftsInputType.Static;
 
 			return C1004;
 		}
@@ -407,7 +407,7 @@ namespace dalririo.translated
 			C1005.cy = 8;
 			C1005.Visible = true;
 			C1005.Enabled = true;
-			C1005.InputType = craftsInputType.craftsInputLabel;
+			C1005.InputType = craftsInputType.Static;
 
 			return C1005;
 		}
@@ -424,7 +424,7 @@ namespace dalririo.translated
 			C1006.cy = 8;
 			C1006.Visible = true;
 			C1006.Enabled = true;
-			C1006.InputType = craftsInputType.craftsInputLabel;
+			C1006.InputType = craftsInputType.Static;
 
 			return C1006;
 		}
@@ -441,7 +441,7 @@ namespace dalririo.translated
 			C1007.cy = 8;
 			C1007.Visible = true;
 			C1007.Enabled = true;
-			C1007.InputType = craftsInputType.craftsInputLabel;
+			C1007.InputType = craftsInputType.Static;
 
 			return C1007;
 		}
@@ -477,7 +477,7 @@ namespace dalririo.translated
 			C1009.cy = 8;
 			C1009.Visible = true;
 			C1009.Enabled = true;
-			C1009.InputType = craftsInputType.craftsInputLabel;
+			C1009.InputType = craftsInputType.Static;
 
 			return C1009;
 		}
@@ -494,7 +494,7 @@ namespace dalririo.translated
 			C1010.cy = 8;
 			C1010.Visible = true;
 			C1010.Enabled = true;
-			C1010.InputType = craftsInputType.craftsInputLabel;
+			C1010.InputType = craftsInputType.Static;
 
 			return C1010;
 		}
@@ -511,7 +511,7 @@ namespace dalririo.translated
 			C1011.cy = 8;
 			C1011.Visible = true;
 			C1011.Enabled = true;
-			C1011.InputType = craftsInputType.craftsInputLabel;
+			C1011.InputType = craftsInputType.Static;
 
 			return C1011;
 		}
@@ -528,7 +528,7 @@ namespace dalririo.translated
 			C1012.cy = 8;
 			C1012.Visible = true;
 			C1012.Enabled = true;
-			C1012.InputType = craftsInputType.craftsInputLabel;
+			C1012.InputType = craftsInputType.Static;
 
 			return C1012;
 		}
@@ -545,7 +545,7 @@ namespace dalririo.translated
 			C1013.cy = 8;
 			C1013.Visible = true;
 			C1013.Enabled = true;
-			C1013.InputType = craftsInputType.craftsInputLabel;
+			C1013.InputType = craftsInputType.Static;
 
 			return C1013;
 		}
@@ -562,7 +562,7 @@ namespace dalririo.translated
 			C1014.cy = 8;
 			C1014.Visible = true;
 			C1014.Enabled = true;
-			C1014.InputType = craftsInputType.craftsInputLabel;
+			C1014.InputType = craftsInputType.Static;
 
 			return C1014;
 		}
@@ -581,7 +581,7 @@ namespace dalririo.translated
 			C1015.cy = 8;
 			C1015.Visible = true;
 			C1015.Enabled = true;
-			C1015.InputType = craftsInputType.craftsInputLabel;
+			C1015.InputType = craftsInputType.Static;
 
 			return C1015;
 		}

@@ -20,7 +20,7 @@ namespace dalririo.translated
             ctl.cy          = 8;
             ctl.Visible     = true;
             ctl.Enabled     = true;
-            ctl.InputType   = craftsInputType.craftsField;
+            ctl.InputType   = craftsInputType.Static;
             return ctl;
         }
 
@@ -34,7 +34,7 @@ namespace dalririo.translated
             ctl.cy          = 8;
             ctl.Visible     = true;
             ctl.Enabled     = true;
-            ctl.InputType   = craftsInputType.craftsField;
+            ctl.InputType   = craftsInputType.Static;
             return ctl;
         }
 
@@ -48,7 +48,7 @@ namespace dalririo.translated
             ctl.cy          = 8;
             ctl.Visible     = true;
             ctl.Enabled     = true;
-            ctl.InputType   = craftsInputType.craftsField;
+            ctl.InputType   = craftsInputType.Static;
             return ctl;
         }
 
@@ -452,7 +452,7 @@ namespace dalririo.translated
             ctl.cy          = 8;
             ctl.Visible     = true;
             ctl.Enabled     = true;
-            ctl.InputType   = craftsInputType.craftsField;
+            ctl.InputType   = craftsInputType.Static;
             return ctl;
         }
 
@@ -468,7 +468,7 @@ namespace dalririo.translated
             // run time.
             ctl.Visible     = false;
             ctl.Enabled     = true;
-            ctl.InputType   = craftsInputType.craftsField;
+            ctl.InputType   = craftsInputType.Static;
             return ctl;
         }
 
@@ -483,7 +483,7 @@ namespace dalririo.translated
             // The "/" separator also starts hidden, like the Zeitraum label beside it.
             ctl.Visible    = false;
             ctl.Enabled    = true;
-            ctl.InputType  = craftsInputType.craftsField;
+            ctl.InputType  = craftsInputType.Static;
             return ctl;
         }
 

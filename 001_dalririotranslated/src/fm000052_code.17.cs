@@ -375,7 +375,7 @@ namespace dalririo.translated
 			_Result_.Enabled = true;
 			// All labels on this page use the Form input type. Keep it consistent when adding a
 			// label.
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 
@@ -389,7 +389,7 @@ namespace dalririo.translated
 			_Result_.cy = 8;
 			_Result_.Visible = true;
 			_Result_.Enabled = true;
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 
@@ -403,7 +403,7 @@ namespace dalririo.translated
 			_Result_.cy = 8;
 			_Result_.Visible = true;
 			_Result_.Enabled = true;
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 
@@ -432,7 +432,7 @@ namespace dalririo.translated
 			_Result_.cy = 8;
 			_Result_.Visible = true;
 			_Result_.Enabled = true;
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 
@@ -446,7 +446,7 @@ namespace dalririo.translated
 			_Result_.cy = 8;
 			_Result_.Visible = true;
 			_Result_.Enabled = true;
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 
@@ -460,7 +460,7 @@ namespace dalririo.translated
 			_Result_.cy = 8;
 			_Result_.Visible = true;
 			_Result_.Enabled = true;
-			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Form;
+			_Result_.InputType = craftsBase.Interfaces.craftsInputType.Static;
 			return _Result_;
 		}
 

@@ -207,7 +207,7 @@ public partial class fm000052_code : CVbsFormModule, Ifm000052_code
         ctrl.Visible = true;
         ctrl.Enabled = true;
         // The label is given a relation-key input type, even though it is a static control.
-        ctrl.InputType = craftsInputType.craftsInputRelKeyField;
+        ctrl.InputType = craftsInputType.Static;
         return ctrl;
     }
 
@@ -531,7 +531,7 @@ public partial class fm000052_code : CVbsFormModule, Ifm000052_code
         ctrl.Visible = true;
         ctrl.Enabled = true;
         // All labels on this panel use the relation-key input type, like the toolbar label.
-        ctrl.InputType = craftsInputType.craftsInputRelKeyField;
+        ctrl.InputType = craftsInputType.Static;
         return ctrl;
     }
 
@@ -547,7 +547,7 @@ public partial class fm000052_code : CVbsFormModule, Ifm000052_code
         ctrl.cy = 8;
         ctrl.Visible = true;
         ctrl.Enabled = true;
-        ctrl.InputType = craftsInputType.craftsInputRelKeyField;
+        ctrl.InputType = craftsInputType.Static;
         return ctrl;
     }
 
@@ -561,7 +561,7 @@ public partial class fm000052_code : CVbsFormModule, Ifm000052_code
         ctrl.cy = 8;
         ctrl.Visible = true;
         ctrl.Enabled = true;
-        ctrl.InputType = craftsInputType.craftsInputRelKeyField;
+        ctrl.InputType = craftsInputType.Static;
         return ctrl;
     }
 
@@ -575,7 +575,7 @@ public partial class fm000052_code : CVbsFormModule, Ifm000052_code
         ctrl.cy = 8;
         ctrl.Visible = true;
         ctrl.Enabled = true;
-        ctrl.InputType = craftsInputType.craftsInputRelKeyField;
+        ctrl.InputType = craftsInputType.Static;
         return ctrl;
     }
 }

@@ -25,7 +25,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -41,7 +41,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -72,7 +72,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -86,7 +86,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -100,7 +100,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -134,7 +134,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 
@@ -148,7 +148,7 @@ namespace dalririo.translated
             VbsStatic.cy = 8;
             VbsStatic.Visible = true;
             VbsStatic.Enabled = true;
-            VbsStatic.InputType = craftsInputType.FillChar;
+            VbsStatic.InputType = craftsInputType.Static;
             return VbsStatic;
         }
 

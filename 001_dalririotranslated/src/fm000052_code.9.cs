@@ -28,7 +28,7 @@ namespace dalririo.translated
             obj.Enabled = true;
             // Every label on this page uses the same input type and size 40 x 8. Keep new labels
             // consistent so the columns line up.
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1004()
@@ -41,7 +41,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1005()
@@ -54,7 +54,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1006()
@@ -67,7 +67,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1015()
@@ -80,7 +80,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1007()
@@ -93,7 +93,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1002()
@@ -106,7 +106,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsGroupbox Create_Page1001_IVbsGroupbox_1008()
@@ -133,7 +133,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1011()
@@ -146,7 +146,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1012()
@@ -159,7 +159,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1013()
@@ -172,7 +172,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1014()
@@ -185,7 +185,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1010()
@@ -198,7 +198,7 @@ namespace dalririo.translated
             obj.cy = 8;
             obj.Visible = true;
             obj.Enabled = true;
-            obj.InputType = craftsInputType.ctypeInhaltsfrei;
+            obj.InputType = craftsInputType.Static;
             return obj;
         }
         /// <summary>

@@ -417,7 +417,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.craftsLabelType;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 

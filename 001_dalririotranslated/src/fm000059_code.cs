@@ -376,7 +376,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputLabel;
+            ctl.InputType = craftsInputType.Static;
 
             return ctl;
         }
@@ -393,7 +393,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputLabel;
+            ctl.InputType = craftsInputType.Static;
 
             return ctl;
         }
@@ -410,7 +410,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputLabel;
+            ctl.InputType = craftsInputType.Static;
 
             return ctl;
         }
@@ -427,7 +427,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputLabel;
+            ctl.InputType = craftsInputType.Static;
 
             return ctl;
         }

@@ -1134,7 +1134,7 @@ namespace dalririo.translated
             o.cy = 8;
             o.Visible = true;
             o.Enabled = true;
-            o.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            o.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return o;
         }
 
@@ -1148,7 +1148,7 @@ namespace dalririo.translated
             o.cy = 8;
             o.Visible = true;
             o.Enabled = true;
-            o.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            o.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return o;
         }
 
@@ -1162,7 +1162,7 @@ namespace dalririo.translated
             o.cy = 8;
             o.Visible = true;
             o.Enabled = true;
-            o.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            o.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return o;
         }
 

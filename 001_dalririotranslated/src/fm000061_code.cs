@@ -679,7 +679,7 @@ namespace dalririo.translated
             result.cy = Convert.ToSingle(8);
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsBold;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 

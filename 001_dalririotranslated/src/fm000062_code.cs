@@ -271,7 +271,7 @@ namespace dalririo.translated
             result.cy = Convert.ToSingle(8);
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsBold;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -285,7 +285,7 @@ namespace dalririo.translated
             result.cy = Convert.ToSingle(8);
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsBold;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 

@@ -478,7 +478,7 @@ namespace dalririo.translated
             oCtl.cy = 8;
             oCtl.Visible = true;
             oCtl.Enabled = true;
-            oCtl.InputType = craftsBase.Interfaces.craftsInputType.craftsStatic;
+            oCtl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return oCtl;
         }
 

@@ -615,7 +615,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.VT_TOOLBAR_TEXT;
+            oControl.InputType = craftsInputType.Static;
             return oControl;
         }
 

@@ -538,7 +538,7 @@ namespace dalririo.translated
             CTL.cy = 8;
             CTL.Visible = true;
             CTL.Enabled = true;
-            CTL.InputType = craftsInputType.craftsInputTypeLabel;
+            CTL.InputType = craftsInputType.Static;
             return CTL;
         }
         private IVbsEdit Create_Toolbar_IVbsEdit_2001()

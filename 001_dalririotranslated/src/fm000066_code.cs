@@ -251,7 +251,7 @@ namespace dalririo.translated
             CTL.cy = 8;
             CTL.Visible = true;
             CTL.Enabled = true;
-            CTL.InputType = craftsInputType.craftsInputTypeLabel;
+            CTL.InputType = craftsInputType.Static;
             return CTL;
         }
         private IVbsStatic Create_Page1001_IVbsStatic_1003()
@@ -265,7 +265,7 @@ namespace dalririo.translated
             CTL.cy = 8;
             CTL.Visible = true;
             CTL.Enabled = true;
-            CTL.InputType = craftsInputType.craftsInputTypeLabel;
+            CTL.InputType = craftsInputType.Static;
             return CTL;
         }
         private IVbsEdit Create_Page1001_IVbsEdit_2001()

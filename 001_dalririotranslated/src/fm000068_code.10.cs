@@ -20,7 +20,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
         /// <summary>
@@ -503,7 +503,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
         private IVbsStatic Create_Page1012_IVbsStatic_1002()
@@ -516,7 +516,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
         private IVbsStatic Create_Page1012_IVbsStatic_1003()
@@ -529,7 +529,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
         private IVbsStatic Create_Page1012_IVbsStatic_1008()
@@ -542,7 +542,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
         /// <summary>
@@ -573,7 +573,7 @@ namespace dalririo.translated
             p_IVbsStatic.cy = 8;
             p_IVbsStatic.Visible = true;
             p_IVbsStatic.Enabled = true;
-            p_IVbsStatic.InputType = craftsInputType.craftsTextEdit;
+            p_IVbsStatic.InputType = craftsInputType.Static;
             return p_IVbsStatic;
         }
 

@@ -15,7 +15,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputStatic;
+            result.InputType = craftsInputType.Static;
             return result;
         }
         private IVbsEdit Create_Page1012_IVbsEdit_2005()

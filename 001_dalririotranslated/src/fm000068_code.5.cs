@@ -24,7 +24,7 @@ namespace dalririo.translated
 			Object.cy = 8;
 			Object.Visible = true;
 			Object.Enabled = true;
-			Object.InputType = craftsInputType.InputInteger;
+			Object.InputType = craftsInputType.Static;
 			return Object;
 		}
 
@@ -43,7 +43,7 @@ namespace dalririo.translated
 			Object.cy = 8;
 			Object.Visible = true;
 			Object.Enabled = true;
-			Object.InputType = craftsInputType.InputInteger;
+			Object.InputType = craftsInputType.Static;
 			return Object;
 		}
 
@@ -62,7 +62,7 @@ namespace dalririo.translated
 			Object.cy = 8;
 			Object.Visible = true;
 			Object.Enabled = true;
-			Object.InputType = craftsInputType.InputInteger;
+			Object.InputType = craftsInputType.Static;
 			return Object;
 		}
 

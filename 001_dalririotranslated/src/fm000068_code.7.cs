@@ -45,7 +45,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -59,7 +59,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -73,7 +73,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -87,7 +87,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -101,7 +101,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -115,7 +115,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -185,7 +185,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -201,7 +201,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -215,7 +215,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -229,7 +229,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -247,7 +247,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -261,7 +261,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -275,7 +275,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -293,7 +293,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -307,7 +307,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -321,7 +321,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -335,7 +335,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -349,7 +349,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -367,7 +367,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -381,7 +381,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -395,7 +395,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -409,7 +409,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -423,7 +423,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -442,7 +442,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 
@@ -456,7 +456,7 @@ namespace dalririo.translated
             static2.cy = 8.0;
             static2.Visible = true;
             static2.Enabled = true;
-            static2.InputType = craftsInputType.craftsInputType_SINP;
+            static2.InputType = craftsInputType.Static;
             return static2;
         }
 

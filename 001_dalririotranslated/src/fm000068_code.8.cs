@@ -564,7 +564,7 @@ namespace dalririo.translated
 			((ICraftsControl)RetVal).cy = 8;
 			((ICraftsControl)RetVal).Visible = true;
 			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Right;
+			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1003
@@ -578,7 +578,7 @@ namespace dalririo.translated
 			((ICraftsControl)RetVal).cy = 8;
 			((ICraftsControl)RetVal).Visible = true;
 			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Right;
+			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1005
@@ -592,7 +592,7 @@ namespace dalririo.translated
 			((ICraftsControl)RetVal).cy = 8;
 			((ICraftsControl)RetVal).Visible = true;
 			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Right;
+			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1006

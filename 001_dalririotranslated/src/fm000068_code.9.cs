@@ -25,7 +25,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -43,7 +43,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -62,7 +62,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -76,7 +76,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -95,7 +95,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -109,7 +109,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -123,7 +123,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -140,7 +140,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -154,7 +154,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -172,7 +172,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -570,7 +570,7 @@ namespace dalririo.translated
 			((ICraftsControl)iVbsStatic).cy = 8;
 			((ICraftsControl)iVbsStatic).Visible = true;
 			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.craftsIT_title;
+			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 	}

@@ -330,7 +330,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -344,7 +344,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -358,7 +358,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -372,7 +372,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -399,7 +399,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -413,7 +413,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -427,7 +427,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -441,7 +441,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -455,7 +455,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -469,7 +469,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -483,7 +483,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.visText;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 

@@ -397,7 +397,7 @@ namespace dalririo.translated
 			result.Enabled = true;
 			// InputType is set on each label, as it is on the input controls, even though the
 			// labels only show fixed text.
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -414,7 +414,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -431,7 +431,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -448,7 +448,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -465,7 +465,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -482,7 +482,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -503,7 +503,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -520,7 +520,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -539,7 +539,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -556,7 +556,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -573,7 +573,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -590,7 +590,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -608,7 +608,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -625,7 +625,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}
@@ -644,7 +644,7 @@ namespace dalririo.translated
 
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputString;
+			result.InputType = craftsInputType.Static;
 
 			return result;
 		}

@@ -164,7 +164,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputStatic;
+            result.InputType = craftsInputType.Static;
             return result;
         }
         private IVbsStatic Create_Nummer_IVbsStatic_1003()
@@ -177,7 +177,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputStatic;
+            result.InputType = craftsInputType.Static;
             return result;
         }
         private IVbsEdit Create_Nummer_IVbsEdit_2001()

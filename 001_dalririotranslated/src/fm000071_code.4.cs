@@ -682,7 +682,7 @@ namespace dalririo.translated
 			C1003.cy = 8;
 			C1003.Visible = true;
 			C1003.Enabled = true;
-			C1003.InputType = craftsInputType.Default;
+			C1003.InputType = craftsInputType.Static;
 			return C1003;
 		}
 
@@ -696,7 +696,7 @@ namespace dalririo.translated
 			C1004.cy = 8;
 			C1004.Visible = true;
 			C1004.Enabled = true;
-			C1004.InputType = craftsInputType.Default;
+			C1004.InputType = craftsInputType.Static;
 			return C1004;
 		}
 
@@ -710,7 +710,7 @@ namespace dalririo.translated
 			C1005.cy = 8;
 			C1005.Visible = true;
 			C1005.Enabled = true;
-			C1005.InputType = craftsInputType.Default;
+			C1005.InputType = craftsInputType.Static;
 			return C1005;
 		}
 
@@ -724,7 +724,7 @@ namespace dalririo.translated
 			C1006.cy = 8;
 			C1006.Visible = true;
 			C1006.Enabled = true;
-			C1006.InputType = craftsInputType.Default;
+			C1006.InputType = craftsInputType.Static;
 			return C1006;
 		}
 
@@ -738,7 +738,7 @@ namespace dalririo.translated
 			C1007.cy = 8;
 			C1007.Visible = true;
 			C1007.Enabled = true;
-			C1007.InputType = craftsInputType.Default;
+			C1007.InputType = craftsInputType.Static;
 			return C1007;
 		}
 
@@ -752,7 +752,7 @@ namespace dalririo.translated
 			C1008.cy = 8;
 			C1008.Visible = true;
 			C1008.Enabled = true;
-			C1008.InputType = craftsInputType.Default;
+			C1008.InputType = craftsInputType.Static;
 			return C1008;
 		}
 
@@ -766,7 +766,7 @@ namespace dalririo.translated
 			C1009.cy = 8;
 			C1009.Visible = true;
 			C1009.Enabled = true;
-			C1009.InputType = craftsInputType.Default;
+			C1009.InputType = craftsInputType.Static;
 			return C1009;
 		}
 

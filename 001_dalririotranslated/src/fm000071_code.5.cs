@@ -549,7 +549,7 @@ namespace dalririo.translated
             FControl.cy = 8;
             FControl.Visible = true;
             FControl.Enabled = true;
-            ((ICraftsControl)FControl).InputType = craftsInputType.craftsInputStatic;
+            ((ICraftsControl)FControl).InputType = craftsInputType.Static;
             ret_val_18 = FControl;
             return ret_val_18;
         }
@@ -566,7 +566,7 @@ namespace dalririo.translated
             FControl_59.cy = 8;
             FControl_59.Visible = true;
             FControl_59.Enabled = true;
-            ((ICraftsControl)FControl_59).InputType = craftsInputType.craftsInputStatic;
+            ((ICraftsControl)FControl_59).InputType = craftsInputType.Static;
             ret_val_19 = FControl_59;
             return ret_val_19;
         }
@@ -583,7 +583,7 @@ namespace dalririo.translated
             FControl_60.cy = 8;
             FControl_60.Visible = true;
             FControl_60.Enabled = true;
-            ((ICraftsControl)FControl_60).InputType = craftsInputType.craftsInputStatic;
+            ((ICraftsControl)FControl_60).InputType = craftsInputType.Static;
             ret_val_20 = FControl_60;
             return ret_val_20;
         }
@@ -600,7 +600,7 @@ namespace dalririo.translated
             FControl_61.cy = 8;
             FControl_61.Visible = true;
             FControl_61.Enabled = true;
-            ((ICraftsControl)FControl_61).InputType = craftsInputType.craftsInputStatic;
+            ((ICraftsControl)FControl_61).InputType = craftsInputType.Static;
             ret_val_21 = FControl_61;
             return ret_val_21;
         }

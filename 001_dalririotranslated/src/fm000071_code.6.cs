@@ -17,7 +17,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -33,7 +33,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -49,7 +49,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -63,7 +63,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -79,7 +79,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -93,7 +93,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsInputLabel;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 

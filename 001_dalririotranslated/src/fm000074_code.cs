@@ -2619,7 +2619,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsEdit Create_Toolbar_IVbsEdit_2001()
@@ -2816,7 +2816,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1003()
@@ -2829,7 +2829,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1004()
@@ -2842,7 +2842,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1005()
@@ -2855,7 +2855,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1006()
@@ -2868,7 +2868,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1007()
@@ -2881,7 +2881,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Vorgaben_IVbsStatic_1008()
@@ -2894,7 +2894,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsGroupbox Create_Vorgaben_IVbsGroupbox_1009()
@@ -3595,7 +3595,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1003()
@@ -3608,7 +3608,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1004()
@@ -3621,7 +3621,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1005()
@@ -3634,7 +3634,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1006()
@@ -3647,7 +3647,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1007()
@@ -3660,7 +3660,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1008()
@@ -3673,7 +3673,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1009()
@@ -3686,7 +3686,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1010()
@@ -3699,7 +3699,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsStatic Create_Kunde_IVbsStatic_1011()
@@ -3712,7 +3712,7 @@ namespace dalririo.translated
 			oCtl.cy = 8;
 			oCtl.Visible = true;
 			oCtl.Enabled = true;
-			oCtl.InputType = craftsInputType.registry;
+			oCtl.InputType = craftsInputType.Static;
 			return oCtl;
 		}
 		IVbsEdit Create_Kunde_IVbsEdit_2001()

@@ -1321,7 +1321,7 @@ namespace dalririo.translated
             return_v.cy = 8;
             return_v.Visible = true;
             return_v.Enabled = true;
-            return_v.InputType = craftsInputType.NoControl;
+            return_v.InputType = craftsInputType.Static;
             return return_v;
         }
     }

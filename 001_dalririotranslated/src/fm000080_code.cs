@@ -289,7 +289,7 @@ namespace dalririo.translated
 
             lo_IVbsStatic.Visible = true;
             lo_IVbsStatic.Enabled = true;
-            lo_IVbsStatic.InputType = craftsInputType.CRAFTS_IS_EDITABLE;
+            lo_IVbsStatic.InputType = craftsInputType.Static;
             return lo_IVbsStatic;
         }
 

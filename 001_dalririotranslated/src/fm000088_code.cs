@@ -192,7 +192,7 @@ namespace dalririo.translated {
             s.cy = 8;
             s.Visible = true;
             s.Enabled = true;
-            s.InputType = craftsInputType.craftsInputText;
+            s.InputType = craftsInputType.Static;
             return s;
         }
 
@@ -206,7 +206,7 @@ namespace dalririo.translated {
             s.cy = 8;
             s.Visible = true;
             s.Enabled = true;
-            s.InputType = craftsInputType.craftsInputText;
+            s.InputType = craftsInputType.Static;
             return s;
         }
 
@@ -220,7 +220,7 @@ namespace dalririo.translated {
             s.cy = 8;
             s.Visible = true;
             s.Enabled = true;
-            s.InputType = craftsInputType.craftsInputText;
+            s.InputType = craftsInputType.Static;
             return s;
         }
 

@@ -300,7 +300,7 @@ namespace dalririo.translated {
             s1.cy = 8;
             s1.Visible = true;
             s1.Enabled = true;
-            s1.InputType = craftsInputType.craftsInputText;
+            s1.InputType = craftsInputType.Static;
             return s1;
         }
 

@@ -25,7 +25,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = false;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputTypeGrey;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
 
         }
@@ -46,7 +46,7 @@ namespace dalririo.translated
             // Each header's x and width match its column: 190/50, 242/50 and 294/80.
             ctrl.Visible = false;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputTypeHeader;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
 
         }
@@ -63,7 +63,7 @@ namespace dalririo.translated
             ctrl.cy = 10;
             ctrl.Visible = false;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputTypeHeader;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
 
         }
@@ -80,7 +80,7 @@ namespace dalririo.translated
             ctrl.cy = 10;
             ctrl.Visible = false;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputTypeHeader;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
 
         }
@@ -522,7 +522,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputTypeGrey;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
 
         }

@@ -139,7 +139,7 @@ namespace dalririo.translated
             // showing it would leave a label with no field beside it.
             theResult.Visible = false;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -158,7 +158,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -174,7 +174,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -190,7 +190,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -206,7 +206,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -222,7 +222,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -486,7 +486,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -502,7 +502,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -518,7 +518,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -534,7 +534,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -550,7 +550,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -566,7 +566,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }
@@ -584,7 +584,7 @@ namespace dalririo.translated
             theResult.cy = 8;
             theResult.Visible = true;
             theResult.Enabled = true;
-            theResult.InputType = craftsBase.Interfaces.craftsInputType.IT_Kommentar;
+            theResult.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return theResult;
         }

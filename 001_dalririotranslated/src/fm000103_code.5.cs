@@ -526,7 +526,7 @@ namespace dalririo.translated
             _iVbsStatic.Enabled = true;
             // craftsInputNone means the static text accepts no input; it is only a label for a
             // row.
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }
@@ -540,7 +540,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }
@@ -554,7 +554,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }
@@ -570,7 +570,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }
@@ -584,7 +584,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }
@@ -600,7 +600,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsInputNone;
+            _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return _iVbsStatic;
         }

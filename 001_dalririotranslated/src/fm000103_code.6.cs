@@ -23,7 +23,7 @@ namespace dalririo.translated
             a.cy = 8;
             a.Visible = true ;
             a.Enabled = true ;
-            a.InputType = craftsInputType.inpLabel;
+            a.InputType = craftsInputType.Static;
             return a;
 
         }

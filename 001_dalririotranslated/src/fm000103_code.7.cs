@@ -170,7 +170,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -190,7 +190,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -207,7 +207,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -224,7 +224,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -241,7 +241,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -261,7 +261,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 
@@ -278,7 +278,7 @@ namespace dalririo.translated
             _IVbsStatic.cy = 8;
             _IVbsStatic.Visible = true;
             _IVbsStatic.Enabled = true;
-            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Input_Text;
+            _IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return _IVbsStatic;
         }
 

@@ -123,7 +123,7 @@ namespace dalririo.translated
 			c.cy= 8;
 			c.Visible= true;
 			c.Enabled= true;
-			c.InputType= craftsInputType.IT_NONE;
+			c.InputType= craftsInputType.Static;
 			return (IVbsStatic)c;
 
 		}
@@ -141,7 +141,7 @@ namespace dalririo.translated
 			c.cy= 8;
 			c.Visible= true;
 			c.Enabled= true;
-			c.InputType= craftsInputType.IT_NONE;
+			c.InputType= craftsInputType.Static;
 			return (IVbsStatic)c;
 
 		}
@@ -159,7 +159,7 @@ namespace dalririo.translated
 			c.cy= 8;
 			c.Visible= true;
 			c.Enabled= true;
-			c.InputType= craftsInputType.IT_NONE;
+			c.InputType= craftsInputType.Static;
 			return (IVbsStatic)c;
 
 		}
@@ -177,7 +177,7 @@ namespace dalririo.translated
 			c.cy= 8;
 			c.Visible= true;
 			c.Enabled= true;
-			c.InputType= craftsInputType.IT_NONE;
+			c.InputType= craftsInputType.Static;
 			return (IVbsStatic)c;
 
 		}

@@ -290,7 +290,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1003()
@@ -303,7 +303,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1004()
@@ -316,7 +316,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1005()
@@ -329,7 +329,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1006()
@@ -342,7 +342,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         /// <summary>
@@ -422,7 +422,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1012()
@@ -450,7 +450,7 @@ namespace dalririo.translated
             p__Control.cy = 8d;
             p__Control.Visible = true;
             p__Control.Enabled = true;
-            p__Control.InputType = craftsInputType.craftsText;
+            p__Control.InputType = craftsInputType.Static;
             return p__Control;
         }
         /// <summary>

@@ -480,7 +480,7 @@ namespace dalririo.translated
             rtrn.Enabled = true;
             // InputType is set on these labels as well, always to the string type, even though
             // they are static captions.
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
 
@@ -494,7 +494,7 @@ namespace dalririo.translated
             rtrn.cy = 8;
             rtrn.Visible = true;
             rtrn.Enabled = true;
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
 
@@ -508,7 +508,7 @@ namespace dalririo.translated
             rtrn.cy = 8;
             rtrn.Visible = true;
             rtrn.Enabled = true;
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
 
@@ -529,7 +529,7 @@ namespace dalririo.translated
             rtrn.cy = 8;
             rtrn.Visible = true;
             rtrn.Enabled = true;
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
 
@@ -545,7 +545,7 @@ namespace dalririo.translated
             rtrn.cy = 8;
             rtrn.Visible = true;
             rtrn.Enabled = true;
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
 
@@ -559,7 +559,7 @@ namespace dalririo.translated
             rtrn.cy = 8;
             rtrn.Visible = true;
             rtrn.Enabled = true;
-            rtrn.InputType = craftsBase.Interfaces.craftsInputType.craftsInputString;
+            rtrn.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return rtrn;
         }
     }

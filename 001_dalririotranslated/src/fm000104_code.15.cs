@@ -22,7 +22,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -40,7 +40,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -56,7 +56,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -72,7 +72,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -90,7 +90,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -107,7 +107,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -126,7 +126,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -142,7 +142,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -158,7 +158,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }
@@ -174,7 +174,7 @@ namespace dalririo.translated
             control.cy = 008;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.ciStatic;
+            control.InputType = craftsInputType.Static;
 
             return control;
         }

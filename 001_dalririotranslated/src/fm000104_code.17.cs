@@ -456,7 +456,7 @@ namespace dalririo.translated
             ret.Enabled = true;
             // InputType is set to character input even on these static labels, the same as on
             // every other label in this column.
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -470,7 +470,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -484,7 +484,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -498,7 +498,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -512,7 +512,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -530,7 +530,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -548,7 +548,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
 
@@ -565,7 +565,7 @@ namespace dalririo.translated
             ret.cy = 8;
             ret.Visible = true;
             ret.Enabled = true;
-            ret.InputType = craftsInputType.PELSAZA_INPUT_CHAR;
+            ret.InputType = craftsInputType.Static;
             return ret;
         }
     }

@@ -27,7 +27,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.UNDEFINED;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 

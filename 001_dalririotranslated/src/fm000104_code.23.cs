@@ -239,7 +239,7 @@ namespace dalririo.translated
 			control.cy = 8;
 			control.Visible = true;
 			control.Enabled = true;
-			control.InputType = craftsInputType.IT_AUTOWIDTH;
+			control.InputType = craftsInputType.Static;
 			return control;
 		}
             #endregion
@@ -256,7 +256,7 @@ namespace dalririo.translated
 			control.cy = 8;
 			control.Visible = true;
 			control.Enabled = true;
-			control.InputType = craftsInputType.IT_AUTOWIDTH;
+			control.InputType = craftsInputType.Static;
 			return control;
 		}
             #endregion
@@ -273,7 +273,7 @@ namespace dalririo.translated
 			control.cy = 8;
 			control.Visible = true;
 			control.Enabled = true;
-			control.InputType = craftsInputType.IT_AUTOWIDTH;
+			control.InputType = craftsInputType.Static;
 			return control;
 		}
             #endregion
@@ -290,7 +290,7 @@ namespace dalririo.translated
 			control.cy = 8;
 			control.Visible = true;
 			control.Enabled = true;
-			control.InputType = craftsInputType.IT_AUTOWIDTH;
+			control.InputType = craftsInputType.Static;
 			return control;
 		}
             #endregion
@@ -308,7 +308,7 @@ namespace dalririo.translated
 			control.cy = 8;
 			control.Visible = true;
 			control.Enabled = true;
-			control.InputType = craftsInputType.IT_AUTOWIDTH;
+			control.InputType = craftsInputType.Static;
 			return control;
 		}
             #endregion

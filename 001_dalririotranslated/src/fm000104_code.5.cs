@@ -718,7 +718,7 @@ namespace dalririo.translated
             result.Visible = true;
             result.Enabled = true;
             // Labels use the short-text input type, like the other static fields on this page.
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -732,7 +732,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -746,7 +746,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -760,7 +760,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -774,7 +774,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -788,7 +788,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -803,7 +803,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -817,7 +817,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
 
@@ -831,7 +831,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputShortText;
+            result.InputType = craftsInputType.Static;
             return result;
         }
     }

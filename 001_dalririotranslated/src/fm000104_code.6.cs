@@ -31,7 +31,7 @@ namespace dalririo.translated
             ctrl.Visible = true;
             ctrl.Enabled = true;
             // Every label on this page uses InputBelege, the same input type for the whole page.
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -45,7 +45,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -59,7 +59,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -73,7 +73,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -87,7 +87,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -103,7 +103,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -119,7 +119,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.InputBelege;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 

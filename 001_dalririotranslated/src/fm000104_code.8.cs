@@ -561,7 +561,7 @@ namespace dalririo.translated
             ctl.Enabled = true;
             // InputType is set to craftsInputType_Label so the form treats this control as a label
             // and not as an input field.
-            ctl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputType_Label;
+            ctl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return ctl;
         }
     }

@@ -22,7 +22,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -36,7 +36,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -50,7 +50,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -64,7 +64,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -78,7 +78,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -92,7 +92,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -106,7 +106,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -124,7 +124,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -143,7 +143,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -157,7 +157,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -171,7 +171,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -185,7 +185,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -203,7 +203,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -217,7 +217,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -231,7 +231,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -245,7 +245,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -279,7 +279,7 @@ namespace dalririo.translated
 			((ICraftsControl) IVbsStatic).cy = 8;
 			((ICraftsControl) IVbsStatic).Visible = true;
 			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.InpLabel;
+			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 

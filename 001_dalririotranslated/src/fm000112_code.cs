@@ -545,7 +545,7 @@ namespace dalririo.translated
             mCtrl.cy = 8;
             mCtrl.Visible = true;
             mCtrl.Enabled = true;
-            mCtrl.InputType = craftsInputType.craftsUserProtection;
+            mCtrl.InputType = craftsInputType.Static;
             return mCtrl;
         }//Create_Toolbar_IVbsStatic_1001
 

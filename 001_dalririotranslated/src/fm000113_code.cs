@@ -419,7 +419,7 @@ namespace dalririo.translated
             pControl.cy = 8;
             pControl.Visible = true;
             pControl.Enabled = true;
-            pControl.InputType = craftsInputType.craftsTypeString;
+            pControl.InputType = craftsInputType.Static;
             return pControl;
         }
 
@@ -433,7 +433,7 @@ namespace dalririo.translated
             pControl.cy = 8;
             pControl.Visible = true;
             pControl.Enabled = true;
-            pControl.InputType = craftsInputType.craftsTypeString;
+            pControl.InputType = craftsInputType.Static;
             return pControl;
         }
 
@@ -447,7 +447,7 @@ namespace dalririo.translated
             pControl.cy = 8;
             pControl.Visible = true;
             pControl.Enabled = true;
-            pControl.InputType = craftsInputType.craftsTypeString;
+            pControl.InputType = craftsInputType.Static;
             return pControl;
         }
 

@@ -1102,7 +1102,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1116,7 +1116,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1130,7 +1130,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1144,7 +1144,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1425,7 +1425,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1557,7 +1557,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1571,7 +1571,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1585,7 +1585,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1599,7 +1599,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1613,7 +1613,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 
@@ -1627,7 +1627,7 @@ namespace dalririo.translated
         oStatic.cy = 8;
         oStatic.Visible = true;
         oStatic.Enabled = true;
-        oStatic.InputType = craftsBase.Interfaces.craftsInputType.craftsItFixText;
+        oStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
         return oStatic;
     }
 

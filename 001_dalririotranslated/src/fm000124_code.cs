@@ -950,7 +950,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -965,7 +965,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -980,7 +980,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -995,7 +995,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1010,7 +1010,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1039,7 +1039,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1054,7 +1054,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1069,7 +1069,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1098,7 +1098,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1113,7 +1113,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 
@@ -1403,7 +1403,7 @@ namespace dalririo.translated
       oCtl.cy = 8;
       oCtl.Visible = true;
       oCtl.Enabled = true;
-      oCtl.InputType = craftsInputType.INPUT_VIRTUAL;
+      oCtl.InputType = craftsInputType.Static;
       return oCtl;
     }
 

@@ -829,7 +829,7 @@ namespace dalririo.translated
 			((ICraftsControl) ctl1002).cy = 8;
 			((ICraftsControl) ctl1002).Visible = false;
 			((ICraftsControl) ctl1002).Enabled = true;
-			((ICraftsControl) ctl1002).InputType = craftsInputType.vbVar_Radical;
+			((ICraftsControl) ctl1002).InputType = craftsInputType.Static;
 			return ctl1002;}
 		private IVbsStatic Create_Page1001_IVbsStatic_1003()
 		{
@@ -841,7 +841,7 @@ namespace dalririo.translated
 			((ICraftsControl) ctl1003).cy = 8;
 			((ICraftsControl) ctl1003).Visible = true;
 			((ICraftsControl) ctl1003).Enabled = true;
-			((ICraftsControl) ctl1003).InputType = craftsInputType.vbVar_Radical;
+			((ICraftsControl) ctl1003).InputType = craftsInputType.Static;
 			return ctl1003;}
 		private IVbsStatic Create_Page1001_IVbsStatic_1004()
 		{
@@ -853,7 +853,7 @@ namespace dalririo.translated
 			((ICraftsControl) ctl1004).cy = 8;
 			((ICraftsControl) ctl1004).Visible = true;
 			((ICraftsControl) ctl1004).Enabled = true;
-			((ICraftsControl) ctl1004).InputType = craftsInputType.vbVar_Radical;
+			((ICraftsControl) ctl1004).InputType = craftsInputType.Static;
 			return ctl1004;}
 		private IVbsStatic Create_Page1001_IVbsStatic_1005()
 		{
@@ -865,7 +865,7 @@ namespace dalririo.translated
 			((ICraftsControl) ctl1005).cy = 8;
 			((ICraftsControl) ctl1005).Visible = true;
 			((ICraftsControl) ctl1005).Enabled = true;
-			((ICraftsControl) ctl1005).InputType = craftsInputType.vbVar_Radical;
+			((ICraftsControl) ctl1005).InputType = craftsInputType.Static;
 			return ctl1005;}
 		private IVbsCheckbox Create_Page1001_IVbsCheckbox_2001()
 		{

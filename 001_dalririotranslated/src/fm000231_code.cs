@@ -652,7 +652,7 @@ namespace dalririo.translated
             newControl.cy   = 8;
             newControl.Visible = true;
             newControl.Enabled = true;
-            newControl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputAlphaNum;
+            newControl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return newControl;
         }
 
@@ -666,7 +666,7 @@ namespace dalririo.translated
             newControl.cy   = 8;
             newControl.Visible = true;
             newControl.Enabled = true;
-            newControl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputAlphaNum;
+            newControl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return newControl;
         }
 
@@ -680,7 +680,7 @@ namespace dalririo.translated
             newControl.cy   = 8;
             newControl.Visible = true;
             newControl.Enabled = true;
-            newControl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputAlphaNum;
+            newControl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return newControl;
         }
 
@@ -694,7 +694,7 @@ namespace dalririo.translated
             newControl.cy   = 8;
             newControl.Visible = true;
             newControl.Enabled = true;
-            newControl.InputType = craftsBase.Interfaces.craftsInputType.craftsInputAlphaNum;
+            newControl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return newControl;
         }
 

@@ -694,7 +694,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = false;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsNone;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -710,7 +710,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.craftsNone;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 

@@ -192,7 +192,7 @@ namespace dalririo.translated
             l_Gui.Enabled = true;
             // Marked as a label input type, so this control only carries caption text and has no
             // data binding or events.
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -211,7 +211,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -230,7 +230,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -251,7 +251,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -270,7 +270,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -292,7 +292,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -311,7 +311,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         
@@ -330,7 +330,7 @@ namespace dalririo.translated
             l_Gui.cy = 8;
             l_Gui.Visible = true;
             l_Gui.Enabled = true;
-            l_Gui.InputType = craftsInputType.craftsInputType_Label;
+            l_Gui.InputType = craftsInputType.Static;
             return l_Gui;
         }
         

@@ -735,7 +735,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsStatic_1001Ret.cy = (int)8;
             Create_Toolbar_IVbsStatic_1001Ret.Visible = false;
             Create_Toolbar_IVbsStatic_1001Ret.Enabled = true;
-            Create_Toolbar_IVbsStatic_1001Ret.InputType = craftsInputType.craftsInputLabel;
+            Create_Toolbar_IVbsStatic_1001Ret.InputType = craftsInputType.Static;
             return Create_Toolbar_IVbsStatic_1001Ret;
         }
         // ---------------------------------------
@@ -752,7 +752,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsStatic_1002Ret.cy = (int)8;
             Create_Toolbar_IVbsStatic_1002Ret.Visible = true;
             Create_Toolbar_IVbsStatic_1002Ret.Enabled = true;
-            Create_Toolbar_IVbsStatic_1002Ret.InputType = craftsInputType.craftsInputLabel;
+            Create_Toolbar_IVbsStatic_1002Ret.InputType = craftsInputType.Static;
             return Create_Toolbar_IVbsStatic_1002Ret;
         }
         // ---------------------------------------
@@ -771,7 +771,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsStatic_1003Ret.cy = (int)8;
             Create_Toolbar_IVbsStatic_1003Ret.Visible = true;
             Create_Toolbar_IVbsStatic_1003Ret.Enabled = true;
-            Create_Toolbar_IVbsStatic_1003Ret.InputType = craftsInputType.craftsInputLabel;
+            Create_Toolbar_IVbsStatic_1003Ret.InputType = craftsInputType.Static;
             return Create_Toolbar_IVbsStatic_1003Ret;
         }
         // ---------------------------------------
@@ -788,7 +788,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsStatic_1004Ret.cy = (int)8;
             Create_Toolbar_IVbsStatic_1004Ret.Visible = true;
             Create_Toolbar_IVbsStatic_1004Ret.Enabled = true;
-            Create_Toolbar_IVbsStatic_1004Ret.InputType = craftsInputType.craftsInputLabel;
+            Create_Toolbar_IVbsStatic_1004Ret.InputType = craftsInputType.Static;
             return Create_Toolbar_IVbsStatic_1004Ret;
         }
         // ---------------------------------------

@@ -772,7 +772,7 @@ namespace dalririo.translated
 			result.cy = 8;
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.giStatic;
+			result.InputType = craftsInputType.Static;
 			
 			return result;
 		}

@@ -558,7 +558,7 @@ namespace dalririo.translated
             oControlRes.cy = 8;
             oControlRes.Visible = true;
             oControlRes.Enabled = true;
-            oControlRes.InputType = craftsInputType.craftsinpLabel;
+            oControlRes.InputType = craftsInputType.Static;
 
             return oControlRes;
         }

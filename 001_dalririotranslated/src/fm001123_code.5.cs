@@ -34,7 +34,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -48,7 +48,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -62,7 +62,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -76,7 +76,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -90,7 +90,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -117,7 +117,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -131,7 +131,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -145,7 +145,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -159,7 +159,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         
@@ -173,7 +173,7 @@ namespace dalririo.translated
             element.cy = 8;
             element.Visible = true;
             element.Enabled = true;
-            element.InputType = craftsInputType.craftsLabelRemarks;
+            element.InputType = craftsInputType.Static;
             return element;
         }
         

@@ -166,7 +166,7 @@ namespace dalririo.translated
 
             // This supplier caption is fixed text. The editable supplier field further down uses
             // the same text.
-            C1001.InputType = craftsInputType.ciFixed;
+            C1001.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1001;
@@ -651,9 +651,9 @@ namespace dalririo.translated
             C1002.Visible = true;
             C1002.Enabled = true;
 
-            // Every label here is fixed text set to craftsInputType.ciFixed, unlike the edit
+            // Every label here is fixed text set to craftsInputType.Static, unlike the edit
             // fields.
-            C1002.InputType = craftsInputType.ciFixed;
+            C1002.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1002;
@@ -676,7 +676,7 @@ namespace dalririo.translated
             C1003.Visible = true;
             C1003.Enabled = true;
 
-            C1003.InputType = craftsInputType.ciFixed;
+            C1003.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1003;
@@ -699,7 +699,7 @@ namespace dalririo.translated
             C1004.Visible = true;
             C1004.Enabled = true;
 
-            C1004.InputType = craftsInputType.ciFixed;
+            C1004.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1004;
@@ -723,7 +723,7 @@ namespace dalririo.translated
             C1005.Enabled = true;
 
 
-            C1005.InputType = craftsInputType.ciFixed;
+            C1005.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1005;
@@ -747,7 +747,7 @@ namespace dalririo.translated
             C1006.Enabled = true;
 
 
-            C1006.InputType = craftsInputType.ciFixed;
+            C1006.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1006;
@@ -771,7 +771,7 @@ namespace dalririo.translated
             C1007.Enabled = true;
 
 
-            C1007.InputType = craftsInputType.ciFixed;
+            C1007.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1007;
@@ -796,7 +796,7 @@ namespace dalririo.translated
             C1008.Visible = true;
             C1008.Enabled = true;
 
-            C1008.InputType = craftsInputType.ciFixed;
+            C1008.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1008;
@@ -821,7 +821,7 @@ namespace dalririo.translated
             C1009.Visible = true;
             C1009.Enabled = true;
 
-            C1009.InputType = craftsInputType.ciFixed;
+            C1009.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1009;
@@ -844,7 +844,7 @@ namespace dalririo.translated
             C1010.Visible = true;
             C1010.Enabled = true;
 
-            C1010.InputType = craftsInputType.ciFixed;
+            C1010.InputType = craftsInputType.Static;
 
 
             return (IVbsStatic)C1010;

@@ -2757,7 +2757,7 @@ private IKontenplan m_DataProxy;
             ctl1002.cy = 8;
             ctl1002.Visible = true;
             ctl1002.Enabled = true;
-            ctl1002.InputType = craftsInputType.FIX;
+            ctl1002.InputType = craftsInputType.Static;
             return ctl1002;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1003()
@@ -2770,7 +2770,7 @@ private IKontenplan m_DataProxy;
             ctl1003.cy = 8;
             ctl1003.Visible = true;
             ctl1003.Enabled = true;
-            ctl1003.InputType = craftsInputType.FIX;
+            ctl1003.InputType = craftsInputType.Static;
             return ctl1003;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1004()
@@ -2783,7 +2783,7 @@ private IKontenplan m_DataProxy;
             ctl1004.cy = 8;
             ctl1004.Visible = true;
             ctl1004.Enabled = true;
-            ctl1004.InputType = craftsInputType.FIX;
+            ctl1004.InputType = craftsInputType.Static;
             return ctl1004;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1008()
@@ -2796,7 +2796,7 @@ private IKontenplan m_DataProxy;
             ctl1008.cy = 8;
             ctl1008.Visible = true;
             ctl1008.Enabled = true;
-            ctl1008.InputType = craftsInputType.FIX;
+            ctl1008.InputType = craftsInputType.Static;
             return ctl1008;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1005()
@@ -2809,7 +2809,7 @@ private IKontenplan m_DataProxy;
             ctl1005.cy = 8;
             ctl1005.Visible = true;
             ctl1005.Enabled = true;
-            ctl1005.InputType = craftsInputType.FIX;
+            ctl1005.InputType = craftsInputType.Static;
             return ctl1005;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1006()
@@ -2822,7 +2822,7 @@ private IKontenplan m_DataProxy;
             ctl1006.cy = 8;
             ctl1006.Visible = true;
             ctl1006.Enabled = true;
-            ctl1006.InputType = craftsInputType.FIX;
+            ctl1006.InputType = craftsInputType.Static;
             return ctl1006;
         }
         private IVbsStatic Create_Page1003_IVbsStatic_1007()
@@ -2835,7 +2835,7 @@ private IKontenplan m_DataProxy;
             ctl1007.cy = 8;
             ctl1007.Visible = true;
             ctl1007.Enabled = true;
-            ctl1007.InputType = craftsInputType.FIX;
+            ctl1007.InputType = craftsInputType.Static;
             return ctl1007;
         }
         private ICraftsSubForm CreateSubForm_Toolbar()

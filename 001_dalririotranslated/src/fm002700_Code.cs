@@ -1740,7 +1740,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2006,7 +2006,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2023,7 +2023,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2040,7 +2040,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2057,7 +2057,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = false;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2074,7 +2074,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2091,7 +2091,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2108,7 +2108,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2647,7 +2647,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2664,7 +2664,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2681,7 +2681,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2698,7 +2698,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2715,7 +2715,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2732,7 +2732,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2749,7 +2749,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2766,7 +2766,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2783,7 +2783,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2800,7 +2800,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2817,7 +2817,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2834,7 +2834,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -2851,7 +2851,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3579,7 +3579,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3596,7 +3596,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3613,7 +3613,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3630,7 +3630,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3647,7 +3647,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3664,7 +3664,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3681,7 +3681,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }
@@ -3698,7 +3698,7 @@ namespace dalririo.translated
             oCtrl.cy = 8;
             oCtrl.Visible = true;
             oCtrl.Enabled = true;
-            oCtrl.InputType = craftsInputType.ciStatic;
+            oCtrl.InputType = craftsInputType.Static;
 
             return oCtrl;
         }

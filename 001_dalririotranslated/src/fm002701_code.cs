@@ -919,7 +919,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.FIXED;
+            oControl.InputType = craftsInputType.Static;
             return oControl;
         }
 

@@ -601,7 +601,7 @@ namespace dalririo.translated
 			result.cy = 8;
 			result.Visible = true;
 			result.Enabled = true;
-			result.InputType = craftsInputType.craftsInputNone;
+			result.InputType = craftsInputType.Static;
 			return result;
 		}
 

@@ -213,7 +213,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -230,7 +230,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -248,7 +248,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -264,7 +264,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -282,7 +282,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -298,7 +298,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -314,7 +314,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }
@@ -588,7 +588,7 @@ namespace dalririo.translated
             // together for the caption to appear inside its frame.
             ctrl.Visible = false;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsBase.Interfaces.craftsInputType.IT_BOLD;
+            ctrl.InputType = craftsBase.Interfaces.craftsInputType.Static;
 
             return ctrl;
         }

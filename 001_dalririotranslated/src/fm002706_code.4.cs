@@ -33,7 +33,7 @@ namespace dalririo.translated
             pControl.y = 5;
             pControl.cx = 25;
             pControl.cy = 8;
-            pControl.InputType = craftsInputType.craftsInputTypeHide;
+            pControl.InputType = craftsInputType.Static;
             pControl.Enabled = true;
             pControl.Visible = true;
             return pControl;
@@ -51,7 +51,7 @@ namespace dalririo.translated
             pControl.y = 5;
             pControl.cx = 25;
             pControl.cy = 8;
-            pControl.InputType = craftsInputType.craftsInputTypeHide;
+            pControl.InputType = craftsInputType.Static;
             pControl.Enabled = true;
             pControl.Visible = true;
             return pControl;
@@ -69,7 +69,7 @@ namespace dalririo.translated
             pControl.y = 5;
             pControl.cx = 25;
             pControl.cy = 8;
-            pControl.InputType = craftsInputType.craftsInputTypeHide;
+            pControl.InputType = craftsInputType.Static;
             pControl.Enabled = true;
             pControl.Visible = true;
             return pControl;
@@ -87,7 +87,7 @@ namespace dalririo.translated
             pControl.y = 5;
             pControl.cx = 35;
             pControl.cy = 8;
-            pControl.InputType = craftsInputType.craftsInputTypeHide;
+            pControl.InputType = craftsInputType.Static;
             pControl.Enabled = true;
             pControl.Visible = true;
             return pControl;

@@ -335,7 +335,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -349,7 +349,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -363,7 +363,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -379,7 +379,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -395,7 +395,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -409,7 +409,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -423,7 +423,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -439,7 +439,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -453,7 +453,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -467,7 +467,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -481,7 +481,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -495,7 +495,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 
@@ -509,7 +509,7 @@ namespace dalririo.translated
             label.cy = 8;
             label.Visible = true;
             label.Enabled = true;
-            label.InputType = craftsInputType.tvArea;
+            label.InputType = craftsInputType.Static;
             return label;
         }
 

@@ -1559,7 +1559,7 @@ namespace dalririo.translated
 				oInst.cy = 8;
 				oInst.Visible = true;
 				oInst.Enabled = true;
-				oInst.InputType = craftsInputType.craftsInputType_Ausgabe;
+				oInst.InputType = craftsInputType.Static;
 			}
 
 			return oInst;

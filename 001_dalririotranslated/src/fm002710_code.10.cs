@@ -18,7 +18,7 @@ namespace dalririo.translated
             // Every static label uses the same label InputType. Labels sit 2 units lower than
             // their edit field, for example at y 30 next to a field at y 28, so the text lines up
             // with the middle of the field.
-            ctl.InputType = craftsInputType.INPT_7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -32,7 +32,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.INPT_7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -46,7 +46,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.INPT_7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -62,7 +62,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.INPT_7;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 

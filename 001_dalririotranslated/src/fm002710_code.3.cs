@@ -1033,7 +1033,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputText;
+            result.InputType = craftsInputType.Static;
 
             return result;
         }
@@ -1052,7 +1052,7 @@ namespace dalririo.translated
             // The "Suchen nach" label is created but hidden.
             result.Visible = false;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputText;
+            result.InputType = craftsInputType.Static;
 
             return result;
         }
@@ -1070,7 +1070,7 @@ namespace dalririo.translated
             result.cy = 8;
             result.Visible = true;
             result.Enabled = true;
-            result.InputType = craftsInputType.craftsInputText;
+            result.InputType = craftsInputType.Static;
 
             return result;
         }

@@ -26,7 +26,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1006).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1006).Visible = false;
 		((Interfaces.ICraftsControl)_IVbsStatic_1006).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1006).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1006).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1006;
 	}
 	
@@ -63,7 +63,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1009).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1009).Visible = true;
 		((Interfaces.ICraftsControl)_IVbsStatic_1009).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1009).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1009).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1009;
 	}
 	private IVbsStatic Create_Langtext_IVbsStatic_1002()
@@ -76,7 +76,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1002).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1002).Visible = true;
 		((Interfaces.ICraftsControl)_IVbsStatic_1002).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1002).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1002).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1002;
 	}
 	
@@ -90,7 +90,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1005).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1005).Visible = true;
 		((Interfaces.ICraftsControl)_IVbsStatic_1005).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1005).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1005).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1005;
 	}
 	private IVbsStatic Create_Langtext_IVbsStatic_1004()
@@ -103,7 +103,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1004).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1004).Visible = true;
 		((Interfaces.ICraftsControl)_IVbsStatic_1004).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1004).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1004).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1004;
 	}
 	private IVbsStatic Create_Langtext_IVbsStatic_1007()
@@ -116,7 +116,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1007).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1007).Visible = false;
 		((Interfaces.ICraftsControl)_IVbsStatic_1007).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1007).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1007).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1007;
 	}
 	private IVbsStatic Create_Langtext_IVbsStatic_1008()
@@ -129,7 +129,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1008).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1008).Visible = false;
 		((Interfaces.ICraftsControl)_IVbsStatic_1008).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1008).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1008).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1008;
 	}
 	private IVbsStatic Create_Langtext_IVbsStatic_1010()
@@ -144,7 +144,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1010).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1010).Visible = false;
 		((Interfaces.ICraftsControl)_IVbsStatic_1010).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1010).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1010).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1010;
 	}
 	/// <summary>
@@ -161,7 +161,7 @@ public partial class fm002710_code : CVbsFormModule, Ifm002710_code
 		((Interfaces.ICraftsControl)_IVbsStatic_1011).cy = 8;
 		((Interfaces.ICraftsControl)_IVbsStatic_1011).Visible = true;
 		((Interfaces.ICraftsControl)_IVbsStatic_1011).Enabled = true;
-		((Interfaces.ICraftsControl)_IVbsStatic_1011).InputType = Interfaces.craftsInputType.tftText;
+		((Interfaces.ICraftsControl)_IVbsStatic_1011).InputType = Interfaces.craftsInputType.Static;
 		return _IVbsStatic_1011;
 	}
 	

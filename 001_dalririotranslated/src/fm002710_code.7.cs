@@ -174,7 +174,7 @@ namespace dalririo.translated
             C.Enabled = true;
             // All labels use craftsMemo as their input type; the same setting appears on every
             // static in both sub-forms.
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -188,7 +188,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -202,7 +202,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -216,7 +216,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -232,7 +232,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -584,7 +584,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -598,7 +598,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -614,7 +614,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
 
@@ -628,7 +628,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsBase.Interfaces.craftsInputType.craftsMemo;
+            C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;
         }
     }

@@ -22,7 +22,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 
@@ -403,7 +403,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 
@@ -418,7 +418,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 
@@ -437,7 +437,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 
@@ -456,7 +456,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 
@@ -475,7 +475,7 @@ namespace dalririo.translated
             _cntrl.cy = 8;
             _cntrl.Visible = true;
             _cntrl.Enabled = true;
-            _cntrl.InputType = craftsInputType.craftsInputTypeUser;
+            _cntrl.InputType = craftsInputType.Static;
             return _cntrl;
         }
 

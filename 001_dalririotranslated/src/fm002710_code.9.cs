@@ -159,7 +159,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 		private IVbsStatic Create_Rechnungsanschrift_IVbsStatic_1003()
@@ -172,7 +172,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 		private IVbsStatic Create_Rechnungsanschrift_IVbsStatic_1004()
@@ -185,7 +185,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 		private IVbsStatic Create_Rechnungsanschrift_IVbsStatic_1005()
@@ -198,7 +198,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 		private IVbsStatic Create_Rechnungsanschrift_IVbsStatic_1006()
@@ -211,7 +211,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 		private IVbsEdit Create_Rechnungsanschrift_IVbsEdit_2001()
@@ -501,7 +501,7 @@ namespace dalririo.translated
 			((ICraftsControl)control).cy = 8;
 			((ICraftsControl)control).Visible = true;
 			((ICraftsControl)control).Enabled = true;
-			((ICraftsControl)control).InputType = craftsInputType.craftsInputType_Text;
+			((ICraftsControl)control).InputType = craftsInputType.Static;
 			return control;
 		}
 	}

@@ -284,7 +284,7 @@ namespace dalririo.translated
 			// Every static here uses craftsctHorizontalLine, including those with label text such
 			// as "Betreff". Changing one input type changes how that static is drawn, not just its
 			// text.
-			C1007.InputType = craftsInputType.craftsctHorizontalLine;
+			C1007.InputType = craftsInputType.Static;
 			return C1007;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1001()
@@ -300,7 +300,7 @@ namespace dalririo.translated
 			C1001.cy = 18;
 			C1001.Visible = true;
 			C1001.Enabled = true;
-			C1001.InputType = craftsInputType.craftsctHorizontalLine;
+			C1001.InputType = craftsInputType.Static;
 			return C1001;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1002()
@@ -314,7 +314,7 @@ namespace dalririo.translated
 			C1002.cy = 18;
 			C1002.Visible = true;
 			C1002.Enabled = true;
-			C1002.InputType = craftsInputType.craftsctHorizontalLine;
+			C1002.InputType = craftsInputType.Static;
 			return C1002;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1003()
@@ -328,7 +328,7 @@ namespace dalririo.translated
 			C1003.cy = 18;
 			C1003.Visible = true;
 			C1003.Enabled = true;
-			C1003.InputType = craftsInputType.craftsctHorizontalLine;
+			C1003.InputType = craftsInputType.Static;
 			return C1003;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1004()
@@ -344,7 +344,7 @@ namespace dalririo.translated
 			C1004.cy = 18;
 			C1004.Visible = true;
 			C1004.Enabled = true;
-			C1004.InputType = craftsInputType.craftsctHorizontalLine;
+			C1004.InputType = craftsInputType.Static;
 			return C1004;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1005()
@@ -362,7 +362,7 @@ namespace dalririo.translated
 			C1005.cy = 2;
 			C1005.Visible = true;
 			C1005.Enabled = true;
-			C1005.InputType = craftsInputType.craftsctHorizontalLine;
+			C1005.InputType = craftsInputType.Static;
 			return C1005;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1009()
@@ -377,7 +377,7 @@ namespace dalririo.translated
 			C1009.cy = 8;
 			C1009.Visible = true;
 			C1009.Enabled = true;
-			C1009.InputType = craftsInputType.craftsctHorizontalLine;
+			C1009.InputType = craftsInputType.Static;
 			return C1009;
 		}
 		private IVbsStatic Create_Toolbar_IVbsStatic_1006()
@@ -391,7 +391,7 @@ namespace dalririo.translated
 			C1006.cy = 8;
 			C1006.Visible = true;
 			C1006.Enabled = true;
-			C1006.InputType = craftsInputType.craftsctHorizontalLine;
+			C1006.InputType = craftsInputType.Static;
 			return C1006;
 		}
 		private IVbsIconButton Create_Toolbar_IVbsIconButton_2002()

@@ -21,7 +21,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -37,7 +37,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -51,7 +51,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -65,7 +65,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -79,7 +79,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -95,7 +95,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -109,7 +109,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -123,7 +123,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -137,7 +137,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -151,7 +151,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -167,7 +167,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -181,7 +181,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -195,7 +195,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -209,7 +209,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -223,7 +223,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -237,7 +237,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -253,7 +253,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -288,7 +288,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -302,7 +302,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -316,7 +316,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -330,7 +330,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -344,7 +344,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -358,7 +358,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -372,7 +372,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -388,7 +388,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -404,7 +404,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -421,7 +421,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -438,7 +438,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -452,7 +452,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -466,7 +466,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -480,7 +480,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -494,7 +494,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
 
@@ -508,7 +508,7 @@ namespace dalririo.translated
             st.cy = 8;
             st.Visible = true;
             st.Enabled = true;
-            st.InputType = craftsBase.Interfaces.craftsInputType.stNormal;
+            st.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return st;
         }
     }

@@ -24,7 +24,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.LABEL_CENTER_CENTER;
+            control.InputType = craftsInputType.Label_Center;
 
             return control;
         }
@@ -41,7 +41,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.LABEL_CENTER_CENTER;
+            control.InputType = craftsInputType.Label_Center;
 
             return control;
         }
@@ -58,7 +58,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.LABEL_CENTER_CENTER;
+            control.InputType = craftsInputType.Label_Center;
 
             return control;
         }

@@ -16,7 +16,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -29,7 +29,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -42,7 +42,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -55,7 +55,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -105,7 +105,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -118,7 +118,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -131,7 +131,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -144,7 +144,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -157,7 +157,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -170,7 +170,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -200,7 +200,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -213,7 +213,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -226,7 +226,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -239,7 +239,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -252,7 +252,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 
@@ -265,7 +265,7 @@ namespace dalririo.translated
       mdcObject.cy = 8;
       mdcObject.Visible = true;
       mdcObject.Enabled = true;
-      mdcObject.InputType = craftsInputType.craftsIT_text;
+      mdcObject.InputType = craftsInputType.Static;
       return mdcObject;
     }
 

@@ -420,7 +420,7 @@ namespace dalririo.translated
             control.Enabled = true;
             // The labels carry the VBCraftsAlphaNum input type even though a static control takes
             // no input.
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -434,7 +434,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -448,7 +448,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -462,7 +462,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -476,7 +476,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -490,7 +490,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -504,7 +504,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -518,7 +518,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -534,7 +534,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
 
@@ -548,7 +548,7 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            control.InputType = craftsInputType.VBCraftsAlphaNum;
+            control.InputType = craftsInputType.Static;
             return control;
         }
     }

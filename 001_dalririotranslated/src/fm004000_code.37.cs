@@ -20,7 +20,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.VT_LABEL;
+            oControl.InputType = craftsInputType.Static;
 
             return oControl;
         }
@@ -528,7 +528,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.VT_LABEL;
+            oControl.InputType = craftsInputType.Static;
             return oControl;
         }
 
@@ -542,7 +542,7 @@ namespace dalririo.translated
             oControl.cy = 8;
             oControl.Visible = true;
             oControl.Enabled = true;
-            oControl.InputType = craftsInputType.VT_LABEL;
+            oControl.InputType = craftsInputType.Static;
             return oControl;
         }
 

@@ -443,7 +443,7 @@ namespace dalririo.translated
 
             returnValue.Visible = true;
             returnValue.Enabled = true;
-            returnValue.InputType = craftsBase.Interfaces.craftsInputType.craftsInputTypeLabel;
+            returnValue.InputType = craftsBase.Interfaces.craftsInputType.Static;
             
             return returnValue;
         }

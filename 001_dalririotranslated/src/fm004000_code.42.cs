@@ -208,7 +208,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXT;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return iVbsStatic;
         }
 
@@ -224,7 +224,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXT;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return iVbsStatic;
         }
 
@@ -241,7 +241,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 10;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXTCENTERED;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Label_Center;
             return iVbsStatic;
         }
 
@@ -254,7 +254,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 10;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXTCENTERED;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Label_Center;
             return iVbsStatic;
         }
 
@@ -267,7 +267,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 10;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXTCENTERED;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Label_Center;
             return iVbsStatic;
         }
 
@@ -280,7 +280,7 @@ namespace dalririo.translated {
             iVbsStatic.cy = 10;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.INPUT_TEXTCENTERED;
+            iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Label_Center;
             return iVbsStatic;
         }
 

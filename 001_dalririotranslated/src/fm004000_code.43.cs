@@ -78,7 +78,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsInputType.craftsTextO;
+            C.InputType = craftsInputType.Static;
 
             return C;
         }
@@ -96,7 +96,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsInputType.craftsTextO;
+            C.InputType = craftsInputType.Static;
 
             return C;
         }
@@ -114,7 +114,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            C.InputType = craftsInputType.craftsTextO;
+            C.InputType = craftsInputType.Static;
 
             return C;
         }

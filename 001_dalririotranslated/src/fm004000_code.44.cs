@@ -461,7 +461,7 @@ namespace dalririo.translated {
                 with_117.Enabled = true;
                 // InputType is set to craftsCommandButton even though this control is a static
                 // label. All the title labels use this same input type.
-                with_117.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_117.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -480,7 +480,7 @@ namespace dalririo.translated {
                 with_118.cy = 8;
                 with_118.Visible = true;
                 with_118.Enabled = true;
-                with_118.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_118.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -499,7 +499,7 @@ namespace dalririo.translated {
                 with_119.cy = 8;
                 with_119.Visible = true;
                 with_119.Enabled = true;
-                with_119.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_119.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -520,7 +520,7 @@ namespace dalririo.translated {
                 with_120.cy = 8;
                 with_120.Visible = true;
                 with_120.Enabled = true;
-                with_120.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_120.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -539,7 +539,7 @@ namespace dalririo.translated {
                 with_121.cy = 8;
                 with_121.Visible = true;
                 with_121.Enabled = true;
-                with_121.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_121.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -558,7 +558,7 @@ namespace dalririo.translated {
                 with_122.cy = 8;
                 with_122.Visible = true;
                 with_122.Enabled = true;
-                with_122.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_122.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -577,7 +577,7 @@ namespace dalririo.translated {
                 with_123.cy = 8;
                 with_123.Visible = true;
                 with_123.Enabled = true;
-                with_123.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_123.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -596,7 +596,7 @@ namespace dalririo.translated {
                 with_124.cy = 8;
                 with_124.Visible = true;
                 with_124.Enabled = true;
-                with_124.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_124.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -618,7 +618,7 @@ namespace dalririo.translated {
                 with_125.cy = 8;
                 with_125.Visible = true;
                 with_125.Enabled = true;
-                with_125.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_125.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -637,7 +637,7 @@ namespace dalririo.translated {
                 with_126.cy = 8;
                 with_126.Visible = true;
                 with_126.Enabled = true;
-                with_126.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_126.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 
@@ -658,7 +658,7 @@ namespace dalririo.translated {
                 with_127.cy = 8;
                 with_127.Visible = true;
                 with_127.Enabled = true;
-                with_127.InputType = global::craftsBase.Interfaces.craftsInputType.craftsCommandButton;
+                with_127.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 
 

@@ -328,7 +328,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     
@@ -350,7 +350,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     
@@ -372,7 +372,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     
@@ -394,7 +394,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     
@@ -418,7 +418,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     
@@ -441,7 +441,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.Enabled = true;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.InputType = craftsInputType.craftsLabelValue;
+        o.InputType = craftsInputType.Static;
         return o;
     }
     

@@ -405,7 +405,7 @@ namespace dalririo.translated
             ctl.Enabled = true;
             // InputType is set on this label just as on the editable controls. Every label on this
             // page uses craftsInputChar.
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -423,7 +423,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -440,7 +440,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -457,7 +457,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -494,7 +494,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -512,7 +512,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -530,7 +530,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -547,7 +547,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 
@@ -565,7 +565,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            ctl.InputType = craftsInputType.craftsInputChar;
+            ctl.InputType = craftsInputType.Static;
             return ctl;
         }
 

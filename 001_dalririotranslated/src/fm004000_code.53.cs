@@ -27,7 +27,7 @@ namespace dalririo.translated
             var.Enabled = true;
             // The label is set to numeric input type, like every IVbsStatic in this file. Keep
             // this setting when adding labels so they match.
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -41,7 +41,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -55,7 +55,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -71,7 +71,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -85,7 +85,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -101,7 +101,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 
@@ -115,7 +115,7 @@ namespace dalririo.translated
             var.cy = 8;
             var.Visible = true;
             var.Enabled = true;
-            var.InputType = craftsInputType.craftsINPUTTYPE_NUMERIC;
+            var.InputType = craftsInputType.Static;
             return var;
         }
 

@@ -286,7 +286,7 @@ namespace dalririo.translated {
             // The static labels carry an integer input type like the fields they describe. The
             // label itself takes no input, so this setting has no visible effect unless the host
             // reads it.
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1001() {
@@ -298,7 +298,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1008() {
@@ -310,7 +310,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         /// <summary>
@@ -326,7 +326,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1003() {
@@ -338,7 +338,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1004() {
@@ -350,7 +350,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1005() {
@@ -362,7 +362,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1006() {
@@ -374,7 +374,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1007() {
@@ -386,7 +386,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         /// <summary>
@@ -402,7 +402,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1013() {
@@ -414,7 +414,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         private IVbsStatic Create_EPAnteile_IVbsStatic_1014() {
@@ -426,7 +426,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         /// <summary>
@@ -441,7 +441,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
         /// <summary>
@@ -457,7 +457,7 @@ namespace dalririo.translated {
             c.cy = 8;
             c.Visible = true;
             c.Enabled = true;
-            c.InputType = craftsInputType.craftsInputType_Integer;
+            c.InputType = craftsInputType.Static;
             return c;
         }
     }

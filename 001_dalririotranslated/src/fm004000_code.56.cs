@@ -19,7 +19,7 @@ namespace dalririo.translated
 			obj.cy = 8;
 			obj.Visible = true;
 			obj.Enabled = true;
-			obj.InputType = craftsInputType.craftsIT_UPPER;
+			obj.InputType = craftsInputType.Static;
 			return obj;
 		}
 		

@@ -438,7 +438,7 @@ namespace dalririo.translated
 			ctl.cy = 8;
 			ctl.Visible = true;
 			ctl.Enabled = true;
-			ctl.InputType = craftsInputType.csitFreierText;
+			ctl.InputType = craftsInputType.Static;
 			return ctl;
 		}
 		private IVbsStatic Create_TextDebugS_IVbsStatic_1004()
@@ -451,7 +451,7 @@ namespace dalririo.translated
 			ctl.cy = 8;
 			ctl.Visible = true;
 			ctl.Enabled = true;
-			ctl.InputType = craftsInputType.csitFreierText;
+			ctl.InputType = craftsInputType.Static;
 			return ctl;
 		}
 		/// <summary>

@@ -545,7 +545,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // InputType is set to vbInputDate on a static label, not on an edit field. Code that
         // checks InputType across controls will treat this label as date-typed, so changing or
         // removing the setting can affect that code.
-        newControl.InputType = craftsInputType.vbInputDate;
+        newControl.InputType = craftsInputType.Static;
         return newControl;
     }
 }

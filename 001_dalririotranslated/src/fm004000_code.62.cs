@@ -21,7 +21,7 @@ namespace dalririo.translated
             local_2.Enabled = (bool)(true);
             // Short middle-column labels ("UZ", "Ende", "USt.ID") use plain Text. Most other
             // labels use RichText.
-            local_2.InputType = craftsInputType.craftsInputType_Text;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -41,7 +41,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -55,7 +55,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -73,7 +73,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_Text;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -87,7 +87,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -101,7 +101,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -115,7 +115,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -135,7 +135,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -153,7 +153,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -167,7 +167,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -181,7 +181,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -202,7 +202,7 @@ namespace dalririo.translated
             local_2.Enabled = (bool)(true);
             // This label uses the Number input type rather than Text or RichText, unlike every
             // other label here.
-            local_2.InputType = craftsInputType.craftsInputType_Number;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -216,7 +216,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -234,7 +234,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -248,7 +248,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -286,7 +286,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -304,7 +304,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_Text;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -318,7 +318,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -332,7 +332,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -346,7 +346,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -360,7 +360,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -374,7 +374,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -388,7 +388,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -402,7 +402,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -416,7 +416,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -430,7 +430,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -444,7 +444,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -458,7 +458,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -476,7 +476,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 
@@ -490,7 +490,7 @@ namespace dalririo.translated
             local_2.cy = 8;
             local_2.Visible = (bool)(true);
             local_2.Enabled = (bool)(true);
-            local_2.InputType = craftsInputType.craftsInputType_RichText;
+            local_2.InputType = craftsInputType.Static;
             return local_2;
         }
 

@@ -296,7 +296,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1003() 
@@ -313,7 +313,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1004() 
@@ -330,7 +330,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1005() 
@@ -347,7 +347,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1006() 
@@ -364,7 +364,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1007() 
@@ -381,7 +381,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1008() 
@@ -398,7 +398,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1009() 
@@ -415,7 +415,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1010() 
@@ -434,7 +434,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsGroupbox Create_VorlaufXR_C1011() 
@@ -472,7 +472,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsStatic Create_VorlaufXR_C1013() 
@@ -490,7 +490,7 @@ namespace dalririo.translated
             aControl.cy =  8; 
             aControl.Visible =  true; 
             aControl.Enabled =  true; 
-            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Label ; 
+            aControl.InputType =  craftsBase.Interfaces.craftsInputType. Static ; 
             return aControl;
         } 
         craftsBase.Interfaces.IVbsEdit Create_VorlaufXR_C2001() 

@@ -350,7 +350,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -364,7 +364,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -378,7 +378,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -392,7 +392,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -406,7 +406,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -420,7 +420,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -434,7 +434,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -448,7 +448,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 
@@ -462,7 +462,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            ctrl.InputType = craftsInputType.craftsInputLabelLeft;
+            ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }
 

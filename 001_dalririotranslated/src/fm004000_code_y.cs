@@ -317,7 +317,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 
@@ -331,7 +331,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 
@@ -345,7 +345,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 
@@ -359,7 +359,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 
@@ -373,7 +373,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 
@@ -387,7 +387,7 @@ namespace dalririo.translated
 			Control.cy = 8;
 			Control.Visible = true;
 			Control.Enabled = true;
-			Control.InputType = craftsInputType.Default;
+			Control.InputType = craftsInputType.Static;
 			return Control;
 		}
 

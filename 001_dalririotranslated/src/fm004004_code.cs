@@ -653,7 +653,7 @@ namespace dalririo.translated //ORIGINAL_CODE: CS_70
 			retCtl.cy = 8;
 			retCtl.Visible = true;
 			retCtl.Enabled = true;
-			retCtl.InputType = craftsInputType.StaticText;
+			retCtl.InputType = craftsInputType.Static;
 			return retCtl;
 		}//ORIGINAL_CODE: CS_529 
 
