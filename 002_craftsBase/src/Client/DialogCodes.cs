@@ -1,8 +1,8 @@
 namespace craftsBase.Client
 {
   /// <summary>
-  /// Formularnummern der Dialoge, die die Basis selbst öffnet. Jede ist das Formular (001
-  /// fmNNNNNN_code), das die zugehörige Parameterklasse annimmt.
+  /// Form numbers of the dialogs the base opens itself. Each is the form (001
+  /// fmNNNNNN_code) that takes the matching parameter class.
   /// </summary>
   public enum DialogCodes : int
   {
@@ -10,6 +10,6 @@ namespace craftsBase.Client
     dlgTextInput  = 81,   // CVbsTextInputParameters
     dlgConfirm    = 82,   // CVbsConfirmParameters
     dlgMenuChoice = 83,   // CVbsPopupMenuParameters
-    dlgReport     = 86    // CVbsDialogParameters: m_Nr (Bericht), m_Params
+    dlgReport     = 86    // CVbsDialogParameters: m_Nr (report), m_Params
   }
 }

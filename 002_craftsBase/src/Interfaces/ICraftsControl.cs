@@ -63,8 +63,8 @@ namespace craftsBase.Interfaces
     TIMER          = 45,
     WEBVIEW        = 46,
 
-    // Spaltentypen des Web-Grids: ihre Namen gehen als Text an die Seite, darum eigene Werte
-    // (ToString() bleibt eindeutig). Gespeicherte Spaltentypen (0..41) kommen unter den Namen oben an.
+    // Column types of the web grid: their names go to the page as text, hence own values
+    // (ToString() stays unique). Stored column types (0..41) arrive under the names above.
     ci_Blank            = 100,
     ci_Text             = 101,
     ci_TextReadOnly     = 102,

@@ -1,7 +1,7 @@
 namespace craftsBase.Interfaces
 {
 	/// <summary>
-	/// Fehler der Datenbank: Nummer (0 = keine Nummer) und Beschreibung.
+	/// Error of the database: number (0 = no number) and description.
 	/// </summary>
 	public interface ISaErrorClass
 	{

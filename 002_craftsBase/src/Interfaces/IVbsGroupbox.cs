@@ -1,7 +1,7 @@
 namespace craftsBase.Interfaces
 {
   /// <summary>
-  /// Rahmen mit Überschrift um eine Gruppe von Controls.
+  /// Frame with a caption around a group of controls.
   /// </summary>
   public interface IVbsGroupbox : ICraftsControl
   {

@@ -1,7 +1,7 @@
 namespace craftsBase.Interfaces
 {
   /// <summary>
-  /// Statischer Text (Label) eines Formulars.
+  /// Static text (label) of a form.
   /// </summary>
   public interface IVbsStatic : ICraftsControl
   {

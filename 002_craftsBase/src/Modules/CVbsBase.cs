@@ -32,7 +32,7 @@ namespace craftsBase.Modules
 		#region Nachkommastellen
 
 		/// <summary>
-		/// Zwei Nachkommastellen (Beträge, Prozente): Stellen für Rundung und Vergleich.
+		/// Two decimal places (amounts, percentages): digits for rounding and comparison.
 		/// </summary>
 		public const int DEC_2 = 2;
 

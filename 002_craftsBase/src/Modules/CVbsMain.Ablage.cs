@@ -3,13 +3,13 @@ using System.IO;
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Ablage der Dokumente (OLE-Dokumente): unter dem Ablageordner (GetOleDocDst) je Projekt,
-	/// Adresse und Benutzer ein Ordner aus Vorsatz und Nummer, z.B. "Projekte\1234".
+	/// Filing of the documents (OLE documents): under the filing folder (GetOleDocDst), one folder per project,
+	/// address and user, made of prefix and number, e.g. "Projekte\1234".
 	/// </summary>
 	public abstract partial class CVbsMain
 	{
 		/// <summary>
-		/// Vorsatz aus dem Abschnitt [Ablage] der Optionen im Arbeitsordner, sonst die Vorgabe.
+		/// Prefix from the section [Ablage] of the options in the work folder, else the default.
 		/// </summary>
 		private string GetOleDocFolderPrefix(string bsName, string bsDefault)
 		{
@@ -33,7 +33,7 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Vollständiger Name einer Vorlage: sie liegt im Ordner Vorlagen der Ablage.
+		/// Full name of a template: it lies in the folder Vorlagen of the filing folder.
 		/// </summary>
 		public string GetOleDocTemplateName(string bsName)
 		{

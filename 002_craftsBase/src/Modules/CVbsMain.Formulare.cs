@@ -4,31 +4,31 @@ using saRecordLib;
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Formulare, die die Skripte über Main öffnen: Listen als MDI-Fenster, Suchen als modale
-	/// Auswahl (der gewählte Satz kommt zurück, null bei Abbruch).
+	/// Forms the scripts open through Main: lists as MDI windows, searches as modal
+	/// choice (the chosen record comes back, null on cancel).
 	/// </summary>
 	public abstract partial class CVbsMain
 	{
 		#region Formularnummern
 
 		/// <summary>
-		/// Adressen (Kunden, Lieferanten, Mitarbeiter, ...); die Art kommt in m_Type.
+		/// Addresses (customers, suppliers, employees, ...); the kind comes in m_Type.
 		/// </summary>
 		private const int FormAdressen = 52;
 		/// <summary>
-		/// Projekte (Belegverzeichnis, Belegart 0).
+		/// Projects (Belegverzeichnis, document type 0).
 		/// </summary>
 		private const int FormProjekte = 71;
 		/// <summary>
-		/// Belege einer Belegart (m_BelegArt).
+		/// Documents of one document type (m_BelegArt).
 		/// </summary>
 		private const int FormBelegVerzeichnis = 73;
 		/// <summary>
-		/// Auswertung der Adressen (CVbsAdressDruckParameters).
+		/// Evaluation of the addresses (CVbsAdressDruckParameters).
 		/// </summary>
 		private const int FormAdressenDruck = 114;
 		/// <summary>
-		/// Kontenplan; m_TypFilter "P" Personenkonten, "S" Sachkonten.
+		/// Chart of accounts; m_TypFilter "P" personal accounts, "S" nominal accounts.
 		/// </summary>
 		private const int FormKontenplan = 2114;
 
@@ -37,7 +37,7 @@ namespace craftsBase.Modules
 		#region MDI-Listen
 
 		/// <summary>
-		/// Adressen einer Art (DESTTYP, zweistellig) als eigenes Fenster.
+		/// Addresses of one kind (DESTTYP, two digits) as a window of their own.
 		/// </summary>
 		private void Mdi_Adressen(string bsDestTyp, string bsTitle)
 		{
@@ -90,8 +90,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Die Belege einer Belegart (Nummer als Zahl oder Text, z.B. 1 oder " 1"); der Titel ist
-		/// die Beschreibung der Belegart.
+		/// The documents of one document type (number as number or text, e.g. 1 or " 1"); the title is
+		/// the description of the document type.
 		/// </summary>
 		public void Mdi_BelegMappe(object oBelArt)
 		{
@@ -110,8 +110,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Öffnet das Projekt im Belegformular: sein Kopf ist der Beleg der Belegart 0 mit der
-		/// Projektnummer als Belegnummer.
+		/// Opens the project in the document form: its head is the document of document type 0 with the
+		/// project number as document number.
 		/// </summary>
 		public void ProjektOeffnen(string bsPrjNr)
 		{
@@ -119,7 +119,7 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Auswertung der Adressen (Bericht mit Von/Bis und Auswahl) als Dialog.
+		/// Evaluation of the addresses (report with from/to and selection) as a dialog.
 		/// </summary>
 		public void OnMnu_AdressenDrucken(CVbsFormModule ParentForm)
 		{
@@ -131,8 +131,8 @@ namespace craftsBase.Modules
 		#region Suchen
 
 		/// <summary>
-		/// Kundenauswahl, die Liste steht auf bsKdNr (wenn es sie gibt). Liefert die gewählte
-		/// Adresse, null bei Abbruch.
+		/// Customer choice, the list stands on bsKdNr (if it exists). Returns the chosen
+		/// address, null on cancel.
 		/// </summary>
 		public IAdressen Search_Adressen(CVbsFormModule ParentForm, string bsKdNr)
 		{
@@ -155,8 +155,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Projektauswahl, die Liste steht auf dem Projekt bsPrjNr (wenn es das gibt). Liefert den
-		/// Kopf des gewählten Projektes, null bei Abbruch.
+		/// Project choice, the list stands on the project bsPrjNr (if it exists). Returns the
+		/// head of the chosen project, null on cancel.
 		/// </summary>
 		public IBelege Search_PrjNr(CVbsFormModule ParentForm, string bsPrjNr)
 		{

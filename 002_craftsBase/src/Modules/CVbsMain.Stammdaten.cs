@@ -3,17 +3,17 @@ using craftsMgt.Database;
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Werte aus den Stammdaten, die die Skripte über Main lesen: Buchungsgruppen je Steuerfall,
-	/// Preiseinheiten, Zeichen des Benutzers, Verbindung der Suchmaschine.
+	/// Values from the master data the scripts read through Main: posting groups per tax case,
+	/// price units, reference of the user, connection of the search engine.
 	/// </summary>
 	public abstract partial class CVbsMain
 	{
 		#region Buchungsgruppen
 
 		/// <summary>
-		/// Buchungsgruppe des ersten MwSt-Kennzeichens der Kategorie (UN/CEFACT 5305 wie in der
-		/// XRechnung: S Normalsatz, Z Nullsatz, E steuerfrei, AE Steuerschuld des Empfängers nach
-		/// § 13b UStG); leer, wenn keines die Kategorie hat.
+		/// Posting group of the first VAT code of the category (UN/CEFACT 5305 as in the
+		/// XRechnung: S standard rate, Z zero rate, E exempt, AE reverse charge (recipient liable) under
+		/// § 13b UStG); empty when none has the category.
 		/// </summary>
 		private string FindBuchGrp(string bsMWStKateg)
 		{
@@ -51,8 +51,8 @@ namespace craftsBase.Modules
 		#region Preiseinheiten
 
 		/// <summary>
-		/// Faktor der Preiseinheit (Nummer als Zahl oder Text): der Faktor aus Preiseinheiten, ohne
-		/// Satz die festen Einheiten 2 bis 5 (10, 100, 1000, 10000), sonst 1.
+		/// Factor of the price unit (number as number or text): the factor from Preiseinheiten, without
+		/// a record the fixed units 2 to 5 (10, 100, 1000, 10000), else 1.
 		/// </summary>
 		public double GetPeValue(object oPe)
 		{
@@ -82,8 +82,8 @@ namespace craftsBase.Modules
 		#region Benutzer
 
 		/// <summary>
-		/// "Unser Zeichen" des angemeldeten Benutzers (seine Option UnserZeichen); ohne Eintrag
-		/// sein Anmeldename.
+		/// "Unser Zeichen" (our reference) of the logged-in user (his option UnserZeichen); without an entry
+		/// his login name.
 		/// </summary>
 		public string GetUnserZeichen()
 		{
@@ -96,9 +96,9 @@ namespace craftsBase.Modules
 		#region Suchmaschine
 
 		/// <summary>
-		/// Verbindung zur Suchmaschine der Schnellsuche (Tokens, z.B. "Name=pipe;..."): Eintrag
-		/// Connect im Abschnitt [Suchmaschine] der Optionen im Arbeitsordner; leer, wenn keine
-		/// eingerichtet ist.
+		/// Connection to the search engine of the quick search (tokens, e.g. "Name=pipe;..."): entry
+		/// Connect in the section [Suchmaschine] of the options in the work folder; empty when none
+		/// is set up.
 		/// </summary>
 		public string GetTldbsConnectString()
 		{

@@ -11,9 +11,9 @@ using Licence;
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Programm-Dienste der Skripte (BSH.Main): Angaben und Pfade des Clients, Rechte, Lizenz,
-	/// Benutzer-Optionen und Belege. Die Clients (003 WebView, 007 Web-Dienst) liefern die Angaben
-	/// ihrer Umgebung durch die abstrakten Member.
+	/// Program services of the scripts (BSH.Main): details and paths of the client, rights, licence,
+	/// user options and documents. The clients (003 WebView, 007 web service) supply the details
+	/// of their environment through the abstract members.
 	/// </summary>
 	public abstract partial class CVbsMain : CVbsClass
 	{
@@ -52,7 +52,7 @@ namespace craftsBase.Modules
 		public abstract bool SetClipboardText(string bsText);
 
 		/// <summary>
-		/// Gibt die Satzpuffer frei, die Main zwischen den Aufrufen hält (Ende des Threads).
+		/// Frees the record buffers Main keeps between calls (end of the thread).
 		/// </summary>
 		public virtual void Cleanup()
 		{
@@ -64,8 +64,8 @@ namespace craftsBase.Modules
 		#region Lizenz / Rechte
 
 		/// <summary>
-		/// Module, die nur die Lizenz freischaltet: die Namen, die die Skripte mit TestRight prüfen
-		/// und die kein Recht des Benutzers (Feld der Tabelle Benutzer) sind.
+		/// Modules only the licence unlocks: the names the scripts test with TestRight
+		/// that are no right of the user (field of the table Benutzer).
 		/// </summary>
 		private static readonly string[] m_LizenzModule =
 		{
@@ -74,7 +74,7 @@ namespace craftsBase.Modules
 		};
 
 		/// <summary>
-		/// Lizenz der Sitzung vom Lizenzdienst, angefragt mit der Produkt-ID des Klienten.
+		/// Licence of the session from the licence service, requested with the product ID of the client.
 		/// </summary>
 		public CSessionLicence GetSessionLicence()
 		{
@@ -82,7 +82,7 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Ablaufdatum der Lizenz (TT.MM.JJJJ), leer ohne Lizenz.
+		/// Expiry date of the licence (DD.MM.YYYY), empty without a licence.
 		/// </summary>
 		public string GetLicenceExpirationDate()
 		{
@@ -90,7 +90,7 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Gültig ist eine Lizenz mit freigeschalteten Modulen, die heute nicht abgelaufen ist.
+		/// Valid is a licence with unlocked modules that has not expired today.
 		/// </summary>
 		private bool LicenceValid()
 		{
@@ -100,9 +100,9 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Ein lizenzpflichtiges Modul braucht eine gültige Lizenz. Jedes andere Recht (Admin,
-		/// Adr_Neu, Rng_Loe, ...) ist das gleichnamige logische Feld im Satz des angemeldeten
-		/// Benutzers in der Tabelle Benutzer; ein Recht ohne Feld ist nicht erteilt.
+		/// A module that needs a licence needs a valid licence. Every other right (Admin,
+		/// Adr_Neu, Rng_Loe, ...) is the logical field of the same name in the record of the logged-in
+		/// user in the table Benutzer; a right without a field is not granted.
 		/// </summary>
 		public bool TestRight(string bsRight)
 		{
@@ -120,9 +120,9 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Rechte des angemeldeten Benutzers: die logischen Felder seines Satzes in Benutzer
-		/// (Schlüssel 0, Anmeldename); ohne Satz keine. Einmal je Sitzung gelesen und in
-		/// SessionData.Permissions gehalten; null, solange keine Datenbank offen ist.
+		/// Rights of the logged-in user: the logical fields of his record in Benutzer
+		/// (key 0, login name); without a record none. Read once per session and kept in
+		/// SessionData.Permissions; null as long as no database is open.
 		/// </summary>
 		private Dictionary<string, bool> GetUserPermissions()
 		{
@@ -159,8 +159,8 @@ namespace craftsBase.Modules
 		#region Optionen
 
 		/// <summary>
-		/// Ein langer Text liegt in nCount aufeinander folgenden Fs99-Optionen ab nOption; jedes
-		/// Stück füllt die volle Breite des Textfeldes der Option.
+		/// A long text lies in nCount consecutive Fs99 options from nOption on; each
+		/// piece fills the full width of the text field of the option.
 		/// </summary>
 		public string GetFs99BigString(int nOption, int nCount)
 		{
@@ -176,8 +176,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Benutzer-Optionen liegen in der Datei craftsOptionen.ini im Arbeitsordner: allgemeine
-		/// Werte eines Formulars im Abschnitt [Formular], Werte eines Benutzers in [Formular@Benutzer].
+		/// User options lie in the file craftsOptionen.ini in the work folder: general
+		/// values of a form in the section [Formular], values of one user in [Formular@Benutzer].
 		/// </summary>
 		private string GetOptionFileName()
 		{
@@ -200,8 +200,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Option eines Formulars: der Wert des Benutzers geht vor dem Wert für alle Benutzer; fehlen
-		/// beide, kommt bsDefault.
+		/// Option of a form: the user's value goes before the value for all users; if both
+		/// are missing, bsDefault comes.
 		/// </summary>
 		public string GetOptionValue10(string bsForm, string bsName, string bsDefault)
 		{
@@ -218,14 +218,14 @@ namespace craftsBase.Modules
 		#region Belege
 
 		/// <summary>
-		/// Nummer des Formulars, das einen Beleg bearbeitet (Parameter m_PrjNr, m_BelArt, m_BelNr,
+		/// Number of the form that edits a document (parameters m_PrjNr, m_BelArt, m_BelNr,
 		/// m_ReadOnly).
 		/// </summary>
 		private const int FormBelegBearbeiten = 4000;
 
 		/// <summary>
-		/// Tabellen mit den Einzelheiten eines Beleges; ihr Schlüssel 0 beginnt mit dem Belegschlüssel
-		/// Projekt (8) + Belegart (2) + Belegnummer (8).
+		/// Tables with the details of a document; their key 0 begins with the document key
+		/// project (8) + document type (2) + document number (8).
 		/// </summary>
 		private static readonly string[] m_BelegDetailTabellen =
 		{
@@ -237,8 +237,8 @@ namespace craftsBase.Modules
 		protected IBelege m_Belege;
 
 		/// <summary>
-		/// Öffnet den Beleg im Belegformular; verbuchte Belege nur zum Lesen. False, wenn es den
-		/// Beleg nicht gibt.
+		/// Opens the document in the document form; posted documents read-only. False when the
+		/// document does not exist.
 		/// </summary>
 		public bool EditBeleg2005AutoRO(string bsPrjNr, string bsBelArt, string bsBelNr)
 		{
@@ -263,8 +263,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Löscht alle Einzelheiten des Beleges (Positionen, Adressen, Aufmaße, Summen, ...); den
-		/// Belegkopf selbst löscht der Aufrufer.
+		/// Deletes all details of the document (lines, addresses, measurements, totals, ...); the
+		/// document head itself is deleted by the caller.
 		/// </summary>
 		public void DropAllBelegDetails(IsaRecord oVorlauf)
 		{
@@ -281,8 +281,8 @@ namespace craftsBase.Modules
 				IsaRecord rec = BSH.CreateRecord(bsTable);
 				rec.CurrentKey = 0;
 				int nLastRecno = 0;
-				// Immer den ersten passenden Satz löschen, bis keiner mehr da ist; bleibt ein Satz
-				// stehen, endet die Schleife.
+				// Always delete the first matching record until none is left; if a record
+				// stays, the loop ends.
 				while (rec.FindFirst(bsKey, 18) && rec.Recno != nLastRecno)
 				{
 					nLastRecno = rec.Recno;

@@ -1,8 +1,8 @@
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Statische Helfer und Konstanten der Skripte (`using static craftsBase.Modules.STATICS`):
-	/// gleich vorhanden, ob der Aufrufer ein Modul (CVbsClass) ist oder nicht.
+	/// Static helpers and constants of the scripts (`using static craftsBase.Modules.STATICS`):
+	/// available alike whether the caller is a module (CVbsClass) or not.
 	/// </summary>
 	public static class STATICS
 	{

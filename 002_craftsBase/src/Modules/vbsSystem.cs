@@ -1,7 +1,7 @@
 namespace craftsBase.Modules
 {
 	/// <summary>
-	/// Statische Systemfunktionen der Skripte (`using static craftsBase.Modules.vbsSystem`).
+	/// Static system functions of the scripts (`using static craftsBase.Modules.vbsSystem`).
 	/// </summary>
 	public static class vbsSystem
 	{
