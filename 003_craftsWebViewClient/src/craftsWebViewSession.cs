@@ -34,7 +34,7 @@ namespace craftsWebViewClient
                 MessageBox.Show("Es wurde keine Konfiguration ausgewählt.");
                 return false;
             }
-            Program.ReadSettings(m_cfg.name); // Debug-Client-Werte der Instanz (velvaFen) gehen vor
+            Program.ReadSettings(m_cfg.name); // debug client values of the instance (velvaFen) take precedence
             craftsWebViewClient.craftsBase.ImplementCVbsSessionData.WindowsProductId = m_cfg.WindowsProductId;
             m_SessionData = new craftsWebViewClient.craftsBase.ImplementCVbsSessionData(m_cfg.sqlConnectString, m_cfg.userName, m_cfg.name, m_cfg.workDir);
 

@@ -1,6 +1,6 @@
-// inner.js - Hilfen der inneren Seiten, die ein Web-View-Control eines Dialogs zeigt (siehe webApp/crafts.js).
-// Die Seite meldet sich mit notify(text) beim Dialog (onNotify an das Control aus ?controlId=...);
-// der Dialog ruft ihre Funktionen ueber webViewControl_Invoke auf.
+// inner.js - helpers of the inner pages that a web view control of a dialog shows (see webApp/crafts.js).
+// The page reports to the dialog with notify(text) (onNotify to the control from ?controlId=...);
+// the dialog calls its functions through webViewControl_Invoke.
 var controlId = new URLSearchParams(location.search).get('controlId') || '';
 function $(id) { return document.getElementById(id); }
 function notify(s) { try { parent.webViewNotify(controlId, s); } catch (e) { console.log('notify', s); } }

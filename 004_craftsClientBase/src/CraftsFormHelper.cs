@@ -274,8 +274,8 @@ namespace craftsClientBase
         private bool m_RecordFilter = false;
 
         /// <summary>
-        /// RecordFilter: true lässt im Grid nur die Sätze sehen, für die Grid_RecordFilter() des
-        /// Moduls true liefert.
+        /// RecordFilter: true shows in the grid only the records for which Grid_RecordFilter() of the
+        /// module returns true.
         /// </summary>
         public bool RecordFilter
         {
@@ -303,9 +303,9 @@ namespace craftsClientBase
         private CVbsMainFormGrid m_GridWithEvents = null;
 
         /// <summary>
-        /// SetupGrid: richtet den Grid DATA (von CallOnInit aus TableName erzeugt) nach den
-        /// Einstellungen der Form ein, verbindet seine Ereignisse mit den Grid_-Methoden des Moduls
-        /// und legt ihn im Web-Formular an. False, wenn es keinen Grid gibt.
+        /// SetupGrid: sets up the grid DATA (made by CallOnInit from TableName) after the
+        /// settings of the form, connects its events with the Grid_ methods of the module
+        /// and creates it in the web form. False when there is no grid.
         /// </summary>
         public bool SetupGrid()
         {

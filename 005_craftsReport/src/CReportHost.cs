@@ -5,8 +5,8 @@ using craftsReport.Interfaces;
 namespace craftsReport
 {
     /// <summary>
-    /// Umgebung eines Berichtslaufs: Konfiguration, Datenbank und aufrufendes Objekt. Execute
-    /// führt ein Reportmodul aus und hält den Fehlertext des letzten Laufs.
+    /// Environment of a report run: configuration, database and calling object. Execute
+    /// runs a report module and keeps the error text of the last run.
     /// </summary>
     public class CReportHost
     {
@@ -22,7 +22,7 @@ namespace craftsReport
         public saRecordLib.IsaDb22Env Database { get; private set; }
 
         /// <summary>
-        /// Aufrufendes Objekt (Formular/Fenster), null ohne Aufrufer.
+        /// Calling object (form/window), null without a caller.
         /// </summary>
         public object Owner { get; private set; }
 

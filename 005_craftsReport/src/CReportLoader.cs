@@ -7,14 +7,14 @@ using craftsReport.Interfaces;
 namespace craftsReport
 {
     /// <summary>
-    /// Findet Berichtsdateien und lädt Reportmodule. Ein Reportmodul ist eine Assembly
-    /// &lt;Bericht&gt;.dll mit einer öffentlichen Klasse, die IReportModule implementiert.
+    /// Finds report files and loads report modules. A report module is an assembly
+    /// &lt;report&gt;.dll with a public class that implements IReportModule.
     /// </summary>
     public static class CReportLoader
     {
         /// <summary>
-        /// Ordner der Berichte: "reports" im Mandantenordner (über dem Arbeitsordner der
-        /// Konfiguration), wenn es ihn gibt, sonst "reports" neben dem Programm.
+        /// Folder of the reports: "reports" in the company folder (above the work folder of the
+        /// configuration) if there is one, else "reports" beside the program.
         /// </summary>
         public static string CalcPathFromConfig(craftsMgt.craftsMgtConfigData config)
         {
@@ -30,8 +30,8 @@ namespace craftsReport
         }
 
         /// <summary>
-        /// Sucht &lt;Bericht&gt;.dll, mit bXbs auch .xbs, mit bCrystal auch .rpt; "" wenn keine
-        /// Datei da ist.
+        /// Looks for &lt;report&gt;.dll, with bXbs also .xbs, with bCrystal also .rpt; "" when no
+        /// file is there.
         /// </summary>
         public static string FindReportFile(string bsReportName, string bsInstallDir, bool bCrystal, bool bXbs)
         {
@@ -50,7 +50,7 @@ namespace craftsReport
         }
 
         /// <summary>
-        /// Ressourcen (Texte, Bilder) eines Berichts liegen in &lt;Bericht&gt;.res daneben; "" ohne Datei.
+        /// Resources (texts, images) of a report lie in &lt;report&gt;.res beside it; "" without a file.
         /// </summary>
         public static string FindResourceFile(string bsReportName, string bsInstallDir)
         {
@@ -63,8 +63,8 @@ namespace craftsReport
         }
 
         /// <summary>
-        /// Lädt das Reportmodul aus der Datei; null, wenn das nicht geht. XBS-Skripte brauchen den
-        /// Skript-Interpreter des Herstellers, der nicht vorliegt: sie werden nicht geladen.
+        /// Loads the report module from the file; null when that fails. XBS scripts need the
+        /// maker's script interpreter, which is not available: they are not loaded.
         /// </summary>
         public static IReportModule LoadReportFromFile(string bsReportName, string bsPath, bool bEnableMessages)
         {

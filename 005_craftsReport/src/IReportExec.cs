@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 namespace craftsReport
 {
     /// <summary>
-    /// COM-Schnittstelle des Berichtsstarters CReportExec: Konfiguration öffnen, Datenbank öffnen
-    /// oder übernehmen, Bericht ausführen.
+    /// COM interface of the report starter CReportExec: open the configuration, open
+    /// or take over the database, run a report.
     /// </summary>
     [ComVisible(true)]
     [Guid("efa4667d-6899-4daa-9f5e-91dc5cdec269")]

@@ -1,44 +1,44 @@
 /*
- * crafts.js - stellt die Dialoge dar, die 004 craftsClientBase als Nachrichten sendet
- * (craftsPage.html im Browser ueber brireZa, craftsPage4webView.html im WebView2 des Desktop-Clients).
- * Kein Framework, kein Build-Schritt.
+ * crafts.js - shows the dialogs that 004 craftsClientBase sends as messages
+ * (craftsPage.html in the browser through brireZa, craftsPage4webView.html in the WebView2 of the desktop client).
+ * No framework, no build step.
  *
- * TRANSPORTVERTRAG Browser <-> brireZa (007). <root> = URL-Praefix des HttpListen-Eintrags, unter dem
- * die Seiten als <root>html/webApp/... liegen (die Seite nimmt alles vor "/html/" ihres Pfads).
- * <s> und <d> stehen URL-kodiert (encodeURIComponent) im Pfad; sie sind CSession.ID und
- * CSessionThread.ID bzw. die ID eines Modaldialogs, jeweils "{guid}".
+ * TRANSPORT CONTRACT browser <-> brireZa (007). <root> = URL prefix of the HttpListen entry under which
+ * the pages lie as <root>html/webApp/... (the page takes everything before "/html/" of its path).
+ * <s> and <d> stand URL-encoded (encodeURIComponent) in the path; they are CSession.ID and
+ * CSessionThread.ID or the ID of a modal dialog, each "{guid}".
  *
- *  POST <root>login     Formularfelder (application/x-www-form-urlencoded): user, password, clientId
- *       -> 200 JSON {"ok":true,"sessionId":"<s>","dialogId":"<d>"}    (d = Thread des StartForm)
- *          oder 200 JSON {"ok":false,"message":"<Grund>"}            (Session wird geschlossen)
- *          optional "page": Adresse der Hauptseite (WebMainPage), sonst craftsPage.html daneben.
- *       Danach oeffnet login.html  <page>?sessionId=<s>&dialogId=<d>.
- *  POST <root>app/<s>/<d>   Rumpf = genau eine JSON-Nachricht als Text (Content-Type beliebig,
- *       sendBeacon schickt text/plain). Der Host setzt "target":"app:<d>" und ruft
- *       VbsMessageStack.PostMessage.  -> 200 {"ok":true};  404 wenn <s>/<d> (noch) nicht bekannt ist.
- *       Die Seite sendet streng der Reihe nach (eine Anfrage zur Zeit). Ein abgelehntes
- *       webSiteInit wiederholt sie 10 s lang alle 250 ms (der Thread registriert sich erst spaeter).
- *  GET  <root>web/<s>/<d>   -> 200 JSON-Array aller fuer "web:<d>" wartenden Nachrichten
- *       (GetWebMessage bis null; [] wenn keine), sofort beantwortet (kein Long-Poll);
- *       404 wenn der Dialog unbekannt ist. Die Seite fragt nach leerer Antwort nach 200 ms wieder,
- *       sonst sofort; 404 nach erfolgreichem webSiteInit (oder 8 s lang davor) beendet die Seite.
- *  GET  <root>iis/onetimeLink.aspx?download=<name>   Einmal-Download (openHyperLink href "iis/...").
- *  Seiten: Jeder Dialog laeuft in einem eigenen Dokument craftsPage.html?sessionId&dialogId&frame=1.
- *       Die oberste craftsPage.html (ohne frame) ist eine Reiterleiste: newFormCreated oeffnet einen
- *       neuen Reiter, formClosed entfernt ihn. modalBegin legt den Modaldialog als Rahmen
- *       (...&frame=1&modal=1) ueber den Dialog, modalEnd entfernt ihn. Das x eines Reiters/Dialogs
- *       sendet closeRequested; Schliessen/Verlassen der Seite sendet webSiteClosing (sendBeacon).
- *       Start: webSiteInit, dann webSiteReady (beide mit target "app:<d>").
- *  WebView2 (003): Seite -> Host chrome.webview.postMessage(JSON-Text); Host -> Seite
- *       PostWebMessageAsString(JSON) als message-Ereignis. webSiteInit traegt "target":"dlg:NNNNNN"
- *       (6 Ziffern, von der Seite gewaehlt), alle weiteren "app:NNNNNN". Kein webSiteClosing.
+ *  POST <root>login     form fields (application/x-www-form-urlencoded): user, password, clientId
+ *       -> 200 JSON {"ok":true,"sessionId":"<s>","dialogId":"<d>"}    (d = thread of the StartForm)
+ *          or 200 JSON {"ok":false,"message":"<reason>"}            (session is closed)
+ *          optional "page": address of the main page (WebMainPage), else craftsPage.html beside it.
+ *       Then login.html opens  <page>?sessionId=<s>&dialogId=<d>.
+ *  POST <root>app/<s>/<d>   body = exactly one JSON message as text (any Content-Type,
+ *       sendBeacon sends text/plain). The host sets "target":"app:<d>" and calls
+ *       VbsMessageStack.PostMessage.  -> 200 {"ok":true};  404 when <s>/<d> is not known (yet).
+ *       The page sends strictly in order (one request at a time). A refused
+ *       webSiteInit is repeated every 250 ms for 10 s (the thread registers itself only later).
+ *  GET  <root>web/<s>/<d>   -> 200 JSON array of all messages waiting for "web:<d>"
+ *       (GetWebMessage until null; [] when none), answered at once (no long poll);
+ *       404 when the dialog is unknown. After an empty answer the page asks again after 200 ms,
+ *       else at once; 404 after a successful webSiteInit (or for 8 s before it) ends the page.
+ *  GET  <root>iis/onetimeLink.aspx?download=<name>   one-time download (openHyperLink href "iis/...").
+ *  Pages: each dialog runs in a document of its own craftsPage.html?sessionId&dialogId&frame=1.
+ *       The topmost craftsPage.html (without frame) is a tab bar: newFormCreated opens a
+ *       new tab, formClosed removes it. modalBegin lays the modal dialog as a frame
+ *       (...&frame=1&modal=1) over the dialog, modalEnd removes it. The x of a tab/dialog
+ *       sends closeRequested; closing/leaving the page sends webSiteClosing (sendBeacon).
+ *       Start: webSiteInit, then webSiteReady (both with target "app:<d>").
+ *  WebView2 (003): page -> host chrome.webview.postMessage(JSON text); host -> page
+ *       PostWebMessageAsString(JSON) as message event. webSiteInit carries "target":"dlg:NNNNNN"
+ *       (6 digits, chosen by the page), all further ones "app:NNNNNN". No webSiteClosing.
  *
- * Host -> Seite: {"msg":"invoke","script":"fn('<json>');"} (JSON mit verdoppelten \ und ' als \047),
- * fn ist eine der Funktionen in H unten; dazu newFormCreated, formClosed, modalBegin/End,
- * popupBegin/End, openHyperLink. Alle Wahrheitswerte sind "1"/"0".
+ * Host -> page: {"msg":"invoke","script":"fn('<json>');"} (JSON with doubled \ and ' as \047),
+ * fn is one of the functions in H below; besides newFormCreated, formClosed, modalBegin/End,
+ * popupBegin/End, openHyperLink. All truth values are "1"/"0".
  */
 'use strict';
-var UX = 1.6, UY = 1.75;    // Pixel je Dialogeinheit (waagrecht, senkrecht)
+var UX = 1.6, UY = 1.75;    // pixels per dialog unit (horizontal, vertical)
 var Q = new URLSearchParams(location.search);
 var WV = !!(window.CRAFTS_WEBVIEW && window.chrome && chrome.webview);
 var SID = Q.get('sessionId') || '', DID = Q.get('dialogId') || '';
@@ -107,7 +107,7 @@ function ended(text) {
 	else note(text);
 }
 
-/* ---------- Formular ---------- */
+/* ---------- Form ---------- */
 function updateFormLayout(p) {
 	var t = p.title || '';
 	$('cr-ttl').textContent = document.title = t;
@@ -230,7 +230,7 @@ function iconUrl(s) { return s ? s.replace(/\\/g, '/') : '../icons/16menu01.svg'
 function iconImg(src) {
 	var i = mk('img');
 	i.src = iconUrl(src);
-	i.onerror = function () {   // .ico/.bmp fehlen: erst .svg, dann das Platzhaltersymbol
+	i.onerror = function () {   // .ico/.bmp missing: first .svg, then the placeholder icon
 		var s = i.getAttribute('src'), t = s.replace(/(\.\w+)?$/, '.svg');
 		i.src = t != s ? t : new URL('../icons/16menu01.svg', location.href).href;
 		if (t == s) i.onerror = null;
@@ -275,7 +275,7 @@ function comboBoxControl_Update(p) {
 	for (var o of f.options) if (o.value.startsWith(t)) { f.value = o.value; break; }
 }
 
-/* Web-View: innere Seite im iframe; sie meldet sich mit parent.webViewNotify(controlId, text). */
+/* Web view: inner page in an iframe; it reports with parent.webViewNotify(controlId, text). */
 function webViewControl_Initialize(p) {
 	var w = W(p), f = w.f = mk('iframe');
 	w.q = [];
@@ -296,9 +296,9 @@ function webViewNotify(controlId, text) { post({ msg: 'onNotify', control: contr
 window.craftsPostEvent = postEvent;
 
 /* ---------- Grid ---------- */
-// Darstellung je craftsInputType-Name (Enum 002 und die ci_*-Namen aus 004):
-// Zeilenmarkierer, Nur-Lesen (ReadOnly/Dummy/Label/Static), Haken (Bool/TrueFalse), Datum,
-// Zahl (Float/Integer/Currency/Decimal/Amount), Plakette (Badge), sonst Text.
+// Display per craftsInputType name (enum of 002 and the ci_* names from 004):
+// row marker, read-only (ReadOnly/Dummy/Label/Static), check mark (Bool/TrueFalse), date,
+// number (Float/Integer/Currency/Decimal/Amount), badge (Badge), else text.
 function kind(t) {
 	t = String(t || '').toLowerCase();
 	return /rowselector/.test(t) ? 'sel' : /readonly|dummy|^label|static/.test(t) ? 'ro' : /bool|truefalse|check/.test(t) ? 'bool'
@@ -486,9 +486,9 @@ function gridControl_markColumn(p) {
 	gridControl_Update({ fullControlName: p.fullControlName });
 }
 
-/* ---------- Menue (popupBegin und Grid-Kontextmenue) ---------- */
-// optionString: "101 Punkt 101;102 -Punkt 102;|;-;100 Abbrechen;"  Nummer, Text; "-" davor = gesperrt,
-// "+" davor = abgehakt; "-" allein = Trennlinie, "|" allein = neue Spalte.
+/* ---------- Menu (popupBegin and grid context menu) ---------- */
+// optionString: "101 Punkt 101;102 -Punkt 102;|;-;100 Abbrechen;"  number, text; "-" before it = disabled,
+// "+" before it = checked; "-" alone = separator line, "|" alone = new column.
 function parseOptions(s) {
 	return String(s || '').split(';').filter(function (e) { return e.trim(); }).map(function (e, i) {
 		e = e.trim();
@@ -526,7 +526,7 @@ var lastX = 40, lastY = 40;
 function popupBegin(m) { menu(parseOptions(m.optionString), lastX, lastY, function (n) { post({ msg: 'onPopupMenuChoice', choice: String(n) }); }); }
 function popupEnd() { menuClose(); }
 
-/* ---------- Dialoge (007) ---------- */
+/* ---------- Dialogs (007) ---------- */
 function newFormCreated(m) {
 	if (m.sessionId && m.sessionId != SID) return;
 	if (top != window && top.shellOpen) top.shellOpen(m.dialogId);
@@ -576,7 +576,7 @@ var H = {
 };
 
 /* ---------- Start ---------- */
-// Reiterleiste (oberste craftsPage.html im Browser): ein iframe je Dialog.
+// Tab bar (topmost craftsPage.html in the browser): one iframe per dialog.
 function shell() {
 	var tabs = mk('div'), frames = mk('div'), list = {};
 	tabs.id = 'cr-shelltabs';

@@ -1,14 +1,14 @@
 namespace craftsReport.Interfaces
 {
     /// <summary>
-    /// Ein geladenes Reportmodul (eine Klasse in einer Bericht-Assembly rpNNNN.dll). Der Host
-    /// (CReportHost) reicht Konfiguration und Datenbank; das Modul schreibt die Ausgabedatei.
+    /// A loaded report module (a class in a report assembly rpNNNN.dll). The host
+    /// (CReportHost) hands over configuration and database; the module writes the output file.
     /// </summary>
     public interface IReportModule
     {
         /// <summary>
-        /// Führt den Bericht aus. bsPreCode enthält die Berichtsvariablen ("VAR X(N,10,2)" und
-        /// "X=1.50", je eine Zeile). Fehler meldet das Modul durch eine Exception oder false.
+        /// Runs the report. bsPreCode holds the report variables ("VAR X(N,10,2)" and
+        /// "X=1.50", one per line). The module reports errors by an exception or false.
         /// </summary>
         bool Run(CReportHost host, string bsPreCode, string bsOutputFileName, string bsResourceFile);
     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// Ja/Nein-Einstellung; gespeichert wird "1" oder "0", bei <see cref="InvertValue"/> das Gegenteil des Häkchens.
+	/// Yes/no setting; stored is "1" or "0", with <see cref="InvertValue"/> the opposite of the check mark.
 	/// </summary>
 	public class SettingCheckbox : SettingControl
 	{
@@ -24,7 +24,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Gespeicherter Wert ist das Gegenteil des Häkchens (z.B. "Logdateien erstellen" → MessageLogSuspend).
+		/// The stored value is the opposite of the check mark (e.g. "Logdateien erstellen" → MessageLogSuspend).
 		/// </summary>
 		public bool InvertValue { get; set; }
 

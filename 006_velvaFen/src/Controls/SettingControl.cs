@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// Basis aller Einstellungs-Controls: ein Schlüssel (<see cref="ConfigKey"/>) im Abschnitt der
-	/// aktuellen Instanz (<see cref="MainForm.CurrentInstanceName"/>) der Service-INI.
+	/// Base of all setting controls: a key (<see cref="ConfigKey"/>) in the section of the
+	/// current instance (<see cref="MainForm.CurrentInstanceName"/>) of the service INI.
 	/// </summary>
 	public class SettingControl : UserControl
 	{
@@ -16,28 +16,28 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Schlüssel in der INI; leer = wird nicht geladen/gespeichert.
+		/// Key in the INI; empty = is not loaded/saved.
 		/// </summary>
 		public string ConfigKey { get; set; }
 
 		/// <summary>
-		/// Beschriftung des Controls.
+		/// Caption of the control.
 		/// </summary>
 		public virtual string DisplayName { get; set; }
 
 		/// <summary>
-		/// Wert verschlüsselt speichern (<see cref="ConfigHandler"/>).
+		/// Store the value encrypted (<see cref="ConfigHandler"/>).
 		/// </summary>
 		[DefaultValue(false)]
 		public bool IsEncrypted { get; set; }
 
 		/// <summary>
-		/// Der Wert so, wie er in der INI steht (unverschlüsselt).
+		/// The value as it stands in the INI (unencrypted).
 		/// </summary>
 		protected virtual string Value { get; set; }
 
 		/// <summary>
-		/// Abschnitt = Name der in MainForm gewählten Instanz; null, solange das Control auf keinem MainForm liegt.
+		/// Section = name of the instance chosen in MainForm; null as long as the control lies on no MainForm.
 		/// </summary>
 		string Section
 		{
@@ -64,7 +64,7 @@ namespace velvaFen.Controls
 	}
 
 	/// <summary>
-	/// Alle Einstellungs-Controls gemeinsam laden und speichern.
+	/// Load and save all setting controls together.
 	/// </summary>
 	public static class SettingControls
 	{
@@ -89,7 +89,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Lädt jedes Control aus dem Abschnitt der aktuellen Instanz.
+		/// Loads each control from the section of the current instance.
 		/// </summary>
 		public static void LoadAll()
 		{
@@ -98,7 +98,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Speichert jedes Control in den Abschnitt der aktuellen Instanz.
+		/// Saves each control into the section of the current instance.
 		/// </summary>
 		public static void SaveAll()
 		{

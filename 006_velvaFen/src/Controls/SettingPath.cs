@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// Ordnerpfad: wie <see cref="settingText"/>, in der dritten Spalte ein Button zur Ordnerauswahl.
+	/// Folder path: like <see cref="settingText"/>, in the third column a button to choose the folder.
 	/// </summary>
 	public class SettingPath : settingText
 	{

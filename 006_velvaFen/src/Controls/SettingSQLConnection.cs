@@ -7,9 +7,9 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// SQL-Verbindung: Verbindungstext und Kennwort, gespeichert als ein verschlüsselter
-	/// Verbindungstext unter "SqlConnect" (den liest der Service, 007 CService.SqlConnectString).
-	/// Das Kennwort steht darin als "Password=...".
+	/// SQL connection: connection text and password, stored as one encrypted
+	/// connection text under "SqlConnect" (the service reads it, 007 CService.SqlConnectString).
+	/// The password stands in it as "Password=...".
 	/// </summary>
 	public class SettingSQLConnection : SettingControl
 	{
@@ -67,7 +67,7 @@ namespace velvaFen.Controls
 				}
 				catch (ArgumentException)
 				{
-					// kein Verbindungstext in Schlüssel=Wert-Form: alles bleibt im Verbindungsfeld
+					// no connection text in key=value form: everything stays in the connection field
 				}
 			}
 		}

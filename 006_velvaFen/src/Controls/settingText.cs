@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// Beschriftung und einzeiliges Textfeld; die dritte Spalte hält den Platz, den bei
-	/// <see cref="SettingPath"/> der Button einnimmt, damit die Textfelder bündig stehen.
+	/// Caption and single-line text box; the third column keeps the room that the button takes
+	/// in <see cref="SettingPath"/>, so that the text boxes line up.
 	/// </summary>
 	public class settingText : SettingControl
 	{
@@ -29,7 +29,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Breite der Spalte mit der Beschriftung.
+		/// Width of the column with the caption.
 		/// </summary>
 		public float ColumnLabelWidth
 		{
@@ -38,7 +38,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Breite der Spalte rechts vom Textfeld.
+		/// Width of the column right of the text box.
 		/// </summary>
 		public float ColumnSpacingWidth
 		{
@@ -53,7 +53,7 @@ namespace velvaFen.Controls
 		}
 
 		/// <summary>
-		/// Eine Zeile hoch; die Breite gibt der Container (Dock).
+		/// One line high; the container gives the width (Dock).
 		/// </summary>
 		public override Size GetPreferredSize(Size proposedSize)
 		{
