@@ -5,9 +5,9 @@ using System.Text;
 namespace zennoTro.TableDef
 {
   /// <summary>
-  /// Beispiel: TableDefTool.exe &lt;datei.str&gt; sql|cs|codebase|cpp [ausgabedatei]
-  /// Liest eine Tabellendefinition und schreibt das SQL-Skript, den C#-Wrapper, die CodeBase-Datei
-  /// oder den C++-Header auf stdout oder in die Ausgabedatei.
+  /// Example: TableDefTool.exe &lt;file.str&gt; sql|cs|codebase|cpp [output file]
+  /// Reads a table definition and writes the SQL script, the C# wrapper, the CodeBase file
+  /// or the C++ header to stdout or into the output file.
   /// </summary>
   static class TableDefTool
   {
@@ -36,7 +36,7 @@ namespace zennoTro.TableDef
       }
       catch (Exception ex)
       {
-        // z.B. Datei fehlt, Feld doppelt, Schlüssel ohne Feld
+        // e.g. file missing, field twice, key without field
         Console.Error.WriteLine(args[0] + ": " + ex.Message);
         return 1;
       }

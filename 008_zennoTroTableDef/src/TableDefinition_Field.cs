@@ -1,20 +1,20 @@
-// Aufbau einer Feldzeile der Tabellendefinition (.str):
+// Layout of a field line of the table definition (.str):
 //
-//   FIELD=<Name>,<Typ>,<Länge>[,<Dezimalen>]
+//   FIELD=<Name>,<Type>,<Length>[,<Decimals>]
 //
-//   Name       Bezeichner (Buchstaben, Ziffern, '_'), wird als SQL-Spalte, C#/C++-Name und Fox-Token benutzt
-//   Typ        C  Text
-//              c  Text ANSI (nur alte Tabellen, sonst wie C)
-//              u  Text, wird in Großbuchstaben gespeichert
-//              N  Zahl, Länge einschließlich Dezimalpunkt und Vorzeichen, Dezimalen = Nachkommastellen
-//              D  Datum, Länge 10 (im Puffer yyyy-MM-dd; im Wrapper ein string "dd.MM.yyyy", leer "00.00.0000")
-//              L  logisch, Länge 1 (im Puffer 1/0)
-//   Länge      Breite des Felds im Satzpuffer (Zeichen)
-//   Dezimalen  nur bei N, sonst 0 (fehlt = 0)
+//   Name       identifier (letters, digits, '_'), used as SQL column, C#/C++ name and Fox token
+//   Type       C  text
+//              c  text ANSI (old tables only, else like C)
+//              u  text, stored in capitals
+//              N  number, length including decimal point and sign, decimals = digits after the point
+//              D  date, length 10 (in the buffer yyyy-MM-dd; in the wrapper a string "dd.MM.yyyy", empty "00.00.0000")
+//              L  logical, length 1 (in the buffer 1/0)
+//   Length     width of the field in the record buffer (characters)
+//   Decimals   only with N, else 0 (missing = 0)
 //
-// Blanks um die Teile werden entfernt. Beispiel: FIELD=Menge,N,12,3
+// Blanks around the parts are removed. Example: FIELD=Menge,N,12,3
 //
-// Schlüsselzeilen (siehe TableDefinition_Key): PKEY=<Name>,<Feld1>+<Feld2>+...[,<Filter>], KEY=/SKEY=/SQLKEY= gleich.
+// Key lines (see TableDefinition_Key): PKEY=<Name>,<Field1>+<Field2>+...[,<Filter>], KEY=/SKEY=/SQLKEY= the same.
 
 using System;
 using System.Globalization;
@@ -29,12 +29,12 @@ namespace zennoTro.TableDef
     public int FieldDec { get; private set; }
 
     /// <summary>
-    /// Position im Satzpuffer, wird von TableDefinition.AddField gesetzt
+    /// Position in the record buffer, set by TableDefinition.AddField
     /// </summary>
     public int Offset { get; set; }
 
     /// <summary>
-    /// Text aus PROMPT=
+    /// Text from PROMPT=
     /// </summary>
     public string FieldPrompt { get; set; }
 
@@ -57,7 +57,7 @@ namespace zennoTro.TableDef
         || nDec >= nLen)
         throw new FormatException("Felddefinition '" + bsDescription + "': ungültige Länge/Dezimalen");
       FieldLen = nLen;
-      // Dezimalen gibt es nur bei Zahlen
+      // only numbers have decimals
       FieldDec = FieldType == "N" ? nDec : 0;
     }
 
@@ -71,7 +71,7 @@ namespace zennoTro.TableDef
       return true;
     }
 
-    // Zahlen bis 8 Stellen ohne Dezimalen sind int (wie TableDefinition.GetFieldValue), sonst double
+    // numbers up to 8 digits without decimals are int (like TableDefinition.GetFieldValue), else double
     private bool IsInteger { get { return FieldType == "N" && FieldDec == 0 && FieldLen <= 8; } }
 
     private bool IsText { get { return FieldType == "C" || FieldType == "c" || FieldType == "u"; } }
@@ -98,7 +98,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// Leeres Datum ist 1900-01-01, wie im Satzpuffer
+    /// The empty date is 1900-01-01, as in the record buffer
     /// </summary>
     public string sqlFieldDefault
     {
@@ -115,13 +115,13 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// Parameter für up_Append_/up_Upd_: im Spaltentyp, also bis zur letzten Dezimalstelle genau
+    /// Parameter for up_Append_/up_Upd_: in the column type, so exact to the last decimal place
     /// </summary>
     public string sqlParamDef { get { return "@p_" + FieldName + " " + sqlFieldType; } }
     public string sqlParamValue { get { return "@p_" + FieldName; } }
 
     /// <summary>
-    /// Parameter für up_Upd2_: Text, umgewandelt mit dbo.itcfunc_* wie bei up_Sel2_
+    /// Parameter for up_Upd2_: text, converted with dbo.itcfunc_* as in up_Sel2_
     /// </summary>
     public string sqlParamDef2 { get { return "@Param_" + FieldName + " varchar(" + (IsText ? FieldLen : 40) + ")"; } }
     public string sqlParamValue2
@@ -141,7 +141,7 @@ namespace zennoTro.TableDef
     // ============== C#
 
     /// <summary>
-    /// Der erzeugte Code hat kein "using System;". Ein Datum ist ein string wie im Code der Teile (dd.MM.yyyy).
+    /// The generated code has no "using System;". A date is a string as in the code of the parts (dd.MM.yyyy).
     /// </summary>
     public string csFieldType
     {
@@ -157,7 +157,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// CSV-Spalte (string) in den C#-Typ; bei Text und Datum (string) keine Umwandlung
+    /// CSV column (string) into the C# type; no conversion for text and date (string)
     /// </summary>
     public string csvDecodeProc
     {
@@ -173,7 +173,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// C#-Typ in die CSV-Spalte; Zahlen mit Dezimalpunkt (csvEncodeExtraParamter), Text und Datum wie sie sind
+    /// C# type into the CSV column; numbers with decimal point (csvEncodeExtraParamter), text and date as they are
     /// </summary>
     public string csvEncodeProc
     {
@@ -223,7 +223,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// Feldspeicher fester Breite mit GetDataAddr()
+    /// Field store of fixed width with GetDataAddr()
     /// </summary>
     public string cppFieldType { get { return "CFieldData<" + FieldLen + ">"; } }
   }

@@ -5,8 +5,8 @@ using System.Text;
 namespace zennoTro.TableDef
 {
   /// <summary>
-  /// Schlüsselzeile: PKEY=<Name>,<Feld1>+<Feld2>+...[,<Filter>] (KEY=, SKEY=, SQLKEY= gleich, nicht eindeutig).
-  /// Der Filter ist ein Fox-Ausdruck mit \- (nicht), \+, \&amp; (und), \| (oder) und darf Kommas enthalten.
+  /// Key line: PKEY=<Name>,<Field1>+<Field2>+...[,<Filter>] (KEY=, SKEY=, SQLKEY= the same, not unique).
+  /// The filter is a Fox expression with \- (not), \+, \&amp; (and), \| (or) and may contain commas.
   /// </summary>
   public class TableDefinition_Key
   {
@@ -16,24 +16,24 @@ namespace zennoTro.TableDef
     public string KeyName { get; private set; }
 
     /// <summary>
-    /// Felder des Schlüssels in der Reihenfolge der Definition
+    /// Fields of the key in the order of the definition
     /// </summary>
     public IEnumerable<TableDefinition_Field> KeyFields { get { return m_KeyFields; } }
 
     public string KeyFilter { get; private set; }
 
     /// <summary>
-    /// SQLKEYDEF: eigene SQL-Spaltenliste für Index und Sortierung, z.B. [PrjNr],[Datum] DESC
+    /// SQLKEYDEF: own SQL column list for index and sorting, e.g. [PrjNr],[Datum] DESC
     /// </summary>
     public string SqlKeyFields { get; set; }
 
     /// <summary>
-    /// SQLKEYHINT: Indexoptionen hinter der Spaltenliste, z.B. WITH (FILLFACTOR=90)
+    /// SQLKEYHINT: index options after the column list, e.g. WITH (FILLFACTOR=90)
     /// </summary>
     public string SqlKeyHint { get; set; }
 
     /// <summary>
-    /// SQLONLY: Schlüssel nur auf dem SQL-Server
+    /// SQLONLY: key only on the SQL server
     /// </summary>
     public bool SqlOnly { get; set; }
 
@@ -57,7 +57,7 @@ namespace zennoTro.TableDef
       KeyFilter = arTeile.Length > 2 ? arTeile[2].Trim() : "";
     }
 
-    // Spalten für Index und ORDER BY: SQLKEYDEF oder die Schlüsselfelder
+    // columns for index and ORDER BY: SQLKEYDEF or the key fields
     private string SqlColumns()
     {
       if (!string.IsNullOrEmpty(SqlKeyFields) && SqlKeyFields.Trim().Length > 0)
@@ -69,9 +69,9 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// Index des Schlüssels auf [dbo].[bsTablePrefix+Alias], PKEY als UNIQUE.
-    /// bDropExisting: vorhandenen Index löschen und neu anlegen, sonst nur anlegen wenn er fehlt.
-    /// bsExtraLeadingColumns wird vor die Spalten gestellt (z.B. "TrnId,").
+    /// Index of the key on [dbo].[bsTablePrefix+Alias], PKEY as UNIQUE.
+    /// bDropExisting: delete an existing index and create it anew, else create it only when it is missing.
+    /// bsExtraLeadingColumns is put before the columns (e.g. "TrnId,").
     /// </summary>
     public string sqlCode4Key(TableDefinition td, bool bDropExisting, string bsTablePrefix, string bsExtraLeadingColumns)
     {
@@ -98,7 +98,7 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// ORDER BY des Schlüssels; bWithRecId hängt RecId an, damit gleiche Schlüssel nach RecId sortieren
+    /// ORDER BY of the key; bWithRecId appends RecId, so that equal keys sort by RecId
     /// </summary>
     public string getSqlOrder(bool bWithRecId)
     {
@@ -106,8 +106,8 @@ namespace zennoTro.TableDef
     }
 
     /// <summary>
-    /// Prozedur up_Key_&lt;Alias&gt;_&lt;Key&gt;: RecIds der Sätze mit den übergebenen Schlüsselwerten in Schlüsselfolge.
-    /// Der Fox-Filter wird auf dem SQL-Server nicht angewandt.
+    /// Procedure up_Key_&lt;Alias&gt;_&lt;Key&gt;: RecIds of the records with the given key values in key order.
+    /// The Fox filter is not applied on the SQL server.
     /// </summary>
     public string sqlCode4Functions(TableDefinition td)
     {

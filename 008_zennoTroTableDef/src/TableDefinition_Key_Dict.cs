@@ -5,8 +5,8 @@ using System.Collections.Generic;
 namespace zennoTro.TableDef
 {
   /// <summary>
-  /// Schlüssel nach Namen, Aufzählung (auch First/ElementAt) in der Reihenfolge der Definition.
-  /// Namen ohne Unterschied von Groß-/Kleinschreibung (wie SQL-Spalten), ein doppelter Name wirft ArgumentException.
+  /// Keys by name, enumeration (also First/ElementAt) in the order of the definition.
+  /// Names without regard to case (like SQL columns), a duplicate name throws ArgumentException.
   /// </summary>
   public class TableDefinition_Key_Dict : IEnumerable<KeyValuePair<string, TableDefinition_Key>>
   {

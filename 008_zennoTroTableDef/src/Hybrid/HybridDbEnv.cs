@@ -9,12 +9,12 @@ using zennoTro.TableDef;
 namespace zennoTro.Hybrid
 {
   /// <summary>
-  /// Die Datenbank-Umgebung (Record-Engine): öffnet Tabellen nach ihrer Definition
-  /// (ClassicDatabase.sqlStructFolder beim Öffnen\&lt;Name&gt;.str, temporäre nach der angegebenen .str-Datei),
-  /// hält die Sätze über HybridFileStore im Datenordner (&lt;Name&gt;.dat) und gibt Cursor (HybridRecord) aus.
-  /// Eine fehlende Tabelle wird leer angelegt; liegt &lt;Name&gt;.tsv neben der Definition (Kopfzeile von
-  /// GenExportHeader(9), Zeilen von GenExportLine(9, false)), werden diese Sätze dabei geladen.
-  /// Temporäre Tabellen gehören nur dieser Umgebung und werden mit CloseTable/Close gelöscht.
+  /// The database environment (record engine): opens tables after their definition
+  /// (ClassicDatabase.sqlStructFolder at opening\&lt;name&gt;.str, temporary ones after the given .str file),
+  /// keeps the records through HybridFileStore in the data folder (&lt;name&gt;.dat) and hands out cursors (HybridRecord).
+  /// A missing table is created empty; if &lt;name&gt;.tsv lies beside the definition (header line from
+  /// GenExportHeader(9), lines from GenExportLine(9, false)), these records are loaded then.
+  /// Temporary tables belong to this environment only and are deleted with CloseTable/Close.
   /// </summary>
   public class HybridDbEnv : IsaDb22Env, IClassicDatabaseEnv
   {
@@ -22,11 +22,11 @@ namespace zennoTro.Hybrid
     private string m_bsStructFolder = null;
     private string m_bsTempFolder = null;
     private int m_nTempNr = 0;
-    // Name (wie angefordert bzw. Alias) -> Tabelle
+    // name (as requested or alias) -> table
     private readonly Dictionary<string, HybridTable> m_Tables = new Dictionary<string, HybridTable>(StringComparer.OrdinalIgnoreCase);
-    // temporäre Tabellen dieser Umgebung
+    // temporary tables of this environment
     private readonly HashSet<HybridTable> m_Temp = new HashSet<HybridTable>();
-    // Definitionsdateien: Name ohne Groß-/Kleinschreibung -> Pfad
+    // definition files: name ignoring case -> path
     private Dictionary<string, string> m_Definitionen = null;
 
     public bool OpenDataFolder(string bsDataFolder)
@@ -39,7 +39,7 @@ namespace zennoTro.Hybrid
       return true;
     }
 
-    // Pfad der Definition einer permanenten Tabelle oder null
+    // path of the definition of a permanent table, or null
     private string Definition(string bsName)
     {
       if (m_Definitionen == null)
@@ -54,7 +54,7 @@ namespace zennoTro.Hybrid
       return m_Definitionen.TryGetValue(bsName, out bsPfad) ? bsPfad : null;
     }
 
-    // Datei auch bei anderer Groß-/Kleinschreibung und mit '\' als Trenner finden
+    // find the file also with other case and with '\' as separator
     private static string FindeDatei(string bsPfad)
     {
       bsPfad = bsPfad.Replace('\\', Path.DirectorySeparatorChar);
@@ -93,7 +93,7 @@ namespace zennoTro.Hybrid
       }
     }
 
-    // Sätze, die das Programm selbst braucht, in eine neu angelegte Tabelle
+    // records the program itself needs, into a newly created table
     private static void LadeVorgabe(HybridTable tab, string bsVorgabe)
     {
       string[] arZeilen = File.ReadAllLines(bsVorgabe, System.Text.Encoding.UTF8);
@@ -132,7 +132,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Neuer Cursor auf die Tabelle (physischer Name oder Alias einer temporären Tabelle); null, wenn es sie nicht gibt.
+    /// New cursor on the table (physical name or alias of a temporary table); null when it does not exist.
     /// </summary>
     public IsaRecord CreateRecord(string bsTableName)
     {
@@ -141,7 +141,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// true, wenn die Tabelle geöffnet ist (auch temporär) oder ihre Definition vorliegt
+    /// true when the table is open (also temporary) or its definition is there
     /// </summary>
     public bool TestTable(string bsTableName)
     {
@@ -154,8 +154,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Legt eine leere temporäre Tabelle nach der Strukturdatei an; Alias ist der Dateiname ohne Endung
-    /// (bei Bedarf mit _2, _3, ...). Ohne Endung ist NAME.STR gemeint. "" wenn die Strukturdatei fehlt.
+    /// Creates an empty temporary table after the structure file; the alias is the file name without extension
+    /// (with _2, _3, ... if needed). Without extension NAME.STR is meant. "" when the structure file is missing.
     /// </summary>
     public string OpenTempTable(string bsStructureFile)
     {
@@ -187,7 +187,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Gibt der Tabelle einen anderen Namen; eine Tabelle, die schon so heißt, wird vorher geschlossen.
+    /// Gives the table another name; a table that already has that name is closed first.
     /// </summary>
     public void ChangeTableAlias(string bsOldAlias, string bsNewAlias)
     {
@@ -209,7 +209,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Schließt die Tabelle in dieser Umgebung; eine temporäre wird gelöscht.
+    /// Closes the table in this environment; a temporary one is deleted.
     /// </summary>
     public void CloseTable(string bsTableName)
     {
@@ -241,7 +241,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Schließt alle Tabellen dieser Umgebung und löscht die temporären.
+    /// Closes all tables of this environment and deletes the temporary ones.
     /// </summary>
     public void Close()
     {

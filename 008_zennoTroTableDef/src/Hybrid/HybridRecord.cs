@@ -10,9 +10,9 @@ using zennoTro.TableDef;
 namespace zennoTro.Hybrid
 {
   /// <summary>
-  /// Ein Cursor auf eine Tabelle: eigener Satzpuffer, aktueller Schlüssel (0-basiert) und Satznummer
-  /// (0 = nicht positioniert, Puffer leer). Felder über Namen oder Index ab 1; die x-Varianten
-  /// arbeiten auf demselben Puffer. Mehrere Cursor auf eine Tabelle sehen sofort ihre Schreibvorgänge.
+  /// A cursor on a table: own record buffer, current key (0-based) and record number
+  /// (0 = not positioned, buffer empty). Fields by name or index from 1; the x variants
+  /// work on the same buffer. Several cursors on one table see each other's writes at once.
   /// </summary>
   public class HybridRecord : IsaRecord, IClassicDatabaseRecord
   {
@@ -20,7 +20,7 @@ namespace zennoTro.Hybrid
     private readonly byte[] m_Buffer;
     private int m_nRecno = 0;
     private int m_nKey = 0;
-    // Schlüsselwert der letzten Position, falls der Satz inzwischen woanders gelöscht wurde
+    // key value of the last position, in case the record has been deleted elsewhere meanwhile
     private string m_bsPosKey = null;
 
     internal HybridRecord(HybridTable tab)
@@ -32,7 +32,7 @@ namespace zennoTro.Hybrid
 
     private object Sperre { get { return m_Tab.Store; } }
 
-    // ============== Positionieren
+    // ============== Positioning
 
     private bool Laden(int nRecno)
     {
@@ -48,7 +48,7 @@ namespace zennoTro.Hybrid
       return false;
     }
 
-    // Schlüsselwert der aktuellen Position im gespeicherten Satz (folgt einem Update), sonst der zuletzt bekannte
+    // key value of the current position in the stored record (follows an Update), else the last one known
     private string Position()
     {
       if (m_nRecno == 0)
@@ -59,7 +59,7 @@ namespace zennoTro.Hybrid
       return m_bsPosKey;
     }
 
-    // Suchtext auf nLen Zeichen (höchstens die Schlüssellänge), kürzere mit Blanks aufgefüllt
+    // search text to nLen characters (at most the key length), shorter ones padded with blanks
     private string Prefix(string bsSearch, int nLen)
     {
       bsSearch = bsSearch ?? "";
@@ -73,7 +73,7 @@ namespace zennoTro.Hybrid
     public int KeyCount { get { return m_Tab.Keys.Length; } }
 
     /// <summary>
-    /// Schlüssel 0-basiert in der Reihenfolge der Definition; andere Werte werden nicht übernommen.
+    /// Key 0-based in the order of the definition; other values are not taken.
     /// </summary>
     public int CurrentKey
     {
@@ -94,18 +94,18 @@ namespace zennoTro.Hybrid
     public int Recno { get { return m_nRecno; } }
 
     /// <summary>
-    /// Kennung des Satzpuffers (eine Speicheradresse gibt es hier nicht)
+    /// Id of the record buffer (there is no memory address here)
     /// </summary>
     public int BufferAddr { get { return RuntimeHelpers.GetHashCode(m_Buffer); } }
 
     /// <summary>
-    /// Kennung der geöffneten Tabelle, für alle Cursor dieser Tabelle gleich
+    /// Id of the open table, the same for all cursors of this table
     /// </summary>
     public int DbHandle { get { return RuntimeHelpers.GetHashCode(m_Tab); } }
 
-    public string TableName { get { return m_Tab.TableName; } set { /* bleibt */ } }
+    public string TableName { get { return m_Tab.TableName; } set { /* stays */ } }
 
-    // ============== Felder
+    // ============== Fields
 
     public int FieldIndex(string bsName) { return m_Tab.FieldIndex(bsName); }
 
@@ -116,7 +116,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Feldtyp als Zeichen: 'C' (auch c und u), 'N', 'D', 'L'; 0 für einen falschen Index
+    /// Field type as a character: 'C' (also c and u), 'N', 'D', 'L'; 0 for a wrong index
     /// </summary>
     public int FieldType(int nIndex)
     {
@@ -144,8 +144,8 @@ namespace zennoTro.Hybrid
     public void xSet(string bsName, ref object pValue) { Set(bsName, ref pValue); }
 
     /// <summary>
-    /// Feldwert: Text als string, Zahl als int/double, logisch als bool; ein Datum (im Puffer yyyy-MM-dd)
-    /// als string "dd.MM.yyyy", das leere Datum als "00.00.0000" (so vergleicht und zerlegt es der Code).
+    /// Field value: text as string, number as int/double, logical as bool; a date (in the buffer yyyy-MM-dd)
+    /// as string "dd.MM.yyyy", the empty date as "00.00.0000" (so the code compares and splits it).
     /// </summary>
     public object GetI(int nFieldIndex)
     {
@@ -157,8 +157,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Setzt ein Feld; ein Datum darf Text sein, wie ihn craftsMgtTools.DateFromString liest ("dd.MM.yyyy",
-    /// "yyyy-MM-dd" aus GenExportLine, ...); "", "00.00.0000" und Ungültiges geben das leere Datum.
+    /// Sets a field; a date may be text as craftsMgtTools.DateFromString reads it ("dd.MM.yyyy",
+    /// "yyyy-MM-dd" from GenExportLine, ...); "", "00.00.0000" and invalid values give the empty date.
     /// </summary>
     public void SetI(int nFieldIndex, ref object pValue)
     {
@@ -184,13 +184,13 @@ namespace zennoTro.Hybrid
       return sb.ToString();
     }
 
-    // ============== Bewegen
+    // ============== Moving
 
     public void GoTop() { lock (Sperre) Laden(m_Tab.First(m_nKey)); }
     public void GoBottom() { lock (Sperre) Laden(m_Tab.Last(m_nKey)); }
 
     /// <summary>
-    /// Nächster Satz in Schlüsselfolge; hinter dem letzten wird Recno 0. Ohne Position geschieht nichts.
+    /// Next record in key order; after the last one Recno becomes 0. Without a position nothing happens.
     /// </summary>
     public void GoNext()
     {
@@ -203,7 +203,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Voriger Satz in Schlüsselfolge; vor dem ersten wird Recno 0. Ohne Position geschieht nichts.
+    /// Previous record in key order; before the first one Recno becomes 0. Without a position nothing happens.
     /// </summary>
     public void GoPrev()
     {
@@ -216,7 +216,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Liest den aktuellen Satz neu (verwirft Änderungen im Puffer); ist er gelöscht, wird Recno 0.
+    /// Reads the current record again (drops changes in the buffer); if it is deleted, Recno becomes 0.
     /// </summary>
     public void Refresh()
     {
@@ -228,7 +228,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// SeekTo(0) leert den Puffer (neuer Satz), sonst wird der Satz geladen; gibt es ihn nicht, Recno 0.
+    /// SeekTo(0) empties the buffer (new record), else the record is loaded; if it does not exist, Recno 0.
     /// </summary>
     public bool SeekTo(int lRecno)
     {
@@ -237,8 +237,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Erster Satz, dessen Wert im aktuellen Schlüssel mit den ersten nLen Zeichen von bsSearch beginnt;
-    /// ohne Treffer Recno 0 und leerer Puffer. nLen = enumFindModes.FindFirstGe: erster Satz mit Wert &gt;= bsSearch.
+    /// First record whose value in the current key begins with the first nLen characters of bsSearch;
+    /// without a hit Recno 0 and empty buffer. nLen = enumFindModes.FindFirstGe: first record with value &gt;= bsSearch.
     /// </summary>
     public bool FindFirst(string bsSearch, int nLen)
     {
@@ -251,7 +251,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Letzter Satz mit diesem Anfang im aktuellen Schlüssel; ohne Treffer Recno 0 und leerer Puffer.
+    /// Last record with this beginning in the current key; without a hit Recno 0 and empty buffer.
     /// </summary>
     public bool FindLast(string bsSearch, int nLen)
     {
@@ -260,8 +260,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Schreibt den Puffer in den ersten Satz mit diesem Anfang oder hängt ihn als neuen Satz an;
-    /// der Cursor steht danach auf dem geschriebenen Satz.
+    /// Writes the buffer into the first record with this beginning or appends it as a new record;
+    /// afterwards the cursor stands on the written record.
     /// </summary>
     public bool FindAndSave(string bsSearch, int nLen)
     {
@@ -276,11 +276,11 @@ namespace zennoTro.Hybrid
       }
     }
 
-    // ============== Schreiben
+    // ============== Writing
 
     /// <summary>
-    /// Schreibt den Puffer in den aktuellen Satz; der Cursor bleibt auf ihm (auch wenn sich sein Schlüssel ändert).
-    /// Ohne Position oder wenn der Satz inzwischen gelöscht ist, wird nichts geschrieben (dann Recno 0).
+    /// Writes the buffer into the current record; the cursor stays on it (even if its key changes).
+    /// Without a position or when the record has been deleted meanwhile, nothing is written (then Recno 0).
     /// </summary>
     public void Update()
     {
@@ -296,7 +296,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Hängt den Puffer als neuen Satz an; der Cursor steht danach auf ihm.
+    /// Appends the buffer as a new record; afterwards the cursor stands on it.
     /// </summary>
     public void Insert()
     {
@@ -308,8 +308,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Löscht den aktuellen Satz; der Cursor steht danach auf dem folgenden Satz in Schlüsselfolge
-    /// (Recno 0, wenn keiner folgt), so dass Löschschleifen ohne GoNext auskommen.
+    /// Deletes the current record; afterwards the cursor stands on the following record in key order
+    /// (Recno 0 when none follows), so that delete loops do without GoNext.
     /// </summary>
     public void Delete()
     {
@@ -324,10 +324,10 @@ namespace zennoTro.Hybrid
       }
     }
 
-    // ============== Sonstiges
+    // ============== Other
 
     /// <summary>
-    /// Übernimmt die Felder gleichen Namens aus einem anderen Satz (auch einer anderen Tabelle) in den Puffer.
+    /// Takes the fields of the same name from another record (also of another table) into the buffer.
     /// </summary>
     public bool CopyBufferFrom(object pSourceRecord)
     {
@@ -359,14 +359,14 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Ein weiterer Cursor auf dieselbe Tabelle (Schlüssel 0, nicht positioniert)
+    /// Another cursor on the same table (key 0, not positioned)
     /// </summary>
     public IsaRecord CreateRecord() { return new HybridRecord(m_Tab); }
 
     public IsaRecord innerRecord { get { return this; } }
 
     /// <summary>
-    /// Felder des Schlüssels nIndex (0-basiert) wie in der Definition: Feld1+Feld2+...
+    /// Fields of the key nIndex (0-based) as in the definition: Field1+Field2+...
     /// </summary>
     public string GetKeyExpression(int nIndex)
     {
@@ -376,7 +376,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Feldnamen, getrennt durch das Zeichen lTrenner (z.B. 9 = Tab)
+    /// Field names, separated by the character lTrenner (e.g. 9 = tab)
     /// </summary>
     public string GenExportHeader(int lTrenner)
     {
@@ -384,8 +384,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Feldwerte des Puffers wie gespeichert (Texte rechts, sonst beidseitig ohne Blanks; Datum yyyy-MM-dd,
-    /// logisch 1/0), getrennt durch lTrenner; bHochkomma setzt Texte in "" (innere " verdoppelt).
+    /// Field values of the buffer as stored (texts right-trimmed, else trimmed on both sides; date yyyy-MM-dd,
+    /// logical 1/0), separated by lTrenner; bHochkomma puts texts in "" (inner " doubled).
     /// </summary>
     public string GenExportLine(int lTrenner, bool bHochkomma)
     {
@@ -400,8 +400,8 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Setzt die Felder aus einer Zeile von GenExportLine; bsFields nennt die Spalten (Kopfzeile mit
-    /// demselben Trenner), unbekannte Spalten werden übergangen. false, wenn kein Feld gesetzt wurde.
+    /// Sets the fields from a line of GenExportLine; bsFields names the columns (header line with
+    /// the same separator), unknown columns are skipped. false when no field was set.
     /// </summary>
     public bool ScanImportLine(string bsLine, string bsFields, int lTrenner, bool bHochkomma)
     {

@@ -8,9 +8,9 @@ using zennoTro.TableDef;
 namespace zennoTro.Hybrid
 {
   /// <summary>
-  /// Eine geöffnete Tabelle: Definition, Datei des Speichers und die Schlüssel (sortierte Listen der
-  /// Schlüsselwerte mit angehängter RecId, erst beim ersten Gebrauch gebaut). Es gibt ein Objekt je
-  /// Tabellendatei und Prozess (HybridFileTable.Tag); alle Cursor sperren die Datei.
+  /// An open table: definition, file of the store and the keys (sorted lists of the
+  /// key values with the RecId appended, built only on first use). There is one object per
+  /// table file and process (HybridFileTable.Tag); all cursors lock the file.
   /// </summary>
   internal class HybridTable
   {
@@ -18,7 +18,7 @@ namespace zennoTro.Hybrid
     public HybridFileTable Store { get; private set; }
 
     /// <summary>
-    /// Physischer Name bzw. Alias der temporären Tabelle
+    /// Physical name or alias of the temporary table
     /// </summary>
     public string TableName { get; set; }
 
@@ -26,7 +26,7 @@ namespace zennoTro.Hybrid
     public TableDefinition_Key[] Keys { get; private set; }
 
     private readonly Dictionary<string, int> m_FeldIndex = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-    // je Schlüssel, zuletzt (Index Keys.Length) die Satzfolge für Tabellen ohne Schlüssel
+    // per key, last (index Keys.Length) the record order for tables without keys
     private readonly List<string>[] m_Index;
     private static readonly Encoding m_Ansi = Encoding.GetEncoding(1252);
 
@@ -43,7 +43,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Feldindex ab 1, 0 wenn es das Feld nicht gibt
+    /// Field index from 1, 0 when the field does not exist
     /// </summary>
     public int FieldIndex(string bsName)
     {
@@ -57,7 +57,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Leerer Satz: alle Felder Blanks (Texte leer, Zahlen 0, Datum leer, logisch falsch)
+    /// Empty record: all fields blanks (texts empty, numbers 0, date empty, logical false)
     /// </summary>
     public void Leeren(byte[] buffer)
     {
@@ -78,14 +78,14 @@ namespace zennoTro.Hybrid
       m_Ansi.GetBytes(bsRoh.PadRight(fld.FieldLen).Substring(0, fld.FieldLen)).CopyTo(buffer, fld.Offset);
     }
 
-    // Gültiger Schlüssel oder die Satzfolge (Keys.Length)
+    // valid key or the record order (Keys.Length)
     private int Slot(int nKey)
     {
       return nKey >= 0 && nKey < Keys.Length ? nKey : Keys.Length;
     }
 
     /// <summary>
-    /// Länge des Schlüsselwerts ohne RecId
+    /// Length of the key value without RecId
     /// </summary>
     public int KeyLen(int nKey)
     {
@@ -94,7 +94,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Schlüsselwert des Satzes mit RecId (gleiche Werte ordnen nach RecId)
+    /// Key value of the record with RecId (equal values are ordered by RecId)
     /// </summary>
     public string KeyOf(int nKey, byte[] buffer, int nRecno)
     {
@@ -128,7 +128,7 @@ namespace zennoTro.Hybrid
       return m_Index[nSlot];
     }
 
-    // erster Eintrag >= bs
+    // first entry >= bs
     private static int LowerBound(List<string> lst, string bs)
     {
       int nLo = 0, nHi = lst.Count;
@@ -167,7 +167,7 @@ namespace zennoTro.Hybrid
       }
     }
 
-    // ============== Schreiben (Aufrufer sperrt Store)
+    // ============== Writing (caller locks the store)
 
     public int Insert(byte[] buffer)
     {
@@ -196,7 +196,7 @@ namespace zennoTro.Hybrid
       return Store.DeleteRow(nRecno);
     }
 
-    // ============== Suchen in Schlüsselfolge; Ergebnis Satznummer, 0 = keiner (Aufrufer sperrt Store)
+    // ============== Searching in key order; result record number, 0 = none (caller locks the store)
 
     public int First(int nKey)
     {
@@ -211,7 +211,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Satz nach dem Schlüsselwert bsKey (mit RecId)
+    /// Record after the key value bsKey (with RecId)
     /// </summary>
     public int Next(int nKey, string bsKey)
     {
@@ -223,7 +223,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Satz vor dem Schlüsselwert bsKey (mit RecId)
+    /// Record before the key value bsKey (with RecId)
     /// </summary>
     public int Prev(int nKey, string bsKey)
     {
@@ -233,7 +233,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Erster Satz, dessen Schlüsselwert mit bsPrefix beginnt
+    /// First record whose key value begins with bsPrefix
     /// </summary>
     public int FindFirst(int nKey, string bsPrefix)
     {
@@ -243,7 +243,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Erster Satz, dessen Schlüsselwert &gt;= bsSearch ist
+    /// First record whose key value is &gt;= bsSearch
     /// </summary>
     public int FindGe(int nKey, string bsSearch)
     {
@@ -253,7 +253,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Letzter Satz, dessen Schlüsselwert mit bsPrefix beginnt
+    /// Last record whose key value begins with bsPrefix
     /// </summary>
     public int FindLast(int nKey, string bsPrefix)
     {
