@@ -1,8 +1,8 @@
 #!/bin/sh
-# Erzeugt die Satz-Wrapper craftsMgt.Database.I<Alias>/C<Alias> (src/Database/<Alias>.cs) neu aus den
-# Tabellendefinitionen sql/*.str und fox/* mit dem Beispielprogramm von 008 (TableDefinition.csCode()).
-# Die erzeugten Dateien werden nicht von Hand geändert: eine Änderung geht in die Definition, dann dieses Skript.
-# Aufruf (aus dem Repository): sh 009_craftsMgt/generate-wrappers.sh   (baut TableDefTool bei Bedarf)
+# Regenerates the record wrappers craftsMgt.Database.I<Alias>/C<Alias> (src/Database/<Alias>.cs) from the
+# table definitions sql/*.str and fox/* with the example program of 008 (TableDefinition.csCode()).
+# The generated files are not changed by hand: a change goes into the definition, then this script.
+# Call (from the repository): sh 009_craftsMgt/generate-wrappers.sh   (builds TableDefTool when needed)
 set -e
 cd "$(dirname "$0")"
 ROOT=$(cd .. && pwd)
@@ -21,7 +21,7 @@ for DEF in sql/*.str fox/*; do
   fi
   mono "$TOOL" "$DEF" cs "$TMP/out.cs"
   if [ -f "$TMP/$ALIAS.cs" ]; then
-    # mehrere Definitionen eines Wrappers (z.B. BELEGPOSITIONEN und PAM00) müssen denselben Code ergeben
+    # several definitions of one wrapper (e.g. BELEGPOSITIONEN and PAM00) must give the same code
     if ! cmp -s "$TMP/out.cs" "$TMP/$ALIAS.cs"; then
       echo "$DEF: Aufbau weicht von der ersten Definition mit ALIAS=$ALIAS ab" >&2
       exit 1
@@ -31,7 +31,7 @@ for DEF in sql/*.str fox/*; do
     mv "$TMP/out.cs" "$TMP/$ALIAS.cs"
   fi
 done
-# ClassicDatabase.cs und andere handgeschriebene Dateien bleiben; nur erzeugte Wrapper werden ersetzt
+# ClassicDatabase.cs and other hand-written files stay; only generated wrappers are replaced
 for OLD in src/Database/*.cs; do
   [ -f "$OLD" ] || continue
   if head -n 3 "$OLD" | grep -q "This file is part of the sample vendor software" && [ ! -f "$TMP/$(basename "$OLD")" ]; then

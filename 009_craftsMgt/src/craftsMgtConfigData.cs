@@ -5,21 +5,21 @@ using craftsMgt.saConfigManagerLib;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Daten einer Konfiguration (Instanz): Abschnitt [&lt;Name&gt;] der INI aller Instanzen
-	/// (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web")) mit SqlConnect (verschlüsselt),
-	/// SqlFolder und WorkFolder. Benutzer und Kennwort gibt der Aufrufer.
+	/// Data of a configuration (instance): section [&lt;name&gt;] of the INI of all instances
+	/// (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web")) with SqlConnect (encrypted),
+	/// SqlFolder and WorkFolder. The caller gives user and password.
 	/// </summary>
 	public class craftsMgtConfigData
 	{
 		public string name { get; set; } = "";
 
 		/// <summary>
-		/// Verbindungsangabe der Datenbank (nennt den Datenordner, siehe ClassicDatabase.Open)
+		/// Connection string of the database (names the data folder, see ClassicDatabase.Open)
 		/// </summary>
 		public string sqlConnectString { get; set; } = "";
 
 		/// <summary>
-		/// Ordner der Tabellendefinitionen (SqlFolder); leer = Vorgabe von ClassicDatabase.sqlStructFolder
+		/// Folder of the table definitions (SqlFolder); empty = default of ClassicDatabase.sqlStructFolder
 		/// </summary>
 		public string sqlFolder { get; set; } = "";
 
@@ -29,13 +29,13 @@ namespace craftsMgt
 		public string password { get; set; } = "";
 
 		/// <summary>
-		/// true, wenn Init die Konfiguration nicht gefunden hat (kein SqlConnect im Abschnitt)
+		/// true when Init did not find the configuration (no SqlConnect in the section)
 		/// </summary>
 		public bool isNew { get; private set; } = true;
 
 		/// <summary>
-		/// Kennung dieses Rechners in der Form 5-5-5-5: Buchstaben und Ziffern des Rechnernamens,
-		/// groß, links mit '0' auf 20 Zeichen (wie ProductId des Service).
+		/// Id of this computer in the form 5-5-5-5: letters and digits of the computer name,
+		/// upper case, padded left with '0' to 20 characters (like ProductId of the service).
 		/// </summary>
 		public string WindowsProductId
 		{
@@ -53,7 +53,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Liest die Konfiguration bsConfigName aus der INI der Instanzen.
+		/// Reads the configuration bsConfigName from the INI of the instances.
 		/// </summary>
 		public void Init(string bsConfigName)
 		{

@@ -5,9 +5,9 @@ using System.IO;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Dateisuche mit Muster (Ordner\*.pdf): FindFirst liefert den ersten Eintrag, FindNext die
-	/// folgenden; Name, IsDir und LastWriteDate beschreiben den aktuellen Eintrag. Wie bei der
-	/// Windows-Suche stehen bei "*" die Einträge "." und ".." des Ordners vorn.
+	/// File search with a pattern (folder\*.pdf): FindFirst returns the first entry, FindNext the
+	/// following ones; Name, IsDir and LastWriteDate describe the current entry. As in the
+	/// Windows search, with "*" the entries "." and ".." of the folder come first.
 	/// </summary>
 	public interface IcraftsMgtFileFind
 	{
@@ -17,7 +17,7 @@ namespace craftsMgt
 		string Name { get; }
 		bool IsDir { get; }
 		/// <summary>
-		/// Datum der letzten Änderung als TT.MM.JJJJ.
+		/// Date of the last change as DD.MM.YYYY.
 		/// </summary>
 		string LastWriteDate { get; }
 	}
@@ -30,7 +30,7 @@ namespace craftsMgt
 		public bool FindFirst(string bsPattern)
 		{
 			Close();
-			// Muster mit Backslash (Windows-Schreibweise) gelten auch, wo '/' trennt
+			// patterns with backslash (Windows notation) apply also where '/' separates
 			bsPattern = (bsPattern ?? "").Replace('\\', Path.DirectorySeparatorChar);
 			string bsFolder = Path.GetDirectoryName(bsPattern);
 			string bsMask = Path.GetFileName(bsPattern);
@@ -59,7 +59,7 @@ namespace craftsMgt
 			}
 			catch (Exception)
 			{
-				// Ordner nicht lesbar: nur die Punkt-Einträge
+				// folder not readable: only the dot entries
 			}
 			m_nPos = 0;
 			return m_nPos < m_Entries.Count;

@@ -5,8 +5,8 @@ using craftsMgt.saScriptLib;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Liste von Satznummern (z.B. die markierten Saetze eines Grids) mit Leseposition CurrPos
-	/// (0-basiert); Value ist der Eintrag dort, 0 ausserhalb der Liste.
+	/// List of record numbers (e.g. the marked records of a grid) with read position CurrPos
+	/// (0-based); Value is the entry there, 0 outside the list.
 	/// </summary>
 	public class craftsMgtLongList : List<int>, IsaLongList
 	{
@@ -23,7 +23,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Fuegt vor der Leseposition ein, ausserhalb der Liste am Ende.
+		/// Inserts before the read position, outside the list at the end.
 		/// </summary>
 		void IsaLongList.Insert(int lValue)
 		{
@@ -37,7 +37,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Position des Werts, -1 wenn er fehlt.
+		/// Position of the value, -1 when it is missing.
 		/// </summary>
 		public int FindValue(int lValue)
 		{

@@ -14,7 +14,7 @@ namespace craftsMgt
 	public interface IcraftsMgtSQLRequest
 	{
 		/// <summary>
-		/// Fuehrt T-SQL aus; null bei einem Fehler (mit bGuiEnabled als Meldung gezeigt).
+		/// Runs T-SQL; null on an error (shown as a message with bGuiEnabled).
 		/// </summary>
 		IcraftsMgtSQLResult Execute(string bsStatement, bool bGuiEnabled);
 	}
@@ -23,7 +23,7 @@ namespace craftsMgt
 	{
 		int getRecordCount();
 		/// <summary>
-		/// Zeile nRecord (0-basiert), null ausserhalb des Ergebnisses.
+		/// Row nRecord (0-based), null outside the result.
 		/// </summary>
 		IcraftsMgtSQLResultLine getRecord(int nRecord);
 	}
@@ -31,12 +31,12 @@ namespace craftsMgt
 	public interface IcraftsMgtSQLResultLine
 	{
 		/// <summary>
-		/// Wert der Spalte, null wenn sie fehlt oder NULL ist.
+		/// Value of the column, null when it is missing or NULL.
 		/// </summary>
 		object Get(string bsFieldName);
 		int GetFieldCount();
 		/// <summary>
-		/// Spalten 0-basiert.
+		/// Columns 0-based.
 		/// </summary>
 		string GetFieldName(int nField);
 		object GetI(int nField);
@@ -51,8 +51,8 @@ namespace craftsMgt
 	}
 
 	/// <summary>
-	/// Schickt die Anweisung an den Server des Verbindungstexts; hier ist das der Stand-in
-	/// SqlServerStandIn.SqlServer (stubs/), der leer antwortet.
+	/// Sends the statement to the server of the connection string; here that is the stand-in
+	/// SqlServerStandIn.SqlServer (stubs/), which answers empty.
 	/// </summary>
 	public class craftsMgtSQLRequest : IcraftsMgtSQLRequest
 	{
@@ -69,7 +69,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Mit Parametern @P1, @P2, ... in der Reihenfolge von aParams.
+		/// With parameters @P1, @P2, ... in the order of aParams.
 		/// </summary>
 		public IcraftsMgtSQLResult Execute(string bsStatement, bool bGuiEnabled, object[] aParams)
 		{

@@ -4,23 +4,23 @@ using System.IO;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Ablage der Service-Einstellungen auf diesem Rechner (gemeinsam für 003, 006 und 007).
+	/// Storage of the service settings on this computer (shared by 003, 006 and 007).
 	/// <br/>
-	/// Wurzelordner: Umgebungsvariable <c>CRAFTS_CONFIG_DIR</c>, sonst <c>.crafts</c> im Benutzerordner.
+	/// Root folder: environment variable <c>CRAFTS_CONFIG_DIR</c>, else <c>.crafts</c> in the user folder.
 	/// <code>
-	///   &lt;Wurzel&gt;/telvovia-Web.ini                 INI aller Instanzen ([WebServer] ConfigNames, je Instanz ein Abschnitt)
-	///   &lt;Wurzel&gt;/telvovia-Web/&lt;Instanz&gt;/          Ordner einer Instanz (z.B. Logdateien)
+	///   &lt;root&gt;/telvovia-Web.ini                   INI of all instances ([WebServer] ConfigNames, one section per instance)
+	///   &lt;root&gt;/telvovia-Web/&lt;instance&gt;/           folder of one instance (e.g. log files)
 	/// </code>
 	/// </summary>
 	public static class craftsMgtServiceConfig
 	{
 		/// <summary>
-		/// Name der Umgebungsvariable, die den Wurzelordner der Einstellungen angibt.
+		/// Name of the environment variable that gives the root folder of the settings.
 		/// </summary>
 		public const string ConfigFolderVariable = "CRAFTS_CONFIG_DIR";
 
 		/// <summary>
-		/// Wurzelordner der Einstellungen; wird bei jedem Zugriff neu ermittelt und angelegt.
+		/// Root folder of the settings; determined anew and created on every access.
 		/// </summary>
 		public static string ConfigFolder
 		{
@@ -35,7 +35,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Liefert den vollen Namen der INI-Datei eines Service (alle Instanzen in einer Datei).
+		/// Returns the full name of the INI file of a service (all instances in one file).
 		/// </summary>
 		public static string GetConfigFileName(string bsServiceBaseName)
 		{
@@ -43,15 +43,15 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Liefert den Ordner des Service bzw. einer Instanz (mit abschließendem Trennzeichen) und legt ihn an.
-		/// Ohne Instanz (null/"") den Ordner des Service.
+		/// Returns the folder of the service or of an instance (with a trailing separator) and creates it.
+		/// Without an instance (null/"") the folder of the service.
 		/// </summary>
 		public static string GetServiceFolder(string bsServiceBaseName, string bsInstance)
 		{
 			string bsFolder = Path.Combine(ConfigFolder, bsServiceBaseName);
 			if (!string.IsNullOrEmpty(bsInstance))
 				bsFolder = Path.Combine(bsFolder, bsInstance);
-			Directory.CreateDirectory(bsFolder);			// prüft auch Pfad
+			Directory.CreateDirectory(bsFolder);			// also checks the path
 			return bsFolder + Path.DirectorySeparatorChar;
 		}
 	}

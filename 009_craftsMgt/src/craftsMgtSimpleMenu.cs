@@ -4,17 +4,17 @@ using System.Windows.Forms;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Einfaches Auswahlmenü an der Mausposition (BSH.GetMenuChoice des Desktop-Clients; im Browser zeigt
-	/// die Seite das Menü nach popupBegin). Optionen z.B. "101 Kurztext;102 -Vertragstext;-;100 Abbrechen;":
-	/// je Eintrag Nummer und Text, "-" vor dem Text sperrt den Eintrag, "-" allein ist eine Trennlinie,
-	/// '&amp;' zählt nicht (wie CVbsPopupMenuParameters).
+	/// Simple choice menu at the mouse position (BSH.GetMenuChoice of the desktop client; in the browser the
+	/// page shows the menu after popupBegin). Options e.g. "101 Kurztext;102 -Vertragstext;-;100 Abbrechen;":
+	/// per entry number and text, "-" before the text disables the entry, "-" alone is a separator line,
+	/// '&amp;' does not count (like CVbsPopupMenuParameters).
 	/// </summary>
 	public static class craftsMgtSimpleMenu
 	{
-		/// <param name="oParentForm">das aufrufende Formular-Modul (CVbsFormModule aus 002, das craftsMgt nicht kennt)</param>
-		/// <param name="bsOptions">die Einträge</param>
-		/// <param name="nDefault">Ergebnis, wenn das Menü ohne Wahl schließt (und ohne GUI)</param>
-		/// <returns>Nummer des gewählten Eintrags</returns>
+		/// <param name="oParentForm">the calling form module (CVbsFormModule from 002, which craftsMgt does not know)</param>
+		/// <param name="bsOptions">the entries</param>
+		/// <param name="nDefault">result when the menu closes without a choice (and without GUI)</param>
+		/// <returns>number of the chosen entry</returns>
 		public static int GetChoice(object oParentForm, string bsOptions, int nDefault)
 		{
 			if (!craftsMgtTools.GUI_enabled)
@@ -51,7 +51,7 @@ namespace craftsMgt
 				oMenu.Closed += (s, e) => bOffen = false;
 				oMenu.Show(Cursor.Position);
 
-				// wartet wie ein modaler Dialog, bis das Menü zu ist
+				// waits like a modal dialog until the menu is closed
 				while (bOffen && oMenu.Visible)
 				{
 					Application.DoEvents();

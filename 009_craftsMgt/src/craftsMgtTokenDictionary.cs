@@ -4,16 +4,16 @@ using System.Collections.Generic;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Woerterbuch aus "Name=Wert;Name2=Wert2" (Verbindungstexte, Seitentitel); Namen ohne
-	/// Unterschied von gross und klein, Blanks um Namen und Werte zaehlen nicht.
+	/// Dictionary from "Name=Wert;Name2=Wert2" (connection strings, page titles); names without
+	/// regard to case, blanks around names and values do not count.
 	/// </summary>
 	public class craftsMgtTokenDictionary
 	{
 		protected Dictionary<string, string> m_Tokens = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>
-		/// Nimmt die Eintraege auf; ein spaeterer gleichen Namens ersetzt den frueheren, ein Eintrag
-		/// ohne '=' hat den Wert "".
+		/// Takes the entries; a later one of the same name replaces the earlier one, an entry
+		/// without '=' has the value "".
 		/// </summary>
 		public void AddTokenString(string bsTokens)
 		{
@@ -29,7 +29,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Wert des Namens, "" wenn es ihn nicht gibt.
+		/// Value of the name, "" when it does not exist.
 		/// </summary>
 		public string Get(string bsName)
 		{

@@ -5,8 +5,8 @@ using SqlServerStandIn;
 namespace craftsMgt.CsvObjects
 {
 	/// <summary>
-	/// Ruft gespeicherte Prozeduren und liefert ihr Ergebnis als CSV-Zeilen (siehe SqlCsvResult).
-	/// Der Server ist hier der Stand-in SqlServerStandIn.SqlServer (stubs/), der leer antwortet.
+	/// Calls stored procedures and returns their result as CSV lines (see SqlCsvResult).
+	/// The server here is the stand-in SqlServerStandIn.SqlServer (stubs/), which answers empty.
 	/// </summary>
 	public class SqlCsvReader
 	{
@@ -19,8 +19,8 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// bsCsvParams ist eine CSV-Zeile; ihre Werte gehen der Reihe nach als Parameter an die
-		/// Prozedur. Liefert die Ergebniszeilen, "" ohne Ergebnis.
+		/// bsCsvParams is a CSV line; its values go in order as parameters to the
+		/// procedure. Returns the result lines, "" without a result.
 		/// </summary>
 		public string ExecuteSql_AsLines_direct(string bsProcName, string bsCsvParams)
 		{

@@ -7,10 +7,10 @@ using System.Text;
 namespace craftsMgt.CsvObjects
 {
 	/// <summary>
-	/// Ergebnis einer SQL-Abfrage als CSV-Zeilen: Felder mit ';', Werte mit Zeilenwechsel, ';' oder
-	/// '"' in Anfuehrungszeichen (innere verdoppelt), die erste Zeile nennt die Spalten. Die
-	/// generierten C&lt;T&gt;_Csv legen im Konstruktor ihre Spalten fest (Attach("RecId;Feld1;...")); die
-	/// Daten eines spaeteren Attach werden nach dem Spaltennamen auf sie gelegt, fehlende bleiben "".
+	/// Result of an SQL query as CSV lines: fields separated by ';', values with a line break, ';' or
+	/// '"' in quotes (inner ones doubled), the first line names the columns. The
+	/// generated C&lt;T&gt;_Csv fix their columns in the constructor (Attach("RecId;Feld1;...")); the
+	/// data of a later Attach are laid onto them by column name, missing ones stay "".
 	/// </summary>
 	public class SqlCsvResult
 	{
@@ -59,7 +59,7 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// Wert der Spalte nCol (0 = RecId) in der aktuellen Zeile, "" ausserhalb.
+		/// Value of the column nCol (0 = RecId) in the current line, "" outside.
 		/// </summary>
 		public string getFieldValue(int nCol)
 		{
@@ -75,7 +75,7 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// Zerlegt CSV-Text in Zeilen und Felder; leere Zeilen zaehlen nicht.
+		/// Splits CSV text into lines and fields; empty lines do not count.
 		/// </summary>
 		public static List<string[]> SplitLines(string bsLines)
 		{
@@ -136,8 +136,8 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// Eine Ergebnistabelle als CSV-Zeilen (Spaltennamen zuerst); Zahlen mit Dezimalpunkt,
-		/// Daten "dd.MM.yyyy", Wahrheitswerte 1/0, NULL leer. Eine Tabelle ohne Spalten gibt "".
+		/// A result table as CSV lines (column names first); numbers with decimal point,
+		/// dates "dd.MM.yyyy", truth values 1/0, NULL empty. A table without columns gives "".
 		/// </summary>
 		public static string TableToLines(DataTable table)
 		{

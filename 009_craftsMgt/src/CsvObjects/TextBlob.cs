@@ -1,13 +1,13 @@
 namespace craftsMgt.CsvObjects
 {
 	/// <summary>
-	/// Langtexte der Stammdaten nach Art, Laenderkennzeichen und Nummer.
+	/// Long texts of the master data by kind, country code and number.
 	/// </summary>
 	public interface IbshTextBlobHandler
 	{
 		void T3ConnectTo(string bsConnectString);
 		/// <summary>
-		/// "" wenn es den Text nicht gibt.
+		/// "" when the text does not exist.
 		/// </summary>
 		string T3Read(int nArt, string bsLkz, string bsNr);
 		bool T3Save(int nArt, string bsLkz, string bsNr, string bsText);
@@ -16,8 +16,8 @@ namespace craftsMgt.CsvObjects
 	}
 
 	/// <summary>
-	/// Gemeinsames der Text-Tabellen: parametrisiertes T-SQL ueber craftsMgtSQLRequest; @P1 ist
-	/// immer der Text (beim Lesen null), die Schluesselteile folgen ab @P2.
+	/// Common part of the text tables: parameterised T-SQL through craftsMgtSQLRequest; @P1 is
+	/// always the text (null when reading), the key parts follow from @P2 on.
 	/// </summary>
 	public abstract class CTextBlobBase
 	{
@@ -29,7 +29,7 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// Erste Spalte der ersten Zeile, null ohne Ergebnis.
+		/// First column of the first line, null without a result.
 		/// </summary>
 		protected object Scalar(string bsStatement, params object[] aParams)
 		{
@@ -42,7 +42,7 @@ namespace craftsMgt.CsvObjects
 		}
 
 		/// <summary>
-		/// Schreibt den Text (UPDATE, sonst INSERT); true, wenn der Server eine Zeile meldet.
+		/// Writes the text (UPDATE, else INSERT); true when the server reports a row.
 		/// </summary>
 		protected bool SaveText(string bsTable, string bsWhere, string bsColumns, string bsValues, object[] aParams)
 		{
@@ -54,7 +54,7 @@ namespace craftsMgt.CsvObjects
 	}
 
 	/// <summary>
-	/// Tabelle [dbo].[TextBlobStamm] (Art, Lkz, Nr, Text).
+	/// Table [dbo].[TextBlobStamm] (Art, Lkz, Nr, Text).
 	/// </summary>
 	public class CTextBlobStamm : CTextBlobBase, IbshTextBlobHandler
 	{
@@ -88,8 +88,8 @@ namespace craftsMgt.CsvObjects
 	}
 
 	/// <summary>
-	/// Tabelle [dbo].[TextBlobBeleg] (Art, PrjNr, BelArt, BelNr, RefKey, Text): Texte zu Belegen
-	/// und ihren Positionen.
+	/// Table [dbo].[TextBlobBeleg] (Art, PrjNr, BelArt, BelNr, RefKey, Text): texts of documents
+	/// and their lines.
 	/// </summary>
 	public class CTextBlobBeleg : CTextBlobBase
 	{

@@ -8,41 +8,41 @@ using saRecordLib;
 namespace craftsMgt.Database
 {
 	/// <summary>
-	/// Wird von OnCreateEnv aufgerufen und liefert die Datenbank-Umgebung (z.B. zennoTro.Hybrid.HybridDbEnv).
+	/// Called by OnCreateEnv; returns the database environment (e.g. zennoTro.Hybrid.HybridDbEnv).
 	/// </summary>
 	public delegate IsaDb22Env ClassicDatabaseCreateEnvHandler();
 
 	/// <summary>
-	/// Wird nach Close aufgerufen.
+	/// Called after Close.
 	/// </summary>
 	public delegate void ClassicDatabaseAfterCloseHandler();
 
 	/// <summary>
-	/// Eine Umgebung, die ihren Datenordner von ClassicDatabase.Open bekommt (HybridDbEnv).
+	/// An environment that gets its data folder from ClassicDatabase.Open (HybridDbEnv).
 	/// </summary>
 	public interface IClassicDatabaseEnv
 	{
 		/// <summary>
-		/// Öffnet den Datenordner (ist angelegt); fehlende Tabellen legt die Umgebung beim ersten Öffnen leer an.
+		/// Opens the data folder (it exists); the environment creates missing tables empty when they are first opened.
 		/// </summary>
 		bool OpenDataFolder(string bsDataFolder);
 	}
 
 	/// <summary>
-	/// Ein Satz der Umgebung, der die Rohtexte seiner Felder kennt (für EvalFields).
+	/// A record of the environment that knows the raw texts of its fields (for EvalFields).
 	/// </summary>
 	public interface IClassicDatabaseRecord
 	{
 		/// <summary>
-		/// Rohtexte der Felder (Index ab 1) in voller Breite hintereinander, wie im Schlüssel.
+		/// Raw texts of the fields (index from 1) in full width one after another, as in the key.
 		/// </summary>
 		string EvalFields(int[] arFields);
 	}
 
 	/// <summary>
-	/// Die Datenbank des Programms: öffnet den Datenordner, den die Verbindungsangabe nennt, und reicht
-	/// alle Aufrufe von IsaDb22Env an die Umgebung weiter, die der Handler von OnCreateEnv liefert.
-	/// Die Fabriken je Tabelle (Belege(), Adressen(), ...) sind erzeugte Teile dieser Klasse.
+	/// The database of the program: opens the data folder that the connection string names, and hands
+	/// all calls of IsaDb22Env on to the environment that the handler of OnCreateEnv returns.
+	/// The factories per table (Belege(), Adressen(), ...) are generated parts of this class.
 	/// </summary>
 	public partial class ClassicDatabase : IsaDb22Env
 	{
@@ -56,13 +56,13 @@ namespace craftsMgt.Database
 		public event ClassicDatabaseAfterCloseHandler OnAfterClose;
 
 		/// <summary>
-		/// Fehler beim Öffnen als Meldungsfenster zeigen (sonst nur auf stderr)
+		/// Show errors on opening in a message box (else only on stderr)
 		/// </summary>
 		public bool enableMessages { get; set; }
 
 		/// <summary>
-		/// Ordner der Tabellendefinitionen (&lt;physischer Name&gt;.str), Einstellung SqlFolder; Vorgabe sql\ neben dem Programm.
-		/// Relative Angaben gelten ab dem Programmordner, '\' wird zum Trennzeichen des Systems.
+		/// Folder of the table definitions (&lt;physical name&gt;.str), setting SqlFolder; default sql\ beside the program.
+		/// Relative paths start from the program folder, '\' becomes the separator of the system.
 		/// </summary>
 		public static string sqlStructFolder
 		{
@@ -77,8 +77,8 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Datenordner aus der Verbindungsangabe: "Data Source=&lt;Ordner&gt;[;Initial Catalog=&lt;Unterordner&gt;]"
-		/// (der Server wird zum Ordner, die Datenbank zum Unterordner) oder nur ein Ordner; "" wenn keiner genannt ist.
+		/// Data folder from the connection string: "Data Source=&lt;folder&gt;[;Initial Catalog=&lt;subfolder&gt;]"
+		/// (the server becomes the folder, the database the subfolder) or just a folder; "" when none is named.
 		/// </summary>
 		public static string DataFolderFromConnectString(string bsConnectString)
 		{
@@ -95,7 +95,7 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Öffnet die Datenbank der Konfiguration (deren SqlFolder gilt, wenn gesetzt).
+		/// Opens the database of the configuration (its SqlFolder applies when set).
 		/// </summary>
 		public bool Open(craftsMgtConfigData cfg)
 		{
@@ -107,7 +107,7 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Öffnet den Datenordner, den die Verbindungsangabe nennt; ein fehlender Ordner wird angelegt.
+		/// Opens the data folder that the connection string names; a missing folder is created.
 		/// </summary>
 		public bool Open(string connectString)
 		{
@@ -145,7 +145,7 @@ namespace craftsMgt.Database
 				}
 				catch (Exception)
 				{
-					// ohne Bildschirm bleibt es bei stderr
+					// without a screen it stays with stderr
 				}
 			}
 			return false;
@@ -173,9 +173,9 @@ namespace craftsMgt.Database
 		#endregion
 
 		/// <summary>
-		/// Physischer Tabellenname zum Namen eines Wrappers (Belege -> Belegverzeichnis), aus den ALIAS-Zeilen
-		/// der Definitionen in sqlStructFolder. Teilen sich mehrere Tabellen einen Alias (BelPos: BELEGPOSITIONEN
-		/// und TMPBELTREE), gilt die erste, deren Name nicht mit "tmp" beginnt. Unbekannte Namen bleiben, wie sie sind.
+		/// Physical table name for the name of a wrapper (Belege -> Belegverzeichnis), from the ALIAS lines
+		/// of the definitions in sqlStructFolder. If several tables share one alias (BelPos: BELEGPOSITIONEN
+		/// and TMPBELTREE), the first whose name does not begin with "tmp" applies. Unknown names stay as they are.
 		/// </summary>
 		public static string MapAlias(string bsAlias)
 		{
@@ -210,7 +210,7 @@ namespace craftsMgt.Database
 			}
 		}
 
-		// ALIAS=<Name> der Definitionsdatei (Format siehe zennoTro.TableDef.TableDefinition)
+		// ALIAS=<name> of the definition file (format see zennoTro.TableDef.TableDefinition)
 		private static string ReadAlias(string bsFile)
 		{
 			foreach (string bsLine in File.ReadAllLines(bsFile, Encoding.UTF8))
@@ -222,8 +222,8 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Felder des Schlüssels nKey (0-basiert) von rec: Feldindex (ab 1) -> Feldname, in Schlüsselfolge.
-		/// lstNames bekommt zusätzlich die Namen, wenn angegeben.
+		/// Fields of the key nKey (0-based) of rec: field index (from 1) -> field name, in key order.
+		/// lstNames also gets the names, when given.
 		/// </summary>
 		public static Dictionary<int, string> ParseKeyFields(IsaRecord rec, int nKey, List<string> lstNames)
 		{
@@ -241,8 +241,8 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Schlüsseltext der Felder (Index ab 1) im aktuellen Satz von rec, je Feld in voller Breite wie im
-		/// Schlüssel (von der Umgebung, sonst die Texte der Werte linksbündig).
+		/// Key text of the fields (index from 1) in the current record of rec, each field in full width as in the
+		/// key (from the environment, else the texts of the values left-aligned).
 		/// </summary>
 		public static string EvalFields(IsaRecord rec, int[] arFields)
 		{

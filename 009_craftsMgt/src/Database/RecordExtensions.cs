@@ -3,15 +3,15 @@ using saRecordLib;
 namespace craftsMgt.Database
 {
 	/// <summary>
-	/// Suchen mit dem ganzen Suchtext (von Hand geschrieben, kein erzeugter Wrapper): FindFirstR/FindLastR
-	/// sind FindFirst/FindLast mit der Länge des Suchtexts, so dass auch Blanks am Ende (KeyStr) zählen.
-	/// Nach einem Delete findet FindFirstR den nächsten passenden Satz: while (rec.FindFirstR(k)) rec.Delete();
+	/// Searching with the whole search text (hand-written, no generated wrapper): FindFirstR/FindLastR
+	/// are FindFirst/FindLast with the length of the search text, so that blanks at the end (KeyStr) count too.
+	/// After a Delete, FindFirstR finds the next matching record: while (rec.FindFirstR(k)) rec.Delete();
 	/// </summary>
 	public static class RecordExtensions
 	{
 		/// <summary>
-		/// Erster Satz, dessen Wert im aktuellen Schlüssel mit bsSearch beginnt; ohne Treffer false (Recno 0).
-		/// Ein leerer Suchtext findet nichts (sonst leerte eine Löschschleife die ganze Tabelle).
+		/// First record whose value in the current key begins with bsSearch; without a hit false (Recno 0).
+		/// An empty search text finds nothing (else a delete loop would empty the whole table).
 		/// </summary>
 		public static bool FindFirstR(this IsaRecord rec, string bsSearch)
 		{
@@ -24,8 +24,8 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
-		/// Letzter Satz, dessen Wert im aktuellen Schlüssel mit bsSearch beginnt; ohne Treffer false (Recno 0).
-		/// Ein leerer Suchtext findet nichts.
+		/// Last record whose value in the current key begins with bsSearch; without a hit false (Recno 0).
+		/// An empty search text finds nothing.
 		/// </summary>
 		public static bool FindLastR(this IsaRecord rec, string bsSearch)
 		{

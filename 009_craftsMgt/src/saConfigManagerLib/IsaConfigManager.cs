@@ -1,18 +1,18 @@
 namespace craftsMgt.saConfigManagerLib
 {
 	/// <summary>
-	/// Lesen und Schreiben von INI-Dateien mit den Regeln von Get/WritePrivateProfileString.
+	/// Reading and writing of INI files with the rules of Get/WritePrivateProfileString.
 	/// </summary>
 	public interface IsaConfigManager
 	{
 		/// <summary>
-		/// Liest den Wert eines Schlüssels; Abschnitt und Schlüssel ohne Rücksicht auf Groß-/Kleinschreibung.
-		/// Fehlt er, kommt bsDefault. Höchstens nSize - 1 Zeichen.
+		/// Reads the value of a key; section and key without regard to case.
+		/// If it is missing, bsDefault comes. At most nSize - 1 characters.
 		/// </summary>
 		string ProfileStringRead(string bsIniFile, string bsSection, string bsKey, string bsDefault, int nSize);
 
 		/// <summary>
-		/// Schreibt einen Wert; bsKey null löscht den ganzen Abschnitt, bsValue null löscht den Schlüssel.
+		/// Writes a value; bsKey null deletes the whole section, bsValue null deletes the key.
 		/// </summary>
 		bool ProfileStringWrite(string bsIniFile, string bsSection, string bsKey, string bsValue);
 	}

@@ -7,13 +7,13 @@ using System.Text;
 namespace craftsMgt.saConfigManagerLib
 {
 	/// <summary>
-	/// INI-Datei in verwaltetem Code (Ersatz für kernel32 Get/WritePrivateProfileString).
-	/// Zeilen "[Abschnitt]" und "Schlüssel=Wert"; Zeilen mit ';' am Anfang sind Kommentare.
-	/// Beim Schreiben bleiben alle übrigen Zeilen stehen.
+	/// INI file in managed code (replacement for kernel32 Get/WritePrivateProfileString).
+	/// Lines "[section]" and "key=value"; lines with ';' at the start are comments.
+	/// On writing all other lines stay.
 	/// </summary>
 	internal class saConfigManager : IsaConfigManager
 	{
-		// Ein Prozess, mehrere Fenster/Threads: Lesen und Schreiben nacheinander
+		// one process, several windows/threads: reading and writing one after another
 		static readonly object m_Lock = new object();
 
 		public string ProfileStringRead(string bsIniFile, string bsSection, string bsKey, string bsDefault, int nSize)
@@ -48,7 +48,7 @@ namespace craftsMgt.saConfigManagerLib
 					int nSection = FindSection(aLines, bsSection);
 					if (bsKey == null)
 					{
-						// ganzen Abschnitt löschen
+						// delete the whole section
 						if (nSection < 0)
 							return true;
 						aLines.RemoveRange(nSection, SectionEnd(aLines, nSection) - nSection);
@@ -58,7 +58,7 @@ namespace craftsMgt.saConfigManagerLib
 						int nKey = FindKey(aLines, nSection, bsKey);
 						if (bsValue == null)
 						{
-							// Schlüssel löschen
+							// delete the key
 							if (nKey < 0)
 								return true;
 							aLines.RemoveAt(nKey);
@@ -72,7 +72,7 @@ namespace craftsMgt.saConfigManagerLib
 								aLines.Add("[" + bsSection + "]");
 								nSection = aLines.Count - 1;
 							}
-							// neuer Schlüssel hinter der letzten nicht leeren Zeile des Abschnitts
+							// new key after the last non-empty line of the section
 							int nPos = SectionEnd(aLines, nSection);
 							while (nPos > nSection + 1 && aLines[nPos - 1].Trim().Length == 0)
 								nPos--;

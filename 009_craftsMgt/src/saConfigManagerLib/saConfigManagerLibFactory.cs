@@ -1,7 +1,7 @@
 namespace craftsMgt.saConfigManagerLib
 {
 	/// <summary>
-	/// Erzeugt den INI-Leser/-Schreiber.
+	/// Creates the INI reader/writer.
 	/// </summary>
 	public static class saConfigManagerLibFactory
 	{
