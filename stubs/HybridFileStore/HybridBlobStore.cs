@@ -1,6 +1,6 @@
-// Stand-in fuer die Blob-Tabelle des SQL Servers hinter der Engine (Blob_InsertFromFile,
-// Blob_Delete, Blob_SelectToFile): jeder Blob ist eine Datei <Id>.blob im Unterordner "Blobs"
-// des Datenordners; die Id ist die hoechste vorhandene plus 1.
+// Stand-in for the blob table of the SQL Server behind the engine (Blob_InsertFromFile,
+// Blob_Delete, Blob_SelectToFile): each blob is a file <Id>.blob in the subfolder "Blobs"
+// of the data folder; the Id is the highest existing one plus 1.
 using System;
 using System.IO;
 
@@ -20,7 +20,7 @@ namespace HybridFileStore
 			return Path.Combine(BlobFolder(bsDataFolder), nBlobId.ToString() + ".blob");
 		}
 
-		/// <summary>Speichert den Inhalt der Datei als neuen Blob und liefert seine Id (ab 1).</summary>
+		/// <summary>Stores the content of the file as a new blob and returns its Id (from 1).</summary>
 		public static int InsertFromFile(string bsDataFolder, string bsFileName)
 		{
 			lock (s_Sperre)
@@ -49,7 +49,7 @@ namespace HybridFileStore
 			}
 		}
 
-		/// <summary>Schreibt den Blob in die Datei (ueberschreibt sie); false, wenn es ihn nicht gibt.</summary>
+		/// <summary>Writes the blob into the file (overwrites it); false when it does not exist.</summary>
 		public static bool SelectToFile(string bsDataFolder, int nBlobId, string bsFileName)
 		{
 			lock (s_Sperre)

@@ -1,11 +1,11 @@
-// Stand-in fuer die Datenhaltung des SQL Servers, auf dem die Engine (zennoTro.Hybrid.HybridDbEnv)
-// ihre Tabellen urspruenglich hielt; ein SQL Server ist hier nicht zu haben.
-// Eine Datei je Tabelle im Datenordner: Kopf "HFS1" + Satzlaenge (Int32), danach die Saetze,
-// je 1 Byte Loeschmarke (' ' gueltig, '*' geloescht) und RecordLength Bytes Satzpuffer.
-// Satznummer (Recno) = Position in der Datei ab 1; geloeschte Saetze bleiben als Luecke stehen.
-// Je Datei und Prozess gibt es genau ein Tabellenobjekt (Open zaehlt die Benutzer mit); alle
-// Zugriffe sperren das Objekt, so sehen alle Cursor und Dialog-Threads die Schreibvorgaenge der
-// anderen. Ein zweiter Prozess auf demselben Datenordner wird nicht abgestimmt.
+// Stand-in for the data storage of the SQL Server on which the engine (zennoTro.Hybrid.HybridDbEnv)
+// originally kept its tables; an SQL Server cannot be had here.
+// One file per table in the data folder: header "HFS1" + record length (Int32), then the records,
+// each 1 byte delete mark (' ' valid, '*' deleted) and RecordLength bytes of record buffer.
+// Record number (Recno) = position in the file from 1; deleted records stay as a gap.
+// Per file and process there is exactly one table object (Open counts the users); all
+// accesses lock the object, so all cursors and dialog threads see the writes of the
+// others. A second process on the same data folder is not coordinated.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,16 +26,16 @@ namespace HybridFileStore
 		private int m_nUser;
 		private int m_nRowCount;
 
-		/// <summary>Satzlaenge ohne Loeschmarke</summary>
+		/// <summary>Record length without delete mark</summary>
 		public int RecordLength { get; private set; }
 
-		/// <summary>true, wenn Open die Datei angelegt hat (leere Tabelle, z.B. fuer Vorgabesaetze)</summary>
+		/// <summary>true when Open created the file (empty table, e.g. for default records)</summary>
 		public bool CreatedEmpty { get; private set; }
 
-		/// <summary>Ablage fuer den Zustand der Engine zu dieser Tabelle (Schluessel), lebt so lange wie das Objekt</summary>
+		/// <summary>Storage for the engine's state of this table (keys), lives as long as the object</summary>
 		public object Tag { get; set; }
 
-		/// <summary>Anzahl Saetze einschliesslich geloeschter (hoechste Satznummer)</summary>
+		/// <summary>Number of records including deleted ones (highest record number)</summary>
 		public int RowCount { get { lock (this) return m_nRowCount; } }
 
 		private HybridFileTable(string bsFileName, int nRecordLength)
@@ -71,8 +71,8 @@ namespace HybridFileStore
 		}
 
 		/// <summary>
-		/// Oeffnet die Tabellendatei (legt sie an, wenn sie fehlt) und liefert das gemeinsame Objekt
-		/// dieses Prozesses. Jedes Open braucht ein Close.
+		/// Opens the table file (creates it when it is missing) and returns the shared object
+		/// of this process. Each Open needs a Close.
 		/// </summary>
 		public static HybridFileTable Open(string bsFileName, int nRecordLength)
 		{
@@ -93,7 +93,7 @@ namespace HybridFileStore
 		}
 
 		/// <summary>
-		/// Gibt das Objekt frei; der letzte Benutzer schliesst die Datei, bDeleteFile loescht sie dann (temporaere Tabellen).
+		/// Releases the object; the last user closes the file, bDeleteFile then deletes it (temporary tables).
 		/// </summary>
 		public void Close(bool bDeleteFile)
 		{
@@ -123,7 +123,7 @@ namespace HybridFileStore
 				throw new ObjectDisposedException(m_bsFileName, "Die Tabelle ist geschlossen.");
 		}
 
-		/// <summary>Liest Satz nRecno in buffer; false, wenn es ihn nicht gibt oder er geloescht ist.</summary>
+		/// <summary>Reads record nRecno into buffer; false when it does not exist or is deleted.</summary>
 		public bool ReadRow(int nRecno, byte[] buffer)
 		{
 			lock (this)
@@ -141,7 +141,7 @@ namespace HybridFileStore
 			}
 		}
 
-		/// <summary>Haengt einen Satz an und liefert seine Satznummer.</summary>
+		/// <summary>Appends a record and returns its record number.</summary>
 		public int AppendRow(byte[] buffer)
 		{
 			lock (this)
@@ -155,7 +155,7 @@ namespace HybridFileStore
 			}
 		}
 
-		/// <summary>Ueberschreibt einen gueltigen Satz; false, wenn es ihn nicht (mehr) gibt.</summary>
+		/// <summary>Overwrites a valid record; false when it does not exist (any more).</summary>
 		public bool WriteRow(int nRecno, byte[] buffer)
 		{
 			lock (this)
@@ -169,7 +169,7 @@ namespace HybridFileStore
 			}
 		}
 
-		/// <summary>Setzt die Loeschmarke; false, wenn es den Satz nicht (mehr) gibt.</summary>
+		/// <summary>Sets the delete mark; false when the record does not exist (any more).</summary>
 		public bool DeleteRow(int nRecno)
 		{
 			lock (this)

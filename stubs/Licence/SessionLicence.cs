@@ -1,12 +1,12 @@
-// Stand-in fuer die Lizenzpruefung des Herstellers: der Lizenzdienst, der zur Produkt-ID eines
-// Klienten die Lizenz der Sitzung ausgibt (freigeschaltete Module als HWP-Bits, Zahl der
-// Netzlizenzen, Ablaufdatum). Diesen Dienst gibt es hier nicht, darum verweigert der Stand-in jede
-// Lizenz: keine Modul-Bits, keine Netzlizenz, kein Ablaufdatum. craftsBase.Modules.CVbsMain fragt
-// ihn (GetSessionLicence, GetLicenceExpirationDate, TestRight der lizenzpflichtigen Module).
+// Stand-in for the maker's licence check: the licence service that issues the licence of the
+// session for the product ID of a client (unlocked modules as HWP bits, number of
+// network licences, expiry date). That service does not exist here, so the stand-in refuses every
+// licence: no module bits, no network licence, no expiry date. craftsBase.Modules.CVbsMain asks
+// it (GetSessionLicence, GetLicenceExpirationDate, TestRight of the modules that need a licence).
 namespace Licence
 {
 	/// <summary>
-	/// Lizenz einer Sitzung, wie sie der Lizenzdienst fuer eine Produkt-ID ausgibt.
+	/// Licence of a session, as the licence service issues it for a product ID.
 	/// </summary>
 	public class CSessionLicence
 	{
@@ -18,7 +18,7 @@ namespace Licence
 		}
 
 		/// <summary>
-		/// Produkt-ID des Klienten, fuer den die Lizenz angefragt wurde.
+		/// Product ID of the client for which the licence was requested.
 		/// </summary>
 		public string ProductId
 		{
@@ -26,7 +26,7 @@ namespace Licence
 		}
 
 		/// <summary>
-		/// Freigeschaltete Module, ein Bit je Modul; ohne Lizenz 0.
+		/// Unlocked modules, one bit per module; without a licence 0.
 		/// </summary>
 		public int getHwpBits()
 		{
@@ -34,7 +34,7 @@ namespace Licence
 		}
 
 		/// <summary>
-		/// Zahl der Netzlizenzen (gleichzeitige Arbeitsplaetze); ohne Lizenz 0.
+		/// Number of network licences (concurrent workstations); without a licence 0.
 		/// </summary>
 		public int getCountEIN()
 		{
@@ -42,7 +42,7 @@ namespace Licence
 		}
 
 		/// <summary>
-		/// Ablaufdatum (TT.MM.JJJJ); ohne Lizenz leer.
+		/// Expiry date (DD.MM.YYYY); without a licence empty.
 		/// </summary>
 		public string ExpirationDate
 		{
@@ -51,7 +51,7 @@ namespace Licence
 	}
 
 	/// <summary>
-	/// Der Lizenzdienst: ohne Lizenzdaten verweigert er jede Anfrage.
+	/// The licence service: without licence data it refuses every request.
 	/// </summary>
 	public static class LicenceService
 	{

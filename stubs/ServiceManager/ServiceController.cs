@@ -1,14 +1,14 @@
-// Stand-in für System.ServiceProcess.ServiceController / ServiceControllerStatus (System.ServiceProcess.dll,
-// der Windows-Dienststeuerungs-Manager). Unter Mono wirft der echte ServiceController NotImplementedException.
-// Ein "Dienst" ist hier ein Eintrag, den ServiceRegistry.Register (brireZa.exe /i <Instanz>) in die Datei
-// services.txt neben der Service-INI schreibt; Start startet das Programm (unter Mono mit mono), Stop beendet
-// den Prozess, Status ist Running, solange dieser Prozess läuft.
+// Stand-in for System.ServiceProcess.ServiceController / ServiceControllerStatus (System.ServiceProcess.dll,
+// the Windows service control manager). Under Mono the real ServiceController throws NotImplementedException.
+// A "service" here is an entry that ServiceRegistry.Register (brireZa.exe /i <instance>) writes into the file
+// services.txt beside the service INI; Start starts the program (under Mono with mono), Stop ends
+// the process, Status is Running as long as that process runs.
 using System.Diagnostics;
 
 namespace System.ServiceProcess
 {
 	/// <summary>
-	/// Zustand eines Dienstes (Werte wie beim Windows-Dienststeuerungs-Manager).
+	/// State of a service (values as in the Windows service control manager).
 	/// </summary>
 	public enum ServiceControllerStatus
 	{
@@ -22,7 +22,7 @@ namespace System.ServiceProcess
 	}
 
 	/// <summary>
-	/// Steuert einen in <see cref="ServiceRegistry"/> eingetragenen Dienst.
+	/// Controls a service registered in <see cref="ServiceRegistry"/>.
 	/// </summary>
 	public class ServiceController
 	{
@@ -34,7 +34,7 @@ namespace System.ServiceProcess
 		public string ServiceName { get; }
 
 		/// <summary>
-		/// Running, solange der gestartete Prozess des Dienstes läuft, sonst Stopped.
+		/// Running as long as the started process of the service runs, else Stopped.
 		/// </summary>
 		public ServiceControllerStatus Status
 		{
@@ -42,7 +42,7 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Alle eingetragenen Dienste.
+		/// All registered services.
 		/// </summary>
 		public static ServiceController[] GetServices()
 		{
@@ -50,7 +50,7 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Startet das eingetragene Programm mit seinen Argumenten; Fehler des Prozessstarts (z.B. fehlende Datei) gehen an den Aufrufer.
+		/// Starts the registered program with its arguments; errors of the process start (e.g. missing file) go to the caller.
 		/// </summary>
 		public void Start()
 		{
@@ -64,7 +64,7 @@ namespace System.ServiceProcess
 			ProcessStartInfo psi = new ProcessStartInfo(bsProgram, bsArgs);
 			if (Type.GetType("Mono.Runtime") != null)
 			{
-				// .exe unter Mono mit derselben Laufzeit starten
+				// start an .exe under Mono with the same runtime
 				psi.FileName = Process.GetCurrentProcess().MainModule.FileName;
 				psi.Arguments = "\"" + bsProgram + "\" " + bsArgs;
 			}
@@ -75,14 +75,14 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Beendet den Prozess des Dienstes (SIGTERM, nach 10 s hart).
+		/// Ends the process of the service (SIGTERM, hard after 10 s).
 		/// </summary>
 		public void Stop()
 		{
 			Process oProcess = ServiceRegistry.GetRunningProcess(ServiceName);
 			if (oProcess == null)
 				throw new InvalidOperationException("Der Dienst '" + ServiceName + "' läuft nicht.");
-			// erst SIGTERM, damit brireZa seinen Dienst ordentlich herunterfährt (CService.ShutDown); danach hart
+			// SIGTERM first, so that brireZa shuts its service down properly (CService.ShutDown); hard after that
 			try { Process.Start("kill", oProcess.Id.ToString()).WaitForExit(2000); } catch (Exception) { }
 			if (!oProcess.WaitForExit(10000))
 			{

@@ -1,7 +1,7 @@
-// Stand-in für die Dienstdatenbank des Windows-Dienststeuerungs-Managers (Teil des Stand-ins für
-// System.ServiceProcess, siehe ServiceController.cs). Datei services.txt im Einstellungsordner
-// (craftsMgtServiceConfig.ConfigFolder, neben der Service-INI), eine Zeile je Dienst:
-//   <Dienstname> TAB <Programm> TAB <Argumente> TAB <Prozess-Id, 0 = nicht gestartet>
+// Stand-in for the service database of the Windows service control manager (part of the stand-in for
+// System.ServiceProcess, see ServiceController.cs). File services.txt in the settings folder
+// (craftsMgtServiceConfig.ConfigFolder, beside the service INI), one line per service:
+//   <service name> TAB <program> TAB <arguments> TAB <process id, 0 = not started>
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -11,7 +11,7 @@ using System.Text;
 namespace System.ServiceProcess
 {
 	/// <summary>
-	/// Eintragen und Austragen von Diensten (für brireZa.exe /i und /u) und ihr Prozess.
+	/// Registering and unregistering of services (for brireZa.exe /i and /u) and their process.
 	/// </summary>
 	public static class ServiceRegistry
 	{
@@ -23,7 +23,7 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Trägt einen Dienst ein (oder ändert Programm und Argumente eines eingetragenen).
+		/// Registers a service (or changes program and arguments of a registered one).
 		/// </summary>
 		public static void Register(string bsServiceName, string bsProgram, string bsArguments)
 		{
@@ -37,7 +37,7 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Trägt einen Dienst aus; false, wenn er nicht eingetragen war.
+		/// Unregisters a service; false when it was not registered.
 		/// </summary>
 		public static bool Unregister(string bsServiceName)
 		{
@@ -75,8 +75,8 @@ namespace System.ServiceProcess
 		}
 
 		/// <summary>
-		/// Der laufende Prozess des Dienstes, sonst null. Eine wiederverwendete Prozess-Id zählt nicht:
-		/// wo /proc die Befehlszeile zeigt, muss sie das Programm des Dienstes nennen.
+		/// The running process of the service, else null. A reused process id does not count:
+		/// where /proc shows the command line, it must name the program of the service.
 		/// </summary>
 		internal static Process GetRunningProcess(string bsServiceName)
 		{
@@ -96,7 +96,7 @@ namespace System.ServiceProcess
 			}
 			catch (ArgumentException)
 			{
-				// Prozess existiert nicht mehr
+				// process no longer exists
 				return null;
 			}
 			catch (InvalidOperationException)

@@ -1,9 +1,9 @@
-// Stand-in fuer den SQL Server, an den craftsMgt rohes T-SQL schickt (craftsMgtObjectFactory.
-// createSQLRequest(...).Execute aus 002 SqlHelper, CsvObjects.SqlCsvReader, die Textbausteine):
-// einen SQL Server gibt es hier nicht. Jede Anfrage bekommt ein leeres Ergebnis (keine Spalten,
-// keine Zeilen), und das Meldungsprotokoll (craftsBase.Client.MessageLog, wenn craftsBase geladen
-// ist; sonst Trace) sagt, dass sie nicht ausgefuehrt wurde. Die Tabellen selbst liegen im
-// Dateispeicher der Satz-Engine, nicht hier.
+// Stand-in for the SQL Server to which craftsMgt sends raw T-SQL (craftsMgtObjectFactory.
+// createSQLRequest(...).Execute from 002 SqlHelper, CsvObjects.SqlCsvReader, the text blocks):
+// there is no SQL Server here. Every request gets an empty result (no columns,
+// no rows), and the message log (craftsBase.Client.MessageLog when craftsBase is loaded;
+// else Trace) says that it was not run. The tables themselves lie in the
+// file store of the record engine, not here.
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -14,7 +14,7 @@ namespace SqlServerStandIn
 	public static class SqlServer
 	{
 		/// <summary>
-		/// Ein leerer Verbindungstext nennt keinen Server.
+		/// An empty connection string names no server.
 		/// </summary>
 		public static bool Connect(string bsConnectString)
 		{
@@ -22,7 +22,7 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>
-		/// T-SQL, Parameter @P1, @P2, ... in der Reihenfolge von aParams.
+		/// T-SQL, parameters @P1, @P2, ... in the order of aParams.
 		/// </summary>
 		public static DataTable Execute(string bsConnectString, string bsStatement, params object[] aParams)
 		{
@@ -30,7 +30,7 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>
-		/// Gespeicherte Prozedur, Parameter nach ihrer Position.
+		/// Stored procedure, parameters by their position.
 		/// </summary>
 		public static DataTable ExecuteProcedure(string bsConnectString, string bsProcName, params object[] aParams)
 		{
@@ -39,7 +39,7 @@ namespace SqlServerStandIn
 
 		private static DataTable NotExecuted(string bsFunction, string bsText, object[] aParams)
 		{
-			string bsMsg = "kein SQL Server (Stand-in): nicht ausgefuehrt, leeres Ergebnis\r\n" + bsText;
+			string bsMsg = "kein SQL Server (Stand-in): nicht ausgeführt, leeres Ergebnis\r\n" + bsText;
 			if (aParams != null && aParams.Length > 0)
 				bsMsg += "\r\n" + aParams.Length + " Parameter";
 			Log(bsFunction, bsMsg);
@@ -47,8 +47,8 @@ namespace SqlServerStandIn
 		}
 
 		/// <summary>
-		/// craftsBase verweist (ueber craftsMgt) auf diesen Stand-in, darum wird sein MessageLog
-		/// erst zur Laufzeit gesucht.
+		/// craftsBase refers (through craftsMgt) to this stand-in, so its MessageLog
+		/// is looked up only at run time.
 		/// </summary>
 		private static void Log(string bsFunction, string bsMsg)
 		{
@@ -61,7 +61,7 @@ namespace SqlServerStandIn
 			}
 			catch (Exception)
 			{
-				// Protokollfehler halten die Anfrage nicht auf
+				// log errors do not hold up the request
 			}
 		}
 	}

@@ -1,12 +1,12 @@
-// Stand-in für Microsoft.Web.WebView2 (NuGet-Paket: Microsoft.Web.WebView2.WinForms.WebView2 und
-// Microsoft.Web.WebView2.Core), nur mit den Namen, die 003 craftsWebViewClient benutzt. Das echte Control
-// braucht die Edge-Laufzeit (WebView2Loader.dll) und user32; beides fehlt hier (unter Mono:
-// DllNotFoundException, EntryPointNotFoundException: BeginPaint). Dieses Control zeigt nichts an.
-// Wird Source auf eine Adresse eines zugeordneten Hosts gesetzt, spielt es die ersten Nachrichten der Seite
-// (crafts.js in craftsPage4webView.html: webSiteInit mit "dlg:NNNNNN", dann webSiteReady mit "app:NNNNNN")
-// als WebMessageReceived ab, damit der Formular-Code läuft wie hinter der Seite. Was der Host der Seite
-// schickt (PostWebMessageAsString), sammelt CoreWebView2.PostedWebMessages. Die Seiten selbst laufen im
-// Browser über brireZa.
+// Stand-in for Microsoft.Web.WebView2 (NuGet package: Microsoft.Web.WebView2.WinForms.WebView2 and
+// Microsoft.Web.WebView2.Core), only with the names that 003 craftsWebViewClient uses. The real control
+// needs the Edge runtime (WebView2Loader.dll) and user32; both are missing here (under Mono:
+// DllNotFoundException, EntryPointNotFoundException: BeginPaint). This control shows nothing.
+// When Source is set to an address of a mapped host, it plays the first messages of the page
+// (crafts.js in craftsPage4webView.html: webSiteInit with "dlg:NNNNNN", then webSiteReady with "app:NNNNNN")
+// as WebMessageReceived, so that the form code runs as behind the page. What the host sends
+// to the page (PostWebMessageAsString) is collected in CoreWebView2.PostedWebMessages. The pages themselves run in the
+// browser through brireZa.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +19,7 @@ using Microsoft.Web.WebView2.Core;
 namespace Microsoft.Web.WebView2.Core
 {
 	/// <summary>
-	/// Zugriff auf die Dateien eines zugeordneten Ordners (Wert wie im Original).
+	/// Access to the files of a mapped folder (value as in the original).
 	/// </summary>
 	public enum CoreWebView2HostResourceAccessKind
 	{
@@ -27,7 +27,7 @@ namespace Microsoft.Web.WebView2.Core
 	}
 
 	/// <summary>
-	/// Laufzeitumgebung; hier ohne Browser, die Ordner werden nicht gebraucht.
+	/// Runtime environment; here without a browser, the folders are not needed.
 	/// </summary>
 	public class CoreWebView2Environment
 	{
@@ -42,7 +42,7 @@ namespace Microsoft.Web.WebView2.Core
 	}
 
 	/// <summary>
-	/// Kern des Controls: Host-Zuordnungen und die Nachrichten an die Seite.
+	/// Core of the control: host mappings and the messages to the page.
 	/// </summary>
 	public class CoreWebView2
 	{
@@ -53,13 +53,13 @@ namespace Microsoft.Web.WebView2.Core
 		}
 
 		/// <summary>
-		/// Alle Nachrichten, die der Host der Seite geschickt hat, in ihrer Reihenfolge.
+		/// All messages the host has sent to the page, in their order.
 		/// </summary>
 		public List<string> PostedWebMessages { get; } = new List<string>();
 
 		/// <summary>
-		/// Ordnet https://hostName/ dem Ordner folderPath zu; ein späterer Aufruf für denselben Host ersetzt
-		/// die Zuordnung. Leerer Host oder Ordner: ArgumentException (wie im Original).
+		/// Maps https://hostName/ to the folder folderPath; a later call for the same host replaces
+		/// the mapping. Empty host or folder: ArgumentException (as in the original).
 		/// </summary>
 		public void SetVirtualHostNameToFolderMapping(string hostName, string folderPath, CoreWebView2HostResourceAccessKind accessKind)
 		{
@@ -76,7 +76,7 @@ namespace Microsoft.Web.WebView2.Core
 		}
 
 		/// <summary>
-		/// Nur Seiten zugeordneter Hosts werden geladen (ohne Browser gibt es keinen anderen Weg zur Seite).
+		/// Only pages of mapped hosts are loaded (without a browser there is no other way to the page).
 		/// </summary>
 		internal bool IsMappedHost(Uri oUri)
 		{
@@ -104,7 +104,7 @@ namespace Microsoft.Web.WebView2.Core
 		}
 
 		/// <summary>
-		/// Der Text, den die Seite mit chrome.webview.postMessage geschickt hat.
+		/// The text the page sent with chrome.webview.postMessage.
 		/// </summary>
 		public string TryGetWebMessageAsString()
 		{
@@ -116,19 +116,19 @@ namespace Microsoft.Web.WebView2.Core
 namespace Microsoft.Web.WebView2.WinForms
 {
 	/// <summary>
-	/// Einstellungen für das Anlegen der Umgebung; der Designer setzt sie auf null.
+	/// Settings for creating the environment; the designer sets them to null.
 	/// </summary>
 	public class CoreWebView2CreationProperties
 	{
 	}
 
 	/// <summary>
-	/// Das Control ohne Anzeige. Ereignisse kommen wie im Original später über die Nachrichtenschleife
-	/// (WinForms-Timer), also erst, wenn das Control schon in seinem Reiter liegt.
+	/// The control without display. As in the original, events come later through the message loop
+	/// (WinForms timer), so only when the control already lies in its tab.
 	/// </summary>
 	public class WebView2 : Control, ISupportInitialize
 	{
-		// Die Seite wählt ihre Dialog-ID (6 Ziffern); hier fortlaufend, damit zwei Seiten nie dieselbe haben.
+		// The page chooses its dialog ID (6 digits); here consecutive, so that two pages never have the same.
 		private static int m_nLetzteDialogId = 100000;
 
 		private Uri m_Source;
@@ -139,7 +139,7 @@ namespace Microsoft.Web.WebView2.WinForms
 		public double ZoomFactor { get; set; } = 1D;
 
 		/// <summary>
-		/// null, bis EnsureCoreWebView2Async fertig ist.
+		/// null until EnsureCoreWebView2Async is done.
 		/// </summary>
 		public CoreWebView2 CoreWebView2 { get; private set; }
 
@@ -155,7 +155,7 @@ namespace Microsoft.Web.WebView2.WinForms
 		}
 
 		/// <summary>
-		/// Legt den Kern an und meldet CoreWebView2InitializationCompleted (IsSuccess), beim ersten Aufruf.
+		/// Creates the core and reports CoreWebView2InitializationCompleted (IsSuccess), on the first call.
 		/// </summary>
 		public Task EnsureCoreWebView2Async(CoreWebView2Environment environment = null)
 		{
@@ -179,7 +179,7 @@ namespace Microsoft.Web.WebView2.WinForms
 		}
 
 		/// <summary>
-		/// Navigiert zur Seite. Vor EnsureCoreWebView2Async: InvalidOperationException (wie im Original).
+		/// Navigates to the page. Before EnsureCoreWebView2Async: InvalidOperationException (as in the original).
 		/// </summary>
 		public Uri Source
 		{
@@ -197,7 +197,7 @@ namespace Microsoft.Web.WebView2.WinForms
 		}
 
 		/// <summary>
-		/// Was die Seite nach dem Laden als Erstes schickt: webSiteInit mit ihrer Dialog-ID, dann webSiteReady.
+		/// What the page sends first after loading: webSiteInit with its dialog ID, then webSiteReady.
 		/// </summary>
 		private void SeiteGeladen()
 		{
@@ -212,8 +212,8 @@ namespace Microsoft.Web.WebView2.WinForms
 		}
 
 		/// <summary>
-		/// Führt aAktion beim nächsten Durchlauf der Nachrichtenschleife aus (nicht mehr, wenn das Control
-		/// inzwischen geschlossen ist).
+		/// Runs aAktion on the next pass of the message loop (no longer when the control
+		/// has been closed meanwhile).
 		/// </summary>
 		private void Spaeter(Action aAktion)
 		{

@@ -1,6 +1,6 @@
-// Stand-in fuer saRecordLib.IsaGridRecord der fremden Bibliothek saRecordLib: ein Satz-Cursor,
-// der zugleich eine Tabellenansicht (Grid) ist. Implementiert von 004 craftsGrid; enthaelt die
-// Grid-Member, die die Aufrufer (001, 002) benutzen.
+// Stand-in for saRecordLib.IsaGridRecord of the outside library saRecordLib: a record cursor
+// that is a table view (grid) at the same time. Implemented by 004 craftsGrid; holds the
+// grid members that the callers (001, 002) use.
 namespace saRecordLib
 {
 	public interface IsaGridRecord : IsaRecord

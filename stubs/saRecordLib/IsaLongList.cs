@@ -1,12 +1,12 @@
-// Stand-in fuer IsaLongList der fremden Bibliothek saRecordLib/saScriptLib: eine Liste von
-// Satznummern mit Leseposition. Die Aufrufer (001) nennen sie craftsMgt.saScriptLib.IsaLongList,
-// darum dieser Namensraum; implementiert von craftsMgt.craftsMgtLongList (009).
+// Stand-in for IsaLongList of the outside library saRecordLib/saScriptLib: a list of
+// record numbers with a read position. The callers (001) call it craftsMgt.saScriptLib.IsaLongList,
+// hence this namespace; implemented by craftsMgt.craftsMgtLongList (009).
 namespace craftsMgt.saScriptLib
 {
 	public interface IsaLongList
 	{
 		int Count { get; }
-		/// <summary>Leseposition, 0-basiert; Value liefert den Eintrag dort.</summary>
+		/// <summary>Read position, 0-based; Value returns the entry there.</summary>
 		int CurrPos { get; set; }
 		int Value { get; }
 		void Append(int lValue);

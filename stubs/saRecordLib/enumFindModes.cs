@@ -1,10 +1,10 @@
-// Stand-in fuer saRecordLib.enumFindModes der fremden Bibliothek saRecordLib: Suchmodi, die statt
-// einer Laenge an IsaRecord.FindFirst gehen (negativ, damit sie keiner Laenge gleichen).
+// Stand-in for saRecordLib.enumFindModes of the outside library saRecordLib: search modes that go
+// to IsaRecord.FindFirst instead of a length (negative, so that they equal no length).
 namespace saRecordLib
 {
 	public enum enumFindModes
 	{
-		/// <summary>Erster Satz, dessen Schluesselwert &gt;= dem Suchtext ist</summary>
+		/// <summary>First record whose key value is &gt;= the search text</summary>
 		FindFirstGe = -1
 	}
 }
