@@ -56,7 +56,7 @@ namespace dalririo.translated
     {
       ++this.WaitCount;
       this.Close();
-      if (this.B.BelegLadenExEx(CVbsBase.KeyStr(PrjNr, 8) + CVbsBase.KeyStr(BelArt, 2) + CVbsBase.KeyStr(BelNr, 8), (IBelKopf) null, "", true, false))
+      if (this.B.BelegLadenExEx(CVbsBase.KeyStr(PrjNr, 8) + CVbsBase.KeyStr(BelArt, 2) + CVbsBase.KeyStr(BelNr, 8), null, "", true, false))
       {
         this.bIsOpened = true;
         // After a successful load, the cursor starts at the tree root.
@@ -74,14 +74,14 @@ namespace dalririo.translated
     {
       if (!this.bIsOpened)
         return;
-      this.B.BelegSchliessen((IBelKopf) null);
+      this.B.BelegSchliessen(null);
       this.bIsOpened = false;
     }
 
     public void Save()
     {
       ++this.WaitCount;
-      this.B.BelegSpeichern((IBelKopf) null);
+      this.B.BelegSpeichern(null);
       --this.WaitCount;
     }
 

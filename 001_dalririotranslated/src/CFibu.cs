@@ -4,7 +4,6 @@ using craftsBase.Client;
 using craftsBase.Modules;
 using Microsoft.VisualBasic;
 using System.Runtime.CompilerServices;
-using saPdfLib.Interfaces;
 using static craftsBase.Modules.STATICS; // alle statischen Classen, Konstanten gleich vorhanden ob Modul oder nicht
 namespace dalririo.translated
 {

@@ -5,9 +5,6 @@ namespace dalririo.translated {
     using craftsBase.Interfaces;
     using craftsBase.Modules;
 
-    [ComVisibleAttribute(true)]
-    [GuidAttribute("7435426D-10C0-4B3A-9CA3-BF800004B381")]
-    [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public partial class fm000071_code : CVbsFormModule, Ifm000071_code {
         /// <summary>
         /// Builds the single grid on the Auftrge page over BELEGVERZEICHNIS, sorted by key 9 with a

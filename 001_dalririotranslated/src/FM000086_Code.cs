@@ -7,7 +7,6 @@ namespace dalririo.translated
     using static craftsBase.Modules.vbsSystem;
     using saRecordLib;
     using craftsMgt.Database;
-    using saDtaConvert2;
     using craftsMgt;
 
     #region ThisModule

@@ -4,6 +4,7 @@ using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
+using saRecordLib;
 
 namespace dalririo.translated
 {

@@ -8,7 +8,6 @@ namespace dalririo.translated
 	using global::craftsMgt.Database;
 	using global::craftsReport;
 	using global::saRecordLib;
-	using static global::craftsBase.Modules.CVbsExtensions;
 	
 	[ComVisible(true)]
 	[Guid("7435426D-10C0-4B3A-9CA3-BF800004B501")]

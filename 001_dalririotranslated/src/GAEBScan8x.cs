@@ -27,7 +27,6 @@ namespace dalririo.translated
             nLenPosOZ = 0;
         }
 
-        [ComVisible(false)]
         public GAEBScan8x(CVbsFormModule param_Form) 
             : base(param_Form) { }
 

@@ -2,11 +2,9 @@ using craftsBase.Modules;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
 using saRecordLib;
-using saDtaConvert2;
 
 using saXmlHtmlParser;
 
-using saPdfLib.Interfaces;
 using saPdfLib;
 
 namespace dalririo.translated

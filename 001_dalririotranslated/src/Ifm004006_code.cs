@@ -3,8 +3,6 @@ using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
 using dalririo.translated.fm004000_code_classes;
-using mdlBelMain = dalririo.translated.fm004000_code_base;
-using _funcs = dalririo.translated.mdlCommonTranslated;
 
 namespace dalririo.translated
 {

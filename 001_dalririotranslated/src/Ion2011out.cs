@@ -1,5 +1,4 @@
 using System;
-using System.IO.Packaging;
 using System.Runtime.InteropServices;
 
 namespace dalririo.translated

@@ -2,8 +2,6 @@ using craftsBase.Interfaces;
 using craftsMgt.Database;
 using System;
 using System.Runtime.InteropServices;
-using mdlCommonTranslatedTest = dalririo.translated.mdlCommonTranslated;
-using _funcs = dalririo.translated.mdlCommonTranslated;
 using System.Runtime.Remoting;
 using System.Runtime.CompilerServices;
 

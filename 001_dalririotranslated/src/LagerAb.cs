@@ -385,10 +385,10 @@ namespace dalririo.translated
                 if (SYSTEM.IsEmpty(result) == false && result.getRecordCount() > 0)
                 {
                     var record = result.getRecord(0);
-                    if (record.Get("success") == "1")
+                    if (CStr(record.Get("success")) == "1")
                         bErg = true;
                     else
-                        this.Confirm("", record.Get("msg"));
+                        this.Confirm("", CStr(record.Get("msg")));
                 }
             }
 

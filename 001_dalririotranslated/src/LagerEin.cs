@@ -864,7 +864,7 @@ namespace dalririo.translated
                         }
                         else
                         {
-                            Confirm("", rsl.Get("msg"));
+                            Confirm("", CStr(rsl.Get("msg")));
                         }
                     }
                 }

@@ -61,33 +61,33 @@ using db = System.Data;  // Namespace alias to avoid conflict
       recMwst.CurrentKey = 0;
       if (recMwst.FindFirst(sKey, 38))
       {
-        recMwst.Lohn = recMwst.m_Lohn + dLohn;
-        recMwst.Mat = recMwst.m_Mat + dMat;
-        recMwst.Fremd = recMwst.m_Fremd + dFremd;
-        recMwst.Rabatt = recMwst.m_Rabatt + dRabatt;
-        recMwst.Sonst = recMwst.m_Sonst + dSonst;
+        recMwst.o_Lohn = recMwst.m_Lohn + dLohn;
+        recMwst.o_Mat = recMwst.m_Mat + dMat;
+        recMwst.o_Fremd = recMwst.m_Fremd + dFremd;
+        recMwst.o_Rabatt = recMwst.m_Rabatt + dRabatt;
+        recMwst.o_Sonst = recMwst.m_Sonst + dSonst;
         // Betrag counts labour, material, discount and other, but not third-party, in both the
         // update and insert paths.
-        recMwst.Betrag = recMwst.m_Betrag + dLohn + dMat + dRabatt + dSonst;
+        recMwst.o_Betrag = recMwst.m_Betrag + dLohn + dMat + dRabatt + dSonst;
         recMwst.Update();
       }
       else
       {
-        recMwst.PrjNr = recData.m_PrjNr;
-        recMwst.BelArt = recData.m_BelArt;
-        recMwst.BelNr = recData.m_BelNr;
-        recMwst.RefKey = recData.m_RefKey;
-        recMwst.Bereich = bsBereich;
-        recMwst.KzMwst = bsKzMwst;
-        recMwst.BuchGrp = craftsBase.Modules.CVbsBase.KeyStr( bsBuchGrp, 10 );
-        recMwst.Lohn = dLohn;
-        recMwst.Mat = dMat;
-        recMwst.Fremd = dFremd;
-        recMwst.Rabatt = dRabatt;
-        recMwst.Sonst = dSonst;
-        recMwst.MWSt = 0.0;
-        recMwst.Brutto = 0.0;
-        recMwst.Betrag = dLohn + dMat + dRabatt + dSonst;
+        recMwst.o_PrjNr = recData.m_PrjNr;
+        recMwst.o_BelArt = recData.m_BelArt;
+        recMwst.o_BelNr = recData.m_BelNr;
+        recMwst.o_RefKey = recData.m_RefKey;
+        recMwst.o_Bereich = bsBereich;
+        recMwst.o_KzMwst = bsKzMwst;
+        recMwst.o_BuchGrp = craftsBase.Modules.CVbsBase.KeyStr( bsBuchGrp, 10 );
+        recMwst.o_Lohn = dLohn;
+        recMwst.o_Mat = dMat;
+        recMwst.o_Fremd = dFremd;
+        recMwst.o_Rabatt = dRabatt;
+        recMwst.o_Sonst = dSonst;
+        recMwst.o_MWSt = 0.0;
+        recMwst.o_Brutto = 0.0;
+        recMwst.o_Betrag = dLohn + dMat + dRabatt + dSonst;
         recMwst.Insert();
       }
     }
@@ -109,29 +109,29 @@ using db = System.Data;  // Namespace alias to avoid conflict
       recMwst.CurrentKey = 0;
       if (recMwst.FindFirst(sKey, 38))
       {
-        recMwst.Sonst = recMwst.m_Sonst + dSonst;
-        recMwst.MWSt = recMwst.m_MWSt + (dBrutto - dSonst);
-        recMwst.Brutto = recMwst.m_Brutto + dBrutto;
-        recMwst.Betrag = recMwst.m_Betrag + dSonst;
+        recMwst.o_Sonst = recMwst.m_Sonst + dSonst;
+        recMwst.o_MWSt = recMwst.m_MWSt + (dBrutto - dSonst);
+        recMwst.o_Brutto = recMwst.m_Brutto + dBrutto;
+        recMwst.o_Betrag = recMwst.m_Betrag + dSonst;
         recMwst.Update();
       }
       else
       {
-        recMwst.PrjNr = recData.m_PrjNr;
-        recMwst.BelArt = recData.m_BelArt;
-        recMwst.BelNr = recData.m_BelNr;
-        recMwst.RefKey = recData.m_RefKey;
-        recMwst.Bereich = bsBereich;
-        recMwst.KzMwst = bsKzMwst;
-        recMwst.BuchGrp = craftsBase.Modules.CVbsBase.KeyStr( bsBuchGrp, 10 );
-        recMwst.Lohn = 0.0;
-        recMwst.Mat = 0.0;
-        recMwst.Fremd = 0.0;
-        recMwst.Rabatt = 0.0;
-        recMwst.Sonst = dSonst;
-        recMwst.MWSt = dBrutto - dSonst;
-        recMwst.Brutto = dBrutto;
-        recMwst.Betrag = dSonst;
+        recMwst.o_PrjNr = recData.m_PrjNr;
+        recMwst.o_BelArt = recData.m_BelArt;
+        recMwst.o_BelNr = recData.m_BelNr;
+        recMwst.o_RefKey = recData.m_RefKey;
+        recMwst.o_Bereich = bsBereich;
+        recMwst.o_KzMwst = bsKzMwst;
+        recMwst.o_BuchGrp = craftsBase.Modules.CVbsBase.KeyStr( bsBuchGrp, 10 );
+        recMwst.o_Lohn = 0.0;
+        recMwst.o_Mat = 0.0;
+        recMwst.o_Fremd = 0.0;
+        recMwst.o_Rabatt = 0.0;
+        recMwst.o_Sonst = dSonst;
+        recMwst.o_MWSt = dBrutto - dSonst;
+        recMwst.o_Brutto = dBrutto;
+        recMwst.o_Betrag = dSonst;
         recMwst.Insert();
       }
     }
@@ -214,34 +214,34 @@ using db = System.Data;  // Namespace alias to avoid conflict
           recMWSt.GoPrev();
         }
       }
-      mVorlauf.SUMMEMAT = 0.0;
-      mVorlauf.SUMMELOHN = 0.0;
-      mVorlauf.SUMMEFREMD = 0.0;
-      mVorlauf.SUMMEZEIT = 0.0;
-      mVorlauf.SUMMEEKFR = 0.0;
-      mVorlauf.SUMMEEKM = 0.0;
-      mVorlauf.NETTO = 0.0;
-      mVorlauf.MWST = 0.0;
-      mVorlauf.BRUTTO = 0.0;
-      mVorlauf.NETTO1 = 0.0;
-      mVorlauf.NETTO2 = 0.0;
-      mVorlauf.UST1 = 0.0;
-      mVorlauf.UST2 = 0.0;
-      mVorlauf.USTVH2 = 0.0;
+      mVorlauf.o_SUMMEMAT = 0.0;
+      mVorlauf.o_SUMMELOHN = 0.0;
+      mVorlauf.o_SUMMEFREMD = 0.0;
+      mVorlauf.o_SUMMEZEIT = 0.0;
+      mVorlauf.o_SUMMEEKFR = 0.0;
+      mVorlauf.o_SUMMEEKM = 0.0;
+      mVorlauf.o_NETTO = 0.0;
+      mVorlauf.o_MWST = 0.0;
+      mVorlauf.o_BRUTTO = 0.0;
+      mVorlauf.o_NETTO1 = 0.0;
+      mVorlauf.o_NETTO2 = 0.0;
+      mVorlauf.o_UST1 = 0.0;
+      mVorlauf.o_UST2 = 0.0;
+      mVorlauf.o_USTVH2 = 0.0;
       mVorlaufEx.o_Sum_Netto = 0.0;
       mVorlaufEx.o_Sum_Gesamt = 0.0;
-      mVorlaufEx.Sum_Mwst = 0.0;
-      mVorlaufEx.Sum_NettoB = 0.0;
-      mVorlaufEx.ZUAB_BRUTTO = 0.0;
-      mVorlaufEx.LVNETTO = 0.0;
-      mVorlaufEx.LVMWST = 0.0;
-      mVorlaufEx.LVBRUTTO = 0.0;
-      mVorlaufEx.TRNet = 0.0;
-      mVorlaufEx.TRMws = 0.0;
-      mVorlaufEx.TRBru = 0.0;
-      mVorlaufEx.TRNet_BEZ = 0.0;
-      mVorlaufEx.TRMws_BEZ = 0.0;
-      mVorlaufEx.TRBru_BEZ = 0.0;
+      mVorlaufEx.o_Sum_Mwst = 0.0;
+      mVorlaufEx.o_Sum_NettoB = 0.0;
+      mVorlaufEx.o_ZUAB_BRUTTO = 0.0;
+      mVorlaufEx.o_LVNETTO = 0.0;
+      mVorlaufEx.o_LVMWST = 0.0;
+      mVorlaufEx.o_LVBRUTTO = 0.0;
+      mVorlaufEx.o_TRNet = 0.0;
+      mVorlaufEx.o_TRMws = 0.0;
+      mVorlaufEx.o_TRBru = 0.0;
+      mVorlaufEx.o_TRNet_BEZ = 0.0;
+      mVorlaufEx.o_TRMws_BEZ = 0.0;
+      mVorlaufEx.o_TRBru_BEZ = 0.0;
       mVorlaufEx.o_SkontoBasis = 0.0;
       bNettoPos = false;
       bMwstNeedsUpdate = true;
@@ -317,9 +317,9 @@ using db = System.Data;  // Namespace alias to avoid conflict
       recBelegMwstSummen.FindFirst(mBelegKey, 18);
       while (GehoertZuBelegPamXX( recBelegMwstSummen ))
       {
-        recBelegMwstSummen.Netto = 0;
-        recBelegMwstSummen.MWSt = 0;
-        recBelegMwstSummen.Brutto = 0;
+        recBelegMwstSummen.o_Netto = 0;
+        recBelegMwstSummen.o_MWSt = 0;
+        recBelegMwstSummen.o_Brutto = 0;
         recBelegMwstSummen.Update();
         recBelegMwstSummen.GoNext();
       }
@@ -339,33 +339,33 @@ using db = System.Data;  // Namespace alias to avoid conflict
         if (!recBelegMwstSummen.FindFirst(mBelegKey + bsBereich + sMwStKateg, 22))
         {
           luBuchGrp(recLuBelegMwstKennzeichen.m_BuchGrp);
-          recBelegMwstSummen.PrjNr = mVorlauf.m_PRJNR;
-          recBelegMwstSummen.BelArt = mVorlauf.m_BELEGART;
-          recBelegMwstSummen.BelNr = mVorlauf.m_BELEGNR;
-          recBelegMwstSummen.Bereich = bsBereich;
-          recBelegMwstSummen.MWStKateg = sMwStKateg;
-          recBelegMwstSummen.Bez1 = recLuBuchGrp.m_Bez1;
-          recBelegMwstSummen.Bez2 = recLuBuchGrp.m_Bez2;
-          recBelegMwstSummen.Satz = recLuBelegMwstKennzeichen.m_Satz;
-          recBelegMwstSummen.DrkNull = recLuBelegMwstKennzeichen.m_DrkNull;
-          recBelegMwstSummen.Netto = 0;
-          recBelegMwstSummen.MWSt = 0;
-          recBelegMwstSummen.Brutto = 0;
+          recBelegMwstSummen.o_PrjNr = mVorlauf.m_PRJNR;
+          recBelegMwstSummen.o_BelArt = mVorlauf.m_BELEGART;
+          recBelegMwstSummen.o_BelNr = mVorlauf.m_BELEGNR;
+          recBelegMwstSummen.o_Bereich = bsBereich;
+          recBelegMwstSummen.o_MWStKateg = sMwStKateg;
+          recBelegMwstSummen.o_Bez1 = recLuBuchGrp.m_Bez1;
+          recBelegMwstSummen.o_Bez2 = recLuBuchGrp.m_Bez2;
+          recBelegMwstSummen.o_Satz = recLuBelegMwstKennzeichen.m_Satz;
+          recBelegMwstSummen.o_DrkNull = recLuBelegMwstKennzeichen.m_DrkNull;
+          recBelegMwstSummen.o_Netto = 0;
+          recBelegMwstSummen.o_MWSt = 0;
+          recBelegMwstSummen.o_Brutto = 0;
           recBelegMwstSummen.Insert();
         }
         // For net areas, VAT is recomputed from the accumulated net at the category rate. For
         // other areas, the VAT and gross stored on the split are added as they are.
         if (bsBereich == "G" || bsBereich == "O")
         {
-          recBelegMwstSummen.Netto = recBelegMwstSummen.m_Netto + recMWSt.m_Betrag;
-          recBelegMwstSummen.MWSt = this.SYSTEM.RoundKfm( recBelegMwstSummen.m_Netto * recBelegMwstSummen.m_Satz / 100.0, 2 );
-          recBelegMwstSummen.Brutto = recBelegMwstSummen.m_Netto + recBelegMwstSummen.m_MWSt;
+          recBelegMwstSummen.o_Netto = recBelegMwstSummen.m_Netto + recMWSt.m_Betrag;
+          recBelegMwstSummen.o_MWSt = this.SYSTEM.RoundKfm( recBelegMwstSummen.m_Netto * recBelegMwstSummen.m_Satz / 100.0, 2 );
+          recBelegMwstSummen.o_Brutto = recBelegMwstSummen.m_Netto + recBelegMwstSummen.m_MWSt;
         }
         else
         {
-          recBelegMwstSummen.Netto = recBelegMwstSummen.m_Netto + recMWSt.m_Betrag;
-          recBelegMwstSummen.MWSt = recBelegMwstSummen.m_MWSt + recMWSt.m_MWSt;
-          recBelegMwstSummen.Brutto = recBelegMwstSummen.m_Brutto + recMWSt.m_Brutto;
+          recBelegMwstSummen.o_Netto = recBelegMwstSummen.m_Netto + recMWSt.m_Betrag;
+          recBelegMwstSummen.o_MWSt = recBelegMwstSummen.m_MWSt + recMWSt.m_MWSt;
+          recBelegMwstSummen.o_Brutto = recBelegMwstSummen.m_Brutto + recMWSt.m_Brutto;
         }
         recBelegMwstSummen.Update();
         recMWSt.GoNext();
@@ -377,19 +377,19 @@ using db = System.Data;  // Namespace alias to avoid conflict
     /// </summary>
     private void RootSumme_Root_01230200( craftsMgt.Database.IBelPos recRoot, craftsMgt.Database.IBelPos rData, craftsMgt.Database.IBelPosMwstSplit recMwst )
     {
-      mVorlauf.SUMMEMAT = rData.m_VkMat;
-      mVorlauf.SUMMELOHN = rData.m_VkLohn;
-      mVorlauf.SUMMEFREMD = rData.m_VkFremd;
-      mVorlauf.SUMMEZEIT = rData.m_Zeit;
-      mVorlauf.SUMMEEKFR = rData.m_EkFremd;
-      mVorlauf.SUMMEEKM = rData.m_EkMat;
-      mVorlauf.NETTO = mVorlauf.m_SUMMEMAT + mVorlauf.m_SUMMELOHN - rData.m_RabattDM;
-      mVorlauf.BRUTTO = mVorlauf.m_NETTO;
+      mVorlauf.o_SUMMEMAT = rData.m_VkMat;
+      mVorlauf.o_SUMMELOHN = rData.m_VkLohn;
+      mVorlauf.o_SUMMEFREMD = rData.m_VkFremd;
+      mVorlauf.o_SUMMEZEIT = rData.m_Zeit;
+      mVorlauf.o_SUMMEEKFR = rData.m_EkFremd;
+      mVorlauf.o_SUMMEEKM = rData.m_EkMat;
+      mVorlauf.o_NETTO = mVorlauf.m_SUMMEMAT + mVorlauf.m_SUMMELOHN - rData.m_RabattDM;
+      mVorlauf.o_BRUTTO = mVorlauf.m_NETTO;
       mVorlaufEx.o_Sum_Netto = mVorlauf.m_NETTO;
       mVorlaufEx.o_Sum_Gesamt = mVorlauf.m_NETTO;
-      mVorlaufEx.Sum_NettoB = mVorlauf.m_NETTO;
-      mVorlaufEx.LVNETTO = mVorlauf.m_NETTO;
-      mVorlaufEx.LVBRUTTO = mVorlauf.m_BRUTTO;
+      mVorlaufEx.o_Sum_NettoB = mVorlauf.m_NETTO;
+      mVorlaufEx.o_LVNETTO = mVorlauf.m_NETTO;
+      mVorlaufEx.o_LVBRUTTO = mVorlauf.m_BRUTTO;
       switch( mVorlaufEx.m_RwegSkonto )
       {
         case 4 :
@@ -408,16 +408,16 @@ using db = System.Data;  // Namespace alias to avoid conflict
     private void RootSumme_MWSt_01230200( craftsMgt.Database.IBelPos recRoot, craftsMgt.Database.IBelPos rData, craftsMgt.Database.IBelPosMwstSplit recMwst, craftsMgt.Database.IBelegMwstSummen recBelegMwstSummen )
     {
       double dMWST = 0.0;
-      rData.LohnJN = false;
-      rData.MatJN = true;
-      rData.EkMat = mVorlauf.m_NETTO;
-      rData.VkMat = CalcUstKfm(rData.m_EkMat, rData.m_AufMat);
-      rData.VkLohn = 0.0;
-      rData.Menge = rData.m_AufMat;
-      rData.EPPos = rData.m_EkMat;
-      rData.GPPos = rData.m_VkMat;
-      rData.AbsMenge = rData.m_Menge;
-      rData.AbsGP = rData.m_GPPos;
+      rData.o_LohnJN = false;
+      rData.o_MatJN = true;
+      rData.o_EkMat = mVorlauf.m_NETTO;
+      rData.o_VkMat = CalcUstKfm(rData.m_EkMat, rData.m_AufMat);
+      rData.o_VkLohn = 0.0;
+      rData.o_Menge = rData.m_AufMat;
+      rData.o_EPPos = rData.m_EkMat;
+      rData.o_GPPos = rData.m_VkMat;
+      rData.o_AbsMenge = rData.m_Menge;
+      rData.o_AbsGP = rData.m_GPPos;
       if (mVorlaufEx.m_RWegRoot < 2)
       {
         dMWST = rData.m_VkMat;
@@ -435,17 +435,17 @@ using db = System.Data;  // Namespace alias to avoid conflict
           }
           recBelegMwstSummen.GoNext();
         }
-        rData.VkMat = dMWST;
+        rData.o_VkMat = dMWST;
       }
-      rData.Saved = false;
+      rData.o_Saved = false;
       rData.Update();
-      mVorlaufEx.Sum_Mwst = mVorlaufEx.m_Sum_Mwst + dMWST;
+      mVorlaufEx.o_Sum_Mwst = mVorlaufEx.m_Sum_Mwst + dMWST;
       mVorlaufEx.o_Sum_Gesamt = mVorlaufEx.m_Sum_Gesamt + dMWST;
-      mVorlaufEx.LVMWST = mVorlaufEx.m_LVMWST + dMWST;
-      mVorlaufEx.LVBRUTTO = mVorlaufEx.m_LVBRUTTO + dMWST;
-      mVorlauf.MWST = mVorlauf.m_MWST + dMWST;
-      mVorlauf.BRUTTO = mVorlauf.m_BRUTTO + dMWST;
-      mVorlauf.MWSTSATZ = rData.m_AufMat;
+      mVorlaufEx.o_LVMWST = mVorlaufEx.m_LVMWST + dMWST;
+      mVorlaufEx.o_LVBRUTTO = mVorlaufEx.m_LVBRUTTO + dMWST;
+      mVorlauf.o_MWST = mVorlauf.m_MWST + dMWST;
+      mVorlauf.o_BRUTTO = mVorlauf.m_BRUTTO + dMWST;
+      mVorlauf.o_MWSTSATZ = rData.m_AufMat;
       if (mVorlaufEx.m_RwegSkonto == 4 || mVorlaufEx.m_RwegSkonto == 5)
       {
         // For modes 4 and 5, the partial base from the subtotal is grossed up by the VAT rate.
@@ -461,49 +461,49 @@ using db = System.Data;  // Namespace alias to avoid conflict
     {
       double dBrutto = 0.0;
       string sKzMwst = "";
-      rData.EkMat = mVorlaufEx.m_Sum_Gesamt;
+      rData.o_EkMat = mVorlaufEx.m_Sum_Gesamt;
       // After the VAT line, flag bit 5 switches the labour base from net to the running gross.
-      rData.EkLohn = IIF(bNachMwst && this.SYSTEM.bTstBit(rData.m_Flags, 5), mVorlaufEx.m_LVBRUTTO, mVorlaufEx.m_Sum_NettoB);
+      rData.o_EkLohn = IIF(bNachMwst && this.SYSTEM.bTstBit(rData.m_Flags, 5), mVorlaufEx.m_LVBRUTTO, mVorlaufEx.m_Sum_NettoB);
       if (rData.m_AufMat != 0.0)
       {
-        rData.VkMat = ( rData.m_EkMat * rData.m_AufMat / 100.0 );
+        rData.o_VkMat = ( rData.m_EkMat * rData.m_AufMat / 100.0 );
       }
       if (rData.m_AufLohn != 0.0)
       {
-        rData.VkLohn = ( rData.m_EkLohn * rData.m_AufLohn / 100.0 );
+        rData.o_VkLohn = ( rData.m_EkLohn * rData.m_AufLohn / 100.0 );
       }
       // When both parts are non-zero, the quantity has no single rate, so it is zero and the base
       // and amount are sums.
       if (rData.m_VkMat != 0.0 && rData.m_VkLohn != 0.0)
       {
-        rData.Menge = 0.0;
-        rData.EPPos = rData.m_EkMat + rData.m_EkLohn;
-        rData.GPPos = rData.m_VkMat + rData.m_VkLohn;
+        rData.o_Menge = 0.0;
+        rData.o_EPPos = rData.m_EkMat + rData.m_EkLohn;
+        rData.o_GPPos = rData.m_VkMat + rData.m_VkLohn;
       }
       else if (rData.m_VkMat != 0.0)
       {
-        rData.Menge = rData.m_AufMat;
-        rData.EPPos = rData.m_EkMat;
-        rData.GPPos = rData.m_VkMat;
+        rData.o_Menge = rData.m_AufMat;
+        rData.o_EPPos = rData.m_EkMat;
+        rData.o_GPPos = rData.m_VkMat;
       }
       else if (rData.m_VkLohn != 0.0)
       {
-        rData.Menge = rData.m_AufLohn;
-        rData.EPPos = rData.m_EkLohn;
-        rData.GPPos = rData.m_VkLohn;
+        rData.o_Menge = rData.m_AufLohn;
+        rData.o_EPPos = rData.m_EkLohn;
+        rData.o_GPPos = rData.m_VkLohn;
       }
       else
       {
-        rData.Menge = 0.0;
-        rData.EPPos = rData.m_EkMat;
-        rData.GPPos = 0.0;
+        rData.o_Menge = 0.0;
+        rData.o_EPPos = rData.m_EkMat;
+        rData.o_GPPos = 0.0;
       }
-      rData.AbsMenge = rData.m_Menge;
-      rData.AbsGP = rData.m_GPPos;
-      rData.Saved = false;
+      rData.o_AbsMenge = rData.m_Menge;
+      rData.o_AbsGP = rData.m_GPPos;
+      rData.o_Saved = false;
       rData.Update();
       mVorlaufEx.o_Sum_Gesamt = this.SYSTEM.Round( mVorlaufEx.m_Sum_Gesamt + rData.m_VkMat + rData.m_VkLohn, 2 );
-      mVorlauf.BRUTTO = this.SYSTEM.Round( mVorlauf.m_BRUTTO + rData.m_VkMat + rData.m_VkLohn, 2 );
+      mVorlauf.o_BRUTTO = this.SYSTEM.Round( mVorlauf.m_BRUTTO + rData.m_VkMat + rData.m_VkLohn, 2 );
       sKzMwst = IIF(( rData.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr( (object) rData.m_KzMwst ), 3 ), "001" );
       if (bNachMwst)
       {
@@ -513,9 +513,9 @@ using db = System.Data;  // Namespace alias to avoid conflict
       }
       else
       {
-        mVorlauf.NETTO = mVorlauf.m_NETTO + rData.m_VkMat + rData.m_VkLohn;
-        mVorlaufEx.LVNETTO = mVorlaufEx.m_LVNETTO + rData.m_VkMat + rData.m_VkLohn;
-        mVorlaufEx.LVBRUTTO = mVorlaufEx.m_LVBRUTTO + rData.m_VkMat + rData.m_VkLohn;
+        mVorlauf.o_NETTO = mVorlauf.m_NETTO + rData.m_VkMat + rData.m_VkLohn;
+        mVorlaufEx.o_LVNETTO = mVorlaufEx.m_LVNETTO + rData.m_VkMat + rData.m_VkLohn;
+        mVorlaufEx.o_LVBRUTTO = mVorlaufEx.m_LVBRUTTO + rData.m_VkMat + rData.m_VkLohn;
         mVorlaufEx.o_Sum_Netto = mVorlaufEx.m_Sum_Netto + rData.m_VkMat + rData.m_VkLohn;
         PosMwstSummieren_SetAnteil(recRoot, recMwst, "G", sKzMwst, rData.m_BuchGrp, 0.0, 0.0, 0.0, 0.0, rData.m_VkMat + rData.m_VkLohn );
       }

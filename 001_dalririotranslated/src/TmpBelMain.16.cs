@@ -5,17 +5,8 @@ namespace dalririo.translated
 	using System.Runtime.InteropServices;
 	using dalririo;
 
-	[Guid("7435426D-10C0-4B3A-9CA3-BF800006D721")]
-	[ClassInterface(ClassInterfaceType.None)]
-	[ComVisible(true)]
 	public partial class TmpBelMain : CDalriRio, ITmpBelMain
 	{
-		public craftsMgt.Database.IBelege mVorlauf { get; set; }
-		public craftsMgt.Database.IBelKopfExt mVorlaufEx { get; set; }
-		public string mBelegKey { get; set; }
-		private int mPosEbene { get; set; }
-		public bool bDrkNurZusammen { get; set; }
-
 		public craftsMgt.Database.IBelPos Insert_Paket_FromBelPosEx(object xRec, object recBP, bool bSubEnabled)
 		{
 			return this.private_Insert_Paket_FromBelPosEx(xRec != null ? new craftsMgt.Database.CBelPos(((saRecordLib.IsaRecord)xRec).innerRecord) : null, recBP, bSubEnabled);

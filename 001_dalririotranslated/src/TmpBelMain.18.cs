@@ -3,7 +3,6 @@ using craftsBase.Modules;
 using saRecordLib;
 using System.Windows.Forms;
 using craftsBase;
-using saDtaConvert2;
 
 namespace dalririo.translated
 {

@@ -4,9 +4,7 @@ using System;
 using craftsBase;
 using SYSTEM = System;
 using static craftsBase.Modules.CVbsBase; // damit sind VBS-global verfügbar: ASC, CHR, Lenb, Lof, AN, AUS, BAR, ... und mehr
-using static craftsBase.Modules.CVbsModul; // damit sind div. Funktionen/Sub verfügbar wie fPopup, sMsgOut
 using saXmlHtmlParser.Xml;
-using static dalririo.saDefine;
 
 
 

@@ -6,9 +6,6 @@ namespace dalririo.translated {
     using calriDex;
     
     
-    [System.Runtime.InteropServices.ComVisibleAttribute(true)]
-    [System.Runtime.InteropServices.GuidAttribute("7435426D-10C0-4B3A-9CA3-BF800006D721")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain {
 
 #region        CONSOLIDATED TO LOCAL

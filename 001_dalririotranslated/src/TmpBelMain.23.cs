@@ -1,4 +1,3 @@
-using craftsBase.Faq;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
@@ -78,7 +77,7 @@ namespace dalririo.translated
 			}
 			if (mVorlauf.m_EDocType == "")
 			{
-				_ = Confirm("", (object)"Diesem Beleg ist kein elektronisches Dokumentenformat zugeordnet.");
+				_ = Confirm("", "Diesem Beleg ist kein elektronisches Dokumentenformat zugeordnet.");
 				result = false;
 				return result;
 			}

@@ -14,8 +14,6 @@ namespace dalririo.translated
 	/// <summary>
 	/// Summary description for TmpBelMain.
 	/// </summary>
-	[ComVisible(true), Guid("7435426D-10C0-4B3A-9CA3-BF800006D721")]
-	[ClassInterface(ClassInterfaceType.None)]
 	public partial class TmpBelMain : CDalriRio, ITmpBelMain
 	{
         private void private_TreeVerdichten_Best(IBestellungen Kopf, dynamic VAStruct, IBestellpositionen pDst, IBelPos pParent, int nPosNr, int nLfdNrFirst, int nLfdNrLast)

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using craftsMgt;
 using dalririo.translated;
 using saPdfLib;
-using saDtaConvert2;
 
 
 namespace dalririo.translated

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using saDtaConvert2;
 using saPdfLib;
 using craftsBase;
 using craftsBase.Modules;

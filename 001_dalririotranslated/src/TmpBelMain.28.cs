@@ -6,21 +6,16 @@ using craftsMgt.Database;
 using System.Web;
 using System.Xml.Schema;
 using System.Security.Cryptography.X509Certificates;
-using System.Security.Cryptography.Pkcs;
 using saPdfLib;
 using System.Windows;
 using craftsBase;
 using saXmlHtmlParser;
 using System.Xml.Xsl;
-using saPdfLib.Interfaces;
 using Microsoft.CSharp.RuntimeBinder;
 using Binder = Microsoft.CSharp.RuntimeBinder.Binder;
 
 namespace dalririo.translated
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800006D721")]
     public partial class TmpBelMain : CDalriRio, ITmpBelMain
     {
 

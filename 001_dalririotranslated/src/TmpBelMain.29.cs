@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
-using static dalririo.global;
 
 namespace dalririo.translated
 {

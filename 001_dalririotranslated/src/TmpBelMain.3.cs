@@ -1,7 +1,6 @@
 using System;
 using craftsBase.Modules;
 using saRecordLib;
-using saDtaConvert2;
 using craftsMgt.Database;
 using saXmlHtmlParser;
 using craftsReport;

@@ -4,8 +4,6 @@ using craftsBase;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using saDtaConvert2;
-using saPdfLib.Interfaces;
 using saRecordLib;
 using dalririo;
 

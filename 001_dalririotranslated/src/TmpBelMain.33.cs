@@ -2,9 +2,7 @@ using craftsBase.Modules;
 using saRecordLib;
 using craftsBase.Interfaces;
 using craftsMgt.Database;
-using saDtaConvert2;
 using System.IO;
-using static calriDex.Util;
 
 namespace dalririo.translated
 {

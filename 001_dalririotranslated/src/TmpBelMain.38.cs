@@ -4,9 +4,6 @@ using System.Runtime.CompilerServices;
 
 namespace dalririo.translated
 {
-    [ComVisible(true)]
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800006D721")]
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain
     {
         public void TestBuildArtNrFromPosNr(dynamic oStruct, object recPos)

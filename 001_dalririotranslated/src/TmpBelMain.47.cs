@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 
 namespace dalririo.translated
 {
-	[ClassInterface(ClassInterfaceType.None), Guid("7435426D-10C0-4B3A-9CA3-BF800006D721"), ComVisible(true)]
 	public partial class TmpBelMain : CDalriRio, ITmpBelMain
 	{
 		private string private_SelectKGrpFltrCombo(IVbsCombobox oCombo, int nToSelect)

@@ -5,15 +5,8 @@ namespace dalririo.translated
 	using System.Runtime.InteropServices;
 	using saRecordLib;
 	
-	[Guid("7435426D-10C0-4B3A-9CA3-BF800006D721"), ClassInterface(ClassInterfaceType.None), ComVisible(true)]
 	public partial class TmpBelMain : craftsBase.Modules.CDalriRio, ITmpBelMain
 	{
-		public int nMinProgVersPosition { get; set; }
-		public IBelege mVorlauf { get; set; }
-		public IBelKopfExt mVorlaufEx { get; set; }
-		public bool mReadOnly { get; set; }
-		public bool bRefreshSuSp { get; set; }
-	
 		private bool private_OnFieldValidateSummNode(IBelPos rData, string mFieldName, object mNewText)
 		{
 			bool result = default;

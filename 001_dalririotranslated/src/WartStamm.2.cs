@@ -1,11 +1,11 @@
 using System;
 using saRecordLib;
 using craftsMgt;
-using saDtaConvert2;
 using craftsReport;
 using saXmlHtmlParser;
 using craftsBase.Modules;
 using craftsMgt.Database;
+using Database = craftsMgt.Database;
 
 namespace dalririo.translated
 {

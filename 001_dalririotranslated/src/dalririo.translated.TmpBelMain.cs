@@ -4,7 +4,6 @@ using craftsBase.Modules;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using System.EnterpriseServices;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
@@ -15,8 +14,7 @@ using System.Xml.Serialization;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;
-using static dalririo.translated.TmpBelMain_classes;
-using System.ServiceModel;
+using dalririo.translated.TmpBelMain_classes;
 namespace dalririo.translated
 {
     public partial class TmpBelMain : CDalriRio, ITmpBelMain

@@ -4,7 +4,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsReport;
-using saDtaConvert2;
 using System.Runtime.CompilerServices;
 namespace dalririo.translated
 {

@@ -5,7 +5,6 @@ namespace dalririo.translated {
     using craftsMgt.saScriptLib;
     using craftsReport.Interfaces;
     using saPdfLib;
-    using saPdfLib.Interfaces;
     using saRecordLib;
     using saXmlHtmlParser;
     using System.Runtime.InteropServices;

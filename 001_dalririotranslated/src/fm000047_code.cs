@@ -20,10 +20,8 @@ using System.Security.Policy;
 
 using System.Security.Cryptography;
 
-using saDtaConvert2;
 
 using saPdfLib;
-using saPdfLib.Interfaces;
 
 using saRecordLib;
 

@@ -7,10 +7,8 @@ using craftsReport;
 using craftsReport.Interfaces;
 using craftsMgt.Database;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saXmlHtmlParser;
 using saRecordLib;
-using saDtaConvert2;
 
 namespace dalririo.translated
 {

@@ -4,7 +4,6 @@ using craftsBase;
 using saRecordLib;
 using saXmlHtmlParser;
 using craftsReport;
-using saDtaConvert2;
 
 namespace dalririo.translated
 {

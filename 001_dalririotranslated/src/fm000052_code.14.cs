@@ -2,9 +2,7 @@ using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsReport;
-using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saRecordLib;
 using saXmlHtmlParser;
 

@@ -750,8 +750,8 @@ namespace dalririo.translated
                     // right-aligned in 8. A missing row is first inserted with just its key, then
                     // the Update below fills in the rest.
                     LocSearchKey = KeyStr(recResult.Get("KdNr"), 15) +
-                        KeyStrR(recResult.Get("OId"), 8) +
-                        KeyStrR(recResult.Get("AId"), 8);
+                        KeyStrR(CStr(recResult.Get("OId")), 8) +
+                        KeyStrR(CStr(recResult.Get("AId")), 8);
                     if (!recTmp.FindFirst(LocSearchKey, Len(LocSearchKey)))
                     {
                         recTmp.o_KdNr = recResult.Get("KdNr");

@@ -6,12 +6,10 @@ using Microsoft.CSharp;
 using dalririo;
 
 using saPdfLib;
-using saDtaConvert2;
 
 
 using saXmlHtmlParser;
 
-using saPdfLib.Interfaces;
 
 
 

@@ -40,7 +40,7 @@ namespace dalririo.translated
 		}
 		public object Source_Page1024_C2013()
 		{
-			int bsDate;
+			string bsDate;
 			bsDate = Data.m_DatumAnlag;
 			return bsDate;
 		}

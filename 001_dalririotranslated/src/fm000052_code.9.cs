@@ -1,7 +1,6 @@
 using craftsBase;
 using craftsBase.Modules;
 using craftsMgt;
-using saDtaConvert2;
 using saXmlHtmlParser;
 
 using bcl = craftsBase.Interfaces;

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+using craftsBase.Modules;
 using craftsMgt.Database;
 
 

@@ -5,7 +5,6 @@ using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
 using saPdfLib;
-using saDtaConvert2;
 
 
 namespace dalririo.translated

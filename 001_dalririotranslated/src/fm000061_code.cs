@@ -6,7 +6,6 @@ using craftsBase.Modules;
 using craftsMgt.Database;
 using calriDex;
 using craftsReport;
-using saDtaConvert2;
 using saRecordLib;
 
 namespace dalririo.translated
@@ -620,10 +619,10 @@ namespace dalririo.translated
         {
             IVbsTextBox result = this.FORM.Create_IVbsTextBox("C2001");
             result.Text = "Textbox";
-            result.x = Convert.ToSingle(2);
-            result.y = Convert.ToSingle(2);
-            result.cx = Convert.ToSingle(189);
-            result.cy = Convert.ToSingle(-2);
+            result.x = Convert.ToInt32(2);
+            result.y = Convert.ToInt32(2);
+            result.cx = Convert.ToInt32(189);
+            result.cy = Convert.ToInt32(-2);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -643,10 +642,10 @@ namespace dalririo.translated
         {
             IVbsTextBox result = this.FORM.Create_IVbsTextBox("C2002");
             result.Text = "Textbox";
-            result.x = Convert.ToSingle(193);
-            result.y = Convert.ToSingle(2);
-            result.cx = Convert.ToSingle(189);
-            result.cy = Convert.ToSingle(-2);
+            result.x = Convert.ToInt32(193);
+            result.y = Convert.ToInt32(2);
+            result.cx = Convert.ToInt32(189);
+            result.cy = Convert.ToInt32(-2);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -673,10 +672,10 @@ namespace dalririo.translated
         {
             IVbsStatic result = this.FORM.Create_IVbsStatic("C1001");
             result.Text = "Suchen nach";
-            result.x = Convert.ToSingle(4);
-            result.y = Convert.ToSingle(5);
-            result.cx = Convert.ToSingle(40);
-            result.cy = Convert.ToSingle(8);
+            result.x = Convert.ToInt32(4);
+            result.y = Convert.ToInt32(5);
+            result.cx = Convert.ToInt32(40);
+            result.cy = Convert.ToInt32(8);
             result.Visible = true;
             result.Enabled = true;
             result.InputType = craftsInputType.craftsBold;
@@ -687,10 +686,10 @@ namespace dalririo.translated
         {
             IVbsEdit result = this.FORM.Create_IVbsEdit("C2001");
             result.Text = "mToSearch";
-            result.x = Convert.ToSingle(50);
-            result.y = Convert.ToSingle(3);
-            result.cx = Convert.ToSingle(-34);
-            result.cy = Convert.ToSingle(12);
+            result.x = Convert.ToInt32(50);
+            result.y = Convert.ToInt32(3);
+            result.cx = Convert.ToInt32(-34);
+            result.cy = Convert.ToInt32(12);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -705,16 +704,16 @@ namespace dalririo.translated
         {
             IVbsEdit result = this.FORM.Create_IVbsEdit("C2002");
             result.Text = "Treffer";
-            result.x = Convert.ToSingle(-32);
-            result.y = Convert.ToSingle(3);
-            result.cx = Convert.ToSingle(30);
-            result.cy = Convert.ToSingle(12);
+            result.x = Convert.ToInt32(-32);
+            result.y = Convert.ToInt32(3);
+            result.cx = Convert.ToInt32(30);
+            result.cy = Convert.ToInt32(12);
             result.Visible = true;
             result.Enabled = false;
             result.TabStop = false;
             // This box is disabled and has no tab stop; it only displays, and its source always
             // returns an empty string.
-            result.BackColor = 14869204u;
+            result.BackColor = 14869204;
 
             result.OnGetSource += new __OnGetSourceHandler__(this.Source_Toolbar_C2002);
 

@@ -4,7 +4,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
-using saDtaConvert2;
 using calriDex;
 using craftsReport;
 
@@ -252,10 +251,10 @@ namespace dalririo.translated
         {
             IVbsGroupbox result = this.FORM.Create_IVbsGroupbox("C1001");
             result.Text = "Nummer vergeben";
-            result.x = Convert.ToSingle(2);
-            result.y = Convert.ToSingle(2);
-            result.cx = Convert.ToSingle(-2);
-            result.cy = Convert.ToSingle(42);
+            result.x = Convert.ToInt32(2);
+            result.y = Convert.ToInt32(2);
+            result.cx = Convert.ToInt32(-2);
+            result.cy = Convert.ToInt32(42);
             result.Visible = true;
             result.Enabled = true;
             return result;
@@ -265,10 +264,10 @@ namespace dalririo.translated
         {
             IVbsStatic result = this.FORM.Create_IVbsStatic("C1002");
             result.Text = "Lieferantenkennung";
-            result.x = Convert.ToSingle(8);
-            result.y = Convert.ToSingle(16);
-            result.cx = Convert.ToSingle(60);
-            result.cy = Convert.ToSingle(8);
+            result.x = Convert.ToInt32(8);
+            result.y = Convert.ToInt32(16);
+            result.cx = Convert.ToInt32(60);
+            result.cy = Convert.ToInt32(8);
             result.Visible = true;
             result.Enabled = true;
             result.InputType = craftsInputType.craftsBold;
@@ -279,10 +278,10 @@ namespace dalririo.translated
         {
             IVbsStatic result = this.FORM.Create_IVbsStatic("C1003");
             result.Text = "Textnummer";
-            result.x = Convert.ToSingle(8);
-            result.y = Convert.ToSingle(30);
-            result.cx = Convert.ToSingle(60);
-            result.cy = Convert.ToSingle(8);
+            result.x = Convert.ToInt32(8);
+            result.y = Convert.ToInt32(30);
+            result.cx = Convert.ToInt32(60);
+            result.cy = Convert.ToInt32(8);
             result.Visible = true;
             result.Enabled = true;
             result.InputType = craftsInputType.craftsBold;
@@ -293,10 +292,10 @@ namespace dalririo.translated
         {
             IVbsEdit result = this.FORM.Create_IVbsEdit("C2001");
             result.Text = "Lkz";
-            result.x = Convert.ToSingle(70);
-            result.y = Convert.ToSingle(14);
-            result.cx = Convert.ToSingle(20);
-            result.cy = Convert.ToSingle(12);
+            result.x = Convert.ToInt32(70);
+            result.y = Convert.ToInt32(14);
+            result.cx = Convert.ToInt32(20);
+            result.cy = Convert.ToInt32(12);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -313,10 +312,10 @@ namespace dalririo.translated
         {
             IVbsEdit result = this.FORM.Create_IVbsEdit("C2002");
             result.Text = "Nr";
-            result.x = Convert.ToSingle(70);
-            result.y = Convert.ToSingle(28);
-            result.cx = Convert.ToSingle(80);
-            result.cy = Convert.ToSingle(12);
+            result.x = Convert.ToInt32(70);
+            result.y = Convert.ToInt32(28);
+            result.cx = Convert.ToInt32(80);
+            result.cy = Convert.ToInt32(12);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -332,10 +331,10 @@ namespace dalririo.translated
         {
             IVbsPushButton result = this.FORM.Create_IVbsPushButton("C2003");
             result.Text = "Übernehmen";
-            result.x = Convert.ToSingle(-96);
-            result.y = Convert.ToSingle(46);
-            result.cx = Convert.ToSingle(46);
-            result.cy = Convert.ToSingle(14);
+            result.x = Convert.ToInt32(-96);
+            result.y = Convert.ToInt32(46);
+            result.cx = Convert.ToInt32(46);
+            result.cy = Convert.ToInt32(14);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;
@@ -348,10 +347,10 @@ namespace dalririo.translated
         {
             IVbsPushButton result = this.FORM.Create_IVbsPushButton("C2004");
             result.Text = "Abbrechen";
-            result.x = Convert.ToSingle(-48);
-            result.y = Convert.ToSingle(46);
-            result.cx = Convert.ToSingle(46);
-            result.cy = Convert.ToSingle(14);
+            result.x = Convert.ToInt32(-48);
+            result.y = Convert.ToInt32(46);
+            result.cx = Convert.ToInt32(46);
+            result.cy = Convert.ToInt32(14);
             result.Visible = true;
             result.Enabled = true;
             result.TabStop = true;

@@ -1,6 +1,5 @@
 using craftsBase.Modules;
 using saRecordLib;
-using saDtaConvert2;
 using craftsMgt.Database;
 using calriDex;
 using dalririo;

@@ -1,4 +1,3 @@
-using saDtaConvert2;
 using saPdfLib;
 using saXmlHtmlParser;
 using System;

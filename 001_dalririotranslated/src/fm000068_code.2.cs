@@ -4,6 +4,7 @@ using craftsBase;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
+using Modules = craftsBase.Modules;
 
 namespace dalririo.translated
 {
@@ -307,7 +308,7 @@ namespace dalririo.translated
                 ((IsaRecord)recPe).GoTop();
                 while ((((IsaRecord)recPe).Recno > 0))
                 {
-                    oCombo.CbAppendString(Modules.CVbsBase.LTrim(recPe.m_Nr) + " - " + Modules.CVbsBase.LTrim(SYSTEM.FormatDouble(recPe.m_Faktor, 5, 0)));
+                    oCombo.CbAppendString(Modules.CVbsBase.LTrim(Modules.CVbsBase.CStr(recPe.m_Nr)) + " - " + Modules.CVbsBase.LTrim(SYSTEM.FormatDouble(recPe.m_Faktor, 5, 0)));
                     ((IsaRecord)recPe).GoNext();
                 }
                 

@@ -4,7 +4,6 @@ using craftsBase.Interfaces;
 using craftsMgt.Database;
 using saRecordLib;
 using saXmlHtmlParser;
-using saDtaConvert2;
 using craftsReport;
 using saPdfLib;
 using calriDex;

@@ -5,9 +5,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 namespace dalririo.translated
 {
-    [ComVisible(true)]
-    [GuidAttribute("7435426D-10C0-4B3A-9CA3-BF800004BBF1")]
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class fm000068_code : CVbsFormModule, Ifm000068_code
     {
         #region properties

@@ -16,12 +16,12 @@ namespace dalririo.translated
             // unique on the page because each control is created by its name.
             IVbsGroupbox control = base.FORM.Create_IVbsGroupbox("C1001");
             control.Text = "Brutto EK";
-            control.x = 2.0;
-            control.y = 2.0;
-            control.cx = 74.0;
+            control.x = 2;
+            control.y = 2;
+            control.cx = 74;
             // All five group boxes share this cy of -2.0 rather than a positive height. Change it
             // for all of them together so the boxes stay alike.
-            control.cy = -2.0;
+            control.cy = -2;
             control.Visible = true;
             control.Enabled = true;
             return control;
@@ -37,12 +37,12 @@ namespace dalririo.translated
             static2.Text = "Einheit";
             // A label's x plus its width of 26 gives 34. That is where the inputs in this column
             // begin, so changing the width here means moving the inputs too.
-            static2.x = 8.0;
-            static2.y = 16.0;
-            static2.cx = 26.0;
+            static2.x = 8;
+            static2.y = 16;
+            static2.cx = 26;
             // A label height of 8 at y 16 puts its centre at 20. An input with height 12 at y 14
             // also centres at 20, so label and input line up on the same row.
-            static2.cy = 8.0;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -53,10 +53,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1007");
             static2.Text = "PE";
-            static2.x = 8.0;
-            static2.y = 30.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 8;
+            static2.y = 30;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -67,10 +67,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1008");
             static2.Text = "Gebinde";
-            static2.x = 8.0;
-            static2.y = 44.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 8;
+            static2.y = 44;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -81,10 +81,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1009");
             static2.Text = "Brutto";
-            static2.x = 8.0;
-            static2.y = 58.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 8;
+            static2.y = 58;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -95,10 +95,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1010");
             static2.Text = "Rab.1";
-            static2.x = 8.0;
-            static2.y = 72.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 8;
+            static2.y = 72;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -109,10 +109,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1011");
             static2.Text = "Rab.2";
-            static2.x = 8.0;
-            static2.y = 86.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 8;
+            static2.y = 86;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -123,10 +123,10 @@ namespace dalririo.translated
         {
             IVbsGroupbox control = base.FORM.Create_IVbsGroupbox("C1002");
             control.Text = "Netto EK";
-            control.x = 78.0;
-            control.y = 2.0;
-            control.cx = 74.0;
-            control.cy = -2.0;
+            control.x = 78;
+            control.y = 2;
+            control.cx = 74;
+            control.cy = -2;
             control.Visible = true;
             control.Enabled = true;
             return control;
@@ -136,10 +136,10 @@ namespace dalririo.translated
         {
             IVbsGroupbox control = base.FORM.Create_IVbsGroupbox("C1003");
             control.Text = "Lohn EK";
-            control.x = 154.0;
-            control.y = 2.0;
-            control.cx = 74.0;
-            control.cy = -2.0;
+            control.x = 154;
+            control.y = 2;
+            control.cx = 74;
+            control.cy = -2;
             control.Visible = true;
             control.Enabled = true;
             return control;
@@ -149,10 +149,10 @@ namespace dalririo.translated
         {
             IVbsGroupbox control = base.FORM.Create_IVbsGroupbox("C1004");
             control.Text = "Material VK";
-            control.x = 230.0;
-            control.y = 2.0;
-            control.cx = 74.0;
-            control.cy = -2.0;
+            control.x = 230;
+            control.y = 2;
+            control.cx = 74;
+            control.cy = -2;
             control.Visible = true;
             control.Enabled = true;
             return control;
@@ -162,10 +162,10 @@ namespace dalririo.translated
         {
             IVbsGroupbox control = base.FORM.Create_IVbsGroupbox("C1005");
             control.Text = "Lohn VK";
-            control.x = 306.0;
-            control.y = 2.0;
-            control.cx = 74.0;
-            control.cy = -2.0;
+            control.x = 306;
+            control.y = 2;
+            control.cx = 74;
+            control.cy = -2;
             control.Visible = true;
             control.Enabled = true;
             return control;
@@ -179,10 +179,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1012");
             static2.Text = "Netto";
-            static2.x = 84.0;
-            static2.y = 16.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 84;
+            static2.y = 16;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -193,12 +193,12 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1013");
             static2.Text = "N-Eisen";
-            static2.x = 84.0;
-            static2.y = 30.0;
+            static2.x = 84;
+            static2.y = 30;
             // The labels in this column are 40 wide instead of 26, which makes room for longer
             // texts such as "Soll-Ek / 1". They end at x 124.
-            static2.cx = 40.0;
-            static2.cy = 8.0;
+            static2.cx = 40;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -209,10 +209,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1014");
             static2.Text = "Zubehör";
-            static2.x = 84.0;
-            static2.y = 44.0;
-            static2.cx = 40.0;
-            static2.cy = 8.0;
+            static2.x = 84;
+            static2.y = 44;
+            static2.cx = 40;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -223,10 +223,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1015");
             static2.Text = "EK ges.";
-            static2.x = 84.0;
-            static2.y = 58.0;
-            static2.cx = 40.0;
-            static2.cy = 8.0;
+            static2.x = 84;
+            static2.y = 58;
+            static2.cx = 40;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -241,10 +241,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1016");
             static2.Text = "Minuten";
-            static2.x = 160.0;
-            static2.y = 16.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 160;
+            static2.y = 16;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -255,10 +255,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1017");
             static2.Text = "EK/Std.";
-            static2.x = 160.0;
-            static2.y = 30.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 160;
+            static2.y = 30;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -269,10 +269,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1018");
             static2.Text = "EK-Lohn";
-            static2.x = 160.0;
-            static2.y = 58.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 160;
+            static2.y = 58;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -287,10 +287,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1019");
             static2.Text = "EK";
-            static2.x = 236.0;
-            static2.y = 30.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 236;
+            static2.y = 30;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -301,10 +301,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1020");
             static2.Text = "Auf.";
-            static2.x = 236.0;
-            static2.y = 44.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 236;
+            static2.y = 44;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -315,10 +315,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1021");
             static2.Text = "VK 1";
-            static2.x = 236.0;
-            static2.y = 58.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 236;
+            static2.y = 58;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -329,10 +329,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1022");
             static2.Text = "VK 2";
-            static2.x = 236.0;
-            static2.y = 72.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 236;
+            static2.y = 72;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -343,10 +343,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1023");
             static2.Text = "VK E";
-            static2.x = 236.0;
-            static2.y = 86.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 236;
+            static2.y = 86;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -361,10 +361,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1024");
             static2.Text = "EK";
-            static2.x = 312.0;
-            static2.y = 30.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 312;
+            static2.y = 30;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -375,10 +375,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1025");
             static2.Text = "Auf.";
-            static2.x = 312.0;
-            static2.y = 44.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 312;
+            static2.y = 44;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -389,10 +389,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1026");
             static2.Text = "VK 1";
-            static2.x = 312.0;
-            static2.y = 58.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 312;
+            static2.y = 58;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -403,10 +403,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1027");
             static2.Text = "VK 2";
-            static2.x = 312.0;
-            static2.y = 72.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 312;
+            static2.y = 72;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -417,10 +417,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1028");
             static2.Text = "VK E";
-            static2.x = 312.0;
-            static2.y = 86.0;
-            static2.cx = 26.0;
-            static2.cy = 8.0;
+            static2.x = 312;
+            static2.y = 86;
+            static2.cx = 26;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -436,10 +436,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1029");
             static2.Text = "Std.Meng.";
-            static2.x = 84.0;
-            static2.y = 86.0;
-            static2.cx = 40.0;
-            static2.cy = 8.0;
+            static2.x = 84;
+            static2.y = 86;
+            static2.cx = 40;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -450,10 +450,10 @@ namespace dalririo.translated
         {
             IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1030");
             static2.Text = "Soll-Ek / 1";
-            static2.x = 84.0;
-            static2.y = 72.0;
-            static2.cx = 40.0;
-            static2.cy = 8.0;
+            static2.x = 84;
+            static2.y = 72;
+            static2.cx = 40;
+            static2.cy = 8;
             static2.Visible = true;
             static2.Enabled = true;
             static2.InputType = craftsInputType.craftsInputType_SINP;
@@ -468,10 +468,10 @@ namespace dalririo.translated
         {
             IVbsEdit edit = base.FORM.Create_IVbsEdit("C2001");
             edit.Text = "Einheit";
-            edit.x = 34.0;
-            edit.y = 14.0;
-            edit.cx = 26.0;
-            edit.cy = 12.0;
+            edit.x = 34;
+            edit.y = 14;
+            edit.cx = 26;
+            edit.cy = 12;
             edit.Visible = true;
             edit.Enabled = true;
             edit.TabStop = true;
@@ -495,10 +495,10 @@ namespace dalririo.translated
             // so the icon file is looked up relative to the working location.
             button.Text = @"..\icons\32search.ico";
             button.Tooltip = "Mengeneinheit auswählen";
-            button.x = 60.0;
-            button.y = 14.0;
-            button.cx = 12.0;
-            button.cy = 12.0;
+            button.x = 60;
+            button.y = 14;
+            button.cx = 12;
+            button.cy = 12;
             button.Visible = true;
             button.Enabled = true;
             // The button is left out of the tab order. Keyboard users move straight from the unit
@@ -515,12 +515,12 @@ namespace dalririo.translated
         {
             IVbsCombobox combobox = base.FORM.Create_IVbsCombobox("C2003");
             combobox.Text = "Preiseinheit";
-            combobox.x = 34.0;
-            combobox.y = 28.0;
-            combobox.cx = 38.0;
+            combobox.x = 34;
+            combobox.y = 28;
+            combobox.cx = 38;
             // A cy of 200 is far larger than the 12 used for the row inputs. It does not set the
             // row spacing, because the next input is still placed at y 42.
-            combobox.cy = 200.0;
+            combobox.cy = 200;
             combobox.Visible = true;
             combobox.Enabled = true;
             combobox.TabStop = true;
@@ -539,10 +539,10 @@ namespace dalririo.translated
         {
             IVbsEdit edit = base.FORM.Create_IVbsEdit("C2004");
             edit.Text = "Gebinde";
-            edit.x = 34.0;
-            edit.y = 42.0;
-            edit.cx = 38.0;
-            edit.cy = 12.0;
+            edit.x = 34;
+            edit.y = 42;
+            edit.cx = 38;
+            edit.cy = 12;
             edit.Visible = true;
             edit.Enabled = true;
             edit.TabStop = true;

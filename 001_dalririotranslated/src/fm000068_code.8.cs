@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 using saRecordLib;
-using saDtaConvert2;
 
 
 namespace dalririo.translated

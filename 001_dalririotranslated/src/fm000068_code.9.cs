@@ -3,7 +3,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsReport;
-using saDtaConvert2;
 using saRecordLib;
 using saXmlHtmlParser;
 namespace dalririo.translated

@@ -3,7 +3,6 @@ namespace dalririo.translated
     using craftsBase;
     using craftsBase.Interfaces;
     using craftsBase.Modules;
-    using err = craftsBase.CraftsError;
     
     public partial class fm000068_code : CVbsFormModule, Ifm000068_code
     {

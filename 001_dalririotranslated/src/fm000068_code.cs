@@ -47,16 +47,6 @@ namespace dalririo.translated
       get;
       set;
     }
-    private ICraftsSubForm Toolbar
-    {
-      get;
-      set;
-    }
-    private string mToSearch
-    {
-      get;
-      set;
-    }
     private bool bTrech
     {
       get;

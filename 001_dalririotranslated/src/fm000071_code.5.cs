@@ -10,7 +10,6 @@ namespace dalririo.translated
     /// <summary>
     /// Formular-Code FM000071_CODE (FM000071)
     /// </summary>
-    [ComVisible(true), Guid("7435426D-10C0-4B3A-9CA3-BF800004B381"), ClassInterface(ClassInterfaceType.None)]
     public partial class fm000071_code : CVbsFormModule, Ifm000071_code
     {
         /// <summary>Create_Vorgaben_IVbsCombobox_2001</summary>

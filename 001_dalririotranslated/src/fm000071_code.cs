@@ -1,7 +1,6 @@
 using System;
 
 using saRecordLib;
-using saPdfLib.Interfaces;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt.Database;

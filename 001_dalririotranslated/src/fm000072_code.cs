@@ -146,7 +146,7 @@ namespace dalririo.translated
             mSortDatum = this.GetPrivate_Bool("Dlg72_SortDatum");
             mFilterBA = "";
             mFilterPrj = false;
-            oQfwHelper = success.craftsBase.CQfwHelper.CreateInstance(this.BSH, "Belege");
+            oQfwHelper = CQfwHelper.CreateInstance(this.BSH, "Belege");
             recMwstSummen = this.Create_BelegMwstSummen(false);
             oMwstCalc = new BelegMwstSummenCalc(this);
             recZwac = this.Create_ZahlBelege();

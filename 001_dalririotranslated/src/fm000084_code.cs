@@ -230,9 +230,9 @@ namespace dalririo.translated {
             }
             // Editable columns are numbered from 1000, so subtracting 1000 gives the field index.
             sColumnName = this.DATA.FieldName(this.DATA.InputCol - 1000);
-            // The value goes through Set by reference, so whatever Set stores in it is shown in
-            // the input cell.
-            IsaGridRecord oGridRecord = this.DATA; string sField = sColumnName; object oValue = this.DATA.InputText; oGridRecord.Set(sField, ref oValue); sColumnName = sField; this.DATA.InputText = (string)oValue;
+            // The value goes through Set by reference; InputText is read-only, so nothing is
+            // written back to the input cell.
+            IsaGridRecord oGridRecord = this.DATA; string sField = sColumnName; object oValue = this.DATA.InputText; oGridRecord.Set(sField, ref oValue); sColumnName = sField;
             bool nResult = true;
             UpdateSubform();
             return nResult;
@@ -310,7 +310,7 @@ namespace dalririo.translated {
             // An empty column name means the input column has no field behind it, and nothing is
             // written.
             if (sColumnName != "") {
-                IsaGridRecord oGridRecord = oGrid; string sField = sColumnName; object oValue = oGrid.InputText; oGridRecord.Set(sField, ref oValue); sColumnName = sField; oGrid.InputText = (string)oValue;
+                IsaGridRecord oGridRecord = oGrid; string sField = sColumnName; object oValue = oGrid.InputText; oGridRecord.Set(sField, ref oValue); sColumnName = sField;
             }
         }
         public bool OnInsert_Page1001_C2001() {

@@ -4,7 +4,6 @@ using craftsBase.Interfaces;
 using craftsBase;
 using craftsMgt;
 using craftsMgt.Database;
-using saDtaConvert2;
 using saXmlHtmlParser;
 using saPdfLib;
 using saRecordLib;

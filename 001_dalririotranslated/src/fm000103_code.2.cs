@@ -1,10 +1,10 @@
 using craftsBase;
 using craftsBase.Interfaces;
+using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
 using saRecordLib;
 using craftsReport.Interfaces;
-using saPdfLib.Interfaces;
 using static craftsBase.Modules.CVbsBase;
 
 namespace dalririo.translated

@@ -413,7 +413,7 @@ namespace dalririo.translated
             if (DATA.InputCol < 2000)
             {
                 FieldName = DATA.FieldName((DATA.InputCol - 1000));
-                DATA[FieldName] = DATA.InputText;
+                DATA.Set(FieldName, DATA.InputText);
                 UpdateSubform();
                 return true;
             }

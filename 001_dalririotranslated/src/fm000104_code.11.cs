@@ -1,8 +1,5 @@
 namespace dalririo.translated
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
-    [System.Runtime.InteropServices.Guid("7435426D-10C0-4B3A-9CA3-BF800004B051")]
-    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class fm000104_code : craftsBase.Modules.CVbsFormModule, Ifm000104_code
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace dalririo.translated
     using craftsBase.Modules;
     using saRecordLib;
     using saPdfLib;
-    using saPdfLib.Interfaces;
 
     public partial class fm000104_code : CVbsFormModule, Ifm000104_code
     {
@@ -264,12 +263,12 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1001");
             p__Control.Text = "lokale Einstellungen";
-            p__Control.x = 2d;
-            p__Control.y = 2d;
+            p__Control.x = 2;
+            p__Control.y = 2;
             // The width of 146 ends the left column at x 148 (2 + 146). The right column starts at
             // x 150, which again leaves a gap of 2.
-            p__Control.cx = 146d;
-            p__Control.cy = 84d;
+            p__Control.cx = 146;
+            p__Control.cy = 84;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -282,12 +281,12 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1002");
             p__Control.Text = "UZ Kürzel";
-            p__Control.x = 8d;
+            p__Control.x = 8;
             // Caption rows step by 14 (16, 30, 44, 58, 72). Each edit sits 2 higher in a 12-high
             // box, so both are centred on the same line: 16 + 8/2 = 20 and 14 + 12/2 = 20.
-            p__Control.y = 16d;
-            p__Control.cx = 40d;
-            p__Control.cy = 8d;
+            p__Control.y = 16;
+            p__Control.cx = 40;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -297,10 +296,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1003");
             p__Control.Text = "UZ Name";
-            p__Control.x = 8d;
-            p__Control.y = 30d;
-            p__Control.cx = 40d;
-            p__Control.cy = 8d;
+            p__Control.x = 8;
+            p__Control.y = 30;
+            p__Control.cx = 40;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -310,10 +309,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1004");
             p__Control.Text = "UZ Telefon";
-            p__Control.x = 8d;
-            p__Control.y = 44d;
-            p__Control.cx = 40d;
-            p__Control.cy = 8d;
+            p__Control.x = 8;
+            p__Control.y = 44;
+            p__Control.cx = 40;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -323,10 +322,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1005");
             p__Control.Text = "UZ Fax";
-            p__Control.x = 8d;
-            p__Control.y = 58d;
-            p__Control.cx = 40d;
-            p__Control.cy = 8d;
+            p__Control.x = 8;
+            p__Control.y = 58;
+            p__Control.cx = 40;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -336,10 +335,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1006");
             p__Control.Text = "UZ EMail";
-            p__Control.x = 8d;
-            p__Control.y = 72d;
-            p__Control.cx = 40d;
-            p__Control.cy = 8d;
+            p__Control.x = 8;
+            p__Control.y = 72;
+            p__Control.cx = 40;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -352,10 +351,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1008");
             p__Control.Text = "Löschen in Tabellen";
-            p__Control.x = 2d;
-            p__Control.y = 88d;
-            p__Control.cx = 146d;
-            p__Control.cy = 48d;
+            p__Control.x = 2;
+            p__Control.y = 88;
+            p__Control.cx = 146;
+            p__Control.cy = 48;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -368,10 +367,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1009");
             p__Control.Text = "Löschen von Belegpositionen";
-            p__Control.x = 2d;
-            p__Control.y = 138d;
-            p__Control.cx = 146d;
-            p__Control.cy = -48d;
+            p__Control.x = 2;
+            p__Control.y = 138;
+            p__Control.cx = 146;
+            p__Control.cy = -48;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -384,10 +383,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1010");
             p__Control.Text = "Klassischer Klient";
-            p__Control.x = 2d;
-            p__Control.y = -46d;
-            p__Control.cx = 146d;
-            p__Control.cy = -18d;
+            p__Control.x = 2;
+            p__Control.y = -46;
+            p__Control.cx = 146;
+            p__Control.cy = -18;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -400,10 +399,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1007");
             p__Control.Text = "Eingabehilfen";
-            p__Control.x = 150d;
-            p__Control.y = 2d;
-            p__Control.cx = -2d;
-            p__Control.cy = 84d;
+            p__Control.x = 150;
+            p__Control.y = 2;
+            p__Control.cx = -2;
+            p__Control.cy = 84;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -416,10 +415,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1011");
             p__Control.Text = "Wählhilfe-URI";
-            p__Control.x = 156d;
-            p__Control.y = 72d;
-            p__Control.cx = 42d;
-            p__Control.cy = 8d;
+            p__Control.x = 156;
+            p__Control.y = 72;
+            p__Control.cx = 42;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -429,10 +428,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1012");
             p__Control.Text = "Druckprozessor";
-            p__Control.x = 150d;
-            p__Control.y = 88d;
-            p__Control.cx = -2d;
-            p__Control.cy = -48d;
+            p__Control.x = 150;
+            p__Control.y = 88;
+            p__Control.cx = -2;
+            p__Control.cy = -48;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -444,10 +443,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1013");
             p__Control.Text = "PDF-Ordner";
-            p__Control.x = 156d;
-            p__Control.y = 124d;
-            p__Control.cx = 42d;
-            p__Control.cy = 8d;
+            p__Control.x = 156;
+            p__Control.y = 124;
+            p__Control.cx = 42;
+            p__Control.cy = 8;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.InputType = craftsInputType.craftsText;
@@ -461,10 +460,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1014");
             p__Control.Text = "- - -";
-            p__Control.x = 150d;
-            p__Control.y = -46d;
-            p__Control.cx = -2d;
-            p__Control.cy = -18d;
+            p__Control.x = 150;
+            p__Control.y = -46;
+            p__Control.cx = -2;
+            p__Control.cy = -18;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             return p__Control;
@@ -476,10 +475,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2003");
             p__Control.Text = "Unser Zeichen";
-            p__Control.x = 50d;
-            p__Control.y = 14d;
-            p__Control.cx = 30d;
-            p__Control.cy = 12d;
+            p__Control.x = 50;
+            p__Control.y = 14;
+            p__Control.cx = 30;
+            p__Control.cy = 12;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.TabStop = true;
@@ -499,12 +498,12 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2006");
             p__Control.Text = "UZ Name";
-            p__Control.x = 50d;
+            p__Control.x = 50;
             // Each edit row is the caption row minus 2 (28, 42, 56), which keeps the vertical
             // centring described for the first row.
-            p__Control.y = 28d;
-            p__Control.cx = 92d;
-            p__Control.cy = 12d;
+            p__Control.y = 28;
+            p__Control.cx = 92;
+            p__Control.cy = 12;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.TabStop = true;
@@ -516,10 +515,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2007");
             p__Control.Text = "UZ Telefon";
-            p__Control.x = 50d;
-            p__Control.y = 42d;
-            p__Control.cx = 92d;
-            p__Control.cy = 12d;
+            p__Control.x = 50;
+            p__Control.y = 42;
+            p__Control.cx = 92;
+            p__Control.cy = 12;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.TabStop = true;
@@ -531,10 +530,10 @@ namespace dalririo.translated
         {
             var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2008");
             p__Control.Text = "UZ Fax";
-            p__Control.x = 50d;
-            p__Control.y = 56d;
-            p__Control.cx = 92d;
-            p__Control.cy = 12d;
+            p__Control.x = 50;
+            p__Control.y = 56;
+            p__Control.cx = 92;
+            p__Control.cy = 12;
             p__Control.Visible = true;
             p__Control.Enabled = true;
             p__Control.TabStop = true;

@@ -2,13 +2,8 @@ using System;
 
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.EnterpriseServices;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-
-
-
-// referenced by using that instance's public name (e.g. zur)
 
 using craftsBase.Interfaces;
 using craftsBase.Modules;
@@ -26,9 +21,6 @@ using craftsBase.Modules;
 
 namespace dalririo.translated
 {
-    [ComVisible(true)]
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800004B051")]
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class fm000104_code : CVbsFormModule, Ifm000104_code {
 
         private IVbsCheckbox Create_Page1005_IVbsCheckbox_2002() {

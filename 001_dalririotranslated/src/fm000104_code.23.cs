@@ -7,10 +7,6 @@ namespace dalririo.translated
 	using craftsBase.Modules;
 	using saRecordLib;
 
-	[ComVisible(true)]
-	[Guid("7435426D-10C0-4B3A-9CA3-BF800004B051")]
-	[ClassInterface(ClassInterfaceType.None)]
-
 	public partial class fm000104_code : CVbsFormModule, Ifm000104_code
 	{
 		

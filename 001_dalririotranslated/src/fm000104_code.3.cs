@@ -3,7 +3,6 @@ namespace dalririo.translated
 	using saXmlHtmlParser;
 	using saPdfLib;
 	using saRecordLib;
-	using saDtaConvert2;
 	using craftsBase.Modules;
 	using craftsReport;
 	using craftsMgt.Database;

@@ -5,9 +5,6 @@ using System;
 
 namespace dalririo.translated
 {
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800004B051")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
     public partial class fm000104_code : CVbsFormModule , Ifm000104_code
     {
         /// <summary>

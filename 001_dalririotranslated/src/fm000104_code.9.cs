@@ -1,6 +1,5 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using saDtaConvert2;
 
 namespace dalririo.translated
 {

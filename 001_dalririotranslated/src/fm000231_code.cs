@@ -8,10 +8,8 @@ using craftsBase;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using craftsMgt.Routines;
 using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saRecordLib;
 using saXmlHtmlParser;
 

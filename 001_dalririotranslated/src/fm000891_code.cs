@@ -806,7 +806,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsEdit_2003Ret.Visible = true;
             Create_Toolbar_IVbsEdit_2003Ret.Enabled = true;
             Create_Toolbar_IVbsEdit_2003Ret.TabStop = false;
-            Create_Toolbar_IVbsEdit_2003Ret.BackColor = (uint)0xC0C0C0;
+            Create_Toolbar_IVbsEdit_2003Ret.BackColor = (int)0xC0C0C0;
             Create_Toolbar_IVbsEdit_2003Ret.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2003);
             return Create_Toolbar_IVbsEdit_2003Ret;
         }
@@ -825,7 +825,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsEdit_2004Ret.Visible = true;
             Create_Toolbar_IVbsEdit_2004Ret.Enabled = true;
             Create_Toolbar_IVbsEdit_2004Ret.TabStop = false;
-            Create_Toolbar_IVbsEdit_2004Ret.BackColor = (uint)0xC0C0C0;
+            Create_Toolbar_IVbsEdit_2004Ret.BackColor = (int)0xC0C0C0;
             Create_Toolbar_IVbsEdit_2004Ret.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2004);
             return Create_Toolbar_IVbsEdit_2004Ret;
         }
@@ -844,7 +844,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsEdit_2005Ret.Visible = true;
             Create_Toolbar_IVbsEdit_2005Ret.Enabled = true;
             Create_Toolbar_IVbsEdit_2005Ret.TabStop = false;
-            Create_Toolbar_IVbsEdit_2005Ret.BackColor = (uint)0xC0C0C0;
+            Create_Toolbar_IVbsEdit_2005Ret.BackColor = (int)0xC0C0C0;
             Create_Toolbar_IVbsEdit_2005Ret.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2005);
             return Create_Toolbar_IVbsEdit_2005Ret;
         }
@@ -863,7 +863,7 @@ namespace dalririo.translated
             Create_Toolbar_IVbsEdit_2006Ret.Visible = true;
             Create_Toolbar_IVbsEdit_2006Ret.Enabled = true;
             Create_Toolbar_IVbsEdit_2006Ret.TabStop = false;
-            Create_Toolbar_IVbsEdit_2006Ret.BackColor = (uint)0xC0C0C0;
+            Create_Toolbar_IVbsEdit_2006Ret.BackColor = (int)0xC0C0C0;
             Create_Toolbar_IVbsEdit_2006Ret.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2006);
             return Create_Toolbar_IVbsEdit_2006Ret;
         }

@@ -119,7 +119,7 @@ namespace dalririo.translated
                     // In picker mode the cursor starts on the order passed in, searched by its
                     // 15-character number under key 0; if that order is not found, the list starts
                     // at the top.
-                    this.recBest.CurrentKey = (long)0;
+                    this.recBest.CurrentKey = (int)0;
                     if (this.recBest.FindFirst(KeyStr(this.Param.m_BestNr, 15), 15))
                     {
                         this.DATA.SeekTo(this.recBest.Recno);
@@ -281,10 +281,10 @@ namespace dalririo.translated
         {
             if (this.recLuDest.m_DESTDEBNR != bsNr)
             {
-                this.recLuDest.CurrentKey = (long)0;
+                this.recLuDest.CurrentKey = (int)0;
                 if (!this.recLuDest.FindFirst(KeyStr(bsNr, 15), 15))
                 {
-                    this.recLuDest.SeekTo((long)0);
+                    this.recLuDest.SeekTo((int)0);
                 }
             }
             return this.recLuDest;
@@ -298,10 +298,10 @@ namespace dalririo.translated
         {
             if (this.recLuDest.m_LkzImport != bsLkz || this.recLuDest.m_DESTTYP != " 3")
             {
-                this.recLuDest.CurrentKey = (long)5;
+                this.recLuDest.CurrentKey = (int)5;
                 if (!this.recLuDest.FindFirst(" 3" + CVbsBase.KeyStr(bsLkz, 2), 4))
                 {
-                    this.recLuDest.SeekTo((long)0);
+                    this.recLuDest.SeekTo((int)0);
                 }
             }
             return this.recLuDest;
@@ -409,7 +409,7 @@ namespace dalririo.translated
                 // also uses, are left alone.
                 IBestellungen recSearch = this.recBest.CreateNewInstance();
                 nRes = CVbsBase.Len(szText);
-                recSearch.CurrentKey = (long)1;
+                recSearch.CurrentKey = (int)1;
                 // Finds the first order whose key starts with the 8-character project key followed
                 // by the typed text; the match length is 8 plus the text length, so typing "12"
                 // compares 10 characters.

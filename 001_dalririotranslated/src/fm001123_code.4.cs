@@ -117,7 +117,7 @@ namespace dalririo.translated
     /// </summary>
     public object Source_Toolbar_C2001()
     {
-      return this.IIF(this.recAbruf.Recno > 0, (object) this.recAbruf.m_Datum, (object) this.Kopf.m_TERMIN);
+      return this.IIF(this.recAbruf.Recno > 0, this.recAbruf.m_Datum, this.Kopf.m_TERMIN);
     }
 
     /// <summary>

@@ -19,9 +19,6 @@ namespace dalririo.translated
     // Autogenerating code from VBS
 
     
-    [ComVisible(true)]
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800004B221")]
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class fm001123_code : craftsBase.Modules.CVbsFormModule, Ifm001123_code
     {
         private IVbsStatic Create_Page1001_IVbsStatic_1009()

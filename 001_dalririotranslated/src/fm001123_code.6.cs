@@ -8,7 +8,6 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 
 using System.Data.Common;
-using saDtaConvert2;
 using saPdfLib;
 
 namespace dalririo.translated

@@ -921,7 +921,7 @@ namespace dalririo.translated
 
             if (oWartung.InitNewAnlagenRec(Data.m_Ident, recAnlagenTypen) != 0)
             {
-                _ = recAnlagen.GoBottom();
+                recAnlagen.GoBottom();
                 FORM.SubForm.FocusControl = 2001;
             }
             return false;

@@ -3,7 +3,6 @@ namespace dalririo.translated
     using System.Runtime.CompilerServices;
     using craftsBase.Modules;
     using craftsBase.Interfaces;
-    using vbsforms;
 
     public partial class fm002706_code : CVbsFormModule, Ifm002706_code
     {

@@ -6,7 +6,6 @@ using System.Data.Common;
 using saRecordLib;
 using craftsMgt;
 using System.Xml.Xsl;
-using saPdfLib.Interfaces;
 using saPdfLib;
 
 namespace dalririo.translated

@@ -1,7 +1,6 @@
 using craftsBase;
 using craftsBase.Interfaces;
 using craftsReport;
-using saPdfLib.Interfaces;
 using saPdfLib;
 using craftsBase.Modules;
 using System.Runtime.CompilerServices;

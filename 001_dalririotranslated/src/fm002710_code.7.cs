@@ -1,4 +1,3 @@
-using saPdfLib.Interfaces;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
 

@@ -15,14 +15,6 @@ namespace dalririo.translated
         private TmpBelMain _oBTree;
         public ICraftsSubForm Toolbar { get; set; }
         private IBelPos _recCurrPos;
-        /// <summary>
-        /// Typed view of the base record. It is cast on every access, so it always reflects the
-        /// current base.DATA.
-        /// </summary>
-        private IBelPos Data // Position
-        {
-            get { return (IBelPos)base.DATA; }
-        }
 
         public TmpBelMain oBTree // TmpBelMain
         {

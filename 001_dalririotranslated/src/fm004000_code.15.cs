@@ -1,8 +1,6 @@
 using System;
 using saRecordLib;
-using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saXmlHtmlParser;
 using craftsBase.Modules;
 using craftsBase.Interfaces;

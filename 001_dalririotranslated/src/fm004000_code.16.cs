@@ -10,7 +10,6 @@ namespace dalririo.translated
     using craftsBase.Interfaces;
     using craftsBase.Modules;
     using craftsReport.Interfaces;
-    using saPdfLib.Interfaces;
 
     /// <summary>Kalkulation zeitenermittelt</summary>
     public partial class fm004000_code : CVbsFormModule, Ifm004000_code // class definition

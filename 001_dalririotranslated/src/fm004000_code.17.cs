@@ -2,10 +2,6 @@ using craftsBase.Modules;
 using craftsMgt.Database;
 using saRecordLib;
 using static craftsBase.Modules.CVbsBase;
-using static craftsMgt.Modules.CDatabaseBase;
-using static craftsMgt.Modules.CDatabaseIO;
-using static craftsMgt.Modules.CFormularioBase;
-using static saRecordLib.CVbsRecordBase;
 
 #region PROJECT_SPECIFIC_USINGS
 #endregion PROJECT_SPECIFIC_USINGS

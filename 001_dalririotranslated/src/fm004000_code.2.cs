@@ -5,7 +5,6 @@ using craftsBase.Modules;
 using craftsMgt.Database;
 using craftsBase.Interfaces;
 using saRecordLib;
-using saPdfLib.Interfaces;
 
 namespace dalririo.translated
 {

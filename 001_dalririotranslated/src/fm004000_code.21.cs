@@ -4,12 +4,10 @@ using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
 using craftsReport;
-using saDtaConvert2;
 using saRecordLib;
 using saXmlHtmlParser;
 using System;
 using static craftsBase.Modules.CVbsBase;
-using static craftsBase.Modules.CVbsSYSTEM;
 
 namespace dalririo.translated
 {

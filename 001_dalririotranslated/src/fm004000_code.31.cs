@@ -5,15 +5,10 @@
 // Class:     fm004000_code
 //
 /////////////////////////////////////////////
-using map004 = craftsBase.Modules.ModuleType_Map004NoInteractive;
-using map003 = craftsBase.Modules.ModuleType_Map003;
 using vbsbase = craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
 
-using vbs = craftsBase.Modules.CVbsGlobal_Static;
-using App = craftsBase.Modules.CVbsGlobal_Static;
-using Controls = craftsBase.Modules.GlobalSuppress;
 
 namespace dalririo.translated {
 	public partial class fm004000_code : CVbsFormModule,

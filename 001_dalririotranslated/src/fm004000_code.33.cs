@@ -4,7 +4,6 @@ using craftsBase.Modules;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using craftsMgt;
-using saDtaConvert2;
 using saXmlHtmlParser;
 using saRecordLib;
 namespace dalririo.translated

@@ -5,7 +5,6 @@
 using Microsoft.VisualBasic;
 using craftsBase.Interfaces;
 using craftsBase.Modules;
-using saPdfLib.Interfaces;
 using craftsReport.Interfaces;
 namespace dalririo.translated
 {

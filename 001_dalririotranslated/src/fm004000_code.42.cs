@@ -4,42 +4,18 @@ using System.Runtime.InteropServices;
 using craftsBase;
 using craftsMgt;
 using craftsReport;
-using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saRecordLib;
-using static craftsBase.Globals;
-using ICraftsAddIn = craftsBase.Interfaces.ICraftsAddIn;
 using ICraftsControl = craftsBase.Interfaces.ICraftsControl;
-using ICraftsField = craftsBase.Interfaces.ICraftsField;
 using ICraftsForm = craftsBase.Interfaces.ICraftsForm;
-using ICraftsPanel = craftsBase.Interfaces.ICraftsPanel;
-using ICraftsPrintForm = craftsBase.Interfaces.ICraftsPrintForm;
-using ICraftsReport = craftsBase.Interfaces.ICraftsReport;
 using ICraftsSubForm = craftsBase.Interfaces.ICraftsSubForm;
-using ICraftsSubReport = craftsBase.Interfaces.ICraftsSubReport;
-using IVbsBevel = craftsBase.Interfaces.IVbsBevel;
-using IVbsButton = craftsBase.Interfaces.IVbsButton;
 using IVbsCheckbox = craftsBase.Interfaces.IVbsCheckbox;
-using IVbsDllImport = craftsBase.Interfaces.IVbsDllImport;
 using IVbsEdit = craftsBase.Interfaces.IVbsEdit;
 using IVbsGroupbox = craftsBase.Interfaces.IVbsGroupbox;
-using IVbsImage = craftsBase.Interfaces.IVbsImage;
-using IVbsImport = craftsBase.Interfaces.IVbsImport;
-using IVbsLine = craftsBase.Interfaces.IVbsLine;
-using IVbsListview = craftsBase.Interfaces.IVbsListview;
-using IVbsOcx = craftsBase.Interfaces.IVbsOcx;
-using IVbsOptionbutton = craftsBase.Interfaces.IVbsOptionbutton;
-using IVbsSection = craftsBase.Interfaces.IVbsSection;
-using IVbsSpin = craftsBase.Interfaces.IVbsSpin;
 using IVbsStatic = craftsBase.Interfaces.IVbsStatic;
-using IVbsStatus = craftsBase.Interfaces.IVbsStatus;
 using IVbsTextBox = craftsBase.Interfaces.IVbsTextBox;
 
 namespace dalririo.translated {
-    [ComVisible(true)]
-    [Guid("7435426D-10C0-4B3A-9CA3-BF800004AD11")]
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class fm004000_code : craftsBase.Modules.CVbsFormModule, Ifm004000_code {
         /// <summary>
         /// Builds the second short-text edit of the partial-invoice panel. The reader is

@@ -1,7 +1,6 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsReport.Interfaces;
-using saPdfLib.Interfaces;
 
 namespace dalririo.translated
 {

@@ -1,9 +1,7 @@
 using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
-using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using saRecordLib;
 using System.Windows.Forms;
 using dalririo;

@@ -1,14 +1,9 @@
 using System;
 using dalririo.translated;
 using System.Windows.Forms;
-using static dalririo.translated.vbConstDecl;
-using static dalririo.translated.ModVbs2Cs;
 using craftsBase.Modules;
 #nullable disable
 namespace dalririo.translated {
-  [System.Runtime.InteropServices.ComVisible(true)]
-  [System.Runtime.InteropServices.Guid("7435426D-10C0-4B3A-9CA3-BF800004AD11")]
-  [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
   public partial class fm004000_code : CVbsFormModule, Ifm004000_code {
     /// <summary>
     /// Each Create_ method builds one control of the GAEBVorlauf dialog under a fixed id such as

@@ -4,7 +4,7 @@ namespace dalririo.translated {
     using craftsBase.Modules;
     using craftsMgt;
     
-    public partial class fm004000_code : Modules.CVbsFormModule, Ifm004000_code {
+    public partial class fm004000_code : craftsBase.Modules.CVbsFormModule, Ifm004000_code {
         /// <summary>
         /// Builds the "EPAnteile" subform by adding each control in a fixed sequence. Every control
         /// goes through the same three steps: the host's OnBeforeCreateSubFormControl decides

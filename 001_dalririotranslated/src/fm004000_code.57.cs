@@ -1,8 +1,9 @@
 using craftsBase;
+using Interfaces = craftsBase.Interfaces;
 
 namespace dalririo.translated
 {
-    public partial class fm004000_code : Modules.CVbsFormModule, Ifm004000_code
+    public partial class fm004000_code : craftsBase.Modules.CVbsFormModule, Ifm004000_code
     {
         #region Controls
 

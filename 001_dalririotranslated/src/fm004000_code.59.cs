@@ -1,4 +1,3 @@
-using saPdfLib.Interfaces;
 
 using craftsBase.Modules;
 using craftsBase.Interfaces;

@@ -1,6 +1,5 @@
 using craftsBase.Interfaces;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.Compatibility.VB6;
    
 namespace dalririo.translated
 {

@@ -9,7 +9,6 @@ using craftsMgt.Database;
 using craftsMgt.saScriptLib;
 using craftsReport.Interfaces;
 using craftsBase.Interfaces;
-using saDtaConvert2;
 using saXmlHtmlParser;
 using saPdfLib;
 using System.Runtime.CompilerServices;

@@ -6,10 +6,8 @@ using craftsMgt.Database;
 using saXmlHtmlParser;
 using craftsReport;
 
-using saDtaConvert2;
 
 using saPdfLib;
-using saPdfLib.Interfaces;
 
 
 

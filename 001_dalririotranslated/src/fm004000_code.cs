@@ -8,14 +8,11 @@ using craftsBase.Interfaces;
 using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
-using saDtaConvert2;
 using saPdfLib;
-using saPdfLib.Interfaces;
 using craftsReport;
 
 namespace dalririo.translated
 {
-	[ComVisible(true), Guid("7435426D-10C0-4B3A-9CA3-BF800004AD11"), ClassInterface(ClassInterfaceType.None)]
 	public partial class fm004000_code: CVbsFormModule, Ifm004000_code
 	{
 		private IBelPos m_DataProxy = null;
@@ -58,7 +55,6 @@ namespace dalririo.translated
 		
 		public ItmpGAEBImport rGaebPrice { get; set; }
 		
-		public ICraftsSubForm Toolbar { get; set; }
 		private const int VIEW_POSTREE = 1;
 		private const int VIEW_DETAILS = 2;
 		private const int VIEW_VORLAUF = 4;
@@ -70,8 +66,6 @@ namespace dalririo.translated
 		public bool bDisplayDesign { get; set; }
 		
 		public bool bEnableDefFormDesign { get; set; }
-		
-		public TmpBelMain oBTree { get; set; }
 		
 		public TmpBelMain oBelegToChange { get; set; }
 		
@@ -106,8 +100,6 @@ namespace dalririo.translated
 		public IBelMassRef recLookupMass { get; set; }
 		
 		public IBelAufmasse recLookupAufmass { get; set; }
-		
-		public IBelPos recCurrPos { get; set; }
 		
 		public bool QuickFieldLookup { get; set; }
 		

@@ -1,6 +1,7 @@
 using craftsBase;
 using craftsBase.Modules;
 using craftsBase.Interfaces;
+using saRecordLib;
 using System.Runtime.InteropServices;
 using System;
 using System.Xml.Xsl;

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace dalririo.translated
 {
-    [ClassInterface(ClassInterfaceType.None), ComVisible(true), GuidAttribute("7435426D-10C0-4B3A-9CA3-BF800006D721")]
     public partial class TmpBelMain : craftsBase.Modules.CDalriRio, dalririo.translated.ITmpBelMain
     {
         /// <summary>

@@ -4,7 +4,6 @@ using saXmlHtmlParser.Xml;
 using System.Runtime.CompilerServices;
 using saXmlHtmlParser;
 using craftsBase.Modules;
-using saPdfLib.Interfaces;
 using saPdfLib;
 using saRecordLib;
 

@@ -7,9 +7,10 @@ namespace saRecordLib
 	{
 		void ChangeKeyFilter(int nKey, string bsFilter, int nFilterLen);
 		void SetRecordMarked(int lRecno, bool bMarked);
-		void MarkColumn(int lCol, bool bUnmarkOther);
+		// Marking a single sort column unmarks the others unless the caller says otherwise.
+		void MarkColumn(int lCol, bool bUnmarkOther = true);
 		string GetColumnHelp(int lColumnId);
-		void RefreshEx(bool bDown, bool bUp);
+		void RefreshEx(bool bDown, bool bUp = true);
 		string InputText { get; }
 		int InputCol { get; }
 		object MarkedList { get; }

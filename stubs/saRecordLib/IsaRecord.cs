@@ -40,7 +40,8 @@ namespace saRecordLib
 		void Update();
 		void Insert();
 		void Delete();
-		bool FindFirst(string bsSearch, int nLen);
+		// nLen 0: the whole search text is the prefix.
+		bool FindFirst(string bsSearch, int nLen = 0);
 		bool FindLast(string bsSearch, int nLen);
 		bool SeekTo(int lRecno);
 		bool FindAndSave(string bsSearch, int nLen);

@@ -3,7 +3,6 @@ namespace dalririo.translated.GSave8x_classes
     using System;
     using saRecordLib;
     using saXmlHtmlParser.Xml;
-    using craftsBase.Interfaces.Extensions;
     using craftsBase.Modules;
     using craftsMgt.Database;
 

@@ -1,7 +1,6 @@
 using craftsBase.Modules;
 using craftsMgt.Database;
 using System.Collections.Generic;
-using success.craftsBase;
 using System;
 using System.Linq;
 
@@ -10,7 +9,7 @@ namespace dalririo.translated.fm000072_code_classes {
     [System.Runtime.InteropServices.Guid("7435426D-10C9-4B3A-9CA3-BF800004B4E1")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class TrnLookup : CVbsClass, ITrnLookup {
-        public TrnLookup(CDalriRio oSuper) {
+        public TrnLookup(CDalriRio oSuper) : base(oSuper.BSH) {
             m_Transactions = new CCollection();
             m_Transactions.Sorted = true;
             base._SUPER = oSuper;

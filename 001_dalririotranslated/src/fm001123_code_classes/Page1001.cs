@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using dalririo.translated;
-using saDtaConvert2;
 using System.Windows.Forms.Design;
 using saXmlHtmlParser;
 

@@ -79,7 +79,7 @@ namespace craftsBase.Interfaces
 
 		ICraftsSubForm    SubForm   { get; }
 
-		void              SetSubForm( string bsSubFormName, int cx, int cy );
+		void              SetSubForm( string bsSubFormName, int cx = 0, int cy = 0 );
 
 
 		// Toolbar

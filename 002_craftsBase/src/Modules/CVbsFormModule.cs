@@ -118,7 +118,7 @@ namespace craftsBase.Modules
 		/// The per-user setting picks the prompt: "0" deletes without asking, "1" and "2" ask with
 		/// different button order, and any other value uses the three-button prompt.
 		/// </summary>
-		protected bool AskDeleteEx(string bsMsg, bool bBeleg)
+		protected bool AskDeleteEx(string bsMsg, bool bBeleg = false)
 		{
 			if (String.IsNullOrEmpty(bsMsg))
 			{
@@ -372,12 +372,12 @@ namespace craftsBase.Modules
 		{
 		}
 
-		public virtual bool OnBeforeCreateSubFormControl(ICraftsSubForm sf, int ControlId)
+		public virtual bool OnBeforeCreateSubFormControl(ICraftsSubForm SF, int ControlID)
         {
 			return true;
 		}
 
-		public virtual void OnAfterCreateSubFormControl(ICraftsSubForm sf, int ControlId, ICraftsControl Control)
+		public virtual void OnAfterCreateSubFormControl(ICraftsSubForm SF, int ControlID, ICraftsControl Control)
 		{
 		}
 	}

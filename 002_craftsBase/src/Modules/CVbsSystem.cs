@@ -210,6 +210,11 @@ namespace craftsBase.Modules
       return o == null;
     }
 
+    public int LEN( string s )
+    {
+      return s.Length;
+    }
+
     #endregion
 
 
@@ -244,6 +249,11 @@ namespace craftsBase.Modules
     public int bNeg( int v1 )
     {
       return ~v1;
+    }
+
+    public bool Not( bool b )
+    {
+      return !b;
     }
 
     #endregion
