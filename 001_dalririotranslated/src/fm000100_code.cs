@@ -217,6 +217,12 @@ namespace dalririo.translated {
             return sCalc;
         }
 
+        // Hooks around the initialisation of a page control: the currency form lets every control
+        // be initialised (true) and does nothing afterwards (false: not handled).
+        public bool OnBeforeInitSubFormControl(string baseName, int nId) => true;
+
+        public bool OnAfterInitSubFormControl(string baseName, int nId) => false;
+
         public void OnSelect_Toolbar()
         {
             base.FORM.SetSubForm("Toolbar");

@@ -4,17 +4,17 @@ using craftsBase.Modules;
 
 namespace dalririo.translated
 {
-    public partial class fm000104_code : CPelsazaFormModule, Ifm000104_code
+    public partial class fm000104_code : CVbsFormModule, Ifm000104_code
     {
 
         /// <summary>
         /// Builds the first option checkbox of Page1005. The name passed to
-        /// Create_IPelsazaCheckbox ("C2049") and the numeric suffix of this method carry the same
+        /// Create_IVbsCheckbox ("C2049") and the numeric suffix of this method carry the same
         /// control number, so keep them together if either is renamed.
         /// </summary>
-        IPelsazaCheckbox Create_Page1005_IPelsazaCheckbox_2049()
+        IVbsCheckbox Create_Page1005_IVbsCheckbox_2049()
         {
-            IPelsazaCheckbox ret = FORM.Create_IPelsazaCheckbox("C2049");
+            IVbsCheckbox ret = FORM.Create_IVbsCheckbox("C2049");
             ret.Text = "5421: Klassischer Klient nutzt SQL-Transaktionen";
             ret.x = 219;
             // This y is 8 above the checkbox created for C2050 (-38 against -30), which equals the
@@ -38,9 +38,9 @@ namespace dalririo.translated
         /// Second option checkbox of Page1005. It shares x, cx, cy and text alignment with C2049 so
         /// the two line up as one column.
         /// </summary>
-        IPelsazaCheckbox Create_Page1005_IPelsazaCheckbox_2050()
+        IVbsCheckbox Create_Page1005_IVbsCheckbox_2050()
         {
-            IPelsazaCheckbox ret = FORM.Create_IPelsazaCheckbox("C2050");
+            IVbsCheckbox ret = FORM.Create_IVbsCheckbox("C2050");
             ret.Text = "5422: Belege beim Schließen von Webseiten speichern";
             ret.x = 219;
             ret.y = -30;
@@ -59,9 +59,9 @@ namespace dalririo.translated
         /// Creates the full-text search settings button. Its position is tied to the button built
         /// for C2001, which sits directly after it on the same row.
         /// </summary>
-        IPelsazaPushButton Create_Page1005_IPelsazaPushButton_2012()
+        IVbsPushButton Create_Page1005_IVbsPushButton_2012()
         {
-            IPelsazaPushButton ret = FORM.Create_IPelsazaPushButton("C2012");
+            IVbsPushButton ret = FORM.Create_IVbsPushButton("C2012");
             ret.Text = "Volltextsucheeinstellungen";
             // 80 units wide from -164 ends at -84, which leaves a 2-unit gap before C2001 at -82.
             // Changing this x or either width breaks that spacing.
@@ -83,9 +83,9 @@ namespace dalririo.translated
         /// Creates the reset-to-defaults button. It has the same size and y as C2012, so the two
         /// form one row.
         /// </summary>
-        IPelsazaPushButton Create_Page1005_IPelsazaPushButton_2001()
+        IVbsPushButton Create_Page1005_IVbsPushButton_2001()
         {
-            IPelsazaPushButton ret = FORM.Create_IPelsazaPushButton("C2001");
+            IVbsPushButton ret = FORM.Create_IVbsPushButton("C2001");
             ret.Text = "Standardwerte setzen";
             ret.x = -82;
             ret.y = -16;
@@ -114,13 +114,13 @@ namespace dalririo.translated
             // area, so they exist in the container first. Keep new controls after them.
             if (OnBeforeCreateSubFormControl(ret, 1002))
             {
-                IPelsazaGroupbox ctrl = Create_Page1006_IPelsazaGroupbox_1002();
+                IVbsGroupbox ctrl = Create_Page1006_IVbsGroupbox_1002();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1002, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1001))
             {
-                IPelsazaGroupbox ctrl = Create_Page1006_IPelsazaGroupbox_1001();
+                IVbsGroupbox ctrl = Create_Page1006_IVbsGroupbox_1001();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1001, ctrl);
             }
@@ -130,55 +130,55 @@ namespace dalririo.translated
             // not the visual one.
             if (OnBeforeCreateSubFormControl(ret, 1011))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1011();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1011();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1011, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1010))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1010();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1010();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1010, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1009))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1009();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1009();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1009, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1008))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1008();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1008();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1008, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1003))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1003();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1003();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1003, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1006))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1006();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1006();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1006, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1004))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1004();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1004();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1004, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1005))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1005();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1005();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1005, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 1007))
             {
-                IPelsazaStatic ctrl = Create_Page1006_IPelsazaStatic_1007();
+                IVbsStatic ctrl = Create_Page1006_IVbsStatic_1007();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 1007, ctrl);
             }
@@ -186,157 +186,157 @@ namespace dalririo.translated
             // sequence here is fixed by this list, not by the numbers.
             if (OnBeforeCreateSubFormControl(ret, 2001))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2001();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2001();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2001, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2002))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2002();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2002();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2002, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2003))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2003();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2003();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2003, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2004))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2004();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2004();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2004, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2005))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2005();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2005();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2005, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2006))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2006();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2006();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2006, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2007))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2007();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2007();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2007, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2022))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2022();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2022();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2022, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2008))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2008();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2008();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2008, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2009))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2009();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2009();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2009, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2016))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2016();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2016();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2016, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2017))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2017();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2017();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2017, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2018))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2018();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2018();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2018, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2019))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2019();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2019();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2019, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2020))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2020();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2020();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2020, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2021))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2021();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2021();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2021, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2024))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2024();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2024();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2024, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2025))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2025();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2025();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2025, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2026))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2026();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2026();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2026, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2010))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2010();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2010();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2010, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2011))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2011();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2011();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2011, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2012))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2012();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2012();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2012, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2013))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2013();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2013();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2013, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2014))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2014();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2014();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2014, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2015))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2015();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2015();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2015, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2037))
             {
-                IPelsazaCheckbox ctrl = Create_Page1006_IPelsazaCheckbox_2037();
+                IVbsCheckbox ctrl = Create_Page1006_IVbsCheckbox_2037();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2037, ctrl);
             }
@@ -344,61 +344,61 @@ namespace dalririo.translated
             // descending order 2036 to 2033, then ascending 2028 to 2032.
             if (OnBeforeCreateSubFormControl(ret, 2023))
             {
-                IPelsazaPushButton ctrl = Create_Page1006_IPelsazaPushButton_2023();
+                IVbsPushButton ctrl = Create_Page1006_IVbsPushButton_2023();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2023, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2036))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2036();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2036();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2036, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2035))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2035();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2035();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2035, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2034))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2034();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2034();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2034, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2033))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2033();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2033();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2033, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2028))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2028();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2028();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2028, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2029))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2029();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2029();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2029, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2030))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2030();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2030();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2030, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2031))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2031();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2031();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2031, ctrl);
             }
             if (OnBeforeCreateSubFormControl(ret, 2032))
             {
-                IPelsazaEdit ctrl = Create_Page1006_IPelsazaEdit_2032();
+                IVbsEdit ctrl = Create_Page1006_IVbsEdit_2032();
                 ret.AddControl(ctrl);
                 OnAfterCreateSubFormControl(ret, 2032, ctrl);
             }
@@ -410,9 +410,9 @@ namespace dalririo.translated
         /// the x of -158 used for C1001, which leaves a 2-unit gap between the two boxes. Both use
         /// cy -18, so changing one of these values without the other misaligns them.
         /// </summary>
-        IPelsazaGroupbox Create_Page1006_IPelsazaGroupbox_1002()
+        IVbsGroupbox Create_Page1006_IVbsGroupbox_1002()
         {
-            IPelsazaGroupbox ret = FORM.Create_IPelsazaGroupbox("C1002");
+            IVbsGroupbox ret = FORM.Create_IVbsGroupbox("C1002");
             ret.Text = "Bezeichnungen";
             ret.x = 2;
             ret.y = 2;
@@ -426,9 +426,9 @@ namespace dalririo.translated
         /// <summary>
         /// The second group box is placed on the same row as C1002, with the same y and cy.
         /// </summary>
-        IPelsazaGroupbox Create_Page1006_IPelsazaGroupbox_1001()
+        IVbsGroupbox Create_Page1006_IVbsGroupbox_1001()
         {
-            IPelsazaGroupbox ret = FORM.Create_IPelsazaGroupbox("C1001");
+            IVbsGroupbox ret = FORM.Create_IVbsGroupbox("C1001");
             ret.Text = "Druckvorgaben";
             ret.x = -158;
             ret.y = 2;
@@ -444,9 +444,9 @@ namespace dalririo.translated
         /// 162, 176, 190, 204, 218, 232, 246. That gives 6 units of space between rows. Inserting a
         /// row means shifting every label below it by 14.
         /// </summary>
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1011()
+        IVbsStatic Create_Page1006_IVbsStatic_1011()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1011");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1011");
             ret.Text = "5331: Beschriftung der Nachtragspositionen";
             ret.x = 8;
             ret.y = 148;
@@ -460,9 +460,9 @@ namespace dalririo.translated
             return ret;
         }
 
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1010()
+        IVbsStatic Create_Page1006_IVbsStatic_1010()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1010");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1010");
             ret.Text = "5332: Beschriftung der Alternativpositionen";
             ret.x = 8;
             ret.y = 162;
@@ -474,9 +474,9 @@ namespace dalririo.translated
             return ret;
         }
 
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1009()
+        IVbsStatic Create_Page1006_IVbsStatic_1009()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1009");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1009");
             ret.Text = "5333: Beschriftung der Bedarfspositionen";
             ret.x = 8;
             ret.y = 176;
@@ -488,9 +488,9 @@ namespace dalririo.translated
             return ret;
         }
 
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1008()
+        IVbsStatic Create_Page1006_IVbsStatic_1008()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1008");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1008");
             ret.Text = "5334: Beschriftung der Entfallpositionen";
             ret.x = 8;
             ret.y = 190;
@@ -502,9 +502,9 @@ namespace dalririo.translated
             return ret;
         }
 
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1003()
+        IVbsStatic Create_Page1006_IVbsStatic_1003()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1003");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1003");
             ret.Text = "5324: Bezeichnung der Zeit (EFB)";
             ret.x = 8;
             ret.y = 204;
@@ -520,9 +520,9 @@ namespace dalririo.translated
         /// This is the last row (y 246). It is created here, ahead of 1004 and 1005, only because
         /// of the order its factory is called in CreateSubForm_Page1006.
         /// </summary>
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1006()
+        IVbsStatic Create_Page1006_IVbsStatic_1006()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1006");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1006");
             ret.Text = "5327: Bezeichnung des 3. Preisanteils";
             ret.x = 8;
             ret.y = 246;
@@ -538,9 +538,9 @@ namespace dalririo.translated
         /// Row at y 218, directly below the time-unit label at 204, and the first of the three
         /// price-component labels.
         /// </summary>
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1004()
+        IVbsStatic Create_Page1006_IVbsStatic_1004()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1004");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1004");
             ret.Text = "5325: Bezeichnung des 1. Preisanteils";
             ret.x = 8;
             ret.y = 218;
@@ -555,9 +555,9 @@ namespace dalririo.translated
         /// <summary>
         /// Row at y 232, between the first price-component label at 218 and the third at 246.
         /// </summary>
-        IPelsazaStatic Create_Page1006_IPelsazaStatic_1005()
+        IVbsStatic Create_Page1006_IVbsStatic_1005()
         {
-            IPelsazaStatic ret = FORM.Create_IPelsazaStatic("C1005");
+            IVbsStatic ret = FORM.Create_IVbsStatic("C1005");
             ret.Text = "5326: Bezeichnung des 2. Preisanteils";
             ret.x = 8;
             ret.y = 232;

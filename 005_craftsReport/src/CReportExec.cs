@@ -57,6 +57,7 @@ namespace craftsReport
         {
             var variDatabase = new craftsMgt.Database.ClassicDatabase();
             variDatabase.enableMessages = m_bEnableMessages;
+            variDatabase.OnCreateEnv += () => new zennoTro.Hybrid.HybridDbEnv();
             // m_database is replaced only on success, so a failed open keeps any environment
             // attached before.
             if (variDatabase.Open(m_config))
