@@ -201,7 +201,7 @@ namespace craftsBase.Modules
 
 		/// <summary>
 		/// Option of a form: the user's value goes before the value for all users; if both
-		/// are missing, bsDefault comes.
+		/// are missing, bsDefault comes (empty for null).
 		/// </summary>
 		public string GetOptionValue10(string bsForm, string bsName, string bsDefault)
 		{
@@ -210,7 +210,7 @@ namespace craftsBase.Modules
 			{
 				bsValue = SYSTEM.GetProfileString(GetOptionFileName(), bsForm, bsName);
 			}
-			return string.IsNullOrEmpty(bsValue) ? bsDefault : bsValue;
+			return string.IsNullOrEmpty(bsValue) ? bsDefault ?? "" : bsValue;
 		}
 
 		#endregion
