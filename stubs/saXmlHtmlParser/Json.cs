@@ -1,7 +1,7 @@
-// Stand-in fuer saXmlHtmlParser.Json der fremden Bibliothek saXmlHtmlParser: JSON-Objekte, -Arrays und
-// der Parser der Nachrichten zwischen Formularlogik und Webseite (VbsMessageStack, 003, 004, 007).
-// Die Arbeit (Aufbau, Escaping, Lesen) tut Newtonsoft.Json; die Felder bleiben in der Reihenfolge,
-// in der sie angefuegt wurden.
+// Stand-in for saXmlHtmlParser.Json of the outside library saXmlHtmlParser: JSON objects, arrays and
+// the parser of the messages between form logic and web page (VbsMessageStack, 003, 004, 007).
+// Newtonsoft.Json does the work (building, escaping, reading); the fields keep the order in which
+// they were added.
 using System.Collections;
 using System.Globalization;
 using System.IO;
@@ -12,8 +12,8 @@ using Newtonsoft.Json.Linq;
 namespace saXmlHtmlParser.Json
 {
 	/// <summary>
-	/// Ein JSON-Objekt. Ein Feld, das schon da ist, bekommt beim zweiten Add den neuen Wert und
-	/// behaelt seinen Platz.
+	/// A JSON object. A field that is already there gets the new value on a second Add and keeps
+	/// its place.
 	/// </summary>
 	public class JsonStructure
 	{
@@ -55,8 +55,8 @@ namespace saXmlHtmlParser.Json
 		}
 
 		/// <summary>
-		/// Text des Felds, null wenn es fehlt oder null ist. Zahlen, Wahrheitswerte, Objekte und
-		/// Arrays kommen als ihr JSON-Text ("12", "true", "{...}").
+		/// Text of the field, null when it is missing or null. Numbers, booleans, objects and
+		/// arrays come as their JSON text ("12", "true", "{...}").
 		/// </summary>
 		public string GetString(string bsName)
 		{
@@ -64,7 +64,7 @@ namespace saXmlHtmlParser.Json
 		}
 
 		/// <summary>
-		/// Kompakt in einer Zeile (so geht die Nachricht an die Seite).
+		/// Compact on one line (this is how the message goes to the page).
 		/// </summary>
 		public string AsJson()
 		{
@@ -72,8 +72,8 @@ namespace saXmlHtmlParser.Json
 		}
 
 		/// <summary>
-		/// Ein Feld je Zeile (CR LF), jede Ebene um nIndent Blanks eingerueckt; 0 = Zeilen ohne
-		/// Einrueckung (MessageLog macht daraus wieder eine Zeile).
+		/// One field per line (CR LF), each level indented by nIndent blanks; 0 = lines without
+		/// indentation (MessageLog turns them into one line again).
 		/// </summary>
 		public string AsJson(int nIndent)
 		{
@@ -82,7 +82,7 @@ namespace saXmlHtmlParser.Json
 	}
 
 	/// <summary>
-	/// Ein benanntes Feld, dessen Wert ein Text, ein Objekt oder ein Array ist.
+	/// A named field whose value is a text, an object or an array.
 	/// </summary>
 	public class JsonElement
 	{
@@ -109,8 +109,8 @@ namespace saXmlHtmlParser.Json
 	}
 
 	/// <summary>
-	/// Ein JSON-Array. foreach liefert Objekte als JsonStructure, Arrays als JsonArray, alles andere
-	/// als Text (wie GetString).
+	/// A JSON array. foreach yields objects as JsonStructure and everything else as text (like
+	/// GetString).
 	/// </summary>
 	public class JsonArray : IEnumerable
 	{
@@ -139,12 +139,12 @@ namespace saXmlHtmlParser.Json
 	}
 
 	/// <summary>
-	/// Liest ein JSON-Objekt. Daten- und Zahlentexte bleiben, wie sie geschrieben sind.
+	/// Reads a JSON object. Date and number texts stay as they are written.
 	/// </summary>
 	public class JsonParser
 	{
 		/// <summary>
-		/// null, wenn der Text kein vollstaendiges JSON-Objekt ist.
+		/// null when the text is not one complete JSON object.
 		/// </summary>
 		public JsonStructure Parse(string bsJson)
 		{
@@ -157,7 +157,7 @@ namespace saXmlHtmlParser.Json
 					reader.DateParseHandling = DateParseHandling.None;
 					reader.FloatParseHandling = FloatParseHandling.Decimal;
 					JObject obj = JObject.Load(reader);
-					// Nach dem Objekt darf nichts mehr kommen
+					// Nothing may follow the object
 					if (reader.Read())
 						return null;
 					return new JsonStructure(obj);
