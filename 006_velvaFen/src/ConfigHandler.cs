@@ -11,7 +11,7 @@ namespace velvaFen
 	{
 		// https://stackoverflow.com/questions/217902/reading-writing-an-ini-file-in-c-sharp
 		// https://www.codeproject.com/Articles/1966/An-INI-file-handling-class-using-C
-		// kernel32 gibt es unter Mono nicht: gleiche Aufrufe, verwalteter INI-Leser/-Schreiber aus craftsMgt
+		// kernel32 does not exist under Mono: same calls, managed INI reader/writer of craftsMgt
 		private static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
 		{
 			string bsValue = craftsMgt.saConfigManagerLib.saConfigManagerLibFactory.CreateInstance().ProfileStringRead(filePath, section, key, def, size);

@@ -16,26 +16,27 @@ using saXmlHtmlParser.Json;
 namespace craftsMTBase.BrireZa
 {
     /// <summary>
-    /// HTTP-Seite einer Service-Instanz, Vertrag im Kopf von html/webApp/crafts.js. Lauscht auf den
-    /// Präfixen der Einstellung HttpListen (mehrere durch ';' getrennt); &lt;root&gt; ist der Pfad des Präfixes.
-    ///   POST &lt;root&gt;login             Anmeldung (user, password, clientId), startet den StartForm-Dialog
-    ///   POST &lt;root&gt;app/&lt;s&gt;/&lt;d&gt;      eine Nachricht der Seite an "app:&lt;d&gt;"
-    ///   GET  &lt;root&gt;web/&lt;s&gt;/&lt;d&gt;      alle wartenden Nachrichten an "web:&lt;d&gt;" als JSON-Array
-    ///   GET  &lt;root&gt;iis/onetimeLink.aspx?download=&lt;Name&gt;   Einmal-Download aus dem Temp-Ordner
-    ///   GET  &lt;root&gt;&lt;Ordnername&gt;/...   Dateien der WebRootFolders ("html" = html\ neben dem Programm, wenn nicht eingestellt)
+    /// HTTP side of one service instance; the contract is at the top of html/webApp/crafts.js. Listens on
+    /// the prefixes of the setting HttpListen (several separated by ';'); &lt;root&gt; is the path of the prefix.
+    ///   POST &lt;root&gt;login             login (user, password, clientId), starts the StartForm dialog
+    ///   POST &lt;root&gt;app/&lt;s&gt;/&lt;d&gt;      one message of the page to "app:&lt;d&gt;"
+    ///   GET  &lt;root&gt;web/&lt;s&gt;/&lt;d&gt;      all waiting messages to "web:&lt;d&gt;" as a JSON array
+    ///   GET  &lt;root&gt;iis/onetimeLink.aspx?download=&lt;name&gt;   one-time download from the temp folder
+    ///   GET  &lt;root&gt;&lt;folder name&gt;/...  files of the WebRootFolders ("html" = html\ beside the program unless set)
     /// </summary>
     public class CWebServer
     {
-        // VbsMessageStack hat keine Sperre: jeder Zugriff des Hosts darauf und auf m_Dialogs geht über diese.
+        // VbsMessageStack has no lock: every access of the host to it and to m_Dialogs goes through this one.
         static readonly Object m_StackLock = new Object();
 
         CService                           m_Service        = null;
         HttpListener                       m_Listener       = null;
         Thread                             m_ListenThread   = null;
+        Timer                              m_DialogSweep    = null;
         List<String>                       m_RootPaths      = new List<String>();
         Dictionary<String, String>         m_WebRootFolders = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
         Dictionary<String, String>         m_MimeTypes      = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
-        // Dialog-ID -> Worker; ein Modaldialog steht mit dem Worker, in dessen Thread er läuft.
+        // dialog id -> worker; a modal dialog stands with the worker in whose thread it runs.
         Dictionary<String, CSessionThread> m_Dialogs        = new Dictionary<String, CSessionThread>();
 
         public CWebServer(CService paramService)
@@ -44,7 +45,7 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Liest HttpListen, WebRootFolders und MimeTypes der Instanz und beginnt zu lauschen.
+        /// Reads HttpListen, WebRootFolders and MimeTypes of the instance and starts listening.
         /// </summary>
         public bool Start()
         {
@@ -63,12 +64,12 @@ namespace craftsMTBase.BrireZa
                     ErrorDisplay.Show("HttpListen ist für " + m_Service.Name + " nicht eingestellt.");
                     return false;
                 }
-                // Der längste passende Pfad gewinnt.
+                // The longest matching path wins.
                 m_RootPaths.Sort((a, b) => b.Length - a.Length);
                 m_WebRootFolders["html"] = craftsMgtTools.GetMainModulePath() + "html";
-                foreach (KeyValuePair<String, String> Pair in ReadPairs("WebRootFolders"))
+                foreach (KeyValuePair<String, String> Pair in ReadPairs(m_Service.GetProfileValue("WebRootFolders")))
                     m_WebRootFolders[Pair.Key] = Path.Combine(craftsMgtTools.GetMainModulePath(), Pair.Value.Replace('\\', Path.DirectorySeparatorChar));
-                foreach (KeyValuePair<String, String> Pair in ReadPairs("MimeTypes"))
+                foreach (KeyValuePair<String, String> Pair in ReadPairs(m_Service.GetProfileValue("MimeTypes")))
                     m_MimeTypes["." + Pair.Key.TrimStart('.')] = Pair.Value;
                 m_Listener.Start();
             }
@@ -81,6 +82,7 @@ namespace craftsMTBase.BrireZa
             m_ListenThread = new Thread(ListenLoop);
             m_ListenThread.IsBackground = true;
             m_ListenThread.Start();
+            m_DialogSweep = new Timer(DropEndedDialogs, null, 1000, 1000);
             ErrorDisplay.ShowInfo("HttpListen: " + bsListen);
             return true;
         }
@@ -88,18 +90,20 @@ namespace craftsMTBase.BrireZa
         public void Stop()
         {
             ImplementCVbsBsh.static_OnShowMdiDocument -= OnShowMdiDocument;
+            if (m_DialogSweep != null) m_DialogSweep.Dispose();
             if (m_Listener != null) m_Listener.Close();
             if (m_ListenThread != null) m_ListenThread.Join(5000);
             ErrorDisplay.ShowInfo("HttpListen beendet.");
         }
 
         /// <summary>
-        /// Einstellung im Format von velvaFen (SettingKeyValueGrid): "Schlüssel=Wert|Schlüssel=Wert".
+        /// A setting of key/value pairs "Key=Value|Key=Value", split at the first '=' of each pair; velvaFen's
+        /// SettingKeyValueGrid shows and writes it.
         /// </summary>
-        private List<KeyValuePair<String, String>> ReadPairs(String bsKey)
+        public static List<KeyValuePair<String, String>> ReadPairs(String bsValue)
         {
             List<KeyValuePair<String, String>> Pairs = new List<KeyValuePair<String, String>>();
-            foreach (String bsPair in m_Service.GetProfileValue(bsKey).Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (String bsPair in bsValue.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int nEq = bsPair.IndexOf('=');
                 if (nEq > 0) Pairs.Add(new KeyValuePair<String, String>(bsPair.Substring(0, nEq).Trim(), bsPair.Substring(nEq + 1).Trim()));
@@ -156,7 +160,7 @@ namespace craftsMTBase.BrireZa
             }
         }
 
-        #region Anmeldung und Nachrichten
+        #region Login and messages
 
         private void HandleLogin(HttpListenerContext Context, String bsRoot)
         {
@@ -180,8 +184,8 @@ namespace craftsMTBase.BrireZa
                 return;
             }
             CSessionThread Worker = Session.CreateThread(0, null, null);
-            // Erst wenn der Worker sein Ziel angemeldet und sein Formular erzeugt hat, nimmt er Nachrichten an;
-            // scheitert er vorher, hat er sich aus der Session entfernt.
+            // The worker takes messages only once it has registered its target and created its form; if it
+            // fails before that, it has removed itself from the session.
             for (int i = 3000; (Worker != null) && (!Worker.Running || Worker.FormStartPending) && (i > 0); i--)
             {
                 if (Session.IsInactive) Worker = null;
@@ -236,17 +240,13 @@ namespace craftsMTBase.BrireZa
                 CSessionThread Worker = FindDialog(bsSessionId, bsDialogId);
                 if ((Worker == null) || !Worker.Running)
                 {
-                    // Ein beendeter Worker (BSH gesetzt, läuft nicht mehr) verlässt die Liste mit seinen Modaldialogen.
-                    if ((Worker != null) && (Worker.BSH != null))
-                        foreach (String bsId in new List<String>(m_Dialogs.Keys))
-                            if (m_Dialogs[bsId] == Worker) m_Dialogs.Remove(bsId);
                     Send(Context, 404, null, null);
                     return;
                 }
                 JsonStructure msg;
                 while ((msg = VbsMessageStack.GetWebMessage(bsDialogId)) != null)
                 {
-                    // Modaldialoge laufen im Thread des Workers; die Seite erfährt ihre ID nur aus modalBegin.
+                    // Modal dialogs run in the worker's thread; the page learns their id only from modalBegin.
                     switch (msg.GetString("msg"))
                     {
                         case "modalBegin" : m_Dialogs[msg.GetString("dialogId")] = Worker;  break;
@@ -261,7 +261,7 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Ein Dialog, den ein anderer (RunMdiDocument) geöffnet hat; die Seite erfährt ihn aus newFormCreated.
+        /// A dialog that another one opened (RunMdiDocument); the page learns of it from newFormCreated.
         /// </summary>
         private void OnShowMdiDocument(CSessionThread newThread)
         {
@@ -269,7 +269,18 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Der Worker des Dialogs, wenn er zu dieser Session gehört, sonst null. Nur unter m_StackLock.
+        /// An ended worker (BSH set, no longer running) leaves the list with the modal dialogs that stood with
+        /// it: a page that was closed polls no more, so no 404 would remove them. Runs once a second.
+        /// </summary>
+        private void DropEndedDialogs(Object o)
+        {
+            lock (m_StackLock)
+                foreach (String bsId in new List<String>(m_Dialogs.Keys))
+                    if (!m_Dialogs[bsId].Running && (m_Dialogs[bsId].BSH != null)) m_Dialogs.Remove(bsId);
+        }
+
+        /// <summary>
+        /// The worker of the dialog if it belongs to this session, else null. Only under m_StackLock.
         /// </summary>
         private CSessionThread FindDialog(String bsSessionId, String bsDialogId)
         {
@@ -280,22 +291,22 @@ namespace craftsMTBase.BrireZa
 
         private static JsonStructure JsonAnswer(bool bOk)
         {
-            // Die Seite prüft einen echten Wahrheitswert, kein "1"/"0".
+            // The page checks a real boolean, not "1"/"0".
             JsonStructure Answer = new JsonStructure();
             Answer.Add("ok", bOk);
             return Answer;
         }
         #endregion
 
-        #region Dateien
+        #region Files
 
         /// <summary>
-        /// Einmal-Link von ImplementCVbsBsh.CreateOneTimeLink: die Datei tempPrefix + Name im Temp-Ordner wird
-        /// einmal ausgeliefert und dann gelöscht.
+        /// One-time link of ImplementCVbsBsh.CreateOneTimeLink: the file tempPrefix + name in the temp folder is
+        /// served once and then deleted.
         /// </summary>
         private void HandleDownload(HttpListenerContext Context, String bsName)
         {
-            // Nur Namen, wie CreateOneTimeLink sie bildet (Guid und Endung): kein Pfad aus dem Temp-Ordner hinaus.
+            // Only names as CreateOneTimeLink builds them (guid and extension): no path out of the temp folder.
             if (String.IsNullOrEmpty(bsName) || !Regex.IsMatch(bsName, @"^[0-9A-Za-z\-]+(\.[0-9A-Za-z]+)?$"))
             {
                 Send(Context, 404, null, null);
@@ -342,7 +353,7 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Zuerst die Einstellung MimeTypes (".svg=image/svg+xml"), sonst die Liste des Frameworks.
+        /// First the setting MimeTypes (".svg=image/svg+xml"), else the framework's list.
         /// </summary>
         private String GetMimeType(String bsFile)
         {

@@ -7,9 +7,9 @@ using craftsBase.Client;
 namespace craftsMTBase.BrireZa
 {
     /// <summary>
-    /// brireZa.exe &lt;Instanz&gt;      Service der Instanz im Vordergrund, bis Strg+C, SIGTERM oder Stop.
-    /// brireZa.exe /i &lt;Instanz&gt;   Dienst "telvovia-Web(&lt;Instanz&gt;)" beim Dienst-Manager eintragen.
-    /// brireZa.exe /u &lt;Instanz&gt;   Dienst austragen.
+    /// brireZa.exe &lt;instance&gt;      the instance's service in the foreground, until Ctrl+C, SIGTERM or Stop.
+    /// brireZa.exe /i &lt;instance&gt;   registers the service "telvovia-Web(&lt;instance&gt;)" with the service manager.
+    /// brireZa.exe /u &lt;instance&gt;   unregisters the service.
     /// </summary>
     public static class Program
     {
@@ -17,7 +17,7 @@ namespace craftsMTBase.BrireZa
 
         public static int Main(String[] args)
         {
-            // Ein Service hat niemanden, der Meldungsfenster wegklickt.
+            // A service has nobody to click message boxes away.
             ErrorDisplay.ShowInfoHandler += ShowInfo;
             if ((args.Length == 2) && ((args[0] == "/i") || (args[0] == "/u")))
             {
@@ -47,7 +47,7 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Beendet den Service, der in Main läuft.
+        /// Ends the service that runs in Main.
         /// </summary>
         public static void Stop()
         {
@@ -55,7 +55,7 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Meldungen von ErrorDisplay gehen ins MessageLog (sobald CService.Start es eingestellt hat) und auf die Konsole.
+        /// Messages of ErrorDisplay go to the MessageLog (once CService.Start has set it up) and to the console.
         /// </summary>
         public static void ShowInfo(String bsMsg, String bsHeadLine)
         {
@@ -91,9 +91,9 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Unter Mono beendet SIGTERM den Prozess sonst sofort. Mono.Posix (UnixSignal) gibt es nur
-        /// dort und wird deshalb erst zur Laufzeit geladen; UnixSignal taugt nicht für WaitAny,
-        /// darum wartet ein eigener Thread darauf.
+        /// Under Mono SIGTERM would otherwise end the process at once. Mono.Posix (UnixSignal) exists only
+        /// there and is therefore loaded at run time; UnixSignal does not work with WaitAny, so a thread
+        /// of its own waits for it.
         /// </summary>
         private static void WaitForSigterm()
         {

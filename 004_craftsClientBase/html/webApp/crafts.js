@@ -635,7 +635,8 @@ function dialog() {
 		chrome.webview.addEventListener('message', function (e) { dispatch(typeof e.data == 'string' ? JSON.parse(e.data) : e.data); });
 	} else {
 		addEventListener('pagehide', function () {
-			if (!isClosed) navigator.sendBeacon(url('app'), JSON.stringify({ msg: 'webSiteClosing', target: 'app:' + DID }));
+			// the loop of a modal dialog in the host ends only on closeRequested
+			if (!isClosed) navigator.sendBeacon(url('app'), JSON.stringify({ msg: Q.get('modal') ? 'closeRequested' : 'webSiteClosing', target: 'app:' + DID }));
 		});
 		poll();
 	}

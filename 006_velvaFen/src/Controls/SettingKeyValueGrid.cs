@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace velvaFen.Controls
 {
 	/// <summary>
-	/// Liste von Schlüssel/Wert-Paaren in einer Tabelle, gespeichert als ein INI-Wert
-	/// "Schlüssel=Wert|Schlüssel=Wert" (Trennung am ersten '=' je Paar).
+	/// List of key/value pairs in a table, stored as one INI value "Key=Value|Key=Value", in the format
+	/// brireZa reads (CWebServer.ReadPairs).
 	/// </summary>
 	public class SettingKeyValueGrid : SettingControl
 	{
@@ -45,12 +45,8 @@ namespace velvaFen.Controls
 			set
 			{
 				m_Grid.Rows.Clear();
-				foreach (string bsPair in value.Split(new[] { '|' }, System.StringSplitOptions.RemoveEmptyEntries))
-				{
-					int nEq = bsPair.IndexOf('=');
-					if (nEq > 0)
-						m_Grid.Rows.Add(bsPair.Substring(0, nEq), bsPair.Substring(nEq + 1));
-				}
+				foreach (KeyValuePair<string, string> oPair in craftsMTBase.BrireZa.CWebServer.ReadPairs(value))
+					m_Grid.Rows.Add(oPair.Key, oPair.Value);
 			}
 		}
 	}

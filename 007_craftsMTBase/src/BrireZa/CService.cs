@@ -27,7 +27,7 @@ namespace craftsMTBase.BrireZa
         private List<CSession> m_Sessions;
         private String m_SqlFolder;
         private String m_FoxFolder;
-        // kernel32 gibt es unter Mono nicht: gleicher Aufruf, verwalteter INI-Leser aus craftsMgt
+        // kernel32 does not exist under Mono: same call, managed INI reader of craftsMgt
         private static int GetPrivateProfileString(String section, String key, String def, StringBuilder retVal, int size, String filePath)
         {
             String bsValue = craftsMgt.saConfigManagerLib.saConfigManagerLibFactory.CreateInstance().ProfileStringRead(filePath, section, key, def, size);
