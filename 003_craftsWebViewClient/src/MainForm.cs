@@ -124,20 +124,21 @@ namespace craftsWebViewClient
                     return;
                 }
 
+                // Set before the pages close: removing the last tab must not open the start pages
+                // again. A refusal takes it back.
+                m_FormIsClosing = true;
                 foreach (TabPage m_Tab in tabControl.TabPages)
                 {
                     foreach (Control m_Tag in m_Tab.Controls)
                     {
                         if (m_Tag is CraftsFormControl && !((CraftsFormControl)m_Tag).ClosePageInteractive())
                         {
+                            m_FormIsClosing = false;
                             e.Cancel = true;
                             return;
                         }
                     }
                 }
-
-                // Reached only after every page has agreed.
-                m_FormIsClosing = true;
             }
         }
 
@@ -229,7 +230,7 @@ namespace craftsWebViewClient
             {
                 tabControl.SelectedIndex += 1;
             }
-            else if (tabControl.SelectedIndex > 0 && tabControl.SelectedIndex < tabControl.TabCount) // Mono: Auswahl zeigt evtl. noch auf die entfernte Seite
+            else if (tabControl.SelectedIndex > 0 && tabControl.SelectedIndex < tabControl.TabCount) // Mono: the selection may still point at the removed page
             {
                 tabControl.SelectedIndex -= 1;
             }

@@ -85,7 +85,7 @@ namespace craftsWebViewClient
                     // Defaults to the folder of the running executable with a trailing backslash
                     // added, so FoxPath can append "fox/" directly. A value set from outside is
                     // used as given.
-                    m_MainResourcePath = System.IO.Path.GetDirectoryName(typeof(craftsWebViewSettings).Assembly.Location); // unter Mono ist MainModule mono selbst
+                    m_MainResourcePath = System.IO.Path.GetDirectoryName(typeof(craftsWebViewSettings).Assembly.Location); // under Mono, MainModule is mono itself
                     if (m_MainResourcePath.Substring(m_MainResourcePath.Length - 1) != @"\") m_MainResourcePath = m_MainResourcePath + @"\";
                 }
                 return m_MainResourcePath;
