@@ -7,16 +7,16 @@ using craftsMgt.saConfigManagerLib;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Wahl der Konfiguration (Instanz) und des Benutzers beim Start des Desktop-Clients (003).
-	/// Die Konfigurationen stehen in [WebServer] ConfigNames der INI aller Instanzen
-	/// (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web")), getrennt durch ';' (velvaFen legt sie an).
+	/// Choice of the configuration (instance) and of the user when the desktop client (003) starts.
+	/// The configurations stand in [WebServer] ConfigNames of the INI of all instances
+	/// (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web")), separated by ';' (velvaFen creates them).
 	/// </summary>
 	public class craftsMgtConfigSelect
 	{
 		/// <summary>
-		/// Namen aus [WebServer] ConfigNames in ihrer Reihenfolge; leere Einträge fallen weg.
+		/// Names of [WebServer] ConfigNames in their order; empty entries are dropped.
 		/// </summary>
-		static string[] GetConfigNames()
+		public static string[] GetConfigNames()
 		{
 			IsaConfigManager cm = saConfigManagerLibFactory.CreateInstance();
 			string bsNames = cm.ProfileStringRead(craftsMgtServiceConfig.GetConfigFileName("telvovia-Web"), "WebServer", "ConfigNames", "", 4096);
@@ -24,9 +24,9 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Fragt Konfiguration und Benutzer in einem kleinen Dialog ab und liefert die Daten der Konfiguration
-		/// (aus ihrem Abschnitt der INI, siehe craftsMgtConfigData.Init) mit dem Benutzer.
-		/// Abbruch, oder ohne GUI (craftsMgtTools.GUI_enabled): null.
+		/// Asks for configuration and user in a small dialog and returns the data of the configuration
+		/// (from its section of the INI, see craftsMgtConfigData.Init) with the user.
+		/// Cancelled, or without GUI (craftsMgtTools.GUI_enabled): null.
 		/// </summary>
 		public craftsMgtConfigData selectInteractive()
 		{
@@ -45,7 +45,7 @@ namespace craftsMgt
 				oConfig.Items.AddRange(GetConfigNames());
 				if (oConfig.Items.Count > 0)
 					oConfig.SelectedIndex = 0;
-				// OK erst mit Konfiguration und Benutzer
+				// OK only with configuration and user
 				EventHandler oPruefen = (s, e) => oOK.Enabled = oConfig.SelectedIndex >= 0 && oUser.Text.Trim() != "";
 				oConfig.SelectedIndexChanged += oPruefen;
 				oUser.TextChanged += oPruefen;

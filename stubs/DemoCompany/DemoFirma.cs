@@ -1,8 +1,8 @@
-// Demo-Firma für die Startbefehle und die Tests (steht für keine fremde Bibliothek): legt die Instanz "demo" an.
-// INI der Instanzen (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web"), Ordner $CRAFTS_CONFIG_DIR, sonst ~/.crafts):
-// [WebServer] ConfigNames bekommt "demo"; [demo] SqlConnect (verschlüsselt, Datenordner <Ordner der Instanz>/daten),
-// WorkFolder, HttpListen, StartForm; [WebViewClient] StartForms. Im Datenordner: Benutzer DEMO mit Web-Kennwort "demo".
-// Aufruf: DemoCompany.exe [Einstellungsordner]
+// Demo company for the start commands and the tests (stands in for no outside library): creates the instance "demo".
+// INI of the instances (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web"), folder $CRAFTS_CONFIG_DIR, else ~/.crafts):
+// [WebServer] ConfigNames gets "demo"; [demo] SqlConnect (encrypted, data folder <folder of the instance>/daten),
+// WorkFolder, HttpListen, StartForm. In the data folder: user DEMO with web password "demo".
+// Call: DemoCompany.exe [settings folder]
 using System;
 using System.IO;
 using System.Linq;
@@ -23,9 +23,9 @@ namespace DemoCompany
 		const string ServiceName = "telvovia-Web";
 
 		/// <summary>
-		/// Legt die Instanz an oder frischt sie auf (ein zweiter Aufruf ändert nichts) und liefert ihren Datenordner,
-		/// "" wenn die Datenbank nicht geöffnet werden konnte. Fehlende Tabellen legt ClassicDatabase leer an,
-		/// CodeUnits und Menu mit den Vorgabesätzen aus sql\.
+		/// Creates the instance or writes its values again (a second call changes nothing) and returns its data
+		/// folder, "" when the database could not be opened. ClassicDatabase creates missing tables empty,
+		/// CodeUnits and Menu with the seed rows of sql\.
 		/// </summary>
 		public static string Anlegen()
 		{
@@ -37,15 +37,14 @@ namespace DemoCompany
 			string bsConnect = "Data Source=" + bsDaten;
 			Directory.CreateDirectory(bsArbeit);
 
-			// vorhandene Instanzen bleiben in der Liste
-			string[] arNamen = cm.ProfileStringRead(bsIni, "WebServer", "ConfigNames", "", 4096).Split(';').Select(s => s.Trim()).Where(s => s != "").ToArray();
+			// existing instances stay in the list
+			string[] arNamen = craftsMgtConfigSelect.GetConfigNames();
 			if (!arNamen.Contains(Instanz, StringComparer.OrdinalIgnoreCase))
 				cm.ProfileStringWrite(bsIni, "WebServer", "ConfigNames", string.Join(";", arNamen.Concat(new[] { Instanz })));
 			cm.ProfileStringWrite(bsIni, Instanz, "SqlConnect", new craftsMgtPublicTools().EncryptString(bsConnect, null, null));
 			cm.ProfileStringWrite(bsIni, Instanz, "WorkFolder", bsArbeit);
 			cm.ProfileStringWrite(bsIni, Instanz, "HttpListen", HttpListen);
 			cm.ProfileStringWrite(bsIni, Instanz, "StartForm", "85;Startseite");
-			cm.ProfileStringWrite(bsIni, "WebViewClient", "StartForms", "85");
 
 			ClassicDatabase db = new ClassicDatabase();
 			db.OnCreateEnv += () => new HybridDbEnv();
@@ -53,8 +52,8 @@ namespace DemoCompany
 				return "";
 			try
 			{
-				// Web-Kennwort wie Formular 113 es setzt und CSession.Start es prüft: verschlüsselt mit dem
-				// Anmeldenamen (16 Zeichen, Blanks als 'x') als Schlüssel
+				// web password as form 113 sets it and CSession.Start checks it: encrypted with the login name
+				// (16 characters, blanks as 'x') as the key
 				CTalbeto_Benutzer recUser = db.Talbeto_Benutzer();
 				string bsPwd = new craftsMgtPublicTools().EncryptString(Kennwort, CVbsBase.KeyStr(Benutzer, 16).Replace(' ', 'x'), "");
 				if (recUser.FindFirst(CVbsBase.KeyStr(Benutzer, 20), 20))
