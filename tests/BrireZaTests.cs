@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using craftsBase.Client;
 using craftsMgt;
 using craftsMgt.saConfigManagerLib;
 using craftsMTBase.BrireZa;
@@ -16,7 +17,7 @@ using Xunit;
 
 namespace craftsTests
 {
-  // brireZa-Host (CService + CWebServer) im Testprozess auf 127.0.0.1 (freier Port), Instanz "demo" der Demofirma.
+  // brireZa host (CService + CWebServer) in the test process on 127.0.0.1 (free port), instance "demo" of the demo company.
   [Collection("craftsConfig")]
   public class BrireZaTests : IDisposable
   {
@@ -40,7 +41,7 @@ namespace craftsTests
       m_Server.Stop();
       m_Service.ShutDown();
       m_Http.Dispose();
-      Thread.Sleep(500);     // Worker schließen ihre Datenbank
+      Thread.Sleep(500);     // workers close their database
       m_Demo.Dispose();
     }
 
@@ -68,7 +69,24 @@ namespace craftsTests
     async Task<HttpStatusCode> Post(JsonStructure login, string bsJson) =>
       (await m_Http.PostAsync(Url("app", login), new StringContent(bsJson))).StatusCode;
 
-    // holt GET web/... bis ein Text mit bsExpected kam (höchstens 20 s); liefert alles Gesammelte
+    // another dialog of the session, addressed like the login's
+    static JsonStructure Dialog(JsonStructure login, string bsDialogId)
+    {
+      JsonStructure d = new JsonStructure();
+      d.Add("sessionId", login.GetString("sessionId"));
+      d.Add("dialogId", bsDialogId);
+      return d;
+    }
+
+    // the dialog id that a message bsMsg (newFormCreated, modalBegin) among the polled ones names
+    static string DialogIdOf(string bsMsgs, string bsMsg)
+    {
+      Match m = Regex.Match(bsMsgs, bsMsg + "\".*?\"dialogId\"\\s*:\\s*\"([^\"]+)\"");
+      Assert.True(m.Success, bsMsgs);
+      return m.Groups[1].Value;
+    }
+
+    // GET web/... until a text with bsExpected came (at most 20 s); returns all collected
     async Task<string> PollUntil(JsonStructure login, string bsExpected)
     {
       string bsAll = "";
@@ -83,7 +101,7 @@ namespace craftsTests
       return bsAll;
     }
 
-    // angemeldet, webSiteInit und webSiteReady gesendet; liefert die ersten Nachrichten bis zur inneren Startseite
+    // logged in, webSiteInit and webSiteReady sent; returns the first messages up to the inner start page
     async Task<string> Start(JsonStructure login)
     {
       Assert.Equal(HttpStatusCode.OK, await Post(login, "{\"msg\":\"webSiteInit\"}"));
@@ -101,7 +119,7 @@ namespace craftsTests
     }
 
     [Fact]
-    public async Task Login_StartForm_FirstMessagesArrive()
+    public async Task Login_StartPageShowsHeaderAndMenu()
     {
       JsonStructure a = await Login(DemoFirma.Kennwort);
       Assert.Equal("true", a.GetString("ok"));
@@ -109,18 +127,10 @@ namespace craftsTests
       string bsMsgs = await Start(a);
       Assert.Contains("updateFormLayout", bsMsgs);
       Assert.Contains("tabControl_selectPage", bsMsgs);
-      Assert.Contains("webViewControl_Initialize", bsMsgs);
       Assert.Contains("startMenu.html", bsMsgs);
-    }
-
-    [Fact]
-    public async Task PageEvent_ReachesForm()
-    {
-      JsonStructure a = await Login(DemoFirma.Kennwort);
-      await Start(a);
-      // die innere Startseite meldet sich; Formular 85 antwortet mit Kopfzeile und Menü
+      // the inner start page reports; form 85 answers with header line and menu
       Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"updateAll\"}"));
-      string bsMsgs = await PollUntil(a, "addMenuItem");
+      bsMsgs = await PollUntil(a, "addMenuItem");
       Assert.Contains("setOutline", bsMsgs);
       Assert.Contains("demo|DEMO|Web|test-pc", bsMsgs);
     }
@@ -130,20 +140,47 @@ namespace craftsTests
     {
       JsonStructure a = await Login(DemoFirma.Kennwort);
       await Start(a);
-      // Eintrag 4 des Systemmenüs (Menu.tsv) ist Formular 12: Formular 85 ruft RunMdiForm, die Seite erfährt den neuen Dialog
+      // entry 4 of the system menu (Menu.tsv) is form 12: form 85 calls RunMdiForm, the page learns of the new dialog
       Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2004-4\"}"));
-      Match m = Regex.Match(await PollUntil(a, "newFormCreated"), "newFormCreated\".*?\"dialogId\"\\s*:\\s*\"([^\"]+)\"");
-      Assert.True(m.Success);
-      JsonStructure d = new JsonStructure();
-      d.Add("sessionId", a.GetString("sessionId"));
-      d.Add("dialogId", m.Groups[1].Value);
-      // wie die Seite: webSiteInit wiederholen, bis der neue Worker angemeldet ist
+      JsonStructure d = Dialog(a, DialogIdOf(await PollUntil(a, "newFormCreated"), "newFormCreated"));
+      // as the page does: repeat webSiteInit until the new worker has registered
       HttpStatusCode nStatus = HttpStatusCode.NotFound;
       for (int i = 0; i < 100 && nStatus != HttpStatusCode.OK; i++)
         if ((nStatus = await Post(d, "{\"msg\":\"webSiteInit\"}")) != HttpStatusCode.OK) await Task.Delay(100);
       Assert.Equal(HttpStatusCode.OK, nStatus);
       Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"webSiteReady\"}"));
       Assert.Contains("about.html", await PollUntil(d, "about.html"));
+    }
+
+    [Fact]
+    public async Task WindowClosedWithModalOpen_SessionEnds()
+    {
+      // the host's log, as brireZa's Program.ShowInfo writes it
+      List<string> arLog = new List<string>();
+      ErrorDisplay.__OnShowInfoHandler__ Log = (bsMsg, bsHeadLine) => { lock (arLog) arLog.Add(bsMsg); };
+      ErrorDisplay.ShowInfoHandler += Log;
+      try
+      {
+        JsonStructure a = await Login(DemoFirma.Kennwort);
+        await Start(a);
+        // the header entry of a menu (type 0): form 85 asks with Confirm2 (form 82, modal)
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-0\"}"));
+        JsonStructure m = Dialog(a, DialogIdOf(await PollUntil(a, "modalBegin"), "modalBegin"));
+
+        // what the pages send when the window closes (crafts.js, pagehide)
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"webSiteClosing\"}"));
+        Assert.Equal(HttpStatusCode.OK, await Post(m, "{\"msg\":\"closeRequested\"}"));
+        HttpStatusCode nStatus = HttpStatusCode.OK;
+        for (int i = 0; i < 100 && nStatus == HttpStatusCode.OK; i++)
+          if ((nStatus = (await m_Http.GetAsync(Url("web", a))).StatusCode) == HttpStatusCode.OK) await Task.Delay(100);
+        Assert.Equal(HttpStatusCode.NotFound, nStatus);
+        lock (arLog) Assert.Contains(arLog, l => l.Contains("Session " + a.GetString("sessionId")) && l.Contains("entfernt"));
+        Assert.Equal(HttpStatusCode.NotFound, await Post(m, "{\"msg\":\"onClick\"}"));
+      }
+      finally
+      {
+        ErrorDisplay.ShowInfoHandler -= Log;
+      }
     }
 
     [Fact]

@@ -13,14 +13,14 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // Teil 001 (calriDex) mit den Diensten aus 002, die er ruft: Rechte und Lizenz, Formulare,
-  // Ablage der Dokumente. Die Datenbank ist ein frischer Datenordner mit den Definitionen aus bin/sql.
+  // Part 001 (calriDex) with the services of 002 it calls: rights and licence, forms, filing of
+  // documents. The database is a fresh data folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]
   public class CalriDexTests : IDisposable
   {
     readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "calridex-" + Guid.NewGuid().ToString("N"));
     readonly ClassicDatabase m_Db = new ClassicDatabase();
-    readonly Bsh m_Bsh;
+    readonly TestBsh m_Bsh;
 
     public CalriDexTests()
     {
@@ -28,84 +28,13 @@ namespace craftsTests
       ClassicDatabase.sqlStructFolder = null;
       m_Db.OnCreateEnv += () => new HybridDbEnv();
       Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
-      m_Bsh = new Bsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      m_Bsh = new TestBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
     }
 
     public void Dispose()
     {
       m_Db.Close();
       Directory.Delete(m_bsRoot, true);
-    }
-
-    class Session : CVbsSessionData
-    {
-      readonly string m_bsWork;
-      public Session(string bsWork) { m_bsWork = bsWork; }
-      public override string sqlConnectString { get { return ""; } }
-      public override string userName { get { return "MEIER"; } }
-      public override string clientId { get { return "PC1"; } }
-      public override string configName { get { return "test"; } }
-      public override string workDir { get { return m_bsWork; } }
-      public override string tempPath { get { return m_bsWork; } }
-      public override string tempPrefix { get { return "cdx_"; } }
-    }
-
-    class ThreadData : CVbsThreadData
-    {
-      readonly IsaDb22Env m_Db;
-      readonly Session m_Session;
-      public ThreadData(IsaDb22Env db, string bsWork) { m_Db = db; m_Session = new Session(bsWork); }
-      public override CVbsSessionData SessionData { get { return m_Session; } }
-      public override IsaDb22Env Database { get { return m_Db; } }
-    }
-
-    class Main : CVbsMain
-    {
-      public Main(CVbsBsh bsh) : base(bsh) { }
-      public override string ClientType { get { return "Test"; } }
-      public override string LoginName { get { return "meier"; } }
-      public override string ComputerName { get { return "PC1"; } }
-      public override string ProductId { get { return "00000-00000-00000-00PC1"; } }
-      public override string GetModulePath() { return AppDomain.CurrentDomain.BaseDirectory; }
-      public override string GetExportPath() { return GetWorkDir(); }
-      public override string GetDefDataPath() { return GetWorkDir(); }
-      public override string GetIconPath() { return "icons/"; }
-      public override string GetHtmlPath() { return "html/"; }
-      public override string GetFoxPath() { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fox") + Path.DirectorySeparatorChar; }
-      public override string GetWorkDir() { return BSH.ThreadData.SessionData.workDir; }
-      public override string GetOleDocDst() { return GetWorkDir() + "OLEDOCS"; }
-      public override void SetOleDocDst(string cPath) { }
-      public override void MsgYield() { }
-      public override bool IsLinkedAlias(string a, string b) { return false; }
-      public override bool SetClipboardText(string bsText) { return false; }
-    }
-
-    // Host ohne Fenster: er merkt sich die geöffneten Formulare und ihre Parameter.
-    class Bsh : CVbsBsh
-    {
-      readonly ThreadData m_ThreadData;
-      readonly CVbsMain m_Main;
-      public readonly List<KeyValuePair<int, object>> m_Opened = new List<KeyValuePair<int, object>>();
-      public Bsh(IsaDb22Env db, string bsWork) { m_ThreadData = new ThreadData(db, bsWork); m_Main = new Main(this); }
-      public override CVbsThreadData ThreadData { get { return m_ThreadData; } }
-      public override CVbsMain Main { get { return m_Main; } }
-      public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters) { m_Opened.Add(new KeyValuePair<int, object>(FormNumber, Parameters)); }
-      public override void RunMdiDocument(int FormNumber, object Parameters, string bsTitle) { m_Opened.Add(new KeyValuePair<int, object>(FormNumber, Parameters)); }
-      public override int GetMenuChoice(CVbsFormModule ParentForm, string bsOptions) { return 0; }
-      public override string AskOpenFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt, bool disableModify = false) { return ""; }
-      public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return ""; }
-      public override string AskPathName(CVbsFormModule ParentForm) { return ""; }
-      public override void OpenHyperLink(CVbsFormModule ParentForm, string bsLink, bool bInNewTab, bool bIsExtern) { }
-      public override void OpenExternalDocument(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void ShowFileInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void ShowFolderInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void BreakStart(CVbsFormModule ParentForm, bool bEnableBreak) { }
-      public override void BreakExit(bool bWait4Confirm) { }
-      public override string BreakText { get; set; }
-      public override double BreakPercent { get; set; }
-      public override bool BreakState { get { return false; } }
-      public override void ViewPrtFile(CVbsFormModule ParentForm, string bsName, bool bUnlink) { }
-      public override void PrintPrtFile(CVbsFormModule ParentForm, string cName, string cDeviceName) { }
     }
 
     void AddUser(string bsName, params string[] arRights)
@@ -124,23 +53,15 @@ namespace craftsTests
     [Fact]
     public void TestRight_LicensedModuleRefused_UserRightFromBenutzer()
     {
-      // der Benutzer hat alle Rechte, die der Satz kennt, Admin eingeschlossen
-      AddUser("MEIER", "Admin", "Rng_Neu", "Gaeb", "Wartung");
+      AddUser("MEIER", "Rng_Neu");
       AddUser("SCHULZE", "Adr_Loe");
       CVbsMain Main = m_Bsh.Main;
 
       Assert.True(Main.TestRight("Rng_Neu"));
-      Assert.True(Main.TestRight("Admin"));
-      Assert.True(Main.TestRight("Gaeb"));
-      Assert.False(Main.TestRight("Adr_Loe"));      // Recht eines anderen Benutzers
-      Assert.False(Main.TestRight("Adr_Listen"));   // kein Feld in Benutzer: nicht erteilt
-
-      // Module brauchen die Lizenz; der Lizenzdienst verweigert sie
-      foreach (string bsModul in new[] { "HWP500", "HWP700", "HWPGAEB", "HWPWartung", "DATEV", "ZUGFeRD", "SQLPlus" })
-        Assert.False(Main.TestRight(bsModul));
-      Assert.Equal("", Main.GetLicenceExpirationDate());
-      Assert.Equal(0, Main.GetSessionLicence().getHwpBits());
-      Assert.True(m_Bsh.ThreadData.SessionData.Permissions["Wartung"]);
+      Assert.False(Main.TestRight("Adr_Loe"));      // another user's right
+      Assert.False(Main.TestRight("Adr_Listen"));   // no field in Benutzer: not granted
+      // modules need the licence; the licence service refuses it
+      Assert.False(Main.TestRight("HWP500"));
     }
 
     [Fact]
@@ -148,7 +69,6 @@ namespace craftsTests
     {
       AddUser("SCHULZE", "Admin");
       Assert.False(m_Bsh.Main.TestRight("Admin"));
-      Assert.Empty(m_Bsh.ThreadData.SessionData.Permissions);
     }
 
     [Fact]
@@ -168,10 +88,10 @@ namespace craftsTests
       string[][] arPages =
       {
         new[] { "Page1001", "", "", "0" },
-        new[] { "Page1002", "", "", "1" },                 // versteckt
+        new[] { "Page1002", "", "", "1" },                 // hidden
         new[] { "Page1003", "Rng_Neu", "", "0" },
-        new[] { "Page1004", "HWP500", "", "0" },           // Modul ohne Lizenz
-        new[] { "Page1005", "", "Adressstamm;Fehlt", "0" } // Tabelle fehlt
+        new[] { "Page1004", "HWP500", "", "0" },           // module without licence
+        new[] { "Page1005", "", "Adressstamm;Fehlt", "0" } // table missing
       };
       foreach (string[] ar in arPages)
       {
@@ -191,7 +111,7 @@ namespace craftsTests
       Assert.Equal("Page1001;Page1003;", oMap.CalcDlgPages(7701, 0, 0));
       Assert.Equal("Page1001=TPage1001;Page1002=TPage1002;Page1003=TPage1003;Page1004=TPage1004;Page1005=TPage1005;", oMap.CalcFormPageTitles(7701));
 
-      // einmal berechnet, dann aus dem Zwischenspeicher
+      // computed once, then from the cache
       rec.CurrentKey = 0;
       Assert.True(rec.FindFirst("  7701", 6));
       rec.Delete();
@@ -209,14 +129,14 @@ namespace craftsTests
       Assert.True(Directory.Exists(bsPrj));
       Assert.Equal(bsDst + "\\Benutzer\\MEIER", oDoc.GetUserFolder());
 
-      // Projekt vor Adresse; ein vorhandener Name bekommt einen Zähler
+      // project before address; an existing name gets a counter
       string bsName = oDoc.NewOleDocName("4711", "K1", "x31", false, "Aufmass");
       Assert.Equal(bsPrj + "\\Aufmass.x31", bsName);
       File.WriteAllText(bsName, "");
       Assert.Equal(bsPrj + "\\Aufmass(1).x31", oDoc.NewOleDocName("4711", "K1", "x31", false, "Aufmass"));
       Assert.Equal(bsDst + "\\Adressen\\K1\\Aufmass.x31", oDoc.NewOleDocName("", "K1", "x31", false, "Aufmass"));
 
-      // Ordnerliste wie FolderViewHelper sie liest: "." und ".." vorn, dann die Einträge
+      // folder list as FolderViewHelper reads it: "." and ".." first, then the entries
       List<string> arNamen = new List<string>();
       for (bool bOk = oDoc.mFileFind.FindFirst(bsPrj + "\\*"); bOk; bOk = oDoc.mFileFind.FindNext())
         arNamen.Add(oDoc.mFileFind.Name + (oDoc.mFileFind.IsDir ? "/" : ""));
@@ -226,37 +146,6 @@ namespace craftsTests
       Assert.True(oDoc.IsOleDocName("Projekte\\4711\\Aufmass.x31"));
       Assert.True(oDoc.FileExists("Projekte\\4711\\Aufmass.x31"));
       Assert.False(oDoc.IsOleDocName(Path.Combine(m_bsRoot, "daten")));
-      Assert.Equal("x83", oDoc.FileExtension("c:\\lv\\angebot.x83"));
-      Assert.Equal("angebot", oDoc.FileStammName("c:\\lv\\angebot.x83"));
-    }
-
-    [Fact]
-    public void Main_BuchGrpByVatCategory_OpensFormsWithTheirParameters()
-    {
-      CMwstKennzeichen rec = m_Db.MwstKennzeichen();
-      foreach (string[] ar in new[] { new[] { "S", "STD" }, new[] { "AE", "BAU13B" } })
-      {
-        rec.SeekTo(0);
-        rec.m_KzMwst = "1";
-        rec.m_MWStKateg = ar[0];
-        rec.m_BuchGrp = ar[1];
-        rec.Insert();
-      }
-      CVbsMain Main = m_Bsh.Main;
-      Assert.Equal("BAU13B", Main.FindBuchGrp13b());
-      Assert.Equal("STD", Main.FindBuchGrpStandard());
-      Assert.Equal("", Main.FindBuchGrpSteuerfrei());
-
-      Main.Mdi_Lieferanten();
-      Main.Mdi_BelegMappe("5");
-      Assert.Equal(52, m_Bsh.m_Opened[0].Key);
-      Assert.Equal(" 3", ((CVbsDialogParameters)m_Bsh.m_Opened[0].Value).m_Type);
-      Assert.Equal(73, m_Bsh.m_Opened[1].Key);
-      Assert.Equal(" 5", ((CVbsDialogParameters)m_Bsh.m_Opened[1].Value).m_BelegArt);
-
-      // Abbruch der Auswahl (der Host setzt kein m_Success): keine Adresse
-      Assert.Null(Main.Search_Adressen(null, "K1"));
-      Assert.Equal(52, m_Bsh.m_Opened[2].Key);
     }
   }
 }

@@ -17,8 +17,8 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // Die Tests teilen statische Zustände (VbsMessageStack, ErrorDisplay, ClassicDatabase.sqlStructFolder):
-  // sie laufen mit den anderen Tests der Datenbank nacheinander.
+  // The tests share static state (VbsMessageStack, ErrorDisplay, ClassicDatabase.sqlStructFolder):
+  // they run one after another with the other database tests.
   [Collection("ClassicDatabase")]
   public class CraftsBaseTests : IDisposable
   {
@@ -95,7 +95,7 @@ namespace craftsTests
         Assert.False(VbsMessageStack.PostMessage(ref msg));
         Assert.Contains(m_Errors, e => e.Contains("unknown target"));
 
-        // beim Schließen einer Seite: still verworfen
+        // while a page closes: dropped silently
         m_Errors.Clear();
         msg = Msg("{\"target\":\"app:cbt_nobody\",\"msg\":\"webSiteClosing\"}");
         Assert.False(VbsMessageStack.PostMessage(ref msg));
@@ -114,9 +114,9 @@ namespace craftsTests
 
     #endregion
 
-    #region CVbsBase Text- und Schlüsselhilfen
+    #region CVbsBase text and key helpers
 
-    // Die Helfer sind geschützt: so ruft sie auch ein Formular-Skript.
+    // The helpers are protected: a form script calls them the same way.
     class Skript : CVbsBase
     {
       public override CVbsBsh BSH { get { return null; } }
@@ -169,74 +169,6 @@ namespace craftsTests
 
     #region CraftsFormHelper
 
-    class TestSession : CVbsSessionData
-    {
-      public override string sqlConnectString { get { return ""; } }
-      public override string userName { get { return "TEST"; } }
-      public override string clientId { get { return "TESTPC"; } }
-      public override string configName { get { return "test"; } }
-      public override string workDir { get { return Path.GetTempPath(); } }
-      public override string tempPath { get { return Path.GetTempPath(); } }
-      public override string tempPrefix { get { return "cbt_"; } }
-    }
-
-    class TestThreadData : CVbsThreadData
-    {
-      public saRecordLib.IsaDb22Env m_Database;
-      readonly TestSession m_Session = new TestSession();
-      public override CVbsSessionData SessionData { get { return m_Session; } }
-      public override saRecordLib.IsaDb22Env Database { get { return m_Database; } }
-    }
-
-    class TestMain : CVbsMain
-    {
-      public TestMain(CVbsBsh bsh) : base(bsh) { }
-      public override string ClientType { get { return "Test"; } }
-      public override string LoginName { get { return "test"; } }
-      public override string ComputerName { get { return "TESTPC"; } }
-      public override string ProductId { get { return ""; } }
-      public override string GetModulePath() { return AppDomain.CurrentDomain.BaseDirectory; }
-      public override string GetExportPath() { return Path.GetTempPath(); }
-      public override string GetDefDataPath() { return Path.GetTempPath(); }
-      public override string GetIconPath() { return "icons/"; }
-      public override string GetHtmlPath() { return "html/"; }
-      public override string GetFoxPath() { return Path.GetTempPath(); }
-      public override string GetWorkDir() { return Path.GetTempPath(); }
-      public override string GetOleDocDst() { return Path.GetTempPath(); }
-      public override void SetOleDocDst(string cPath) { }
-      public override void MsgYield() { }
-      public override bool IsLinkedAlias(string a, string b) { return false; }
-      public override bool SetClipboardText(string bsText) { return false; }
-    }
-
-    // Der Host der Formulare ohne Fenster: Dialoge öffnet er nicht, er merkt sie sich.
-    class TestBsh : CVbsBsh
-    {
-      public readonly TestThreadData m_ThreadData = new TestThreadData();
-      public readonly List<int> m_Opened = new List<int>();
-      readonly CVbsMain m_Main;
-      public TestBsh() { m_Main = new TestMain(this); }
-      public override CVbsThreadData ThreadData { get { return m_ThreadData; } }
-      public override CVbsMain Main { get { return m_Main; } }
-      public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters) { m_Opened.Add(FormNumber); }
-      public override void RunMdiDocument(int FormNumber, object Parameters, string bsTitle) { m_Opened.Add(FormNumber); }
-      public override int GetMenuChoice(CVbsFormModule ParentForm, string bsOptions) { return 0; }
-      public override string AskOpenFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt, bool disableModify = false) { return ""; }
-      public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return ""; }
-      public override string AskPathName(CVbsFormModule ParentForm) { return ""; }
-      public override void OpenHyperLink(CVbsFormModule ParentForm, string bsLink, bool bInNewTab, bool bIsExtern) { }
-      public override void OpenExternalDocument(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void ShowFileInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void ShowFolderInBrowser(CVbsFormModule ParentForm, string bsFileName) { }
-      public override void BreakStart(CVbsFormModule ParentForm, bool bEnableBreak) { }
-      public override void BreakExit(bool bWait4Confirm) { }
-      public override string BreakText { get; set; }
-      public override double BreakPercent { get; set; }
-      public override bool BreakState { get { return false; } }
-      public override void ViewPrtFile(CVbsFormModule ParentForm, string bsName, bool bUnlink) { }
-      public override void PrintPrtFile(CVbsFormModule ParentForm, string cName, string cDeviceName) { }
-    }
-
     class TestSite : ICraftsFormSite
     {
       public ICraftsForm AppForm { get; set; }
@@ -244,7 +176,7 @@ namespace craftsTests
       public void CloseModalPage() { }
     }
 
-    // Ein Formular-Skript wie die fmNNNNNN_code in 001: eine Seite mit einem Knopf C2001.
+    // A form script like the fmNNNNNN_code of 001: one page with a button C2001.
     class TestForm : CVbsFormModule
     {
       public int m_OnInit, m_Clicks, m_AfterInit;
@@ -266,7 +198,7 @@ namespace craftsTests
       public void OnAfterInit() { m_AfterInit++; }
     }
 
-    // Ein Dialog so verbunden wie in 003/007: Ziel registriert, Seite meldet webSiteInit/webSiteReady.
+    // A dialog joined as in 003/007: target registered, the page reports webSiteInit/webSiteReady.
     static CraftsFormHelper OpenForm(string bsId, TestForm form)
     {
       VbsMessageStack.RegisterTarget(bsId);
@@ -317,11 +249,11 @@ namespace craftsTests
         List<JsonStructure> web = DrainWeb("cbt_ctrl");
         Assert.Contains(web, m => m.GetString("script").StartsWith("pushButtonControl_Initialize('{\"fullControlName\":\"SubForm_C2001\""));
 
-        // "SubForm_C2001": erst die Seite "SubForm" (Teil vor '_'), dann ihr Knopf C2001
+        // "SubForm_C2001": first the page "SubForm" (part before '_'), then its button C2001
         Assert.True(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"SubForm_C2001\"}")));
         Assert.Equal(1, form.m_Clicks);
 
-        // unbekanntes Control der Seite und unbekannte Seite
+        // unknown control of the page and unknown page
         Assert.False(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"SubForm_C2099\"}")));
         Assert.Contains(m_Errors, e => e.Contains("SubForm unhandled messages"));
         Assert.False(helper.HandleMessage(Msg("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2001\"}")));
@@ -358,8 +290,8 @@ namespace craftsTests
 
     #region craftsGrid
 
-    // Ein Formular mit Grid wie fm004005: Tabelle, Schlüsselfilter über Grid_GenKeyPrefix und
-    // Satzfilter über Grid_RecordFilter werden in DalriRioMain gesetzt, SetupGrid in OnInit.
+    // A form with a grid like fm004005: table, key filter through Grid_GenKeyPrefix and record
+    // filter through Grid_RecordFilter are set in DalriRioMain, SetupGrid in OnInit.
     class GridForm : TestForm
     {
       public string m_ChangedTo;
@@ -432,7 +364,7 @@ namespace craftsTests
         Assert.Equal("a1 a2 a4", texte());
         Assert.Contains(DrainWeb("cbt_grid"), m => m.GetString("script").StartsWith("gridControl_modifyRows('{\"fullControlName\":\"DATA\""));
 
-        // weiter nach unten: höchstens anderthalb Seiten bleiben, oben fällt weg; B1 liegt außerhalb des Schlüsselfilters
+        // further down: at most one and a half pages stay, the top drops out; B1 lies outside the key filter
         Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"down\",\"count\":\"2\"}");
         Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"down\",\"count\":\"2\"}");
         PumpApp(helper, "cbt_grid");
@@ -445,7 +377,7 @@ namespace craftsTests
         PumpApp(helper, "cbt_grid");
         Assert.Equal("a4 a5 a6", texte());
 
-        // "DATA" ist der volle Name des Grids: die Ereignisse erreichen die Grid_-Methoden des Moduls
+        // "DATA" is the grid's full name: the events reach the module's Grid_ methods
         Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onChange\",\"control\":\"DATA\",\"rowId\":\"" + grid.Rows[1].RowId + "\"}");
         Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"1003\"}");
         PumpApp(helper, "cbt_grid");
@@ -486,7 +418,7 @@ namespace craftsTests
         Assert.False(exec.execute("rp9999", "", Path.Combine(bsWork, "out.spl")));
         Assert.Contains(trace, t => t.Contains("rp9999 wurde nicht gefunden"));
 
-        // ohne Crystal-Reports wird die .rpt nicht gesucht; mit: gefunden, aber abgelehnt
+        // without Crystal Reports the .rpt is not looked for; with it: found, but refused
         Assert.False(exec.execute("rp0001", "", Path.Combine(bsWork, "out.spl")));
         Assert.Contains(trace, t => t.Contains("rp0001 wurde nicht gefunden"));
         exec.enableCrystalReports(true);

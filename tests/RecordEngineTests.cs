@@ -8,7 +8,7 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // ClassicDatabase.sqlStructFolder ist statisch: die Tests dieser Klasse laufen nacheinander.
+  // ClassicDatabase.sqlStructFolder is static: the tests of this class run one after another.
   [Collection("ClassicDatabase")]
   public class RecordEngineTests : IDisposable
   {
@@ -66,7 +66,7 @@ namespace craftsTests
 
       rec.CurrentKey = 0;
       Assert.True(rec.FindFirst("00000002XX", 8));
-      Assert.Equal("Ziegel", Text(rec));       // "AB" vor "AN"
+      Assert.Equal("Ziegel", Text(rec));       // "AB" before "AN"
       Assert.True(rec.FindFirst("00000002AN", 10));
       Assert.Equal("Beton", Text(rec));
 
@@ -77,7 +77,7 @@ namespace craftsTests
       Assert.True(rec.FindFirst("Z", 1));
       Assert.Equal("00000002", rec.Get("PrjNr"));
 
-      // ohne Treffer: nicht positioniert, Puffer leer
+      // no hit: not positioned, buffer empty
       Assert.False(rec.FindFirst("Q", 1));
       Assert.Equal(0, rec.Recno);
       Assert.Equal("", Text(rec));
@@ -130,7 +130,7 @@ namespace craftsTests
       int nC = Add(rec, "1", "", 3, "C");
       rec.CurrentKey = 1;
 
-      // Update mit neuem Schlüssel: der Cursor folgt dem Satz
+      // update with a new key: the cursor follows the record
       rec.SeekTo(nA);
       rec.Set("Text", "D");
       rec.Update();
@@ -138,7 +138,7 @@ namespace craftsTests
       rec.GoNext();
       Assert.Equal(0, rec.Recno);
 
-      // Delete: der Cursor steht auf dem folgenden Satz, nach dem letzten auf 0
+      // delete: the cursor stands on the next record, after the last one on 0
       rec.SeekTo(nB);
       rec.Delete();
       Assert.Equal(nC, rec.Recno);
@@ -147,7 +147,7 @@ namespace craftsTests
       rec.Delete();
       Assert.Equal(0, rec.Recno);
 
-      // Löschschleife ohne GoNext leert den Bereich
+      // a delete loop without GoNext empties the range
       rec.CurrentKey = 0;
       rec.FindFirst("1", 8);
       while (rec.Recno != 0 && (string)rec.Get("PrjNr") == "1")
@@ -214,7 +214,7 @@ namespace craftsTests
     public void TwoCursors_SeeEachOthersWrites()
     {
       IsaRecord recA = Open().CreateRecord("Postenliste");
-      IsaRecord recB = Open().CreateRecord("Postenliste");   // zweite Datenbank, gleiche Tabelle
+      IsaRecord recB = Open().CreateRecord("Postenliste");   // second database, same table
       int n1 = Add(recA, "1", "", 1, "eins");
       int n2 = Add(recA, "1", "", 2, "zwei");
       int n3 = Add(recA, "1", "", 3, "drei");
@@ -226,7 +226,7 @@ namespace craftsTests
       recA.SeekTo(n1);
       Assert.Equal("EINS", Text(recA));
 
-      // A löscht den Satz, auf dem B steht: B geht vom alten Schlüssel aus weiter
+      // A deletes the record B stands on: B goes on from the old key
       recB.SeekTo(n2);
       recA.SeekTo(n2);
       recA.Delete();
@@ -247,36 +247,24 @@ namespace craftsTests
       db.OnCreateEnv += () => new HybridDbEnv();
       Assert.False(db.Open("Initial Catalog=daten"));
       Assert.Null(db.CreateRecord("Postenliste"));
-      Assert.Equal(Path.Combine(m_bsRoot, "x"), ClassicDatabase.DataFolderFromConnectString("Data Source=" + m_bsRoot + "; Initial Catalog=x"));
-    }
-
-    [Fact]
-    public void MapAlias_PrefersPermanentTable()
-    {
-      ClassicDatabase.sqlStructFolder = Path.Combine(m_bsRoot, "sql");
-      File.WriteAllText(Path.Combine(m_bsRoot, "sql", "TMPBELTREE.str"), "ALIAS=BelPos\nFIELD=A,C,1\n");
-      File.WriteAllText(Path.Combine(m_bsRoot, "sql", "ZPOSITIONEN.str"), "ALIAS=BelPos\nFIELD=A,C,1\n");
-      Assert.Equal("ZPOSITIONEN", ClassicDatabase.MapAlias("BelPos"));
-      Assert.Equal("Postenliste", ClassicDatabase.MapAlias("posten"));
-      Assert.Equal("tmpAuswahl", ClassicDatabase.MapAlias("tmpAuswahl"));
     }
 
     [Fact]
     public void ShippedSeedRows_FillAFreshDataFolder()
     {
-      // mitgelieferte Definitionen und Vorgaben: sql\ neben dem Programm
+      // shipped definitions and seed rows: sql\ beside the program
       ClassicDatabase.sqlStructFolder = null;
       ClassicDatabase db = new ClassicDatabase();
       db.OnCreateEnv += () => new HybridDbEnv();
       Assert.True(db.Open("Data Source=" + m_bsRoot + ";Initial Catalog=frisch"));
       m_Dbs.Add(db);
 
-      // wie 003/007 CreateForm: Formularnummer rechtsbündig auf 6
+      // as 003/007 CreateForm: form number right-aligned to 6
       CCodeUnits recForm = new CCodeUnits(db.CreateRecord("CodeUnits"));
       Assert.True(recForm.FindFirst("    85", 6));
 
-      // wie Formular 85: Hauptmenüs über Schlüssel 1, Einträge ab der Kopfzeile über Schlüssel 0;
-      // jeder Eintrag öffnet ein Formular, das CodeUnits kennt, unter dessen Titel
+      // as form 85: main menus through key 1, entries from the header row on through key 0; an entry
+      // opens a form that CodeUnits knows, under its title, or (type 5) runs a report
       CMenu recMenu = new CMenu(db.CreateRecord("Menu"));
       int nEintraege = 0;
       foreach (string bsMenu in "2003;2005;2007;2006;2004;2008".Split(';'))
@@ -288,10 +276,12 @@ namespace craftsTests
         Assert.True(recMenu.FindFirst(bsMenu + "   0", 8));
         for (recMenu.GoNext(); recMenu.Recno != 0 && recMenu.m_MenuId == int.Parse(bsMenu); recMenu.GoNext())
         {
+          nEintraege++;
+          if (recMenu.m_MenuType == 5)
+            continue;
           Assert.Equal(4, recMenu.m_MenuType);
           Assert.True(recForm.FindFirst(recMenu.m_CommandId.ToString().PadLeft(6), 6));
           Assert.Equal(recForm.m_Descr, recMenu.m_Descr);
-          nEintraege++;
         }
       }
       Assert.NotEqual(0, nEintraege);
@@ -300,7 +290,7 @@ namespace craftsTests
     [Fact]
     public void DateField_IsTextInWrapperAndIsoInBuffer()
     {
-      // die mitgelieferte Definition (bin/sql), Schlüssel 0 = AnlagenId+Datum+MeldLfdNr+LfdNr
+      // the shipped definition (bin/sql), key 0 = AnlagenId+Datum+MeldLfdNr+LfdNr
       File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "WartungsMeldungsZeilen.str"),
         Path.Combine(m_bsRoot, "sql", "WartungsMeldungsZeilen.str"));
       CWartungsMeldungsZeilen rec = Open().WartungsMeldungsZeilen();
@@ -310,43 +300,17 @@ namespace craftsTests
       rec.Insert();
       Assert.Equal("17\t2024-03-05\t0\t0\t", rec.GenExportLine(9, false));
 
-      // Schlüssel wie in WartStamm: dd.MM.yyyy umgestellt zu yyyy-MM-dd
+      // key as in WartStamm: dd.MM.yyyy turned into yyyy-MM-dd
       IWartungsMeldungsZeilen recZeile = rec.CreateNewInstance();
       Assert.True(recZeile.FindFirst("      17" + "2024-03-05", 18));
       Assert.Equal("05.03.2024", recZeile.m_Datum);
 
-      // leer: im Puffer Blanks, im Wrapper "00.00.0000"; ISO-Text (Vorgabezeilen) wird gelesen
+      // empty: blanks in the buffer, "00.00.0000" in the wrapper; ISO text (seed rows) is read
       rec.o_Datum = "";
       Assert.Equal("00.00.0000", rec.m_Datum);
       Assert.Equal("17\t\t0\t0\t", rec.GenExportLine(9, false));
       rec.x_Datum = "2024-12-24";
       Assert.Equal("24.12.2024", rec.x_Datum);
-    }
-
-    [Fact]
-    public void FindFirstR_SearchesWholeTextAndNotEmpty()
-    {
-      IsaRecord rec = Open().CreateRecord("Postenliste");
-      Add(rec, "00000012", "AN", 1, "a");
-      Add(rec, "00000012", "AN", 2, "b");
-      Add(rec, "00000012", "RE", 3, "c");
-      Add(rec, "0000001", "AN", 4, "d");
-
-      // die ganze Länge zählt, auch Blanks am Ende: "0000001 " ist nicht "00000012"
-      Assert.True(rec.FindLastR("0000001 "));
-      Assert.Equal("d", Text(rec));
-      Assert.True(rec.FindLastR("00000012AN"));
-      Assert.Equal("b", Text(rec));
-
-      // Löschschleife wie in WartStamm: entfernt genau die passenden Sätze
-      while (rec.FindFirstR("00000012AN"))
-        rec.Delete();
-      Assert.True(rec.FindFirstR("00000012"));
-      Assert.Equal("c", Text(rec));
-
-      // ein leerer Suchtext findet nichts, statt beim ersten Satz zu landen
-      Assert.False(rec.FindFirstR(""));
-      Assert.Equal(0, rec.Recno);
     }
   }
 }

@@ -8,12 +8,12 @@ using zennoTro.TableDef;
 namespace craftsTests
 {
   /// <summary>
-  /// Die mitgelieferten Tabellendefinitionen (009_craftsMgt/sql, 009_craftsMgt/fox) und die daraus
-  /// erzeugten Wrapper (009_craftsMgt/src/Database/&lt;Alias&gt;.cs).
+  /// The shipped table definitions (009_craftsMgt/sql, 009_craftsMgt/fox) and the wrappers generated
+  /// from them (009_craftsMgt/src/Database/&lt;Alias&gt;.cs).
   /// </summary>
   public class SchemaTests
   {
-    // Ordner 009_craftsMgt des Repositorys, gesucht ab dem Ausgabeordner aufwärts
+    // folder 009_craftsMgt of the repository, searched from the output folder upwards
     static string MgtFolder()
     {
       for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
@@ -78,7 +78,7 @@ namespace craftsTests
         else if (Unix(File.ReadAllText(bsWrapper)) != Unix(td.csCode()))
           arFehler.Add(td.Alias + ".cs weicht von " + Path.GetFileName(bsFile) + " ab (generate-wrappers.sh)");
       }
-      // ein erzeugter Wrapper ohne Definition ist veraltet
+      // a generated wrapper without a definition is stale
       foreach (string bsWrapper in Directory.GetFiles(bsDatabase, "*.cs"))
         if (Unix(File.ReadAllText(bsWrapper)).Contains("public partial class ClassicDatabase\n\t{\n\t\tpublic C")
           && !setAliases.Contains(Path.GetFileNameWithoutExtension(bsWrapper)))
@@ -89,8 +89,8 @@ namespace craftsTests
     [Fact]
     public void SharedWrapper_HasSameLayoutInEveryDefinition()
     {
-      // Ein Wrapper greift über die Feldnummer zu (GetI(1..n)); die temporäre Tabelle (fox/PAM00.STR) und
-      // die permanente (sql/BELEGPOSITIONEN.str) hinter CBelPos brauchen darum dieselben Felder und Schlüssel.
+      // A wrapper reads by field number (GetI(1..n)); the temporary table (fox/PAM00.STR) and the permanent
+      // one (sql/BELEGPOSITIONEN.str) behind CBelPos therefore need the same fields and keys.
       List<string> arFehler = new List<string>();
       Dictionary<string, string> dictErste = new Dictionary<string, string>(StringComparer.Ordinal);
       Dictionary<string, string> dictAufbau = new Dictionary<string, string>(StringComparer.Ordinal);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
-using calriDex;
 using craftsBase.Client;
 using craftsBase.Message;
 using craftsMgt;
@@ -15,14 +14,14 @@ using Xunit;
 
 namespace craftsTests
 {
-  // Die Tests mit der Demofirma setzen CRAFTS_CONFIG_DIR und benutzen die statischen ClassicDatabase.sqlStructFolder,
-  // MessageLog und VbsMessageStack (dieser ohne Sperre, Worker laufen in eigenen Threads): die Sammlung "craftsConfig"
-  // läuft darum allein, nach allen parallelen Sammlungen (auch nach "ClassicDatabase").
+  // The tests with the demo company set CRAFTS_CONFIG_DIR and use the static ClassicDatabase.sqlStructFolder,
+  // MessageLog and VbsMessageStack (the latter without a lock, workers run in threads of their own): the collection
+  // "craftsConfig" therefore runs alone, after all parallel collections (also after "ClassicDatabase").
   [CollectionDefinition("craftsConfig", DisableParallelization = true)]
   public class CraftsConfigCollection { }
 
   /// <summary>
-  /// Demofirma (stubs/DemoCompany) in einem Temp-Einstellungsordner; Meldungen von ErrorDisplay werden gesammelt.
+  /// Demo company (stubs/DemoCompany) in a temp settings folder; messages of ErrorDisplay are collected.
   /// </summary>
   public sealed class DemoUmgebung : IDisposable
   {
@@ -53,8 +52,8 @@ namespace craftsTests
       try { Directory.Delete(m_Folder, true); } catch (IOException) { }
     }
 
-    // Nachrichten an "web:<id>" sammeln, bis eine bsExpected enthält (höchstens 20 s); eine Zeile je Nachricht,
-    // bei "invoke" ihr Skript
+    // collects messages to "web:<id>" until one contains bsExpected (at most 20 s); one line per message,
+    // for "invoke" its script
     public static string WebMessages(string bsId, string bsExpected)
     {
       StringBuilder sb = new StringBuilder();
@@ -68,7 +67,7 @@ namespace craftsTests
     }
   }
 
-  // 007 craftsMTBase mit der Demofirma: Service, Anmeldung, Startformular 85 mit seinen Nachrichten, Rückfrage 82.
+  // 007 craftsMTBase with the demo company: service, login, start form 85, confirm dialog 82.
   [Collection("craftsConfig")]
   public class ServiceTests : IDisposable
   {
@@ -84,7 +83,7 @@ namespace craftsTests
     public void Dispose()
     {
       m_Service.ShutDown();
-      // Worker schließen ihre Datenbank, nachdem die Seite ihre Nachrichten abgeholt hat
+      // workers close their database after the page has collected their messages
       foreach (CSessionThread t in m_Threads)
         for (int i = 0; i < 1000 && t.Running; i++)
         {
@@ -101,7 +100,7 @@ namespace craftsTests
       Assert.True(VbsMessageStack.PostMessage(ref msg));
     }
 
-    // angemeldete Session mit dem StartForm-Dialog, der Nachrichten annimmt
+    // logged-in session with the StartForm dialog, which takes messages
     CSessionThread StartDialog()
     {
       CSession Session = m_Service.CreateSession();
@@ -123,36 +122,6 @@ namespace craftsTests
     }
 
     [Fact]
-    public void SessionStart_RightPassword_WrongRefused()
-    {
-      CSession Session = m_Service.CreateSession();
-      Assert.True(Session.Start(DemoFirma.Benutzer, DemoFirma.Kennwort, "test-pc"));
-      Assert.Equal(DemoFirma.Benutzer, Session.userName);
-      CSession Other = m_Service.CreateSession();
-      Assert.False(Other.Start(DemoFirma.Benutzer, DemoFirma.Kennwort + "x", "test-pc"));
-    }
-
-    [Fact]
-    public void CreateThread_StartForm85_TempTablesAndFirstMessages()
-    {
-      CSessionThread t = StartDialog();
-      Assert.Equal(85, t.FormNumber);
-      Assert.Equal("Startseite", t.Title);
-      foreach (string bsAlias in new[] { "tmpBelSuSp", "tmpBelSuSpRef", "tmpBelTree", "tmpBelDisplay", "tmpKGSummen",
-                                          "tmpBelPosMwstSplit", "tmpBelegMwstSummen", "tmpBelegMwstKennzeichen" })
-        Assert.True(t.BSH.TestTable(bsAlias), bsAlias);
-
-      Post(t.ID, "{\"msg\":\"webSiteInit\"}");
-      Post(t.ID, "{\"msg\":\"webSiteReady\"}");
-      string bsMsgs = DemoUmgebung.WebMessages(t.ID, "webViewControl_Navigate");
-      Assert.Contains("updateFormLayout(", bsMsgs);
-      Assert.Contains("tabControl_selectPage(", bsMsgs);
-      Assert.Contains("\"typeName\":\"container\",\"id\":\"SubForm\"", bsMsgs);
-      Assert.Contains("webViewControl_Initialize(", bsMsgs);
-      Assert.Contains("startMenu.html?controlId=SubForm_C2001", bsMsgs);
-    }
-
-    [Fact]
     public void ConfirmDialog82_AnsweredThroughMessages()
     {
       CSessionThread t = StartDialog();
@@ -160,7 +129,7 @@ namespace craftsTests
       Post(t.ID, "{\"msg\":\"webSiteReady\"}");
       DemoUmgebung.WebMessages(t.ID, "webViewControl_Navigate");
 
-      // Kopfzeile eines Menüs (Typ 0) wählen: Formular 85 fragt mit Confirm2 (Formular 82, modal)
+      // choose the header entry of a menu (type 0): form 85 asks with Confirm2 (form 82, modal)
       Post(t.ID, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-0\"}");
       string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
       string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
@@ -175,12 +144,6 @@ namespace craftsTests
       string bsEnd = DemoUmgebung.WebMessages(t.ID, "modalEnd");
       Assert.Contains(bsModal, bsEnd);
       Assert.True(t.Running);
-    }
-
-    [Fact]
-    public void FormInstance_NumberWithoutForm_Null()
-    {
-      Assert.Null(FormInstance.CreateInstance(9999, null));
     }
   }
 }

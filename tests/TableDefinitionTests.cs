@@ -26,7 +26,7 @@ namespace craftsTests
       "SQLKEYDEF=[PrjNr],[Datum] DESC",
     };
 
-    // Definition in eine Datei schreiben (CRLF wie unter Windows) und lesen
+    // writes the definition to a file (CRLF as under Windows) and reads it
     static TableDefinition Parse(params string[] arLines)
     {
       string bsFile = Path.Combine(Path.GetTempPath(), "td_" + Guid.NewGuid().ToString("N") + ".str");
@@ -61,7 +61,7 @@ namespace craftsTests
     [Fact]
     public void Parse_FehlerhafteDefinitionWirft()
     {
-      // doppeltes Feld (auch in anderer Schreibweise), Schlüssel vor seinem Feld, unbekannter Typ
+      // field twice (also in other case), key before its field, unknown type
       Assert.Throws<ArgumentException>(() => Parse("ALIAS=X", "FIELD=A,C,2", "FIELD=a,N,4"));
       Assert.Throws<ArgumentException>(() => Parse("ALIAS=X", "KEY=K,A", "FIELD=A,C,2"));
       Assert.Throws<FormatException>(() => Parse("ALIAS=X", "FIELD=A,X,2"));

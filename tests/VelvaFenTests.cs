@@ -11,9 +11,9 @@ using Xunit;
 
 namespace craftsTests
 {
-  // Einstellungswerkzeug 006 unter X (Xvfb, DISPLAY): MainForm mit ihren Einstellungs-Controls, INI in einem
-  // Temp-Ordner (CRAFTS_CONFIG_DIR). Klick-Handler werden per Reflection gerufen; die modalen Fenster
-  // (TextInput, MessageBox) beantwortet ein WinForms-Timer, der in deren Nachrichtenschleife läuft.
+  // Settings tool 006 under X (Xvfb, DISPLAY): MainForm with its setting controls, INI in a temp folder
+  // (CRAFTS_CONFIG_DIR). Click handlers are called through reflection; the modal windows (TextInput,
+  // MessageBox) are answered by a WinForms timer that runs in their message loop.
   [Collection("craftsConfig")]
   public class VelvaFenTests : IDisposable
   {
@@ -27,7 +27,7 @@ namespace craftsTests
 
     readonly System.Collections.Generic.List<MainForm> m_Forms = new System.Collections.Generic.List<MainForm>();
 
-    // MainForm wie Program.Main sie erzeugt; ihr Status-Timer wird mit ihr beendet
+    // MainForm as Program.Main creates it; its status timer ends with it
     MainForm Open()
     {
       MainForm oForm = new MainForm();
@@ -60,7 +60,7 @@ namespace craftsTests
     static T Field<T>(MainForm oForm, string bsName) =>
       (T)typeof(MainForm).GetField(bsName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
 
-    // beantwortet das nächste modale Fenster, sobald es offen ist
+    // answers the next modal window as soon as it is open
     static Timer Answer(Action<Form> fnAnswer)
     {
       Timer oTimer = new Timer { Interval = 50 };
@@ -122,7 +122,7 @@ namespace craftsTests
     {
       Write("default", "HttpListen", "http://127.0.0.1:8080/");
       MainForm oForm = Open();
-      // keine Rückfrage: ein offenes Fenster bliebe unbeantwortet, der Timer läuft ins Leere
+      // no question: an open window would stay unanswered, the timer runs into nothing
       using (Answer(d => d.DialogResult = DialogResult.Yes))
         Click(oForm, "buttonInstanceRemove_Click");
       Assert.Equal("default", Read("WebServer", "ConfigNames"));
@@ -170,7 +170,7 @@ namespace craftsTests
       Assert.Equal("srv", oConn["Data Source"]);
       Assert.Equal("ge;heim", oConn["Password"]);
 
-      // andere Instanz: eigener Abschnitt, leer; zurück: gespeicherte Werte
+      // other instance: its own section, empty; back: the saved values
       ComboBox oCombo = Field<ComboBox>(oForm, "comboBoxInstanceNames");
       oCombo.SelectedItem = "zweit";
       Assert.Equal("", oHttp.textBox.Text);

@@ -12,10 +12,10 @@ using Xunit;
 
 namespace craftsTests
 {
-  // Desktop-Client 003 unter X (Xvfb) mit der Demofirma (DemoUmgebung, ServiceTests.cs). Die internen Klassen
-  // (Program, craftsWebViewSession, craftsWebViewSettings) per Reflection. Das WebView2 ist der Stand-in aus
-  // stubs/WebView2: er spielt webSiteInit/webSiteReady der Seite und sammelt, was der Client der Seite schickt.
-  // Modale Fenster (Konfigurationswahl, MessageBox) beantwortet ein WinForms-Timer in deren Nachrichtenschleife.
+  // Desktop client 003 under X (Xvfb) with the demo company (DemoUmgebung, ServiceTests.cs). The internal classes
+  // (Program, craftsWebViewSession, craftsWebViewSettings) through reflection. The WebView2 is the stand-in of
+  // stubs/WebView2: it plays the page's webSiteInit/webSiteReady and collects what the client sends to the page.
+  // Modal windows (configuration choice, MessageBox) are answered by a WinForms timer in their message loop.
   [Collection("craftsConfig")]
   public class WebViewClientTests : IDisposable
   {
@@ -26,8 +26,8 @@ namespace craftsTests
 
     public WebViewClientTests()
     {
-      craftsMgtTools.GUI_enabled = true;   // der Desktop-Client fragt im Fenster (andere Tests schalten es ab)
-      // Einstellungen sind statisch: leer = Vorgabe beim nächsten Lesen
+      craftsMgtTools.GUI_enabled = true;   // the desktop client asks in a window (other tests switch it off)
+      // settings are static: empty = default on the next read
       foreach (string bsName in new[] { "DefaultFormUri", "StartForms", "MainResourcePath" })
         SettingProperty(bsName).SetValue(null, "");
     }
@@ -49,7 +49,7 @@ namespace craftsTests
 
     static string Setting(string bsName) => (string)SettingProperty(bsName).GetValue(null);
 
-    // beantwortet jedes modale Fenster, das sich öffnet, bis der Timer entsorgt wird; ohne den Knopf: schließen
+    // answers every modal window that opens until the timer is disposed; without the button: close it
     static System.Windows.Forms.Timer Answer(string bsButton)
     {
       System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -58,7 +58,7 @@ namespace craftsTests
         foreach (Form oDialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Tag == null).ToArray())
         {
           oDialog.Tag = "beantwortet";
-          // nach dem Tick, damit eine Rückfrage, die der Klick öffnet, ihre eigene Schleife bekommt
+          // after the tick, so that a question the click opens gets its own loop
           oDialog.BeginInvoke((Action)(() =>
           {
             Button oButton = oDialog.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Contains(bsButton));
@@ -106,20 +106,21 @@ namespace craftsTests
     public void MainForm_OneTabPerStartPage_FormCodeRan()
     {
       Write("WebViewClient", "StartForms", "85;12");
-      // Programmordner mit '/' statt des '\' der Vorgabe: der Testlauf hat kein MONO_IOMAP
+      // program folder with '/' instead of the default's '\': the test run has no MONO_IOMAP
       Write("WebViewClient", "WebViewFolder", craftsMgtTools.GetMainModulePath());
-      Call("Program", "ReadSettings", "WebViewClient");   // wie Program.Main vor dem Start
+      Call("Program", "ReadSettings", "WebViewClient");   // as Program.Main before the start
       using (Answer("OK"))
         Assert.True((bool)Call("craftsWebViewSession", "Start"), string.Join("\n", m_Demo.Fehler));
       MainForm oForm = null;
+      int nTabsAdded = 0;
       try
       {
         oForm = new MainForm();
-        oForm.Show();                                        // wie Application.Run
+        oForm.Show();                                        // as Application.Run
         TabControl oTabs = oForm.Controls.OfType<TabControl>().Single();
         Assert.Equal(2, oTabs.TabPages.Count);
 
-        // die Seite (Stand-in) meldet sich, der Formular-Code läuft (OnInit) und legt sein Layout in die Schlange
+        // the page (stand-in) reports, the form code runs (OnInit) and queues its layout
         WebView2[] aViews = oTabs.TabPages.Cast<TabPage>().Select(p => p.Controls.OfType<CraftsFormControl>().Single().Controls.OfType<WebView2>().Single()).ToArray();
         Func<WebView2, bool> fnLayout = v => v.CoreWebView2 != null && v.CoreWebView2.PostedWebMessages.Any(m => m.Contains("updateFormLayout"));
         DateTime dtEnde = DateTime.Now.AddSeconds(10);
@@ -130,10 +131,12 @@ namespace craftsTests
         }
         Assert.All(aViews, v => Assert.True(fnLayout(v)));
         Assert.Empty(m_Demo.Fehler);
+        // the user closes one tab, then the window: removing its last tab opens nothing
+        oTabs.TabPages[1].Controls.OfType<CraftsFormControl>().Single().ClosePageInteractive();
+        oTabs.ControlAdded += (s, e) => nTabsAdded++;
       }
       finally
       {
-        // mehrere Reiter: Rückfrage beim Schließen
         using (Answer("OK"))
         {
           oForm?.Close();
@@ -142,6 +145,7 @@ namespace craftsTests
         Call("craftsWebViewSession", "Close");
       }
       Assert.Empty(MainForm.AllForms);
+      Assert.Equal(0, nTabsAdded);
     }
   }
 }
