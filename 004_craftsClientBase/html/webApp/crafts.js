@@ -27,7 +27,7 @@
  *       The topmost craftsPage.html (without frame) is a tab bar: newFormCreated opens a
  *       new tab, formClosed removes it. modalBegin lays the modal dialog as a frame
  *       (...&frame=1&modal=1) over the dialog, modalEnd removes it. The x of a tab/dialog
- *       sends closeRequested; closing/leaving the page sends webSiteClosing (sendBeacon).
+ *       sends closeRequested; closing/leaving the page sends webSiteClosing (sendBeacon; a modal dialog's page sends closeRequested).
  *       Start: webSiteInit, then webSiteReady (both with target "app:<d>").
  *  WebView2 (003): page -> host chrome.webview.postMessage(JSON text); host -> page
  *       PostWebMessageAsString(JSON) as message event. webSiteInit carries "target":"dlg:NNNNNN"
