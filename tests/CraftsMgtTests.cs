@@ -1,6 +1,10 @@
 using System;
+using System.IO;
 using craftsMgt;
+using craftsMgt.Database;
+using craftsMgt.saScriptLib;
 using Xunit;
+using zennoTro.Hybrid;
 
 namespace craftsTests
 {
@@ -70,6 +74,191 @@ namespace craftsTests
       Assert.Equal("01.03.2024", craftsMgtTools.DateToString(craftsMgtTools.TagzahlToDate(n + 2)));
       Assert.Equal(0, craftsMgtTools.DateToTagzahl(craftsMgtTools.DateFromString("")));
       Assert.Equal("", craftsMgtTools.DateToString(craftsMgtTools.TagzahlToDate(0 + 1)));
+    }
+  }
+
+  public class CraftsMgtTextTests
+  {
+    [Fact]
+    public void TextFile_OemCodePage_ReadsAndWritesAnew()
+    {
+      string bsFile = Path.Combine(Path.GetTempPath(), "oem-" + Guid.NewGuid().ToString("N") + ".dat");
+      try
+      {
+        // "Müller" and "Maß" in the DOS code page (ü 0x81, ß 0xE1), the last line without break
+        File.WriteAllBytes(bsFile, new byte[] { 0x4D, 0x81, 0x6C, 0x6C, 0x65, 0x72, 13, 10, 0x4D, 0x61, 0xE1 });
+        IsaTextFile oFile = new craftsMgtTextFile();
+        oFile.FileName = bsFile;
+        oFile.OEMCode = true;
+        Assert.True(oFile.Open(false));
+        Assert.Equal("Müller", oFile.NextLine);
+        Assert.False(oFile.EOF);
+        Assert.Equal("Maß", oFile.NextLine);
+        Assert.True(oFile.EOF);
+        Assert.Equal("", oFile.NextLine);
+        oFile.Close();
+
+        // Open(true) starts the existing file anew, here in the Windows code page, lines end in CR LF
+        oFile.OEMCode = false;
+        Assert.True(oFile.Open(true));
+        oFile.NextLine = "Grüße";
+        oFile.Close();
+        Assert.Equal(new byte[] { 0x47, 0x72, 0xFC, 0xDF, 0x65, 13, 10 }, File.ReadAllBytes(bsFile));
+
+        oFile.FileName = bsFile + ".fehlt";
+        Assert.False(oFile.Open(false));
+      }
+      finally
+      {
+        File.Delete(bsFile);
+      }
+    }
+
+    [Fact]
+    public void TextML_LinesAppendAndWrap()
+    {
+      craftsMgtTextML oText = new craftsMgtTextML();
+      oText.Text = "Kopf\r\nzweite\nletzte";
+      Assert.Equal(3, oText.LineCount);
+      Assert.Equal("letzte", oText.Line(2));
+      Assert.Equal("", oText.Line(3));
+      oText.AppendLine("neu");
+      Assert.Equal("Kopf\r\nzweite\nletzte\r\nneu\r\n", oText.Text);
+      Assert.Equal(4, oText.LineCount);          // a closing break starts no further line
+
+      oText.Text = "Mauerwerk aus Kalksandstein\r\n\r\nAbcdefghijkl\r\n";
+      oText.FormatLines(10);
+      Assert.Equal("Mauerwerk\r\naus\r\nKalksandst\r\nein\r\n\r\nAbcdefghij\r\nkl\r\n", oText.Text);
+      Assert.Equal(7, oText.LineCount);
+
+      oText.TextBase64 = "TWHDnw0K";             // UTF-8
+      Assert.Equal("Maß\r\n", oText.Text);
+    }
+
+    [Fact]
+    public void TextML_MeasurementChainValues()
+    {
+      craftsMgtTextML oText = new craftsMgtTextML();
+      oText.Text = "# Erdgeschoss\r\n"
+        + "Wand Nord: 2,5*(3+1,5)\r\n"      // label, and one expression over two lines
+        + "-0,25 \"Tür\" =\r\n"
+        + "4/0=\r\n"
+        + "2.5*2";                           // open tail
+      Assert.Equal(11.0, oText.ValueOfLine(2), 6);
+      Assert.Equal(0.0, oText.ValueOfLine(3));
+      Assert.Equal(5.0, oText.ValueOfLine(4), 6);
+      Assert.Equal(16.0, oText.ValueOfAll(), 6);
+    }
+  }
+
+  [Collection("ClassicDatabase")]
+  public class OzCalculatorTests : IDisposable
+  {
+    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "ozcalc-" + Guid.NewGuid().ToString("N"));
+    readonly ClassicDatabase m_Db = new ClassicDatabase();
+    readonly CBelege m_Vorlauf;
+    readonly CBelKopfExt m_VorlaufEx;
+
+    public OzCalculatorTests()
+    {
+      ClassicDatabase.sqlStructFolder = null;
+      m_Db.OnCreateEnv += () => new HybridDbEnv();
+      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
+      m_Vorlauf = m_Db.Belege();
+      m_VorlaufEx = m_Db.BelKopfExt();
+      m_Vorlauf.m_TITEL = true;
+      m_VorlaufEx.m_Untertitel = 1;
+    }
+
+    public void Dispose()
+    {
+      m_Db.Close();
+      Directory.Delete(m_bsRoot, true);
+    }
+
+    IcraftsMgtOzCalculator Calc()
+    {
+      IcraftsMgtOzCalculator oCalc = new craftsMgtOzCalculator();
+      oCalc.Init(m_Vorlauf, m_VorlaufEx);
+      return oCalc;
+    }
+
+    [Fact]
+    public void GaebMask_NumbersPatternsAndBreakdown()
+    {
+      m_Vorlauf.m_OZMASKE = "01.1.0010";
+      m_VorlaufEx.m_GaebOz = "1122PPPPI";
+      IcraftsMgtOzCalculator oCalc = Calc();
+      Assert.Equal(2, oCalc.GetTitel());
+      Assert.Equal("2NR1", oCalc.GetPattern("T2"));
+      Assert.Equal("4NR0010", oCalc.GetPattern("P1"));
+      Assert.Equal("1AL", oCalc.GetPattern("U1"));
+      Assert.Equal("", oCalc.GetPattern("T3"));
+      Assert.Equal("01020010A", oCalc.CalcGaebOzEx("1.2.10.A", 3, true));
+      Assert.Equal("0102", oCalc.CalcGaebOzEx("1.2", 2, false));
+      Assert.Equal("1122PPPPI", oCalc.GetGaeb90Maske());
+
+      // editing a level switches the detailed breakdown on; a new Init reads it back
+      oCalc.SetPattern("P1", "3NL020");
+      Assert.Equal("01.1.020", m_Vorlauf.m_OZMASKE);
+      Assert.Equal("#2231", m_VorlaufEx.m_GaebOz);
+      Assert.Equal("2NR;2NR;3NL;1AL", m_VorlaufEx.m_OzFormel);
+      Assert.Equal("010210 A", Calc().CalcGaebOzEx("1.2.10.A", 3, true));
+
+      // an imported bill of quantities brings its own levels: a lot and one title
+      oCalc.ResetAll();
+      oCalc.AddLos(1, true, 2);
+      oCalc.AddTitel(2, true, 0);
+      oCalc.AddPosition(4, true, 0);
+      Assert.True(m_VorlaufEx.m_Lose);
+      Assert.True(m_Vorlauf.m_TITEL);
+      Assert.Equal(0, m_VorlaufEx.m_Untertitel);
+      Assert.Equal("L11PPPP", oCalc.GetGaeb90Maske());
+      Assert.Equal("1NR01", oCalc.GetPattern("T1"));
+    }
+
+    [Fact]
+    public void Oenorm_NumberAndRecordTypes()
+    {
+      m_VorlaufEx.m_GAEBArtMo = true;           // LG and ULG, ÖNORM numbering
+      IcraftsMgtOzCalculator oCalc = Calc();
+      CBelPos rPos = m_Db.BelPos();
+      rPos.m_PosNr = "1.2.3A";
+      rPos.m_Ebene = 3;
+      rPos.m_SatzArt = 7;
+      Assert.Equal("010203A", oCalc.CalcOenormOzR(rPos));
+      Assert.Equal("03A ", oCalc.CalcGaebOzEx("1.2.3A", 3, true).Substring(4));
+      Assert.Equal("#224", oCalc.GetOenormMaske());
+      Assert.Equal("E", oCalc.GetOenormSatzArt_Header(1));
+      Assert.Equal("F", oCalc.GetOenormSatzArt_Header(2));
+      Assert.Equal("N", oCalc.GetOenormSatzArt_Header(3));
+      Assert.Equal("", oCalc.GetOenormSatzArt_Header(4));
+      Assert.Equal("U", oCalc.GetOenormSatzArt_Summe(1));
+      Assert.Equal("T", oCalc.GetOenormSatzArt_Summe(2));
+      Assert.Equal("O", oCalc.GetOenormSatzArt_Text(3));
+      rPos.m_PosNr = "";
+      Assert.Equal("", oCalc.CalcOenormOzR(rPos));
+
+      m_VorlaufEx.m_Untertitel = 0;              // a single group level has no ÖNORM form
+      Assert.Equal("", Calc().GetOenormMaske());
+    }
+
+    [Fact]
+    public void DocumentIndex_IsThePrefixOfTheDocumentKey()
+    {
+      CBelKalkGruppen rec = m_Db.BelKalkGruppen();
+      foreach (string bsBelNr in new[] { "00000002", "00000001" })
+      {
+        rec.SeekTo(0);
+        rec.m_PrjNr = "PRJ1";
+        rec.m_BelArt = "RE";
+        rec.m_BelNr = bsBelNr;
+        rec.m_Nr = "01";
+        rec.Insert();
+      }
+      Assert.True(rec.FindFirst("PRJ1    RE00000002", (int)DbBelegIndex.ixBelKalkGruppe_BelegNr));
+      Assert.Equal("00000002", rec.m_BelNr);
+      Assert.False(rec.FindFirst("PRJ1    RE00000003", (int)DbBelegIndex.ixBelKalkGruppe_BelegNr));
     }
   }
 }

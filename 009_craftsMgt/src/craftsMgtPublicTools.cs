@@ -6,17 +6,17 @@ using System.Text;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Öffentliche Hilfsfunktionen (Verschlüsselung von Kennwörtern und Verbindungsdaten).
+	/// Public helpers (encryption of passwords and connection data, files as Base64).
 	/// </summary>
 	public class craftsMgtPublicTools
 	{
-		// Schlüssel, wenn der Aufrufer keinen angibt (null oder "")
+		// key when the caller gives none (null or "")
 		const string m_DefaultKey = "craftsMgt.Standardschluessel";
 
 		/// <summary>
-		/// Verschlüsselt einen Text: AES (CBC) mit Schlüssel und IV aus SHA-256 von Schlüssel bzw. IV-Text, Ergebnis Base64.
-		/// Gleiche Eingaben geben gleiches Ergebnis, denn gespeicherte Kennwörter werden verschlüsselt verglichen.
-		/// Auch "" ergibt einen nicht leeren Text, damit ein leeres Kennwort nie einem fehlenden gleicht.
+		/// Encrypts a text: AES (CBC) with key and IV from SHA-256 of the key and the IV text, result Base64.
+		/// Equal input gives equal output, because stored passwords are compared encrypted.
+		/// "" too gives a non-empty text, so that an empty password never equals a missing one.
 		/// </summary>
 		public string EncryptString(string bsText, string bsKey, string bsIV)
 		{
@@ -29,7 +29,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Entschlüsselt einen mit <see cref="EncryptString"/> erzeugten Text; leer oder nicht entschlüsselbar ergibt "".
+		/// Decrypts a text made by <see cref="EncryptString"/>; empty or undecryptable gives "".
 		/// </summary>
 		public string DecryptString(string bsText, string bsKey, string bsIV)
 		{
@@ -53,8 +53,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Schreibt die Base64-Daten (z.B. eine hochgeladene Datei) als Datei; false, wenn der Text
-		/// kein Base64 ist oder die Datei nicht geschrieben werden kann.
+		/// Writes the Base64 data (e.g. an uploaded file) as a file; false when the text is not
+		/// Base64 or the file cannot be written.
 		/// </summary>
 		public bool SaveFileFromBase64Text(string bsFileName, string bsBase64)
 		{
@@ -74,6 +74,25 @@ namespace craftsMgt
 			catch (UnauthorizedAccessException)
 			{
 				return false;
+			}
+		}
+
+		/// <summary>
+		/// The file's bytes as Base64 (to embed it in an XML file); "" when it cannot be read.
+		/// </summary>
+		public string ReadFileAsBase64Text(string bsFileName)
+		{
+			try
+			{
+				return Convert.ToBase64String(File.ReadAllBytes(bsFileName));
+			}
+			catch (IOException)
+			{
+				return "";
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return "";
 			}
 		}
 

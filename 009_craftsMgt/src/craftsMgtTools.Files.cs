@@ -8,8 +8,8 @@ namespace craftsMgt
 		#region Zahlen
 
 		/// <summary>
-		/// Vergleicht zwei Zahlen auf nDec Nachkommastellen (kaufmännisch gerundet): -1, wenn d1
-		/// kleiner ist, 0 bei Gleichheit, 1, wenn d1 größer ist. (0,004; 0; 2) gibt 0.
+		/// Compares two numbers on nDec decimals (rounded half away from zero): -1 when d1 is
+		/// smaller, 0 when equal, 1 when d1 is greater. (0,004; 0; 2) gives 0.
 		/// </summary>
 		public static int DoubleCompare(double d1, double d2, int nDec)
 		{
@@ -24,8 +24,8 @@ namespace craftsMgt
 		#region Dateien
 
 		/// <summary>
-		/// Legt den Ordner samt fehlender Oberordner an; true, wenn er danach da ist (auch wenn es
-		/// ihn schon gab). Mit bMeldung wird ein Fehler angezeigt.
+		/// Creates the folder with any missing parent folders; true when it exists afterwards (also
+		/// when it existed before). With bMeldung an error is shown.
 		/// </summary>
 		public static bool CreateDirEx(string bsPath, bool bMeldung)
 		{
@@ -44,13 +44,27 @@ namespace craftsMgt
 			return Directory.Exists(bsPath);
 		}
 
+
+		/// <summary>
+		/// Name of a file that does not exist yet, in bsPath ("" = the temporary folder of the
+		/// user), with the extension bsExt (".xml"); the file itself is not created.
+		/// </summary>
+		public static string CreateTempFileName(string bsPath, string bsExt)
+		{
+			string bsFolder = string.IsNullOrEmpty(bsPath) ? Path.GetTempPath() : bsPath;
+			string bsFileName;
+			do
+				bsFileName = Path.Combine(bsFolder, "tmp" + Guid.NewGuid().ToString("N").Substring(0, 8) + bsExt);
+			while (File.Exists(bsFileName));
+			return bsFileName;
+		}
 		#endregion
 
 		#region COM
 
 		/// <summary>
-		/// Legt das COM-Objekt zur Klassen-ID (ohne Klammern) an; null, wenn die Klasse auf diesem
-		/// Rechner nicht registriert ist oder es kein COM gibt.
+		/// Creates the COM object of the class id (without braces); null when the class is not
+		/// registered on this machine or there is no COM.
 		/// </summary>
 		public static object CreateCOMObject(string bsClsId)
 		{

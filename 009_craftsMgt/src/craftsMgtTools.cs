@@ -9,13 +9,13 @@ using System.Windows.Forms;
 namespace craftsMgt
 {
 	/// <summary>
-	/// Umwandlungen und Hilfen, die alle Teile benutzen. Zahlen und Daten im deutschen Format
-	/// (1.234,56 und 24.12.2023), ein leeres Datum ist der 01.01.1900 (wie im Satzpuffer von 008).
+	/// Conversions and helpers that all parts use. Numbers and dates in German format
+	/// (1.234,56 and 24.12.2023); an empty date is 01.01.1900 (as in the record buffer of 008).
 	/// </summary>
 	public static partial class craftsMgtTools
 	{
 		/// <summary>
-		/// false in Diensten und Tests: dann zeigt keine Funktion einen Dialog.
+		/// false in services and tests: then no function shows a dialog.
 		/// </summary>
 		public static bool GUI_enabled = true;
 
@@ -32,8 +32,8 @@ namespace craftsMgt
 		#region Zahlen
 
 		/// <summary>
-		/// Liest Vorzeichen und Ziffern am Anfang (nach Blanks) und hoert beim ersten anderen
-		/// Zeichen auf: "12,7" gibt 12, "abc" und "" geben 0. Zu grosse Werte werden begrenzt.
+		/// Reads sign and digits at the start (after blanks) and stops at the first other
+		/// character: "12,7" gives 12, "abc" and "" give 0. Too large values are capped.
 		/// </summary>
 		public static int StringToInt(string bsValue)
 		{
@@ -55,10 +55,10 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Zahl am Anfang des Texts, deutsch oder mit Dezimalpunkt: stehen ',' und '.' beide darin,
-		/// ist das letzte das Dezimalzeichen ("1.234,56" und "1,234.56"); steht nur eines darin, ist es
-		/// einmal das Dezimalzeichen ("12,5", "12.5") und mehrmals das Tausenderzeichen ("1.234.567").
-		/// Ein Exponent ("1E-05") gilt; was danach kommt (" EUR") wird ignoriert, nichts Lesbares gibt 0.
+		/// Number at the start of the text, German or with a decimal point: when ',' and '.' both
+		/// occur, the last one is the decimal sign ("1.234,56" and "1,234.56"); when only one occurs,
+		/// once it is the decimal sign ("12,5", "12.5"), several times the thousands sign ("1.234.567").
+		/// An exponent ("1E-05") counts; what follows (" EUR") is ignored, nothing readable gives 0.
 		/// </summary>
 		public static double StringToDouble(string bsValue)
 		{
@@ -85,7 +85,7 @@ namespace craftsMgt
 			char cTausender = cDezimal == ',' ? '.' : ',';
 			bsMantisse = bsMantisse.Replace(cTausender.ToString(), "").Replace(',', '.');
 
-			// Exponent nur, wenn Ziffern folgen
+			// an exponent only when digits follow
 			if (nPos + 1 < bs.Length && (bs[nPos] == 'e' || bs[nPos] == 'E'))
 			{
 				int nExp = nPos + 1;
@@ -105,8 +105,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Wahr sind "1" (jede Zahl ungleich 0), "true", "T", ".T.", "yes", "Y", "ja", "J", "wahr" und "on",
-		/// gross oder klein; alles andere ist falsch.
+		/// True are "1" (any number but 0), "true", "T", ".T.", "yes", "Y", "ja", "J", "wahr" and "on",
+		/// in any case; everything else is false.
 		/// </summary>
 		public static bool StringToBool(string bsValue)
 		{
@@ -129,9 +129,9 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Deutsch mit nDec festen Dezimalen, kaufmaennisch gerundet (2,675 gibt 2,68), mit
-		/// Tausenderpunkten wenn bTausender, links mit Blanks auf nLen aufgefuellt. Laengere Zahlen
-		/// werden nicht abgeschnitten.
+		/// German with nDec fixed decimals, rounded half away from zero (2,675 gives 2,68), with
+		/// thousands dots when bTausender, padded on the left with blanks to nLen. Longer numbers
+		/// are not cut.
 		/// </summary>
 		public static string DoubleToString(double dValue, int nLen, int nDec, bool bTausender)
 		{
@@ -144,7 +144,7 @@ namespace craftsMgt
 			{
 				mValue = Math.Round(mValue, Math.Min(nDec, 28), MidpointRounding.AwayFromZero);
 				if (mValue == 0m)
-					mValue = 0m;             // kein "-0,00"
+					mValue = 0m;             // no "-0,00"
 				bsResult = mValue.ToString(bsFormat, m_DeFormat);
 			}
 			else
@@ -155,8 +155,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Ohne Tausenderzeichen und ohne ueberfluessige Nullen, mit bsDecSep als Dezimalzeichen:
-		/// 3,00 gibt "3", 3,10 gibt "3,1", 0,1 + 0,2 gibt "0,3" (15 gueltige Stellen).
+		/// Without thousands signs and without needless zeros, with bsDecSep as decimal sign:
+		/// 3,00 gives "3", 3,10 gives "3,1", 0,1 + 0,2 gives "0,3" (15 significant digits).
 		/// </summary>
 		public static string DoubleToCoreString(double dValue, string bsDecSep)
 		{
@@ -170,8 +170,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Text fuer die Anzeige: null gibt "", bool "1"/"0", Zahlen deutsch ohne ueberfluessige
-		/// Nullen ("12,5"), ein Datum "dd.MM.yyyy".
+		/// Text for display: null gives "", bool "1"/"0", numbers German without needless
+		/// zeros ("12,5"), a date "dd.MM.yyyy".
 		/// </summary>
 		public static string ObjectToString(object o)
 		{
@@ -191,8 +191,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// double nach decimal (15 gueltige Stellen, so wie die Zahl geschrieben wurde); false, wenn
-		/// sie nicht hineinpasst.
+		/// double to decimal (15 significant digits, as the number was written); false when it
+		/// does not fit.
 		/// </summary>
 		private static bool ToDecimal(double dValue, out decimal mValue)
 		{
@@ -209,11 +209,11 @@ namespace craftsMgt
 		#region Datum
 
 		/// <summary>
-		/// Liest ein Datum, wie es eingegeben oder gespeichert wird: "H" (heute) und "S"
-		/// (Systemdatum), "yyyy-MM-dd" (Satzpuffer, SQL; eine Uhrzeit danach zaehlt nicht),
-		/// "24.12.2023", "24.12.23", "24.12." (laufendes Jahr), "24122023", "241223", "2412" und "24"
-		/// (Tag im laufenden Monat). Zweistellige Jahre 00-29 sind 20xx, 30-99 sind 19xx. Leeres
-		/// und Ungueltiges (31.02.) gibt das leere Datum 01.01.1900.
+		/// Reads a date as it is typed or stored: "H" (today) and "S" (system date), "yyyy-MM-dd"
+		/// (record buffer, SQL; a time after it does not count), "24.12.2023", "24.12.23", "24.12."
+		/// (current year), "24122023", "241223", "2412" and "24" (day in the current month).
+		/// Two-digit years 00-29 are 20xx, 30-99 are 19xx. Empty and invalid input (31.02.) gives
+		/// the empty date 01.01.1900.
 		/// </summary>
 		public static DateTime DateFromString(string bsDate)
 		{
@@ -290,7 +290,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// "dd.MM.yyyy", mit bIso "yyyy-MM-dd"; das leere Datum (bis 01.01.1900) gibt "".
+		/// "dd.MM.yyyy", with bIso "yyyy-MM-dd"; the empty date (up to 01.01.1900) gives "".
 		/// </summary>
 		public static string DateToString(DateTime dtDate, bool bIso = false)
 		{
@@ -300,7 +300,15 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Tage seit dem 30.12.1899 (1 = 31.12.1899, wie das Datum in VB); das leere Datum gibt 0.
+		/// "HH:mm:ss" (24 hours), with bKurz "HH:mm", with bMillisekunden "HH:mm:ss.fff".
+		/// </summary>
+		public static string TimeToString(DateTime dtTime, bool bKurz = false, bool bMillisekunden = false)
+		{
+			return dtTime.ToString(bKurz ? "HH:mm" : bMillisekunden ? "HH:mm:ss.fff" : "HH:mm:ss", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Days since 30.12.1899 (1 = 31.12.1899, like a date in VB); the empty date gives 0.
 		/// </summary>
 		public static int DateToTagzahl(DateTime dtDate)
 		{
@@ -310,7 +318,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Umkehrung von DateToTagzahl; Tagzahlen bis 2 geben ein leeres Datum.
+		/// Inverse of DateToTagzahl; day counts up to 2 give an empty date.
 		/// </summary>
 		public static DateTime TagzahlToDate(int nTagzahl)
 		{
@@ -327,8 +335,8 @@ namespace craftsMgt
 		#region Texte
 
 		/// <summary>
-		/// Ein Wert fuer eine CSV-Zeile mit ';': in Anfuehrungszeichen (innere verdoppelt), wenn er
-		/// ';', '"' oder einen Zeilenwechsel enthaelt; null gibt "".
+		/// A value for a CSV line with ';': in quotes (inner ones doubled) when it contains ';',
+		/// '"' or a line break; null gives "".
 		/// </summary>
 		public static string csvEncode(string bsValue)
 		{
@@ -340,7 +348,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// "Name=Wert;Name2=Wert2" als Woerterbuch (Verbindungstexte, Seitentitel).
+		/// "Name=Wert;Name2=Wert2" as a dictionary (connection strings, page titles).
 		/// </summary>
 		public static craftsMgtTokenDictionary ListTokens(string bsTokens)
 		{
@@ -355,7 +363,7 @@ namespace craftsMgt
 		#region System
 
 		/// <summary>
-		/// Ordner des gestarteten Programms mit Trennzeichen am Ende (dort liegen html\, sql\, fox\).
+		/// Folder of the started program with a separator at the end (html\, sql\, fox\ lie there).
 		/// </summary>
 		public static string GetMainModulePath()
 		{
@@ -372,7 +380,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Aufrufkette des Aufrufers (ohne diese Funktion), eine Zeile je Aufruf.
+		/// Call stack of the caller (without this function), one line per call.
 		/// </summary>
 		public static string GetStackInfo()
 		{
@@ -380,8 +388,8 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Die Meldung und die der inneren Ausnahmen, je eine Zeile; die Huelle eines
-		/// Reflection-Aufrufs (TargetInvocationException) zaehlt nicht mit.
+		/// The message and those of the inner exceptions, one line each; the wrapper of a
+		/// reflection call (TargetInvocationException) does not count.
 		/// </summary>
 		public static string GetMessageFromException(Exception ex)
 		{
@@ -398,7 +406,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Loescht die Datei, wenn es sie gibt; true, wenn sie danach nicht mehr da ist.
+		/// Deletes the file if it exists; true when it is gone afterwards.
 		/// </summary>
 		public static bool DeleteFile(string bsFileName)
 		{
@@ -422,9 +430,9 @@ namespace craftsMgt
 		#region Dialoge
 
 		/// <summary>
-		/// Meldung mit Knoepfen: bsActions nennt sie ("YesNo", "NoYes", "NoNoYes", "OKCancel";
-		/// "" = OK), der erste ist die Vorgabe. Liefert "Yes", "No", "OK" oder "Cancel". Ohne GUI
-		/// wird die Meldung nur protokolliert (Trace) und die Vorgabe geliefert.
+		/// Message with buttons: bsActions names them ("YesNo", "NoYes", "NoNoYes", "OKCancel";
+		/// "" = OK), the first is the default. Returns "Yes", "No", "OK" or "Cancel". Without GUI
+		/// the message is only logged (Trace) and the default returned.
 		/// </summary>
 		public static string Confirm2(string bsActions, string bsMessage, string bsInfo)
 		{
@@ -476,7 +484,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Datei zum Oeffnen waehlen; "" bei Abbruch oder ohne GUI.
+		/// Chooses a file to open; "" on cancel or without GUI.
 		/// </summary>
 		public static string AskOpenFileName(string bsDefName, string bsDefExt)
 		{
@@ -485,7 +493,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Datei zum Speichern waehlen; "" bei Abbruch oder ohne GUI.
+		/// Chooses a file to save; "" on cancel or without GUI.
 		/// </summary>
 		public static string AskSaveFileName(string bsDefName, string bsDefExt)
 		{
@@ -494,7 +502,7 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// Ordner waehlen; "" bei Abbruch oder ohne GUI.
+		/// Chooses a folder; "" on cancel or without GUI.
 		/// </summary>
 		public static string AskPathName(string bsTitle, string bsStartPath)
 		{
