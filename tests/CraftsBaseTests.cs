@@ -464,6 +464,56 @@ namespace craftsTests
 
     #endregion
 
+    #region CVbsMain Nummernkreise
+
+    [Fact]
+    public void Main_NextBelNrCountsPerNumberRange()
+    {
+      string bsRoot = Path.Combine(Path.GetTempPath(), "cbt_nr_" + Guid.NewGuid().ToString("N"));
+      ClassicDatabase.sqlStructFolder = null;
+      ClassicDatabase db = new ClassicDatabase();
+      db.OnCreateEnv += () => new HybridDbEnv();
+      try
+      {
+        Assert.True(db.Open("Data Source=" + bsRoot));
+        TestBsh bsh = new TestBsh();
+        bsh.m_ThreadData.m_Database = db;
+        CVbsMain main = bsh.Main;
+
+        // a range without a row starts at 1; asking does not reserve, all projects share the counter
+        Assert.Equal("       1", main.NextBelNr(1, "P1"));
+        Assert.Equal("       1", main.NextBelNr(" 1", "P2"));
+        main.SetLastBelNr(1, "       1", "P1");
+        Assert.Equal("       2", main.NextBelNr(1, "P2"));
+        Assert.Equal("       1", main.NextBelNr(42, ""));
+
+        // a type counts in its own range unless Belegarten names another
+        IsaRecord rec = db.CreateRecord("Belegarten");
+        rec.Set("Nr", 15);
+        rec.Set("NrKreis", 9);
+        rec.Insert();
+        Assert.Equal(8, main.NrKreis(" 8"));
+        Assert.Equal(9, main.NrKreis(15));
+
+        // a range that is not numeric counts its text on
+        rec = db.CreateRecord("Nummernkreise");
+        rec.Set("Nr", 30);
+        rec.Set("LetzteNr", "R-0041");
+        rec.Set("Numerisch", false);
+        rec.Insert();
+        Assert.Equal("R-0042", main.NextBelNr(30, ""));
+        main.SetLastBelNr(30, "R-0042", "");
+        Assert.Equal("R-0043", main.NextBelNr(30, ""));
+      }
+      finally
+      {
+        db.Close();
+        Directory.Delete(bsRoot, true);
+      }
+    }
+
+    #endregion
+
     #region CReportExec
 
     [Fact]
