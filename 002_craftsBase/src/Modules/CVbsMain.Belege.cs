@@ -419,8 +419,7 @@ namespace craftsBase.Modules
 		/// </summary>
 		public void Beleg_Sql_TrnCall(CVbsFormModule ParentForm, string bsProcedureName, string bsPrjNr, string bsBelArt, string bsBelNr)
 		{
-			IcraftsMgtObjectFactory factory = new craftsMgtObjectFactory();
-			factory.createSQLRequest(BSH.ThreadData.SessionData.sqlConnectString).Execute("EXEC " + bsProcedureName + " @P1, @P2, @P3",
+			new craftsMgtSQLRequest(BSH.ThreadData.SessionData.sqlConnectString).Execute("EXEC " + bsProcedureName + " @P1, @P2, @P3",
 				craftsMgtTools.GUI_enabled, new object[] { bsPrjNr, bsBelArt, bsBelNr });
 		}
 
