@@ -9,9 +9,9 @@ using saRecordLib;
 namespace dalririo.translated
 {
     /// <summary>
-    /// Dokumente der Ablage (OLE-Dokumente): Ordner je Projekt, Adresse und Benutzer unter dem
-    /// Ablageordner (Main.GetOleDocDst), Namen neuer Dokumente, Öffnen, und die Verweise in der
-    /// Tabelle DokumentenVerweise. Ein kurzer Dokumentname ist relativ zum Ablageordner.
+    /// Documents of the filing (OLE documents): a folder per project, address and user under the
+    /// filing folder (Main.GetOleDocDst), names of new documents, opening, and the references in the
+    /// table DokumentenVerweise. A short document name is relative to the filing folder.
     /// </summary>
     public class DocHelper : CDalriRio, IDocHelper
     {
@@ -60,7 +60,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Endung ohne Punkt: "lv.x83" gibt "x83".
+        /// Extension without the dot: "lv.x83" gives "x83".
         /// </summary>
         public string FileExtension(string cDocName)
         {
@@ -68,7 +68,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Name ohne Ordner und Endung: "c:\a\lv.x83" gibt "lv".
+        /// Name without folder and extension: "c:\a\lv.x83" gives "lv".
         /// </summary>
         public string FileStammName(string cDocName)
         {
@@ -76,7 +76,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Liegt das Dokument in der Ablage (kurzer Name oder Pfad unter dem Ablageordner)?
+        /// Does the document lie in the filing (a short name or a path under the filing folder)?
         /// </summary>
         public bool IsOleDocName(string cDocName)
         {
@@ -92,7 +92,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Vollständiger Name: ein kurzer Name liegt im Ablageordner, ein Pfad bleibt.
+        /// Full name: a short name lies in the filing folder, a path stays as it is.
         /// </summary>
         public string MakeOleDocName(string cDocName)
         {
@@ -105,7 +105,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Symbol der Liste je Art: Ordner, PDF, Text, Tabelle, Bild, sonst Datei.
+        /// Icon of the list by kind: folder, PDF, text, spreadsheet, picture, otherwise file.
         /// </summary>
         public string IconName(string cDocName)
         {
@@ -139,7 +139,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Bilder zeigen sich selbst: ihr vollständiger Name; andere Dokumente haben kein Bild ("").
+        /// Pictures show themselves: their full name; other documents have no picture ("").
         /// </summary>
         public string PictureName(string cDocName)
         {
@@ -151,7 +151,7 @@ namespace dalririo.translated
         #region Ordner
 
         /// <summary>
-        /// Ordner aus Vorsatz und Nummer unter dem Ablageordner; er wird angelegt, wenn er fehlt.
+        /// Folder of prefix and number under the filing folder; it is created when it is missing.
         /// </summary>
         private string GetFolder(string bsPrefix, string bsNr)
         {
@@ -180,9 +180,9 @@ namespace dalririo.translated
         #region Neue Dokumente
 
         /// <summary>
-        /// Name für ein neues Dokument im Ordner des Projektes, sonst der Adresse, sonst des
-        /// Benutzers: cDefName mit der Endung cExtension (ohne Punkt), bei vorhandener Datei mit
-        /// Zähler "(1)", "(2)", ... Mit fAsk wählt der Benutzer den Namen; "" bei Abbruch.
+        /// Name for a new document in the folder of the project, else of the address, else of the
+        /// user: cDefName with the extension cExtension (without the dot); where the file exists, with a
+        /// counter "(1)", "(2)", ... With fAsk the user chooses the name; "" when cancelled.
         /// </summary>
         public string NewOleDocName(string cPrjNr, string cAdrNr, string cExtension, bool fAsk, string cDefName)
         {
@@ -224,8 +224,8 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Legt zum Beleg (ITmpBelMain) ein Dokument aus der Vorlage cObjectName (Name mit oder
-        /// ohne Endung im Vorlagenordner) im Projektordner an, trägt es als Verweis ein und öffnet es.
+        /// Creates for the document (ITmpBelMain) a file from the template cObjectName (name with or
+        /// without extension in the template folder) in the project folder, adds it as a reference and opens it.
         /// </summary>
         public void CreateOleDoc4Beleg(object oBTree, string cObjectName)
         {
@@ -258,7 +258,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Vollständiger Name der Vorlage; ohne Endung die erste Datei dieses Namens; "" wenn keine.
+        /// Full name of the template; without an extension the first file of that name; "" if none.
         /// </summary>
         private string FindTemplate(string cObjectName)
         {
@@ -277,8 +277,8 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Trägt das Dokument in DokumentenVerweise ein (laufende Nummer je Projekt, Beschreibung,
-        /// heutiges Datum); Dokumente der Ablage mit kurzem Namen. False ohne Tabelle.
+        /// Adds the document to DokumentenVerweise (running number per project, description,
+        /// today's date); documents of the filing with their short name. False without the table.
         /// </summary>
         public bool RegisterOleDoc(string cDocname, string cDestnr, string cPrjnr, string cDescrip)
         {
@@ -305,7 +305,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Kurzer Name (relativ zum Ablageordner) für Dokumente der Ablage, sonst der Name selbst.
+        /// Short name (relative to the filing folder) for documents of the filing, else the name itself.
         /// </summary>
         private string ShortOleDocName(string cDocName)
         {
@@ -331,7 +331,7 @@ namespace dalririo.translated
         #region Verweise (Satz als object)
 
         /// <summary>
-        /// Der Satz des Aufrufers als Verweis auf ein Dokument (DokumentenVerweise).
+        /// The caller's record as a reference to a document (DokumentenVerweise).
         /// </summary>
         private IOLE_Dokumente DocRec(object rec)
         {
@@ -344,8 +344,8 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Verweis für eine Adresse: Kundennummer und heutiges Datum; nChoice 0 ohne Datei, sonst
-        /// wählt der Benutzer die Datei (false bei Abbruch).
+        /// Reference for an address: customer number and today's date; nChoice 0 without a file, else
+        /// the user chooses the file (false when cancelled).
         /// </summary>
         public bool R_InitOleDoc4Dest(object recDoc, object recDest, int nChoice)
         {
@@ -355,8 +355,8 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Verweis für einen Beleg: Projekt, Belegart, Belegnummer, Kunde und heutiges Datum;
-        /// nChoiceParam wie bei R_InitOleDoc4Dest.
+        /// Reference for a document: project, document type, number, customer and today's date;
+        /// nChoiceParam as for R_InitOleDoc4Dest.
         /// </summary>
         public bool R_InitOleDoc4Amvz(object recDoc, object recAmvz, int nChoiceParam)
         {
@@ -411,7 +411,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Steht der Verweis mit kurzem Namen (ohne Ordner vorn) in der Tabelle?
+        /// Is the reference stored with a short name (no folder in front) in the table?
         /// </summary>
         public bool R_IsShortOleDocName(object recDoc)
         {
@@ -420,7 +420,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Name der Datei des Verweises im Ordner seiner Adresse.
+        /// Name of the reference's file in the folder of its address.
         /// </summary>
         public string R_MakeAdrOleDocName(object recDoc)
         {
@@ -429,7 +429,7 @@ namespace dalririo.translated
         }
 
         /// <summary>
-        /// Name der Datei des Verweises im Ordner seines Projektes.
+        /// Name of the reference's file in the folder of its project.
         /// </summary>
         public string R_MakePrjOleDocName(object recDoc)
         {
