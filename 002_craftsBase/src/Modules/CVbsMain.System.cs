@@ -103,15 +103,7 @@ namespace craftsBase.Modules
 		#region Belege
 
 		/// <summary>
-		/// Print (text) variants of a document, numbered from 0 as stored in DRKTEXT and KzDrk.
-		/// </summary>
-		private static readonly string[] m_DruckVarianten =
-		{
-			"variabel", "Kurztext", "Angebotstext", "Rechnungstext", "Kurz erweitert", "Lang Angebot", "Lang Rechnung"
-		};
-
-		/// <summary>
-		/// Name of a print variant; empty for a number without a variant.
+		/// Name of a print text variant (m_DruckVarianten); empty for a number without a variant.
 		/// </summary>
 		public string GetDruckVariantenName(int nVariante)
 		{
