@@ -1,0 +1,196 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+using calriDex;
+using craftsBase.Interfaces;
+using craftsBase.Message;
+using craftsBase.Modules;
+using craftsClientBase;
+using craftsMgt.Database;
+using saXmlHtmlParser.Json;
+using zennoTro.Hybrid;
+
+namespace craftsTests
+{
+  // The system forms of part 001 (work package 3) joined as 003/007 join them (CraftsFormHelper,
+  // messages of the page), on a fresh data folder: a mail from form 125, report 411 from form 86.
+  [Collection("ClassicDatabase")]
+  public class SystemFormsTests : IDisposable
+  {
+    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "systemforms-" + Guid.NewGuid().ToString("N"));
+    readonly ClassicDatabase m_Db = new ClassicDatabase();
+    readonly PrintBsh m_Bsh;
+    readonly string m_bsId = "sft_" + Guid.NewGuid().ToString("N");
+    CraftsFormHelper m_Helper;
+
+    // the host keeps the print file it was asked to show
+    class PrintBsh : TestBsh
+    {
+      public string m_bsPrtFile;
+      public PrintBsh(ClassicDatabase db, string bsWork) : base(db, bsWork) { }
+      public override void ViewPrtFile(CVbsFormModule ParentForm, string bsName, bool bUnlink) { m_bsPrtFile = bsName; }
+    }
+
+    class Site : ICraftsFormSite
+    {
+      public ICraftsForm AppForm { get; set; }
+      public void ClosePage() { }
+      public void CloseModalPage() { }
+    }
+
+    public SystemFormsTests()
+    {
+      craftsMgt.craftsMgtTools.GUI_enabled = false;
+      ClassicDatabase.sqlStructFolder = null;
+      m_Db.OnCreateEnv += () => new HybridDbEnv();
+      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
+      string bsWork = Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar;
+      Directory.CreateDirectory(bsWork);
+      m_Bsh = new PrintBsh(m_Db, bsWork);
+    }
+
+    public void Dispose()
+    {
+      VbsMessageStack.UnregisterTarget(m_bsId);
+      m_Db.Close();
+      Directory.Delete(m_bsRoot, true);
+    }
+
+    // the form as its dialog: the page has reported (webSiteInit, webSiteReady), the form has built its page
+    void Open(int nForm, object oParams)
+    {
+      VbsMessageStack.RegisterTarget(m_bsId);
+      Site oSite = new Site();
+      m_Helper = new CraftsFormHelper(FormInstance.CreateInstance(nForm, m_Bsh), oParams, oSite, m_bsId, "Test");
+      oSite.AppForm = m_Helper;
+      Page("{\"msg\":\"webSiteInit\"}");
+      Page("{\"msg\":\"webSiteReady\"}");
+    }
+
+    // a message of the page, then everything the form posted to itself
+    void Page(string bsJson)
+    {
+      JsonStructure msg = new JsonParser().Parse(bsJson);
+      msg.Add("target", "app:" + m_bsId);
+      Assert.True(VbsMessageStack.PostMessage(ref msg));
+      for (JsonStructure m = VbsMessageStack.GetAppMessage(m_bsId); m != null; m = VbsMessageStack.GetAppMessage(m_bsId))
+        m_Helper.HandleMessage(m);
+    }
+
+    [Fact]
+    public void Form125_MailOfTheUsersAccount_ReachesTheServer()
+    {
+      string bsMail = Path.Combine(m_bsRoot, "mail");
+      SmtpReceiver.MailReceiver oServer = new SmtpReceiver.MailReceiver(bsMail, 0);
+      oServer.Start();
+      try
+      {
+        CMailSetup recSetup = m_Db.MailSetup();
+        recSetup.SeekTo(0);
+        recSetup.m_Code = "BUERO";
+        recSetup.m_ClientType = 2;          // SMTP
+        recSetup.m_ServerName = "127.0.0.1";
+        recSetup.m_ServerPort = oServer.Port;
+        recSetup.m_AdrFrom = "buero@muster.example";
+        recSetup.Insert();
+        CTalbeto_Benutzer recUser = m_Db.Talbeto_Benutzer();
+        recUser.SeekTo(0);
+        recUser.m_LogName = "MEIER";
+        recUser.m_MailRng = "BUERO";
+        recUser.Insert();
+
+        Open(125, null);
+        Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2002\",\"text\":\"kunde@example.org\"}");
+        Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"Angebot Fenster\"}");
+        Page("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2010\",\"changed\":\"1\",\"text\":\"Sehr geehrte Damen und Herren\"}");
+        Page("{\"msg\":\"onClick\",\"control\":\"SubForm_C2009\"}");
+
+        string[] arMails = Directory.GetFiles(bsMail, "*.eml");
+        Assert.Single(arMails);
+        string bsText = File.ReadAllText(arMails[0]);
+        Assert.Contains("X-Envelope-From: <buero@muster.example>", bsText);
+        Assert.Contains("To: kunde@example.org", bsText);
+        Assert.Contains("Subject: Angebot Fenster", bsText);
+      }
+      finally
+      {
+        oServer.Stop();
+      }
+    }
+
+    CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz)
+    {
+      CBelege rec = m_Db.Belege();
+      rec.SeekTo(0);
+      rec.m_PRJNR = "P1";
+      rec.m_BELEGART = " 1";
+      rec.m_BELEGNR = bsNr.PadLeft(8);
+      rec.m_TAG = bsDatum.Substring(0, 2);
+      rec.m_MONAT = bsDatum.Substring(3, 2);
+      rec.m_JAHR = bsDatum.Substring(6, 4);
+      rec.Insert();
+      CBelegMwstSummen recSumme = m_Db.BelegMwstSummen();
+      recSumme.SeekTo(0);
+      recSumme.m_PrjNr = "P1";
+      recSumme.m_BelArt = " 1";
+      recSumme.m_BelNr = rec.m_BELEGNR;
+      recSumme.m_Bereich = "G";
+      recSumme.m_MWStKateg = "S";
+      recSumme.m_Bez1 = "Umsatzsteuer " + nSatz + " %";
+      recSumme.m_Satz = nSatz;
+      recSumme.m_Netto = nNetto;
+      recSumme.m_MWSt = nNetto * nSatz / 100;
+      recSumme.m_Brutto = nNetto + recSumme.m_MWSt;
+      recSumme.Insert();
+      return rec;
+    }
+
+    [Fact]
+    public void Report411_FromForm86_VatListOfTheRangeInTheSpoolFile()
+    {
+      CBerichte recBericht = m_Db.Berichte();        // seed rows of bin/sql/Berichte.tsv
+      Assert.True(recBericht.FindFirst("0411", 4));
+      Rechnung("1", "15.03.2026", 1000, 19);
+      Rechnung("2", "20.04.2026", 500, 19);
+      Rechnung("3", "02.01.2027", 800, 19);          // after the range
+
+      CVbsDialogParameters oParams = new CVbsDialogParameters();
+      oParams.m_Nr = "0411";
+      oParams.m_Params = "VonDatum=01.01.2026;BisDatum=31.12.2026;";
+      Open(86, oParams);
+      // startReport.html asks for the parameters, then the user applies
+      Page("{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"updateAll\"}");
+      Page("{\"msg\":\"onClick\",\"control\":\"SubForm_C2002\"}");
+
+      Assert.NotNull(m_Bsh.m_bsPrtFile);
+      string[] arZeilen = File.ReadAllLines(m_Bsh.m_bsPrtFile);
+      File.Delete(m_Bsh.m_bsPrtFile);
+      Assert.Equal("Umsatzsteuerliste 01.01.2026 bis 31.12.2026", arZeilen[0]);
+      Assert.Contains(arZeilen, z => z.StartsWith("P1/1/1 ") && z.Contains("1.000,00") && z.Contains("190,00"));
+      Assert.Contains(arZeilen, z => z.StartsWith("P1/1/2 ") && z.Contains("595,00"));
+      Assert.DoesNotContain(arZeilen, z => z.StartsWith("P1/1/3 "));
+      // one total per area and category: 1500 net, 285 VAT
+      string bsSumme = arZeilen.SkipWhile(z => z != "Summen").Skip(1).Single();
+      Assert.Contains("1.500,00", bsSumme);
+      Assert.Contains("285,00", bsSumme);
+    }
+
+    [Fact]
+    public void Report411_WithoutTheFormsHook_RefusedAndNoFile()
+    {
+      // the report starter with a database of its own (openDatabase gives it a record environment)
+      craftsReport.CReportExec oExec = new craftsReport.CReportExec();
+      oExec.enableMessages(false);
+      oExec.Config = new craftsMgt.craftsMgtConfigData { workDir = m_Bsh.Main.GetWorkDir(), sqlConnectString = "Data Source=" + Path.Combine(m_bsRoot, "daten") };
+      Assert.True(oExec.openDatabase());
+      string bsFile = Path.Combine(m_bsRoot, "411.spl");
+      // the temporary VAT table exists only after rp0411_OnBeforeReport (form 86)
+      Assert.False(oExec.execute("rp0411", "", bsFile));
+      Assert.False(File.Exists(bsFile));
+      Assert.False(oExec.execute("rp9999", "", bsFile));   // no such report module
+      oExec.closeDatabase();
+    }
+  }
+}
