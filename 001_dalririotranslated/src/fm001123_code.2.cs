@@ -13,15 +13,10 @@ namespace dalririo.translated
 		/// <summary>
 		/// Subform object for the header page. It only keeps a reference to the owning form module.
 		/// </summary>
-		public class Page1001 : craftsBase.Modules.CVbsSubForm, IPage1001
+		public partial class Page1001 : IPage1001
 		{
 			private fm001123_code Owner{get;}
 			
-			public Page1001(fm001123_code Owner)
-			{
-				this.Owner = Owner;
-			}
-		
 			private void fm001123_code_Page1001_Init()
 			{
 			}
@@ -33,15 +28,10 @@ namespace dalririo.translated
 		/// Subform object for the lines page. The module calls UpdatePreis on it dynamically, so
 		/// that member must be resolvable at run time.
 		/// </summary>
-		public class Page1002 : craftsBase.Modules.CVbsSubForm, IPage1002
+		public partial class Page1002 : IPage1002
 		{
 			private fm001123_code Owner{get;}
 			
-			public Page1002(fm001123_code Owner)
-			{
-				this.Owner = Owner;
-			}
-		
 			private void fm001123_code_Page1002_Init()
 			{
 			}

@@ -21,7 +21,7 @@ namespace dalririo.translated.fm001123_code_classes
 	/// <summary>
 	/// Page with no search action, and not an IDS form.
 	/// </summary>
-	public class Page1001 : CVbsClass
+	public partial class Page1001 : CVbsClass
 	{
 		
 		private fm001123_code __m_DalriRio;

@@ -21,7 +21,7 @@ namespace dalririo.translated.fm001123_code_classes
 	/// <summary>
 	/// Page that refreshes the subform controls both on subform update and on a price update.
 	/// </summary>
-	public class Page1002 : CVbsClass
+	public partial class Page1002 : CVbsClass
 	{
 		
 		private fm001123_code __m_DalriRio;
