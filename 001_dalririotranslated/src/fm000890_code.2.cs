@@ -382,11 +382,11 @@ namespace dalririo.translated
                         // missing-account mode.
                         if (SYSTEM.CastLong(Data.m_BELART) == 2 && oEingabe.nBetrag == 0.0)
                         {
-                            OnVerteilen(blFehlendKto: true);
+                            OnVerteilen(true);
                         }
                         else
                         {
-                            OnVerteilen(blFehlendKto: false);
+                            OnVerteilen(false);
                         }
                     }
                 }
@@ -873,7 +873,7 @@ namespace dalririo.translated
                         WaitCount++;
                         pbSuppressTrigger = false;
                         // Triggers are not suppressed for this booking.
-                        belBuch.InKladdeVerbuchen(((IsaRecord)oGrid).Recno, blAktualisieren: true, pbSuppressTrigger);
+                        belBuch.InKladdeVerbuchen(((IsaRecord)oGrid).Recno, true, pbSuppressTrigger);
                         WaitCount--;
                     }
                     ((IsaRecord)oGrid).Refresh();
@@ -884,7 +884,7 @@ namespace dalririo.translated
                     if ("Yes" == Confirm("YesNo", "Beleg ins Mahnwesen übernehmen ?"))
                     {
                         WaitCount++;
-                        belBuch.MahnwesenAktualisieren(oGrid, blAktualisieren: true, blInBuchBlatt: true);
+                        belBuch.MahnwesenAktualisieren(oGrid, true, true);
                         WaitCount--;
                     }
                     ((IsaRecord)oGrid).Refresh();

@@ -361,7 +361,7 @@ namespace dalririo.translated
       }
       return this.lookupBelAdr;
     }
-    public bool SelectDataKey(bool bGoCurrent)
+    public bool SelectDataKey(bool blInverted)
     {
       bool Result = false;
       this.DATA.MarkedOnly = false;
@@ -418,7 +418,7 @@ namespace dalririo.translated
       }
       // Stays on the current row when asked to and one exists; otherwise the list starts at the
       // top.
-      if((bGoCurrent) && (this.DATA.Recno > 0))
+      if((blInverted) && (this.DATA.Recno > 0))
       {
         this.DATA.SeekTo(this.DATA.Recno);
       }

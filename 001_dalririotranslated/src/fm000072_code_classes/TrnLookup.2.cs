@@ -29,7 +29,7 @@ namespace dalririo.translated.fm000072_code_classes
 		private fm000072_code __m_DalriRio;
 		
 		public TrnLookup(fm000072_code x_Module)
-			: base(x_Module.BSH)
+			: this((CVbsBase) x_Module)
 		{
 			__m_DalriRio = x_Module;
 			Class_Initialize();

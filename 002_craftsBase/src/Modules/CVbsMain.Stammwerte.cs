@@ -108,11 +108,7 @@ namespace craftsBase.Modules
 			{
 				return false;
 			}
-			DateTime dtBeginn = craftsMgtTools.DateFromString(BSH.GetFs99OptString(6113));
-			if (dtBeginn == dtLeer)
-			{
-				dtBeginn = new DateTime(DateTime.Today.Year, 1, 1);
-			}
+			DateTime dtBeginn = GetBuchPeriodeBeginn();
 			return dtDatum >= dtBeginn && dtDatum < dtBeginn.AddYears(1);
 		}
 

@@ -27,17 +27,35 @@ namespace craftsMgt.Database
 	public interface IBelTransaction : IsaRecord
 	{
 		/// <summary>
-		/// TransNo(C,36,0) SQL: varchar(36)
+		/// PrjNr(C,8,0) SQL: varchar(8)
 		/// </summary>
-		[DispId(1002)] string m_TransNo { get; set; }
-		[DispId(1003)] string x_TransNo { get; set; }
-		[DispId(2002)] object o_TransNo { set; }
+		[DispId(1002)] string m_PrjNr { get; set; }
+		[DispId(1003)] string x_PrjNr { get; set; }
+		[DispId(2002)] object o_PrjNr { set; }
+		/// <summary>
+		/// BelArt(C,2,0) SQL: varchar(2)
+		/// </summary>
+		[DispId(1004)] string m_BelArt { get; set; }
+		[DispId(1005)] string x_BelArt { get; set; }
+		[DispId(2004)] object o_BelArt { set; }
+		/// <summary>
+		/// BelNr(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1006)] string m_BelNr { get; set; }
+		[DispId(1007)] string x_BelNr { get; set; }
+		[DispId(2006)] object o_BelNr { set; }
+		/// <summary>
+		/// TransNo(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1008)] string m_TransNo { get; set; }
+		[DispId(1009)] string x_TransNo { get; set; }
+		[DispId(2008)] object o_TransNo { set; }
 		/// <summary>
 		/// Status(C,1,0) SQL: varchar(1)
 		/// </summary>
-		[DispId(1004)] string m_Status { get; set; }
-		[DispId(1005)] string x_Status { get; set; }
-		[DispId(2004)] object o_Status { set; }
+		[DispId(1010)] string m_Status { get; set; }
+		[DispId(1011)] string x_Status { get; set; }
+		[DispId(2010)] object o_Status { set; }
 
 		[DispId(10001)] IBelTransaction CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -97,13 +115,25 @@ namespace craftsMgt.Database
 
 		#region IBelTransaction Datenfelder
 
-		public string m_TransNo { get { return (string)_GetI(1); } set { _SetI(1, value); } }
-		public object o_TransNo { set { _SetI(1, value); } }
-		public string x_TransNo { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+		public string m_PrjNr { get { return (string)_GetI(1); } set { _SetI(1, value); } }
+		public object o_PrjNr { set { _SetI(1, value); } }
+		public string x_PrjNr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_Status { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_Status { set { _SetI(2, value); } }
-		public string x_Status { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_BelArt { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_BelArt { set { _SetI(2, value); } }
+		public string x_BelArt { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public string m_BelNr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_BelNr { set { _SetI(3, value); } }
+		public string x_BelNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_TransNo { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_TransNo { set { _SetI(4, value); } }
+		public string x_TransNo { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public string m_Status { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Status { set { _SetI(5, value); } }
+		public string x_Status { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 		#endregion
 
 		#region IBelTransaction Funktionen
@@ -115,13 +145,22 @@ namespace craftsMgt.Database
 
 	public partial class CBelTransaction_Csv : SqlCsvResult
 	{
-		public CBelTransaction_Csv() : base() { Attach("RecId;TransNo;Status"); }
+		public CBelTransaction_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;TransNo;Status"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
-		public string m_TransNo { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
-		public string core_TransNo { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
+		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_Status { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_Status { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_BelArt { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_BelArt { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public string m_BelNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_BelNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_TransNo { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_TransNo { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public string m_Status { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Status { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 	}
 }
