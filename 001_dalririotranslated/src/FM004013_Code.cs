@@ -646,6 +646,16 @@ namespace dalririo.translated
         }
 
         #region SubForm_Init
+        /// <summary>
+        /// Control numbers of the toolbar (the grid of Page1001 has the number of the search field).
+        /// </summary>
+        private static class FLD_Toolbar
+        {
+            public const int C1001 = 1001;
+            public const int C2001 = 2001;
+            public const int C2002 = 2002;
+        }
+
         public override ICraftsSubForm CreateSubFormByName(string bsName)
         {
             switch (bsName)

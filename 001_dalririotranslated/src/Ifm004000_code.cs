@@ -378,7 +378,7 @@ namespace dalririo.translated
 		/// The value arrives as object, so it can be any VARIANT type, including empty or null. The
 		/// two bool flags are independent of each other.
 		/// </summary>
-		bool OnValidateField(string cName, object vValue, bool bRfshUp, bool bRfshDown);
+		bool OnValidateField(string cName, object vValue, bool bRfshUp = false, bool bRfshDown = true);
 		bool OeffneBieterVergleich();
 		string CalcUserCol_Bieter_C2001(object oCtl, int nColID);
 		string CalcUserCol_BieterPreise_C2001(object oCtl, int nColID);

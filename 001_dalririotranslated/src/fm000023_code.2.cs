@@ -450,27 +450,27 @@ namespace dalririo.translated
 	/// </summary>
 	public object Source_Page1005_C2001()
 	{
-			return FORM.SubForm.UserData.m_rTmp.m_DRKFFTITEL;
+			return Pg1005.m_rTmp.m_DRKFFTITEL;
 	}
 
 	public void OnClick_Page1005_C2001()
 	{
-			FORM.SubForm.UserData.m_rTmp.m_DRKFFTITEL = !FORM.SubForm.UserData.m_rTmp.m_DRKFFTITEL;
+			Pg1005.m_rTmp.m_DRKFFTITEL = !Pg1005.m_rTmp.m_DRKFFTITEL;
 	}
 
 	public object Source_Page1005_C2002()
 	{
-			return FORM.SubForm.UserData.m_rTmp.m_DRKTITSUMM;
+			return Pg1005.m_rTmp.m_DRKTITSUMM;
 	}
 
 	public void OnClick_Page1005_C2002()
 	{
-			FORM.SubForm.UserData.m_rTmp.m_DRKTITSUMM = !FORM.SubForm.UserData.m_rTmp.m_DRKTITSUMM;
+			Pg1005.m_rTmp.m_DRKTITSUMM = !Pg1005.m_rTmp.m_DRKTITSUMM;
 	}
 
 	public object Source_Page1005_C2003()
 	{
-			return FORM.SubForm.UserData.m_rTmp.m_TITELZUS;
+			return Pg1005.m_rTmp.m_TITELZUS;
 	}
 	#endregion
 	}

@@ -9,27 +9,27 @@ namespace dalririo.translated
 		/// </summary>
 		public void OnClick_Page1005_C2003()
 		{
-			base.FORM.SubForm.UserData.m_rTmp.m_TITELZUS = !base.FORM.SubForm.UserData.m_rTmp.m_TITELZUS;
+			Pg1005.m_rTmp.m_TITELZUS = !Pg1005.m_rTmp.m_TITELZUS;
 		}
 
 		public object Source_Page1005_C2004()
 		{
-			return base.FORM.SubForm.UserData.m_rTmp.m_UEBERTRAG;
+			return Pg1005.m_rTmp.m_UEBERTRAG;
 		}
 
 		public void OnClick_Page1005_C2004()
 		{
-			base.FORM.SubForm.UserData.m_rTmp.m_UEBERTRAG = !base.FORM.SubForm.UserData.m_rTmp.m_UEBERTRAG;
+			Pg1005.m_rTmp.m_UEBERTRAG = !Pg1005.m_rTmp.m_UEBERTRAG;
 		}
 
 		public object Source_Page1005_C2005()
 		{
-			return base.FORM.SubForm.UserData.m_rTmp.m_DRKNETTO;
+			return Pg1005.m_rTmp.m_DRKNETTO;
 		}
 
 		public void OnClick_Page1005_C2005()
 		{
-			base.FORM.SubForm.UserData.m_rTmp.m_DRKNETTO = !base.FORM.SubForm.UserData.m_rTmp.m_DRKNETTO;
+			Pg1005.m_rTmp.m_DRKNETTO = !Pg1005.m_rTmp.m_DRKNETTO;
 		}
 
 		public object Source_Page1005_C2006()
@@ -37,12 +37,12 @@ namespace dalririo.translated
 			// The box shows the stored flag inverted, so a checked box means m_DRKNULLWER is
 			// false; the click handler still negates the stored flag, which keeps the box and the
 			// record in step.
-			return !base.FORM.SubForm.UserData.m_rTmp.m_DRKNULLWER;
+			return !Pg1005.m_rTmp.m_DRKNULLWER;
 		}
 
 		public void OnClick_Page1005_C2006()
 		{
-			base.FORM.SubForm.UserData.m_rTmp.m_DRKNULLWER = !base.FORM.SubForm.UserData.m_rTmp.m_DRKNULLWER;
+			Pg1005.m_rTmp.m_DRKNULLWER = !Pg1005.m_rTmp.m_DRKNULLWER;
 		}
 	}
 }

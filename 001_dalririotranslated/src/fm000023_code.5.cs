@@ -10,39 +10,39 @@ namespace dalririo.translated
         /// </summary>
         public object Source_Page1005_C2011()
         {
-            return this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR;
+            return this.Pg1005.m_rTmp.m_DRKUPOSPR;
         }
 
         public void OnClick_Page1005_C2011()
         {
             // Each click inverts the stored value, so the next read of Source_Page1005_C2011 shows
             // the change; two clicks restore the original setting.
-            this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR = !this.FORM.SubForm.UserData.m_rTmp.m_DRKUPOSPR;
+            this.Pg1005.m_rTmp.m_DRKUPOSPR = !this.Pg1005.m_rTmp.m_DRKUPOSPR;
         }
 
         public object Source_Page1005_C2012()
         {
-            return this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE;
+            return this.Pg1005.m_rTmp.m_DRKZUBEHOE;
         }
 
         public void OnClick_Page1005_C2012()
         {
-            this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE = !this.FORM.SubForm.UserData.m_rTmp.m_DRKZUBEHOE;
+            this.Pg1005.m_rTmp.m_DRKZUBEHOE = !this.Pg1005.m_rTmp.m_DRKZUBEHOE;
         }
 
         public object Source_Page1005_C2013()
         {
-            return this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT;
+            return this.Pg1005.m_rTmp.m_DRKVORTEXT;
         }
 
         public void OnClick_Page1005_C2013()
       {
-          this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT = !this.FORM.SubForm.UserData.m_rTmp.m_DRKVORTEXT;
+          this.Pg1005.m_rTmp.m_DRKVORTEXT = !this.Pg1005.m_rTmp.m_DRKVORTEXT;
       }
 
         public object Source_Page1005_C2014()
         {
-            return this.FORM.SubForm.UserData.m_rTmp.m_DRKNACTEXT;
+            return this.Pg1005.m_rTmp.m_DRKNACTEXT;
         }
     }
 }

@@ -36,6 +36,15 @@ namespace dalririo.translated {
         
         public fm000023_code_classes.Page1002 Pg1002 { get; set; }
         
+        /// <summary>
+        /// The page object of Page1005, made anew each time the page is selected.
+        /// </summary>
+        private fm000023_code_classes.Page1005 Pg1005 {
+            get {
+                return ((fm000023_code_classes.Page1005)(FORM.SubForm.UserData));
+            }
+        }
+        
         public override void DalriRioMain() {
             FORM.Messages = true;
             FORM.Profile = "..\\VBS\\FM000023.ini";
@@ -91,7 +100,7 @@ namespace dalririo.translated {
         /// Form.UpdateSubform()
         /// **********************************************************
         public void UpdateSubform() {
-            FORM.SubForm.UserData.UpdateControls();
+            ((dynamic)FORM.SubForm.UserData).UpdateControls();
         }
 
         /// **********************************************************
@@ -101,7 +110,7 @@ namespace dalririo.translated {
             try {
                 // The call is late bound on the current page object; a page that lacks the handler
                 // throws, and the exception is turned into a message instead of ending the dialog.
-                FORM.SubForm.UserData.Handle_OnCmdAccept();
+                ((dynamic)FORM.SubForm.UserData).Handle_OnCmdAccept();
             }
             catch (System.Exception) {
                 Confirm("", "Handle_OnCmdAccept ist hier nicht implementiert");
@@ -115,7 +124,7 @@ namespace dalririo.translated {
             try {
                 // Same late-bound dispatch as accept, for the search command of the page that has
                 // focus.
-                FORM.SubForm.UserData.Handle_OnCmdSearch();
+                ((dynamic)FORM.SubForm.UserData).Handle_OnCmdSearch();
             }
             catch (System.Exception) {
                 Confirm("", "Handle_OnCmdSearch ist hier nicht implementiert");
@@ -471,7 +480,7 @@ namespace dalririo.translated {
             v = FORM.SubForm.GetControlData(cx);
             // The input goes through the page object so that it can check the project and load
             // related data, not straight into Param.
-            FORM.SubForm.UserData.SetPrjNr(v);
+            Pg1001.SetPrjNr(v);
         }
 
         /// **********************************************************
@@ -489,7 +498,7 @@ namespace dalririo.translated {
             // record was picked, and focus then moves on to the document number field.
             IBelege ob = this.BSH.Main.Search_PrjNr(this, Param.m_PrjNr);
             if ((SYSTEM.IsEmpty(ob) == false)) {
-                FORM.SubForm.UserData.SetPrjNr(ob.m_PRJNR);
+                Pg1001.SetPrjNr(ob.m_PRJNR);
             }
             FORM.SubForm.FocusControl = 2012;
         }
@@ -528,7 +537,7 @@ namespace dalririo.translated {
             string v = "";
             cx = 2013;
             v = FORM.SubForm.GetControlData(cx);
-            FORM.SubForm.UserData.SetKdNr(v);
+            Pg1001.SetKdNr(v);
         }
 
         /// **********************************************************
@@ -544,7 +553,7 @@ namespace dalririo.translated {
         public void OnClick_Page1001_C2014() {
             IAdressen ob = this.BSH.Main.Search_Adressen(this, Param.m_KdNr);
             if ((SYSTEM.IsEmpty(ob) == false)) {
-                FORM.SubForm.UserData.SetKdNr(ob.m_DESTDEBNR);
+                Pg1001.SetKdNr(ob.m_DESTDEBNR);
             }
         }
 
@@ -656,7 +665,7 @@ namespace dalririo.translated {
             string v = "";
             cx = 2002;
             v = FORM.SubForm.GetControlData(cx);
-            FORM.SubForm.UserData.SetPrjNr(v);
+            Pg1002.SetPrjNr(v);
         }
 
         /// **********************************************************
@@ -672,7 +681,7 @@ namespace dalririo.translated {
         public void OnClick_Page1002_C2003() {
             IBelege ob = this.BSH.Main.Search_PrjNr(this, Param.m_PrjNr);
             if ((SYSTEM.IsEmpty(ob) == false)) {
-                FORM.SubForm.UserData.SetPrjNr(ob.m_PRJNR);
+                Pg1002.SetPrjNr(ob.m_PRJNR);
             }
             FORM.SubForm.FocusControl = 2005;
         }
@@ -686,7 +695,7 @@ namespace dalririo.translated {
             string v = "";
             cx = 2005;
             v = FORM.SubForm.GetControlData(cx);
-            FORM.SubForm.UserData.SetLkz(v);
+            Pg1002.SetLkz(v);
         }
 
         public object Source_Page1002_C2006() {
@@ -698,7 +707,7 @@ namespace dalririo.translated {
             string v = "";
             cx = 2006;
             v = FORM.SubForm.GetControlData(cx);
-            FORM.SubForm.UserData.SetLiefNr(v);
+            Pg1002.SetLiefNr(v);
         }
 
         /// **********************************************************
@@ -716,7 +725,7 @@ namespace dalririo.translated {
             // changes only when a record was picked.
             IAdressen ob = this.BSH.Main.Search_Lieferanten(this, Param.m_Lkz);
             if ((SYSTEM.IsEmpty(ob) == false)) {
-                FORM.SubForm.UserData.SetLiefNr(ob.m_DESTDEBNR);
+                Pg1002.SetLiefNr(ob.m_DESTDEBNR);
             }
         }
 

@@ -394,7 +394,7 @@ namespace dalririo.translated {
             // The tender is opened from the document only when no tender is loaded yet. Switching
             // back to this page keeps an already open tender.
             if(oTender.GetTenderNo() == "") {
-                oTender.OpenByBeleg(oBTree);
+                oTender.OpenByBeleg(oBTree, false);
             }
             // Subform
             base.FORM.SetSubForm("Bieter");

@@ -38,7 +38,7 @@ namespace dalririo.translated
                     switch (Confirm2("YesNoCancel", sQuestion, sAnswer))
                     {
                         case "Yes":
-                            if (oBTree.ExportGaebEx(FORM, 83))
+                            if (oBTree.ExportGaebEx(FORM, 83, true))
                             {
                                 oBTree.ErstelleBietervergleichsDaten(FORM, oTender);
                             }
@@ -50,7 +50,7 @@ namespace dalririo.translated
             }
             // Reached on "No" and whenever the tender conditions fail, so DP83 is exported without
             // bidder records.
-            oBTree.ExportGaebEx(FORM, 83);
+            oBTree.ExportGaebEx(FORM, 83, true);
         }
         public void OnSaveToXml()
         {
@@ -59,12 +59,12 @@ namespace dalririo.translated
             WaitCount++;
             BelegImpEx xDataImpEx;
             xDataImpEx = new BelegImpEx(this);
-            xDataImpEx.Export_XML_Beleg(oBTree, true);
+            xDataImpEx.Export_XML_Beleg(oBTree, true, false);
             WaitCount--;
         }
         public void OnAfterDeleteDimension()
         {
-            oBTree.DimSummenBilden(DATA);
+            oBTree.DimSummenBilden(DATA, true, true);
         }
         /// <summary>
         /// Deletes the current position, recalculates the parent's totals and moves the cursor to
@@ -160,7 +160,7 @@ namespace dalririo.translated
         }
         public void OnCmdDimSummenBilden()
         {
-            oBTree.DimSummenBilden(DATA);
+            oBTree.DimSummenBilden(DATA, true, true);
             UpdateSubform();
         }
         public void SetToolSpace()
@@ -448,7 +448,7 @@ namespace dalririo.translated
         /// Looks up a room with part (8+2+8+6+6 = 30). If that misses, it retries on the first 24
         /// characters, matching any part of that room.
         /// </summary>
-        private IBelRaum Validate_RaumNr(IBelege paramVorlauf, string paramRaum, string paramTeil, bool fAllwaysShow)
+        private IBelRaum Validate_RaumNr(IBelege paramVorlauf, string paramRaum, string paramTeil, bool fAllwaysShow = false)
         {
             FM004004 frmRaum;
             IBelRaum result;
@@ -493,7 +493,7 @@ namespace dalririo.translated
         /// Same as Validate_RaumNr, but matches only on the full 30-character room-and-part key,
         /// with no fallback to the room alone.
         /// </summary>
-        private IBelRaum Validate_Bauteil(IBelege paramVorlauf, string paramRaum, string paramTeil, bool fAllwaysShow)
+        private IBelRaum Validate_Bauteil(IBelege paramVorlauf, string paramRaum, string paramTeil, bool fAllwaysShow = false)
         {
             FM004004 frmRaum;
             IBelRaum result;
@@ -1053,7 +1053,7 @@ namespace dalririo.translated
                             oBTree.UpdateVorlauf();
                             oBTree.ClearPosTextCache();
                             oBTree.InvalidatePreview();
-                            oBTree.DruckenEx();
+                            oBTree.DruckenEx(false);
                             FORM.SubForm.UpdateControls();
                         }
                         break;
@@ -1182,7 +1182,7 @@ namespace dalririo.translated
             // The default disclaimer applies only to this print and is reset to empty afterwards,
             // so later prints do not include it.
             oBTree.SetDisclaimer(GetDefaultDisclaimer());
-            oBTree.DruckenEx();
+            oBTree.DruckenEx(false);
             oBTree.SetDisclaimer("");
         }
         private void OnShortCut_PrintPdf(bool bOpenDirect)

@@ -582,7 +582,7 @@ namespace dalririo.translated {
             return aValue;
         }
 
-        public bool OnValidateField(string cName, object vValue, bool bRfshUp, bool bRfshDown) {
+        public bool OnValidateField(string cName, object vValue, bool bRfshUp = false, bool bRfshDown = true) {
             bool aValue = false;
             IBelPos recPos = LuData(Data.m_RefKey);
             if (oBTree.OnFieldValidate(recPos, cName, vValue)) {

@@ -282,7 +282,7 @@ namespace dalririo.translated
 					// A custom subform handler replaces the default control update; if it throws,
 					// the code falls back to UpdateControls.
 					try {
-						FORM.SubForm.UserData.OnUpdate();
+						((dynamic)FORM.SubForm.UserData).OnUpdate();
 						return ;
 					} catch (Exception) {
 					}

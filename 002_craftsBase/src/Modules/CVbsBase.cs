@@ -801,6 +801,19 @@ namespace craftsBase.Modules
 				return o.ToString();
 		}
 
+		/// <summary>
+		/// Rounds to the nearest integer, halves to the even one (2.5 gives 2, 3.5 gives 4).
+		/// </summary>
+		protected static int CInt(double d)
+		{
+			return (int)Math.Round(d);
+		}
+
+		protected static bool BoolNot(bool b)
+		{
+			return !b;
+		}
+
 		protected static string UCase(string s)
 		{
 			return s.ToUpperInvariant();
