@@ -3,8 +3,10 @@
 // there is no SQL Server here. Every request gets an empty result (no columns,
 // no rows), and the message log (craftsBase.Client.MessageLog when craftsBase is loaded;
 // else Trace) says that it was not run. The tables themselves lie in the
-// file store of the record engine, not here.
+// file store of the record engine, not here; the stored procedures that the layers above
+// register in Procedures (they can read those tables) are answered by them.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Reflection;
@@ -13,6 +15,12 @@ namespace SqlServerStandIn
 {
 	public static class SqlServer
 	{
+		/// <summary>
+		/// Stored procedures that are answered: name without schema and brackets -> answer
+		/// (connection string, parameters).
+		/// </summary>
+		public static readonly Dictionary<string, Func<string, object[], DataTable>> Procedures = new Dictionary<string, Func<string, object[], DataTable>>(StringComparer.OrdinalIgnoreCase);
+
 		/// <summary>
 		/// An empty connection string names no server.
 		/// </summary>
@@ -34,6 +42,9 @@ namespace SqlServerStandIn
 		/// </summary>
 		public static DataTable ExecuteProcedure(string bsConnectString, string bsProcName, params object[] aParams)
 		{
+			Func<string, object[], DataTable> procedure;
+			if (Procedures.TryGetValue(bsProcName.Replace("[dbo].", "").Trim('[', ']'), out procedure))
+				return procedure(bsConnectString, aParams);
 			return NotExecuted("ExecuteProcedure", bsProcName, aParams);
 		}
 

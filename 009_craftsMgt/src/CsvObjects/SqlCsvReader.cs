@@ -6,11 +6,17 @@ namespace craftsMgt.CsvObjects
 {
 	/// <summary>
 	/// Calls stored procedures and returns their result as CSV lines (see SqlCsvResult).
-	/// The server here is the stand-in SqlServerStandIn.SqlServer (stubs/), which answers empty.
+	/// The server here is the stand-in SqlServerStandIn.SqlServer (stubs/), which answers empty except
+	/// for the procedures registered here, which read the open database.
 	/// </summary>
 	public class SqlCsvReader
 	{
 		protected string m_ConnectString;
+
+		static SqlCsvReader()
+		{
+			SqlServer.Procedures["itcproc_GridColumns_get"] = CGridColumnsGet.Execute;
+		}
 
 		public bool Connect(string bsConnectString)
 		{

@@ -1,3 +1,6 @@
+using craftsMgt.Database;
+using HybridFileStore;
+
 namespace craftsMgt.CsvObjects
 {
 	/// <summary>
@@ -16,50 +19,44 @@ namespace craftsMgt.CsvObjects
 	}
 
 	/// <summary>
-	/// Common part of the text tables: parameterised T-SQL through craftsMgtSQLRequest; @P1 is
-	/// always the text (null when reading), the key parts follow from @P2 on.
+	/// Common part of the text tables: the texts lie in the file store of the data folder that the
+	/// connection string names (HybridFileStore.HybridTextStore, one file per text, any length).
 	/// </summary>
 	public abstract class CTextBlobBase
 	{
-		protected craftsMgtSQLRequest m_Request;
+		protected string m_DataFolder = "";
 
 		protected void Connect(string bsConnectString)
 		{
-			m_Request = new craftsMgtSQLRequest(bsConnectString);
+			m_DataFolder = ClassicDatabase.DataFolderFromConnectString(bsConnectString);
 		}
 
 		/// <summary>
-		/// First column of the first line, null without a result.
+		/// "" when the text does not exist or no data folder is named.
 		/// </summary>
-		protected object Scalar(string bsStatement, params object[] aParams)
+		protected string ReadText(string bsTable, params string[] arKey)
 		{
-			if (m_Request == null)
-				return null;
-			IcraftsMgtSQLResult result = m_Request.Execute(bsStatement, craftsMgtTools.GUI_enabled, aParams);
-			if (result == null || result.getRecordCount() < 1)
-				return null;
-			return result.getRecord(0).GetI(0);
+			return m_DataFolder != "" ? HybridTextStore.Read(m_DataFolder, bsTable, arKey) ?? "" : "";
 		}
 
 		/// <summary>
-		/// Writes the text (UPDATE, else INSERT); true when the server reports a row.
+		/// Writes the text (new or over the old one); false without a data folder.
 		/// </summary>
-		protected bool SaveText(string bsTable, string bsWhere, string bsColumns, string bsValues, object[] aParams)
+		protected bool SaveText(string bsTable, string bsText, params string[] arKey)
 		{
-			string bsStatement = "UPDATE " + bsTable + " SET [Text] = @P1 WHERE " + bsWhere + ";\r\n"
-							   + "IF @@ROWCOUNT = 0 INSERT INTO " + bsTable + " (" + bsColumns + ", [Text]) VALUES (" + bsValues + ", @P1);\r\n"
-							   + "SELECT @@ROWCOUNT AS n";
-			return craftsMgtTools.StringToInt(craftsMgtTools.ObjectToString(Scalar(bsStatement, aParams))) > 0;
+			if (m_DataFolder == "")
+				return false;
+			HybridTextStore.Save(m_DataFolder, bsTable, bsText, arKey);
+			return true;
 		}
 	}
 
 	/// <summary>
-	/// Table [dbo].[TextBlobStamm] (Art, Lkz, Nr, Text).
+	/// Text table TextBlobStamm (Art, Lkz, Nr, Text).
 	/// </summary>
 	public class CTextBlobStamm : CTextBlobBase, IbshTextBlobHandler
 	{
-		private const string m_Table = "[dbo].[TextBlobStamm]";
-		private const string m_Where = "[Art] = @P2 AND [Lkz] = @P3 AND [Nr] = @P4";
+		private const string m_Table = "TextBlobStamm";
 
 		public void T3ConnectTo(string bsConnectString)
 		{
@@ -68,33 +65,32 @@ namespace craftsMgt.CsvObjects
 
 		public string T3Read(int nArt, string bsLkz, string bsNr)
 		{
-			return craftsMgtTools.ObjectToString(Scalar("SELECT [Text] FROM " + m_Table + " WHERE " + m_Where, null, nArt, bsLkz, bsNr));
+			return ReadText(m_Table, nArt.ToString(), bsLkz, bsNr);
 		}
 
 		public bool T3Save(int nArt, string bsLkz, string bsNr, string bsText)
 		{
-			return SaveText(m_Table, m_Where, "[Art], [Lkz], [Nr]", "@P2, @P3, @P4", new object[] { bsText, nArt, bsLkz, bsNr });
+			return SaveText(m_Table, bsText, nArt.ToString(), bsLkz, bsNr);
 		}
 
 		public bool T3Exists(int nArt, string bsLkz, string bsNr)
 		{
-			return craftsMgtTools.StringToInt(craftsMgtTools.ObjectToString(Scalar("SELECT COUNT(*) FROM " + m_Table + " WHERE " + m_Where, null, nArt, bsLkz, bsNr))) > 0;
+			return m_DataFolder != "" && HybridTextStore.Read(m_DataFolder, m_Table, nArt.ToString(), bsLkz, bsNr) != null;
 		}
 
 		public bool T3Delete(int nArt, string bsLkz, string bsNr)
 		{
-			return craftsMgtTools.StringToInt(craftsMgtTools.ObjectToString(Scalar("DELETE FROM " + m_Table + " WHERE " + m_Where + ";\r\nSELECT @@ROWCOUNT AS n", null, nArt, bsLkz, bsNr))) > 0;
+			return m_DataFolder != "" && HybridTextStore.Delete(m_DataFolder, m_Table, nArt.ToString(), bsLkz, bsNr);
 		}
 	}
 
 	/// <summary>
-	/// Table [dbo].[TextBlobBeleg] (Art, PrjNr, BelArt, BelNr, RefKey, Text): texts of documents
+	/// Text table TextBlobBeleg (Art, PrjNr, BelArt, BelNr, RefKey, Text): texts of documents
 	/// and their lines.
 	/// </summary>
 	public class CTextBlobBeleg : CTextBlobBase
 	{
-		private const string m_Table = "[dbo].[TextBlobBeleg]";
-		private const string m_Where = "[Art] = @P2 AND [PrjNr] = @P3 AND [BelArt] = @P4 AND [BelNr] = @P5 AND [RefKey] = @P6";
+		private const string m_Table = "TextBlobBeleg";
 
 		public void ConnectTo(string bsConnectString)
 		{
@@ -103,13 +99,12 @@ namespace craftsMgt.CsvObjects
 
 		public string Read(string bsArt, string bsPrjNr, string bsBelArt, string bsBelNr, string bsRefKey)
 		{
-			return craftsMgtTools.ObjectToString(Scalar("SELECT [Text] FROM " + m_Table + " WHERE " + m_Where, null, bsArt, bsPrjNr, bsBelArt, bsBelNr, bsRefKey));
+			return ReadText(m_Table, bsArt, bsPrjNr, bsBelArt, bsBelNr, bsRefKey);
 		}
 
 		public bool Save(string bsArt, string bsPrjNr, string bsBelArt, string bsBelNr, string bsRefKey, string bsText)
 		{
-			return SaveText(m_Table, m_Where, "[Art], [PrjNr], [BelArt], [BelNr], [RefKey]", "@P2, @P3, @P4, @P5, @P6",
-				new object[] { bsText, bsArt, bsPrjNr, bsBelArt, bsBelNr, bsRefKey });
+			return SaveText(m_Table, bsText, bsArt, bsPrjNr, bsBelArt, bsBelNr, bsRefKey);
 		}
 	}
 }

@@ -51,6 +51,9 @@ namespace craftsMgt.Database
 		private static Dictionary<string, string> m_AliasMap = null;
 		private static string m_bsAliasMapFolder = null;
 		private static readonly object m_AliasSperre = new object();
+		// open databases of this process, for the answers of the SQL stand-in (it gets only the connection string)
+		private static readonly List<ClassicDatabase> m_Offen = new List<ClassicDatabase>();
+		private string m_bsDataFolder = "";
 
 		public event ClassicDatabaseCreateEnvHandler OnCreateEnv;
 		public event ClassicDatabaseAfterCloseHandler OnAfterClose;
@@ -95,6 +98,17 @@ namespace craftsMgt.Database
 		}
 
 		/// <summary>
+		/// The database of this process that is open on the data folder of the connection string (the
+		/// last one opened); null when none is.
+		/// </summary>
+		public static ClassicDatabase FindOpen(string bsConnectString)
+		{
+			string bsFolder = DataFolderFromConnectString(bsConnectString);
+			lock (m_Offen)
+				return bsFolder != "" ? m_Offen.FindLast(db => db.m_bsDataFolder == bsFolder) : null;
+		}
+
+		/// <summary>
 		/// Opens the database of the configuration (its SqlFolder applies when set).
 		/// </summary>
 		public bool Open(craftsMgtConfigData cfg)
@@ -126,6 +140,9 @@ namespace craftsMgt.Database
 				if (envOpen != null && !envOpen.OpenDataFolder(bsFolder))
 					return Fehler("Der Datenordner " + bsFolder + " konnte nicht geöffnet werden.");
 				m_Env = env;
+				m_bsDataFolder = bsFolder;
+				lock (m_Offen)
+					m_Offen.Add(this);
 				return true;
 			}
 			catch (Exception e)
@@ -157,6 +174,8 @@ namespace craftsMgt.Database
 				return;
 			m_Env.Close();
 			m_Env = null;
+			lock (m_Offen)
+				m_Offen.Remove(this);
 			if (OnAfterClose != null)
 				OnAfterClose();
 		}
