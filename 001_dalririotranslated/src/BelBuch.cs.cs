@@ -1187,6 +1187,17 @@ namespace dalririo.translated {
             return m_IsObdedexFibu;
         }
 
+        // The interface names the in-house bookkeeping (type 6) "Bedav"; this class keeps it in
+        // m_IsObdedexFibu, so both names read and write the same flag.
+        public bool m_IsBedavFibu {
+            get { return m_IsObdedexFibu; }
+            set { m_IsObdedexFibu = value; }
+        }
+
+        public bool IsBedavFibu() {
+            return m_IsObdedexFibu;
+        }
+
         // IsIstVersteuerer of class "(global)"
         public bool IsIstVersteuerer() {
             return m_IsIstVersteuerer;

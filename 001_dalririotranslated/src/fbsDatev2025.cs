@@ -139,7 +139,8 @@ namespace dalririo.translated
       Den Zeitraum muss man erst mal aus den Belegen bestimmen.
       */
       rKast = Create_KladdenZeile();
-      rKast.CurrentKey = (int)craftsMgt.Database.TKZ.Code;
+      // Key 3 of KladdenZeile starts with the export flag, as in the other exports.
+      rKast.CurrentKey = 3;
       rKast.FindFirst(CVbsBase.KeyStr("1" + GetKladdenCode(), 21), 21);
       // The scan relies on the Code key ordering rows with export flag 1 first, keyed by "1" plus
       // the batch code; the loop stops at the first row that is no longer open or belongs to
@@ -546,7 +547,7 @@ namespace dalririo.translated
       lKast = rKast.CreateNewInstance();
       IsJoined = false;
       bsBelegNr = "";
-      lKast.CurrentKey = (int)craftsMgt.Database.TKZ.Code;
+      lKast.CurrentKey = 3;
       lKast.FindFirst(CVbsBase.KeyStr("1" + GetKladdenCode(), 21), 21);
       // lKast walks the index while rKast is updated; lKast moves to the next row before rKast
       // changes its export flag, because the changed flag moves that row out of the key range
@@ -561,7 +562,7 @@ namespace dalririo.translated
           // before them, so follow-up lines of one supplier document share its number.
           if (!rKast.m_Joined)
           {
-            IsJoined = rKast.m_Purpose == (int)craftsAccountLib.automat.KladdenZeilePurpose.KredBelPos;
+            IsJoined = rKast.m_Purpose == 2; // purpose 2: supplier document line
             bsBelegNr = rKast.m_ExtBelNr;
           }
 

@@ -279,10 +279,10 @@ namespace craftsMgt.Database
 		[DispId(1085)] double x_UStSatz { get; set; }
 		[DispId(2084)] object o_UStSatz { set; }
 		/// <summary>
-		/// VkzExport(N,15,2) SQL: numeric(15,2)
+		/// VkzExport(N,1,0) SQL: numeric(1,0)
 		/// </summary>
-		[DispId(1086)] double m_VkzExport { get; set; }
-		[DispId(1087)] double x_VkzExport { get; set; }
+		[DispId(1086)] int m_VkzExport { get; set; }
+		[DispId(1087)] int x_VkzExport { get; set; }
 		[DispId(2086)] object o_VkzExport { set; }
 		/// <summary>
 		/// Vorgang(C,40,0) SQL: varchar(40)
@@ -517,9 +517,9 @@ namespace craftsMgt.Database
 		public object o_UStSatz { set { _SetI(42, value); } }
 		public double x_UStSatz { get { return (double)_xGetI(42); } set { _xSetI(42, value); } }
 
-		public double m_VkzExport { get { return (double)_GetI(43); } set { _SetI(43, value); } }
+		public int m_VkzExport { get { return (int)_GetI(43); } set { _SetI(43, value); } }
 		public object o_VkzExport { set { _SetI(43, value); } }
-		public double x_VkzExport { get { return (double)_xGetI(43); } set { _xSetI(43, value); } }
+		public int x_VkzExport { get { return (int)_xGetI(43); } set { _xSetI(43, value); } }
 
 		public string m_Vorgang { get { return (string)_GetI(44); } set { _SetI(44, value); } }
 		public object o_Vorgang { set { _SetI(44, value); } }
@@ -663,7 +663,7 @@ namespace craftsMgt.Database
 		public double m_UStSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(42)); } set { setFieldValue(42, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_UStSatz { get { return getFieldValue(42); } set { setFieldValue(42, value); } }
 
-		public double m_VkzExport { get { return craftsMgtTools.StringToDouble(getFieldValue(43)); } set { setFieldValue(43, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public int m_VkzExport { get { return craftsMgtTools.StringToInt(getFieldValue(43)); } set { setFieldValue(43, craftsMgtTools.ObjectToString(value)); } }
 		public string core_VkzExport { get { return getFieldValue(43); } set { setFieldValue(43, value); } }
 
 		public string m_Vorgang { get { return (getFieldValue(44)); } set { setFieldValue(44, (value)); } }
