@@ -26,22 +26,33 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Invoices are the document types marked "Rechnung" (invoice, credit note, partial and
-		/// final invoice): only they are booked and tracked for payment.
+		/// Invoices are the document types marked "Rechnung" in Belegarten; a type without a row
+		/// counts as the standard types do: invoice, credit note, partial and final invoice (1-4).
+		/// Only invoices are booked and tracked for payment.
 		/// </summary>
 		public bool IsRechnungsBeleg(string bsBelArt)
 		{
 			IBelegarten recArt = FindBelegart(bsBelArt);
-			return recArt != null && recArt.m_Rechnung;
+			if (recArt == null)
+			{
+				int nBelArt = SYSTEM.CastLong(bsBelArt);
+				return nBelArt >= 1 && nBelArt <= 4;
+			}
+			return recArt.m_Rechnung;
 		}
 
 		/// <summary>
-		/// Number range of an invoice document type; 0 for every other type.
+		/// Number range of an invoice document type (a type without a range counts in the range of
+		/// its own number); 0 for every other type.
 		/// </summary>
 		public int GetRechnungsKreis(string bsBelArt)
 		{
+			if (!IsRechnungsBeleg(bsBelArt))
+			{
+				return 0;
+			}
 			IBelegarten recArt = FindBelegart(bsBelArt);
-			return recArt != null && recArt.m_Rechnung ? recArt.m_NrKreis : 0;
+			return recArt != null && recArt.m_NrKreis > 0 ? recArt.m_NrKreis : SYSTEM.CastLong(bsBelArt);
 		}
 
 		/// <summary>
