@@ -139,8 +139,7 @@ namespace dalririo.translated
       Den Zeitraum muss man erst mal aus den Belegen bestimmen.
       */
       rKast = Create_KladdenZeile();
-      // Key 3 of KladdenZeile starts with the export flag, as in the other exports.
-      rKast.CurrentKey = 3;
+      rKast.CurrentKey = (int)craftsMgt.Database.TKZ.Code;
       rKast.FindFirst(CVbsBase.KeyStr("1" + GetKladdenCode(), 21), 21);
       // The scan relies on the Code key ordering rows with export flag 1 first, keyed by "1" plus
       // the batch code; the loop stops at the first row that is no longer open or belongs to
@@ -547,7 +546,7 @@ namespace dalririo.translated
       lKast = rKast.CreateNewInstance();
       IsJoined = false;
       bsBelegNr = "";
-      lKast.CurrentKey = 3;
+      lKast.CurrentKey = (int)craftsMgt.Database.TKZ.Code;
       lKast.FindFirst(CVbsBase.KeyStr("1" + GetKladdenCode(), 21), 21);
       // lKast walks the index while rKast is updated; lKast moves to the next row before rKast
       // changes its export flag, because the changed flag moves that row out of the key range

@@ -15,27 +15,16 @@ namespace craftsBase.Modules
 		#region Belegarten
 
 		/// <summary>
-		/// Row of the document type (number as number or text, e.g. 1 or " 1"); null when the
-		/// type is unknown.
-		/// </summary>
-		private IBelegarten FindBelegart(object oBelArt)
-		{
-			IBelegarten recArt = Create_Belegarten();
-			recArt.CurrentKey = 0;
-			return recArt.FindFirst(SYSTEM.FormatLong(SYSTEM.CastLong(oBelArt), 2), 2) ? recArt : null;
-		}
-
-		/// <summary>
 		/// Invoices are the document types marked "Rechnung" in Belegarten; a type without a row
 		/// counts as the standard types do: invoice, credit note, partial and final invoice (1-4).
 		/// Only invoices are booked and tracked for payment.
 		/// </summary>
 		public bool IsRechnungsBeleg(string bsBelArt)
 		{
-			IBelegarten recArt = FindBelegart(bsBelArt);
+			int nBelArt = SYSTEM.CastLong(bsBelArt);
+			IBelegarten recArt = FindBelegart(nBelArt);
 			if (recArt == null)
 			{
-				int nBelArt = SYSTEM.CastLong(bsBelArt);
 				return nBelArt >= 1 && nBelArt <= 4;
 			}
 			return recArt.m_Rechnung;
@@ -47,18 +36,13 @@ namespace craftsBase.Modules
 		/// </summary>
 		public int GetRechnungsKreis(string bsBelArt)
 		{
-			if (!IsRechnungsBeleg(bsBelArt))
-			{
-				return 0;
-			}
-			IBelegarten recArt = FindBelegart(bsBelArt);
-			return recArt != null && recArt.m_NrKreis > 0 ? recArt.m_NrKreis : SYSTEM.CastLong(bsBelArt);
+			return IsRechnungsBeleg(bsBelArt) ? NrKreis(bsBelArt) : 0;
 		}
 
 		/// <summary>
 		/// True when the number is free: no document of this type has it in the project, and for
-		/// invoices in no project at all (invoice numbers are unique in the company). Numbers
-		/// stand right-aligned in 8 characters, so "42" and "      42" are the same number.
+		/// invoices and ranges marked unique (Eindeutig) in no project at all. Numbers stand
+		/// right-aligned in 8 characters, so "42" and "      42" are the same number.
 		/// </summary>
 		public bool TestBelegNummer(string bsPrjNr, string bsBelArt, string bsBelNr)
 		{
@@ -74,7 +58,8 @@ namespace craftsBase.Modules
 			{
 				return false;
 			}
-			if (IsRechnungsBeleg(bsArt))
+			INummernkreise recKreis = FindNummernkreis(NrKreis(bsArt));
+			if (IsRechnungsBeleg(bsArt) || (recKreis != null && recKreis.m_Eindeutig))
 			{
 				recBel.CurrentKey = 2;
 				return !recBel.FindFirst(bsArt + bsNr, 10);
