@@ -885,9 +885,9 @@ namespace dalririo.translated
             // number. Loops stop at the first record from another document or at the end of the
             // table.
             if ( ( ( ( ( 0 != oRec.Recno )
-                        && ( oRec.GetI( 1 ) == mVorlauf.m_PRJNR ) )
-                        && ( oRec.GetI( 2 ) == mVorlauf.m_BELEGART ) )
-                        && ( oRec.GetI( 3 ) == mVorlauf.m_BELEGNR ) ) )
+                        && ( CStr( oRec.GetI( 1 ) ) == mVorlauf.m_PRJNR ) )
+                        && ( CStr( oRec.GetI( 2 ) ) == mVorlauf.m_BELEGART ) )
+                        && ( CStr( oRec.GetI( 3 ) ) == mVorlauf.m_BELEGNR ) ) )
             {
                 retVal = true;
             }
