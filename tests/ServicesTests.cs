@@ -6,7 +6,10 @@ using System.Text;
 using Xunit;
 
 using calriDex;
+using craftsBase.Client;
+using craftsBase.Interfaces;
 using craftsBase.Modules;
+using craftsClientBase;
 using craftsMgt.Database;
 using dalririo.translated;
 using saRecordLib;
@@ -44,6 +47,16 @@ namespace craftsTests
       }
     }
 
+    // The form the modules run in has a page host without a page, for its wait count.
+    class Site : ICraftsFormSite
+    {
+      public ICraftsForm AppForm { get { return null; } }
+      public void ClosePage() { }
+      public void CloseModalPage() { }
+    }
+
+    void OnShowInfo(string bsMsg, string bsHeadLine) { m_Bsh.m_Messages.Add(bsMsg); }
+
     public ServicesTests()
     {
       craftsMgt.craftsMgtTools.GUI_enabled = false;
@@ -54,6 +67,8 @@ namespace craftsTests
       Directory.CreateDirectory(bsWork);
       m_Bsh = new ConfirmBsh(m_Db, bsWork);
       m_Form = FormInstance.CreateInstance(85, m_Bsh);
+      new CraftsFormHelper(m_Form, null, new Site(), "services", "Test");
+      ErrorDisplay.ShowInfoHandler += OnShowInfo;
 
       // VAT codes: 19 % and 7 % in the standard group, reverse charge (§13b) in its own group
       MwstKz("001", "STD", "S", 19, "8400", "1776");
@@ -63,6 +78,7 @@ namespace craftsTests
 
     public void Dispose()
     {
+      ErrorDisplay.ShowInfoHandler -= OnShowInfo;
       m_Db.Close();
       Directory.Delete(m_bsRoot, true);
     }
@@ -234,6 +250,157 @@ namespace craftsTests
       Assert.True(oInit.TestBelegNummer("P8", " 8", "1"));
       IBelege recMahn = oInit.CreateMahnung(0, "P7", "K1");
       Assert.Equal("22", recMahn.m_BELEGART);
+    }
+
+    // The journal lines of a code: account, amount, VAT, VAT account, counter-account, joined,
+    // export flag.
+    List<string> Kladde(string bsCode)
+    {
+      List<string> arZeilen = new List<string>();
+      CKladdenZeile rec = m_Db.KladdenZeile();
+      rec.CurrentKey = 0;
+      for (bool b = rec.FindFirst(bsCode.PadRight(20), 20); b && rec.Recno != 0 && rec.m_Code == bsCode; rec.GoNext())
+        arZeilen.Add(rec.m_Kto + " " + rec.m_Betrag + " " + rec.m_MWSt + " " + rec.m_KtoUSt + " " + rec.m_GK_Kto + " " + rec.m_Joined + " " + rec.m_VkzExport);
+      return arZeilen;
+    }
+
+    [Fact]
+    public void InKladdeVerbuchen_PostedToLedger_ExportedAsAscii_DatevRefused()
+    {
+      CBelege recBel = Rechnung("P1", "1", m_dtHeute);
+      Assert.True(new BelegMwstSummenCalc(m_Form).CalculateMwst(recBel));     // saved with its totals
+      BelBuch oBuch = new BelBuch(m_Form);
+      Assert.True(oBuch.InKladdeVerbuchen(recBel.Recno, true, true));
+      recBel.Refresh();
+      Assert.True(recBel.m_VERBUCHT);
+      Assert.Equal("1", recBel.m_PHASE);
+      Assert.False(oBuch.InKladdeVerbuchen(recBel.Recno, true, true));   // booked once only
+
+      // one line per VAT rate, revenue against the debtor; the second joined to the first
+      Assert.Equal(new[] { "8300 -535 -35 1771 10001 False 1", "8400 -1190 -190 1776 10001 True 1" }, Kladde("BELEGSTAPEL"));
+      // posted directly: one transaction, debit and credit even
+      CBuchungszeilen recBuch = m_Db.Buchungszeilen();
+      List<string> arBuch = new List<string>();
+      for (recBuch.GoTop(); recBuch.Recno != 0; recBuch.GoNext())
+        arBuch.Add(recBuch.m_TransNo + " " + recBuch.m_Typ + recBuch.m_Konto + " " + recBuch.m_Soll + " " + recBuch.m_Haben);
+      Assert.Equal(new[] { "00000001 P10001 1190 0", "00000001 P10001 535 0", "00000001 S1771 0 35", "00000001 S1776 0 190",
+        "00000001 S8300 0 500", "00000001 S8400 0 1000" }, arBuch.OrderBy(x => x));
+      // the payment tracking took the invoice
+      CZahlBelege recZahl = m_Db.ZahlBelege();
+      Assert.True(recZahl.FindFirst("P1       1       1", 18));
+      Assert.Equal(1725, recZahl.m_Brutto);
+
+      // DATEV needs the licence: refused, nothing exported
+      m_Bsh.SetFs99OptLong(6100, 8);
+      Assert.True(new BelBuch(m_Form).T3FibuExport("BELEGSTAPEL"));
+      Assert.Contains(m_Bsh.m_Messages, x => x.StartsWith("Dieses Modul erfordert eine Lizenz."));
+      Assert.All(Kladde("BELEGSTAPEL"), x => Assert.EndsWith(" 1", x));
+
+      // ASCII (HWP 2.4): per line the debtor, the revenue and the VAT record, 513 characters each
+      m_Bsh.SetFs99OptLong(6100, 0);
+      Assert.True(new BelBuch(m_Form).T3FibuExport("BELEGSTAPEL"));
+      string[] arSaetze = File.ReadAllLines(m_Bsh.Main.GetExportPath() + "HWPFBS.DAT", Encoding.GetEncoding(850));
+      Assert.Equal(6, arSaetze.Length);
+      Assert.All(arSaetze, x => Assert.Equal(513, x.Length));
+      Assert.Equal("P1       1       1", arSaetze[0].Substring(0, 18));
+      Assert.Equal("        10001   ", arSaetze[0].Substring(28, 16));         // debit: the debtor
+      Assert.Equal("535,00", arSaetze[0].Substring(63, 14).Trim());
+      Assert.Equal("8300    ", arSaetze[1].Substring(28, 8));                 // credit: revenue
+      Assert.Equal("500,00", arSaetze[1].Substring(63, 14).Trim());
+      Assert.Equal("1771    ", arSaetze[2].Substring(28, 8));
+      Assert.Equal("35,00", arSaetze[2].Substring(63, 14).Trim());
+      Assert.All(Kladde("BELEGSTAPEL"), x => Assert.EndsWith(" 2", x));
+    }
+
+    [Fact]
+    public void Mahnwesen_OverdueInvoiceDunnedAlongThePlan_PaidAndClosed()
+    {
+      Adresse("K1", " 0", "Bauherr Müller", "10001", "");
+      foreach (int nStufe in new[] { 1, 2 })
+      {
+        CMahnplan recPlan = m_Db.Mahnplan();
+        recPlan.SeekTo(0);
+        recPlan.m_Plan = "00";
+        recPlan.m_Stufe = nStufe;
+        recPlan.m_WarteTage = 7 * nStufe;
+        recPlan.Insert();
+      }
+      // an invoice 60 days old, due after 14 days, taken into the payment tracking
+      CBelege recBel = Rechnung("P1", "1", m_dtHeute.AddDays(-60));
+      Assert.True(new BelegMwstSummenCalc(m_Form).CalculateMwst(recBel));
+      Assert.True(new BelBuch(m_Form).MahnwesenAktualisieren(recBel, false, false));
+
+      m_Bsh.ChangeTableAlias(m_Bsh.OpenTempTable(m_Bsh.Main.GetFoxPath() + "tmpmahn.STR"), "tmpMahnAktuell");
+      CtmpMahn recListe = new CtmpMahn(m_Bsh.CreateRecord("tmpMahnAktuell"));
+      Action Vormerken = () => { recListe.SeekTo(0); recListe.m_PRJNR = "P1"; recListe.m_BELART = " 1"; recListe.m_BELNR = "       1"; recListe.Insert(); };
+      Vormerken();
+      Mahnwesen oMahn = new Mahnwesen(m_Form);
+      Assert.True(oMahn.MahnlisteBearbeiten("tmpMahnAktuell"));
+      Assert.True(oMahn.MahnlisteSortierenEx("tmpMahnAktuell", false));
+      Assert.True(oMahn.MahnlisteMahnen("tmpMahnAktuell"));
+
+      // a reminder document for the open amount; the invoice moves on to level 2 from today
+      CBelege recMahn = m_Db.Belege();
+      recMahn.CurrentKey = 2;
+      Assert.True(recMahn.FindFirst("22", 2));
+      Assert.Equal("K1", recMahn.m_KDNR);
+      Assert.Equal(1725, recMahn.m_BRUTTO);
+      Assert.Equal("1. Mahnung zu Rechnung 1 vom " + m_dtHeute.AddDays(-60).ToString("dd.MM.yyyy"), recMahn.m_BETREFF1);
+      CZahlBelege recZahl = m_Db.ZahlBelege();
+      Assert.True(recZahl.FindFirst("P1       1       1", 18));
+      Assert.Equal(2, recZahl.m_MahnStufe);
+      Assert.Equal(m_dtHeute.ToString("dd.MM.yyyy"), recZahl.m_FDatum);
+      recListe.GoTop();
+      Assert.Equal(0, recListe.Recno);
+
+      // level 2 waits 14 days: the invoice leaves the list
+      Vormerken();
+      Assert.False(oMahn.MahnlisteBearbeiten("tmpMahnAktuell"));
+
+      // a part payment and the rest as discount: paid, then closed
+      oMahn.SetDestKto("1200");
+      Assert.NotEqual(0, oMahn.BetragEinzahlen("P1", "1", "1", null, 1700));
+      Assert.True(oMahn.BezahlteSummeBerechnen("P1", "1", "1"));
+      Assert.False(oMahn.Bereinigen(m_dtHeute.ToString("dd.MM.yyyy")));
+      Assert.NotEqual(0, oMahn.SkontoEinzahlen("P1", "1", "1", null, 25));
+      Assert.True(oMahn.BezahlteSummeBerechnen("P1", "1", "1"));
+      recBel.Refresh();
+      Assert.Equal("1725", recBel.m_BEZAHLT);
+      Assert.True(oMahn.Bereinigen(m_dtHeute.ToString("dd.MM.yyyy")));
+      recZahl.Refresh();
+      Assert.Equal("G", recZahl.m_Status);
+    }
+
+    [Fact]
+    public void DatanormExport_ArticlesOfTheSupplier()
+    {
+      Adresse("L1", " 3", "Großhandel Nord", "70001", "", "GN");
+      foreach (string bsLkz in new[] { "GN", "XX" })
+      {
+        CStammpositionen rec = m_Db.Stammpositionen();
+        rec.SeekTo(0);
+        rec.m_Lkz = bsLkz;
+        rec.m_Artnr = "4711";
+        rec.m_Bez1 = "Kupferrohr 15 mm";
+        rec.m_Bez2 = "hart; 5 m";
+        rec.m_Bruttoek = 12.5;
+        rec.m_Rabgru = "R1";
+        rec.m_Wargru = "RG1WG1";
+        rec.m_Rabatt1 = 10;
+        rec.Insert();
+      }
+      CAdressen recDest = m_Db.Adressen();
+      Assert.True(recDest.FindFirst("L1", 2));
+      string bsFile = m_Bsh.Main.GetExportPath() + "DATANORM.001";
+      Assert.True(new DatanormExport(m_Form).RunExport(bsFile, recDest));
+
+      string[] arZeilen = File.ReadAllLines(bsFile, Encoding.GetEncoding(850));
+      Assert.StartsWith("V " + m_dtHeute.ToString("ddMMyy") + "Großhandel Nord", arZeilen[0]);
+      Assert.Equal(new[] {
+        "S;;000;allgemeine Hauptwarengruppe;;;",
+        "A;N;4711;00;Kupferrohr 15 mm;hart, 5 m;1;0;;1250;R1;RG1;;",
+        "B;N;4711;;;;;;;;;WG1;;;;;",
+        "P;A;4711;1;1250;1;1000;;;;;" }, arZeilen.Skip(1));         // the other supplier's article stays out
     }
   }
 }

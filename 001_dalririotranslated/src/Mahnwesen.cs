@@ -235,7 +235,7 @@ namespace dalririo.translated {
             // row out of that range, so the cursor moves on before the row is changed.
             recZahl.CurrentKey = 6;
             recZahl.FindFirst(" ", 1);
-            while (recZahl.Recno != 0 && recZahl.m_Status == " ") {
+            while (recZahl.Recno != 0 && RTrim(recZahl.m_Status) == "") {
                 recUpd.SeekTo(recZahl.Recno);
                 recZahl.GoNext();
                 string cBelKey = BelegKey(recUpd.m_PRJNR, recUpd.m_BELART, recUpd.m_BELNR);
@@ -347,7 +347,7 @@ namespace dalririo.translated {
         /// current level. Without a due date it is the document date plus the payment days.
         /// </summary>
         private bool IstMahnfaellig(IZahlBelege recZahl) {
-            if (recZahl.m_Status != " " || recZahl.m_MahnStufe <= 0 || !IstOffen(recZahl) || recZahl.m_Brutto < 0) {
+            if (RTrim(recZahl.m_Status) != "" || recZahl.m_MahnStufe <= 0 || !IstOffen(recZahl) || recZahl.m_Brutto < 0) {
                 return false;
             }
             IBelege recBel = Create_Belege();
