@@ -402,5 +402,116 @@ namespace craftsTests
         "B;N;4711;;;;;;;;;WG1;;;;;",
         "P;A;4711;1;1250;1;1000;;;;;" }, arZeilen.Skip(1));         // the other supplier's article stays out
     }
+
+    const string Ubl = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<Invoice xmlns=""urn:oasis:names:specification:ubl:schema:xsd:Invoice-2""
+  xmlns:cac=""urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2""
+  xmlns:cbc=""urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2"">
+  <cbc:ID>RE-2024-17</cbc:ID>
+  <cbc:IssueDate>2024-03-01</cbc:IssueDate>
+  <cbc:DueDate>2024-03-31</cbc:DueDate>
+  <cac:AccountingSupplierParty><cac:Party><cac:PartyTaxScheme><cbc:CompanyID>DE123456789</cbc:CompanyID>
+    <cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:PartyTaxScheme></cac:Party></cac:AccountingSupplierParty>
+  <cac:LegalMonetaryTotal><cbc:PayableAmount currencyID=""EUR"">26.78</cbc:PayableAmount></cac:LegalMonetaryTotal>
+  <cac:InvoiceLine><cbc:ID>1</cbc:ID><cbc:InvoicedQuantity unitCode=""MTR"">10</cbc:InvoicedQuantity>
+    <cbc:LineExtensionAmount currencyID=""EUR"">12.50</cbc:LineExtensionAmount>
+    <cac:Item><cbc:Name>Kupferrohr</cbc:Name><cac:SellersItemIdentification><cbc:ID>4711</cbc:ID></cac:SellersItemIdentification>
+      <cac:ClassifiedTaxCategory><cbc:ID>S</cbc:ID><cbc:Percent>19</cbc:Percent></cac:ClassifiedTaxCategory></cac:Item>
+    <cac:Price><cbc:PriceAmount currencyID=""EUR"">1.25</cbc:PriceAmount></cac:Price></cac:InvoiceLine>
+  <cac:InvoiceLine><cbc:ID>2</cbc:ID><cbc:InvoicedQuantity unitCode=""HUR"">2</cbc:InvoicedQuantity>
+    <cbc:LineExtensionAmount currencyID=""EUR"">10.00</cbc:LineExtensionAmount>
+    <cac:Item><cbc:Name>Anfahrt</cbc:Name><cac:SellersItemIdentification><cbc:ID>9999</cbc:ID></cac:SellersItemIdentification>
+      <cac:ClassifiedTaxCategory><cbc:ID>S</cbc:ID><cbc:Percent>19</cbc:Percent></cac:ClassifiedTaxCategory></cac:Item>
+    <cac:Price><cbc:PriceAmount currencyID=""EUR"">5.00</cbc:PriceAmount></cac:Price></cac:InvoiceLine>
+</Invoice>";
+
+    [Fact]
+    public void LagerEin_GoodsReceiptFromUblInvoice()
+    {
+      Adresse("L1", " 3", "Großhandel Nord", "70001", "", "GN", "DE123456789");
+      CStammpositionen recArt = m_Db.Stammpositionen();
+      recArt.SeekTo(0);
+      recArt.m_Lkz = "GN";
+      recArt.m_Artnr = "4711";
+      recArt.Insert();
+      // purchases at 19 %: stock account for articles of the master data, else the expense account
+      CRechnungsEingangsSchema recSchema = m_Db.RechnungsEingangsSchema();
+      recSchema.SeekTo(0);
+      recSchema.m_Code = "STD";
+      recSchema.m_VatCode = "S19";
+      recSchema.m_EKto = "3400";
+      recSchema.m_LKto = "3980";
+      recSchema.Insert();
+      string bsFile = m_Bsh.Main.GetWorkDir() + "rechnung.xml";
+      File.WriteAllText(bsFile, Ubl);
+
+      int nRecno = new LagerEin(m_Form).CreateBelegFromFile(bsFile, false);
+      Assert.NotEqual(0, nRecno);
+      CLagerEinKopf recKopf = m_Db.LagerEinKopf();
+      Assert.True(recKopf.SeekTo(nRecno));
+      Assert.Equal("L1", recKopf.m_AdrNr);                     // the supplier found by its VAT ID
+      Assert.Equal("70001", recKopf.m_KredKto);
+      Assert.Equal("RE-2024-17", recKopf.m_ExtBelnr);
+      Assert.Equal(26.78, recKopf.m_SummeExt);
+      CLagerEinPos recPos = m_Db.LagerEinPos();
+      List<string> arPos = new List<string>();
+      for (bool b = recPos.FindFirst("Z" + recKopf.m_BelNr.ToString().PadLeft(8), 9); b && recPos.Recno != 0 && recPos.m_BelNr == recKopf.m_BelNr; recPos.GoNext())
+        arPos.Add(recPos.m_Artnr + " " + recPos.m_Menge + " " + recPos.m_NettoGes + " " + recPos.m_LgKto);
+      Assert.Equal(new[] { "4711 10 12,5 3980", "9999 2 10 3400" }.Select(x => x.Replace("12,5", 12.5.ToString())), arPos);
+      // the invoice file stays with the receipt as its processed attachment
+      CBelegAnhang recAnhang = m_Db.BelegAnhang();
+      Assert.True(recAnhang.FindFirst(" TAGLOHN41" + recKopf.m_BelNr.ToString().PadLeft(8), 18));
+      Assert.Equal(2, recAnhang.m_ContType);
+    }
+
+    [Fact]
+    public void FormImpExp_LayoutExportedAndImportedAsNewForm()
+    {
+      CBelFormHeader recKopf = m_Db.BelFormHeader();
+      recKopf.SeekTo(0);
+      recKopf.m_FormNr = 5;
+      recKopf.m_FormName = "Rechnung klassisch";
+      recKopf.Insert();
+      foreach (int nLfd in new[] { 1, 2 })
+      {
+        CBelFormLineTypes recTyp = m_Db.BelFormLineTypes();
+        recTyp.SeekTo(0);
+        recTyp.m_FormNr = 5;
+        recTyp.m_LfdNr = nLfd;
+        recTyp.m_ZeilenTyp = nLfd == 1 ? "KOPF" : "POSITION";
+        recTyp.m_TypGruppe = "STANDARD";
+        recTyp.Insert();
+        CBelFormLineData recData = m_Db.BelFormLineData();
+        recData.SeekTo(0);
+        recData.m_FormNr = 5;
+        recData.m_LfdNr = nLfd;
+        recData.m_SubNr = 1;
+        recData.m_Field = nLfd == 1 ? "BELEGNR" : "KTXT1";
+        recData.m_X = "20";
+        recData.Insert();
+      }
+      FormImpExp oImpExp = new FormImpExp(m_Form);
+      string bsFile = m_Bsh.Main.GetWorkDir() + "rechnung.xml";
+      Assert.True(oImpExp.FormularExport(5, bsFile));
+      Assert.False(oImpExp.FormularExport(6, bsFile));           // no such form
+
+      IBelFormHeader recNeu = oImpExp.FormularImport(6, bsFile);
+      Assert.Equal("Rechnung klassisch", recNeu.m_FormName);
+      CBelFormLineTypes recTypen = m_Db.BelFormLineTypes();
+      recTypen.CurrentKey = 1;
+      List<string> arTypen = new List<string>();
+      for (bool b = recTypen.FindFirst("       6", 8); b && recTypen.Recno != 0 && recTypen.m_FormNr == 6; recTypen.GoNext())
+        arTypen.Add(recTypen.m_LfdNr + " " + recTypen.m_ZeilenTyp);
+      Assert.Equal(new[] { "100 KOPF", "200 POSITION" }, arTypen);   // renumbered in steps of 100
+      CBelFormLineData recZeile = m_Db.BelFormLineData();
+      Assert.True(recZeile.FindFirst("       6     200", 16));
+      Assert.Equal("KTXT1", recZeile.m_Field);
+      Assert.Equal("20", recZeile.m_X);
+
+      // a file that is no layout is refused
+      File.WriteAllText(bsFile, "<Kunde><Name>Müller</Name></Kunde>");
+      Assert.Null(oImpExp.FormularImport(7, bsFile));
+      Assert.Contains("Das ist keine gültige Formulardatei. ", m_Bsh.m_Messages);
+    }
   }
 }

@@ -128,6 +128,12 @@ namespace craftsMgt.Database
 		[DispId(1034)] string m_Y { get; set; }
 		[DispId(1035)] string x_Y { get; set; }
 		[DispId(2034)] object o_Y { set; }
+		/// <summary>
+		/// Align(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1036)] string m_Align { get; set; }
+		[DispId(1037)] string x_Align { get; set; }
+		[DispId(2036)] object o_Align { set; }
 
 		[DispId(10001)] IBelFormLineData CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -254,6 +260,10 @@ namespace craftsMgt.Database
 		public string m_Y { get { return (string)_GetI(17); } set { _SetI(17, value); } }
 		public object o_Y { set { _SetI(17, value); } }
 		public string x_Y { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+
+		public string m_Align { get { return (string)_GetI(18); } set { _SetI(18, value); } }
+		public object o_Align { set { _SetI(18, value); } }
+		public string x_Align { get { return (string)_xGetI(18); } set { _xSetI(18, value); } }
 		#endregion
 
 		#region IBelFormLineData Funktionen
@@ -265,7 +275,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelFormLineData_Csv : SqlCsvResult
 	{
-		public CBelFormLineData_Csv() : base() { Attach("RecId;FormNr;LfdNr;SubNr;B;CX;CY;Data;Field;Font;G;GDI;OnlyPV;R;Size;Style;X;Y"); }
+		public CBelFormLineData_Csv() : base() { Attach("RecId;FormNr;LfdNr;SubNr;B;CX;CY;Data;Field;Font;G;GDI;OnlyPV;R;Size;Style;X;Y;Align"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_FormNr { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_FormNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -317,6 +327,9 @@ namespace craftsMgt.Database
 
 		public string m_Y { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
 		public string core_Y { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+
+		public string m_Align { get { return (getFieldValue(18)); } set { setFieldValue(18, (value)); } }
+		public string core_Align { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
 	}
 }
