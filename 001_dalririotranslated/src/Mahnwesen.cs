@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using craftsBase.Interfaces;
@@ -6,7 +5,6 @@ using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
-using saRecordLib;
 
 namespace dalririo.translated {
 

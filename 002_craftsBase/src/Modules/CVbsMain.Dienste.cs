@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 
-using craftsMgt;
 using craftsMgt.Database;
 
 namespace craftsBase.Modules
