@@ -561,7 +561,7 @@ namespace dalririo.translated
           // before them, so follow-up lines of one supplier document share its number.
           if (!rKast.m_Joined)
           {
-            IsJoined = rKast.m_Purpose == (int)craftsAccountLib.automat.KladdenZeilePurpose.KredBelPos;
+            IsJoined = rKast.m_Purpose == 2; // purpose 2: supplier document line
             bsBelegNr = rKast.m_ExtBelNr;
           }
 
