@@ -63,7 +63,7 @@ namespace craftsMgt.Database
 		[DispId(1013)] bool x_bAutoHead { get; set; }
 		[DispId(2012)] object o_bAutoHead { set; }
 		/// <summary>
-		/// DefForm(N,8,0) SQL: numeric(8,0)
+		/// DefForm(N,1,0) SQL: numeric(1,0)
 		/// </summary>
 		[DispId(1014)] int m_DefForm { get; set; }
 		[DispId(1015)] int x_DefForm { get; set; }
