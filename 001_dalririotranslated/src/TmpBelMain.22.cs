@@ -69,7 +69,7 @@ namespace dalririo.translated
             this.BSH.BreakText = "Beleg vorbereiten...";
 
             // Vorlaufdaten zuweisen
-            VA2Beleg_Vorlauf(oFORM, oBelegTmpSrc, VAStruct, fIsTmp);
+            VA2Beleg_Vorlauf(oBelegTmpSrc, VAStruct, fIsTmp);
 
             // The VAT split is set up with the default booking group before totals and positions
             // are copied. It is set up again after all copying so that taken-over changes are
@@ -81,9 +81,9 @@ namespace dalririo.translated
                 case 0:
                     {
                         // hier kommen die Summen her
-                        VA2Beleg_Summmenspeicher(oFORM, oBelegTmpSrc, VAStruct);
+                        VA2Beleg_Summmenspeicher(oBelegTmpSrc, VAStruct);
                         if (VAStruct.m_bAufmasse)
-                            VA2Beleg_Aufmass(oFORM, oBelegTmpSrc, VAStruct);
+                            VA2Beleg_Aufmass(oBelegTmpSrc, VAStruct);
                         break;
                     }
 
@@ -132,17 +132,17 @@ namespace dalririo.translated
             if (VAStruct.m_bPositionen)
             {
 // Positionen
-                VA2Beleg_PosData(oFORM, oBelegTmpSrc, VAStruct, rootPos, oldRootPos, nVerdichten);
+                VA2Beleg_PosData(oBelegTmpSrc, VAStruct, rootPos, oldRootPos, nVerdichten);
                 // falls Restmengenbearbeitung aktiv
                 if (VAStruct.m_bRestBerechnen && nVerdichten == 0)
                     VA2Beleg_CalcRestMengen(oBelegTmpSrc, rootPos, oldRootPos);
             }
 
             // VorText kopieren
-            VA2Beleg_Vortexte(oFORM, oBelegTmpSrc, VAStruct, rootPos, oldRootPos);
-            VA2Beleg_NachLV(oFORM, oBelegTmpSrc, VAStruct, rootPos, oldRootPos);
+            VA2Beleg_Vortexte(oBelegTmpSrc, VAStruct, rootPos, oldRootPos);
+            VA2Beleg_NachLV(oBelegTmpSrc, VAStruct, rootPos, oldRootPos);
 
-            VA2Beleg_VNTextStandard(oFORM, oBelegTmpSrc, VAStruct);
+            VA2Beleg_VNTextStandard(oBelegTmpSrc, VAStruct);
 
             // wirkt sich nur aus falls gerade Änderungen aus ruhenden belege übernommen wurden
             oBelegTmpSrc.InitMwstSplit(true, true, "");

@@ -18,7 +18,7 @@ namespace dalririo.translated
                     return;
                 }
             }
-            if (ModifyEinkaufFromControlData(this, oStruct, recPos))
+            if (ModifyEinkaufFromControlData(oStruct, recPos))
             {
                 // Accessories are recalculated only when the purchase data changed, then the line
                 // is marked unsaved and written back.
@@ -26,15 +26,15 @@ namespace dalririo.translated
                 recPos.o_Saved = false;
                 recPos.Update();
             }
-            TestBuildArtNrFromPosNr(this, oStruct, recPos);
-            if (TestModifyDruckEinstellungen(this, oStruct, recPos))
+            TestBuildArtNrFromPosNr(oStruct, recPos);
+            if (TestModifyDruckEinstellungen(oStruct, recPos))
             {
                 // A print-setting change also clears o_Saved before Update, so the line is written
                 // again.
                 recPos.o_Saved = false;
                 recPos.Update();
             }
-            ModifySchlegelFromControlData(this, oStruct, recPos);
+            ModifySchlegelFromControlData(oStruct, recPos);
         }
     } // class TmpBelMain
 } // namespace dalririo.translated

@@ -74,7 +74,7 @@ namespace dalririo.translated
 						// The entered time is a position total and is divided by the quantity,
 						// which was forced to at least 1, to get the time per unit.
 						rAnteilPos.o_Zeit = SYSTEM.CastDouble(mNewText) / rAnteilPos.m_Menge;
-						SetEk2JN(rAnteilPos, bOn: false);
+						SetEk2JN(rAnteilPos, false);
 						CalcPositionWithParents(rAnteilPos);
 					}
 					break;
@@ -176,7 +176,7 @@ namespace dalririo.translated
 			if (DoVerteileCEkAnt(rData, nAnteil, mNewText, bConfirmFaktor: true))
 			{
 				result = true;
-				CalcPosition(rData, bIgnoreManual: true, bIgnoreSumZero: true, bIncludeThis: true, bChildsFirst: true);
+				CalcPosition(rData, true, true, true, true);
 			}
 			else
 			{
@@ -349,7 +349,7 @@ namespace dalririo.translated
 			if (DoVerteileEPAntBtr(rData, nAnteil, mNewText, bConfirmFaktor: true))
 			{
 				result = true;
-				CalcPosition(rData, bIgnoreManual: true, bIgnoreSumZero: true, bIncludeThis: true, bChildsFirst: true);
+				CalcPosition(rData, true, true, true, true);
 			}
 			else
 			{
@@ -544,7 +544,7 @@ namespace dalririo.translated
 			}
 			if (mVorlaufEx.m_CalcAuf2Vk)
 			{
-				CalcPosition(rData, bIgnoreManual: true, bIgnoreSumZero: true, bIncludeThis: true, bChildsFirst: true);
+				CalcPosition(rData, true, true, true, true);
 			}
 			else
 			{

@@ -632,7 +632,7 @@ namespace dalririo.translated
             return (oRec.Recno != 0 && (string)(object)oRec.GetI(1) == mVorlauf.m_PRJNR && (string)(object)oRec.GetI(2) == mVorlauf.m_BELEGART && (string)(object)oRec.GetI(3) == mVorlauf.m_BELEGNR);
         }
 
-        public void SetFORM(ICraftsForm oFORM, fm004000_code oFormScript)
+        public void SetFORM(ICraftsForm oFORM, fm004000_code oFormScript = null)
         {
             mFORM = oFORM;
 

@@ -1525,7 +1525,7 @@ namespace dalririo.translated
             return result;
         }
 
-        public object CalcFieldX(object rPos, string cFieldName, bool bFormat)
+        public object CalcFieldX(object rPos, string cFieldName, bool bFormat = false)
         {
             return private_CalcFieldX(rPos == null ? null : ( saRecordLib.IsaRecord) rPos, cFieldName, bFormat);
         }

@@ -17,11 +17,11 @@ namespace dalririo.translated
 					rData.o_Vk2JN = mNewText;
 					// The third argument is the negation of the new Vk2 flag. Turning the second
 					// selling price off therefore forces the last unit price to be recalculated.
-					CalcPosition(rData, true, !rData.m_Vk2JN, mForceCalcEp: false, true);
+					CalcPosition(rData, true, !rData.m_Vk2JN, false, true);
 					break;
 				case "Ek2JN":
 					SetEk2JN(rData, SYSTEM.CastLong(mNewText) != 0);
-					CalcPosition(rData, true, !GetEk2JN(rData), mForceCalcEp: false, true);
+					CalcPosition(rData, true, !GetEk2JN(rData), false, true);
 					break;
 				case "Vk2Mat":
 					rData.o_Vk2Mat = mNewText;
@@ -42,7 +42,7 @@ namespace dalririo.translated
 					else
 					{
 						VerteileVkMat(rData, SYSTEM.CastDouble(mNewText));
-						CalcPosition(rData, mForceCalcParents: true, mForceCalLastEP: true, mForcePriceRefresh: true, true);
+						CalcPosition(rData, true, true, true, true);
 					}
 					break;
 				case "VkLohn":
@@ -54,7 +54,7 @@ namespace dalririo.translated
 					else
 					{
 						VerteileVkLohn(rData, SYSTEM.CastDouble(mNewText));
-						CalcPosition(rData, mForceCalcParents: true, mForceCalLastEP: true, mForcePriceRefresh: true, true);
+						CalcPosition(rData, true, true, true, true);
 					}
 					break;
 				case "RabattVH":
@@ -78,7 +78,7 @@ namespace dalririo.translated
 					// The flag is written before the dimension sums are built, so that the summing
 					// reads the new value.
 					rData.Update();
-					DimSummenBilden(rData, mRefresh: true, mUpdateDataForm: true);
+					DimSummenBilden(rData, true, true);
 					break;
 				case "CEkAnt1":
 					result = VerteileCEkAnt(rData, 1, mNewText);
