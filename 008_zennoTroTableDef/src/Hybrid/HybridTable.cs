@@ -104,6 +104,31 @@ namespace zennoTro.Hybrid
       return nRecno.ToString().PadLeft(10);
     }
 
+    /// <summary>
+    /// A key with a filter (KEY=Name,Fields,Filter) holds only the records the filter lets
+    /// through; the filter is a logical field, negated by "!" or ".NOT." ("!Saved": the records
+    /// not saved yet).
+    /// </summary>
+    private bool InKey(int nSlot, byte[] buffer)
+    {
+      if (nSlot >= Keys.Length || string.IsNullOrWhiteSpace(Keys[nSlot].KeyFilter))
+        return true;
+      string bsFilter = Keys[nSlot].KeyFilter.Trim();
+      bool bNot = false;
+      if (bsFilter.StartsWith("!"))
+      {
+        bNot = true;
+        bsFilter = bsFilter.Substring(1).Trim();
+      }
+      else if (bsFilter.StartsWith(".NOT.", StringComparison.OrdinalIgnoreCase))
+      {
+        bNot = true;
+        bsFilter = bsFilter.Substring(5).Trim();
+      }
+      object oWert = Def.GetFieldByName(bsFilter, buffer);
+      return (oWert is bool && (bool)oWert) != bNot;
+    }
+
     private static int RecnoOf(string bsEintrag)
     {
       return int.Parse(bsEintrag.Substring(bsEintrag.Length - 10).TrimStart());
@@ -119,7 +144,7 @@ namespace zennoTro.Hybrid
         int nCount = Store.RowCount;
         for (int nRecno = 1; nRecno <= nCount; nRecno++)
         {
-          if (Store.ReadRow(nRecno, buffer))
+          if (Store.ReadRow(nRecno, buffer) && InKey(nSlot, buffer))
             lst.Add(KeyOf(nSlot, buffer, nRecno));
         }
         lst.Sort(StringComparer.Ordinal);
@@ -147,7 +172,7 @@ namespace zennoTro.Hybrid
     {
       for (int nSlot = 0; nSlot < m_Index.Length; nSlot++)
       {
-        if (m_Index[nSlot] == null)
+        if (m_Index[nSlot] == null || !InKey(nSlot, buffer))
           continue;
         string bsKey = KeyOf(nSlot, buffer, nRecno);
         m_Index[nSlot].Insert(LowerBound(m_Index[nSlot], bsKey), bsKey);
