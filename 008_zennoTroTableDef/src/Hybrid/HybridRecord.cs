@@ -62,7 +62,7 @@ namespace zennoTro.Hybrid
     // search text to nLen characters (at most the key length), shorter ones padded with blanks
     private string Prefix(string bsSearch, int nLen)
     {
-      bsSearch = bsSearch ?? "";
+      bsSearch = (bsSearch ?? "").ToUpperInvariant();
       if (nLen <= 0)
         nLen = bsSearch.Length;
       nLen = Math.Min(nLen, m_Tab.KeyLen(m_nKey));
@@ -245,7 +245,7 @@ namespace zennoTro.Hybrid
       lock (Sperre)
       {
         if (nLen == (int)enumFindModes.FindFirstGe)
-          return Laden(m_Tab.FindGe(m_nKey, bsSearch ?? ""));
+          return Laden(m_Tab.FindGe(m_nKey, (bsSearch ?? "").ToUpperInvariant()));
         return Laden(m_Tab.FindFirst(m_nKey, Prefix(bsSearch, nLen)));
       }
     }

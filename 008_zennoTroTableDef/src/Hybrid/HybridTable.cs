@@ -99,8 +99,9 @@ namespace zennoTro.Hybrid
     public string KeyOf(int nKey, byte[] buffer, int nRecno)
     {
       int nSlot = Slot(nKey);
+      // Keys compare without case, as the scripts build every search with KeyStr (upper case).
       if (nSlot < Keys.Length)
-        return Def.GetKeyValueAsString(Keys[nSlot], buffer, nRecno);
+        return Def.GetKeyValueAsString(Keys[nSlot], buffer, nRecno).ToUpperInvariant();
       return nRecno.ToString().PadLeft(10);
     }
 

@@ -1,0 +1,304 @@
+// Compiled once work package 4 (TmpBelMain and its helpers) is part of calriDex: define
+// DOCUMENT_CORE for the test project (or drop this guard) when calriDex.csproj no longer leaves
+// those files out.
+#if DOCUMENT_CORE
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+using calriDex;
+using craftsBase.Client;
+using craftsBase.Interfaces;
+using craftsBase.Message;
+using craftsClientBase;
+using craftsBase.Modules;
+using craftsMgt.Database;
+using dalririo.translated;
+using saRecordLib;
+using zennoTro.Hybrid;
+
+namespace craftsTests
+{
+  // The document core of 001 (TmpBelMain and its helpers): a document built, calculated, saved and
+  // loaded, its print preview lines, its XML exchange and its history. The database is a fresh data
+  // folder with the definitions of bin/sql.
+  [Collection("ClassicDatabase")]
+  public class DocumentCoreTests : IDisposable
+  {
+    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "belegkern-" + Guid.NewGuid().ToString("N"));
+    readonly ClassicDatabase m_Db = new ClassicDatabase();
+    readonly JaBsh m_Bsh;
+    readonly CVbsFormModule m_Form;
+    readonly List<string> m_Meldungen = new List<string>();
+
+    public DocumentCoreTests()
+    {
+      craftsMgt.craftsMgtTools.GUI_enabled = false;
+      ErrorDisplay.ShowInfoHandler += Melden;
+      ClassicDatabase.sqlStructFolder = null;
+      m_Db.OnCreateEnv += () => new HybridDbEnv();
+      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
+      Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
+      m_Bsh = new JaBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      m_Form = FormInstance.CreateInstance(85, m_Bsh);
+      VbsMessageStack.RegisterTarget("belegkern");
+      new CraftsFormHelper(m_Form, null, new Site(), "belegkern", "Test");
+      Assert.True(new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false));
+    }
+
+    // Answers every question of the document core with Yes.
+    class JaBsh : TestBsh
+    {
+      public JaBsh(IsaDb22Env db, string bsWork) : base(db, bsWork) { }
+      public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters)
+      {
+        base.RunModalPage(ParentForm, FormNumber, Parameters);
+        CVbsConfirmParameters Confirm = Parameters as CVbsConfirmParameters;
+        if (Confirm != null)
+          Confirm.m_Result = "Yes";
+      }
+    }
+
+    void Melden(string bsMsg, string bsHeadLine)
+    {
+      m_Meldungen.Add(bsMsg);
+    }
+
+    class Site : ICraftsFormSite
+    {
+      public ICraftsForm AppForm { get; set; }
+      public void ClosePage() { }
+      public void CloseModalPage() { }
+    }
+
+    public void Dispose()
+    {
+      VbsMessageStack.UnregisterTarget("belegkern");
+      ErrorDisplay.ShowInfoHandler -= Melden;
+      m_Db.Close();
+      Directory.Delete(m_bsRoot, true);
+    }
+
+    // An offer (type 8) of project P1 with labour, a material markup of 20 %, a wage of 1.00 per
+    // minute, 19 % VAT.
+    string NeuerBeleg(string bsBelNr)
+    {
+      IBelege rec = new CBelege(m_Db.CreateRecord("Belegverzeichnis"));
+      rec.SeekTo(0);
+      rec.o_PRJNR = "P1";
+      rec.o_BELEGART = " 8";
+      rec.o_BELEGNR = bsBelNr;
+      rec.o_KDNR = "K1";
+      rec.o_TAG = "01";
+      rec.o_MONAT = "03";
+      rec.o_JAHR = "2025";
+      rec.o_PHASE = "0 ";
+      rec.o_AUFMAT = 20.0;
+      rec.o_MITTLOHN = 1.0;
+      rec.o_LOHNANTEIL = true;
+      rec.o_MWSTSATZ = 19.0;
+      rec.o_TITEL = true;
+      rec.Insert();
+      return CVbsBase.KeyStr("P1", 8) + CVbsBase.KeyStr(" 8", 2) + CVbsBase.KeyStr(bsBelNr, 8);
+    }
+
+    TmpBelMain Laden(string bsKey)
+    {
+      TmpBelMain oBel = new TmpBelMain(m_Form);
+      oBel.bUIEnabled = false;
+      Assert.True(oBel.BelegLadenExEx(bsKey, null, "", false, false));
+      return oBel;
+    }
+
+    // Title 1 with a position of 4 units (material 10.00 per unit, 15 minutes labour per unit) and
+    // a text line after the position.
+    IBelPos Aufbauen(TmpBelMain oBel)
+    {
+      IBelPos rTitel = oBel.CreateChildTitel(oBel.LVRoot());
+      oBel.SetPosText(rTitel, "Rohbau");
+      IBelPos rPos = oBel.CreateChildPosition(rTitel);
+      oBel.SetPosText(rPos, "Mauerwerk");
+      rPos.o_Menge = 4.0;
+      rPos.o_Brutto = 10.0;
+      rPos.o_EkMat = 10.0;
+      rPos.o_Zeit = 15.0;
+      ((IsaRecord)rPos).Update();
+      oBel.CalcPosition(rPos, true, true, true, true);
+      IBelPos rText = oBel.CreateNextTextPos(rPos);
+      oBel.SetPosText(rText, "Hinweis");
+      oBel.AllesNeuSummieren();
+      return rPos;
+    }
+
+    [Fact]
+    public void Beleg_AufbauenRechnenSpeichernLaden()
+    {
+      string bsKey = NeuerBeleg("1");
+      TmpBelMain oBel = Laden(bsKey);
+      IBelPos rPos = Aufbauen(oBel);
+
+      // material 4 x 10.00 + 20 % = 48.00, labour 4 x 15 min at 60.00 per hour = 60.00
+      Assert.Equal(48.0, oBel.CalcFieldD(rPos, "PosVkMat"), 2);
+      Assert.Equal(60.0, oBel.CalcFieldD(rPos, "PosVkLohn"), 2);
+      Assert.Equal(108.0, oBel.mVorlauf.m_NETTO, 2);
+      // 19 % VAT on the net amount
+      Assert.Equal(20.52, oBel.mVorlauf.m_MWST, 2);
+      Assert.Equal(128.52, oBel.mVorlauf.m_BRUTTO, 2);
+      oBel.BelegSpeichern(null);
+      oBel.BelegSchliessen(null);
+
+      TmpBelMain oNeu = Laden(bsKey);
+      Assert.Equal(108.0, oNeu.mVorlauf.m_NETTO, 2);
+      Assert.Equal(128.52, oNeu.mVorlauf.m_BRUTTO, 2);
+      IBelPos rTitel = oNeu.GetFirstChild(oNeu.LVRoot());
+      Assert.Equal(4, rTitel.m_SatzArt);
+      Assert.Equal(108.0, oNeu.CalcFieldD(rTitel, "PosPreis"), 2);
+      IBelPos rGeladen = oNeu.GetFirstChild(rTitel);
+      Assert.Equal(rPos.m_RefKey, rGeladen.m_RefKey);
+      Assert.Equal(0, oNeu.GetNextSibling(rGeladen).m_SatzArt);
+    }
+
+    // Print layout 1: pages of nPageLen lines; two header lines, one footer line, and one line
+    // for each of the types given (on first and following pages).
+    void Formular(int nPageLen, params string[] arTypen)
+    {
+      IBelFormHeader hdr = new CBelFormHeader(m_Db.CreateRecord("BelFormHeader"));
+      hdr.SeekTo(0);
+      hdr.o_FormNr = 1;
+      hdr.o_PageLen = nPageLen;
+      hdr.o_LineSpace = 4.5;
+      hdr.Insert();
+      IBelFormLineTypes lt = new CBelFormLineTypes(m_Db.CreateRecord("BelFormLineTypes"));
+      int nLfd = 0;
+      List<string> arAlle = new List<string> { "PageHeader", "PageHeader", "PageFooter" };
+      arAlle.AddRange(arTypen);
+      for (int nPage = 0; nPage <= 1; nPage++)
+      {
+        Dictionary<string, int> dSub = new Dictionary<string, int>();
+        foreach (string bsTyp in arAlle)
+        {
+          dSub[bsTyp] = dSub.ContainsKey(bsTyp) ? dSub[bsTyp] + 1 : 0;
+          lt.SeekTo(0);
+          lt.o_FormNr = 1;
+          lt.o_PageId = nPage;
+          lt.o_ZeilenTyp = bsTyp;
+          lt.o_SubTyp = dSub[bsTyp];
+          lt.o_LfdNr = ++nLfd;
+          lt.Insert();
+        }
+      }
+    }
+
+    // The display lines of the document: type, reference and sub-type, in line order.
+    List<string> Anzeige(string bsKey)
+    {
+      List<string> ar = new List<string>();
+      ItmpBelDisplay rec = new CtmpBelDisplay(m_Db.CreateRecord("tmpBelDisplay"));
+      rec.CurrentKey = 0;
+      for (rec.FindFirst(bsKey, 18); rec.Recno > 0 && rec.m_PrjNr == "P1"; rec.GoNext())
+        ar.Add(rec.m_ZeilenNr + ":" + rec.m_ZeilenTyp + ":" + rec.m_PosRefKey + ":" + rec.m_SubTyp);
+      return ar;
+    }
+
+    [Fact]
+    public void Vorschau_KopfPositionenZwischensummeSeitenende()
+    {
+      string bsKey = NeuerBeleg("2");
+      Formular(12, "LVHeader", "TitelText", "PosText", "TextPos", "ZwisummText", "Zwisumme", "UebertragFooter", "UebertragHeader");
+      TmpBelMain oBel = Laden(bsKey);
+      oBel.mVorlauf.m_UEBERTRAG = true;
+      IBelPos rPos = Aufbauen(oBel);
+      IBelPos rZwisu = oBel.CreateNextZwisu(rPos);
+      oBel.AllesNeuSummieren();
+      oBel.FormularLaden();
+      Assert.True(oBel.FillPreviewTable());
+
+      // Two pages of 12 lines: header, column header, title, position (its price on its text
+      // line), then the subtotal, which no longer fits above the carry-over and the footer of
+      // page 1; page 2 repeats the header and the column header after the carry-over.
+      List<string> ar = Anzeige(bsKey);
+      Assert.Equal("PageHeader PageHeader LineFeed LVHeader LineFeed TitelText LineFeed PosTextMitSumme LineFeed "
+        + "UebertragFooter PageFooter PageEnd PageHeader PageHeader UebertragHeader LVHeader ZwisummText Zwisumme "
+        + "LineFeed TextPos LineFeed LineFeed PageFooter PageEnd",
+        string.Join(" ", ar.ConvertAll(bs => bs.Split(':')[1])));
+      Assert.Equal("8:PosTextMitSumme:" + rPos.m_RefKey + ":0", ar[7]);
+      Assert.Equal("18:Zwisumme:" + rZwisu.m_RefKey + ":0", ar[17]);
+      Assert.Equal(2, oBel.PageNoFromLine(24));
+    }
+
+    [Fact]
+    public void EpAnteile_NachEfb223UndEigeneProzente()
+    {
+      string bsKey = NeuerBeleg("7");
+      TmpBelMain oBel = Laden(bsKey);
+      oBel.SetEpAnteileNachEFB223();
+      IBelPos rPos = Aufbauen(oBel);
+      oBel.AllesNeuSummieren();
+
+      // unit price 27.00: wages (share 1) 15.00, materials (share 2) 12.00; 15 minutes = 0.25 h
+      Assert.Equal(27.0, rPos.m_EPPos, 2);
+      Assert.Equal(15.0, oBel.CalcEPAnteil(rPos, 1), 2);
+      Assert.Equal(12.0, oBel.CalcEPAnteil(rPos, 2), 2);
+      Assert.Equal(0.0, oBel.CalcEPAnteil(rPos, 3), 2);
+      Assert.Equal(56, oBel.CalcEPAntVH(rPos, 1));
+      Assert.Equal(60.0, rPos.m_VkAnt1, 2);
+      Assert.Equal(0.25, oBel.CalcEFBZeit(rPos), 3);
+      Assert.Equal(0.25, oBel.CalcEFBZeitGaeb(rPos), 3);
+      // the title sums the shares of its positions
+      IBelPos rTitel = oBel.GetParent(rPos);
+      Assert.Equal(60.0, rTitel.m_CVkAnt1, 2);
+      Assert.Equal(48.0, rTitel.m_CVkAnt2, 2);
+
+      // own percentages of the position replace the split by labour and material
+      oBel.OnValidateEPAntVH(rPos, 1, 30);
+      Assert.Equal(" 30", rPos.m_EpAnteile);
+      Assert.Equal(8.1, oBel.CalcEPAnteil(rPos, 1), 2);
+      Assert.Equal(0.0, oBel.CalcEPAnteil(rPos, 2), 2);
+      Assert.Equal(30, oBel.CalcEPAntVH(rPos, 1));
+    }
+
+    [Fact]
+    public void Xml_ExportUndImportInNeuenBeleg()
+    {
+      string bsKey = NeuerBeleg("4");
+      TmpBelMain oBel = Laden(bsKey);
+      Aufbauen(oBel);
+      oBel.BelegSpeichern(null);
+      string bsDatei = Path.Combine(m_bsRoot, "work", "beleg4.xml");
+      Assert.Equal(bsDatei, new BelegImpEx(m_Form).Export_XML3(oBel.mVorlauf, bsDatei));
+      oBel.BelegSchliessen(null);
+
+      string bsNeu = NeuerBeleg("5");
+      Assert.True(new BelegImpEx(m_Form).Import_XML("P1", " 8", "5", bsDatei));
+      TmpBelMain oNeu = Laden(bsNeu);
+      Assert.Equal(108.0, oNeu.mVorlauf.m_NETTO, 2);
+      IBelPos rTitel = oNeu.GetFirstChild(oNeu.LVRoot());
+      Assert.Equal(4, rTitel.m_SatzArt);
+      IBelPos rPos = oNeu.GetFirstChild(rTitel);
+      Assert.Equal(7, rPos.m_SatzArt);
+      Assert.Equal(4.0, rPos.m_Menge, 3);
+      Assert.Equal(48.0, oNeu.CalcFieldD(rPos, "PosVkMat"), 2);
+      Assert.Equal(0, oNeu.GetNextSibling(rPos).m_SatzArt);
+    }
+
+    [Fact]
+    public void Historie_SpeichernSchreibtEintrag()
+    {
+      m_Bsh.SetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELHIS_MAXANZAHL, 20);
+      string bsKey = NeuerBeleg("6");
+      TmpBelMain oBel = Laden(bsKey);
+      Aufbauen(oBel);
+      oBel.BelegSpeichernEx(null, true, false);
+
+      IBelegArchiv rec = new CBelegArchiv(m_Db.CreateRecord("BelegArchiv"));
+      rec.CurrentKey = 0;
+      Assert.True(rec.FindFirst(bsKey, 18));
+      Assert.Equal(1, rec.m_LfdNr);
+      Assert.Equal((int)BelegArType.BELEGART_INVOICE, rec.m_Type);
+      Assert.True(rec.m_BlobId > 0);
+      Assert.Equal(108.0, rec.m_Netto, 2);
+    }
+  }
+}
+#endif
