@@ -19,10 +19,6 @@ namespace craftsBase.Modules
 		#region Formularnummern
 
 		/// <summary>
-		/// Cost groups (Kalkulationsgruppen) as a picker.
-		/// </summary>
-		private const int FormKalkulationsgruppen = 115;
-		/// <summary>
 		/// Service orders (WartungsAuftraege).
 		/// </summary>
 		private const int FormWartungsAuftraege = 2713;
@@ -349,15 +345,6 @@ namespace craftsBase.Modules
 		#endregion
 
 		#region Auswahl
-
-		/// <summary>
-		/// Cost group from the picker (form 115); its number as text, empty on cancel.
-		/// </summary>
-		public string Search_Kalkulationsgruppe(CVbsFormModule ParentForm)
-		{
-			IsaRecord rec = RunSearch(ParentForm, FormKalkulationsgruppen, new CVbsDialogParameters(this, "KALKULATIONSGRUPPEN"), 0, "");
-			return rec != null ? CStr(new CKalkulationsgruppen(rec).m_Nr) : "";
-		}
 
 		/// <summary>
 		/// Articles gathered in the basket of the article master (form 68, page Merkliste); the
