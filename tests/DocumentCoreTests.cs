@@ -225,6 +225,20 @@ namespace craftsTests
       Assert.Equal("8:PosTextMitSumme:" + rPos.m_RefKey + ":0", ar[7]);
       Assert.Equal("18:Zwisumme:" + rZwisu.m_RefKey + ":0", ar[17]);
       Assert.Equal(2, oBel.PageNoFromLine(24));
+
+      // Dropping the subtotal marks its lines; the lines below move up into them and the page
+      // frame stays where it is, so the preview is valid again without a rebuild.
+      IBelPos rText = oBel.GetNextSibling(rZwisu);
+      Assert.True(oBel.DropPos(rZwisu));
+      Assert.False(oBel.bPreviewOK);
+      oBel.PreviewClearDropped(rZwisu, true);
+      Assert.True(oBel.bPreviewOK);
+      ar = Anzeige(bsKey);
+      Assert.Equal("9:LineFeed:" + rText.m_RefKey + ":0", ar[8]);
+      Assert.Equal("16:LVHeader::0", ar[15]);
+      Assert.Equal("17:TextPos:" + rText.m_RefKey + ":0", ar[16]);
+      Assert.Equal("18:LineFeed::0", ar[17]);
+      Assert.Equal(24, ar.Count);
     }
 
     [Fact]
