@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using craftsMgt;
 using craftsMgt.Database;
 using craftsBase.Modules;
 using saRecordLib;

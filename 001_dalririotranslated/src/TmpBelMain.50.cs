@@ -1,5 +1,4 @@
 using craftsBase.Modules;
-using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saScriptLib;
 using saRecordLib;
