@@ -10,6 +10,7 @@ using craftsBase.Modules;
 using craftsMgt;
 using craftsMgt.Database;
 using craftsMgt.saConfigManagerLib;
+using saRecordLib;
 using zennoTro.Hybrid;
 
 namespace DemoCompany
@@ -56,18 +57,24 @@ namespace DemoCompany
 				// (16 characters, blanks as 'x') as the key
 				CTalbeto_Benutzer recUser = db.Talbeto_Benutzer();
 				string bsPwd = new craftsMgtPublicTools().EncryptString(Kennwort, CVbsBase.KeyStr(Benutzer, 16).Replace(' ', 'x'), "");
-				if (recUser.FindFirst(CVbsBase.KeyStr(Benutzer, 20), 20))
-				{
-					recUser.m_WebPwd = bsPwd;
-					recUser.Update();
-				}
-				else
+				bool bVorhanden = recUser.FindFirst(CVbsBase.KeyStr(Benutzer, 20), 20);
+				if (!bVorhanden)
 				{
 					recUser.SeekTo(0);
 					recUser.m_LogName = Benutzer;
-					recUser.m_WebPwd = bsPwd;
-					recUser.Insert();
 				}
+				recUser.m_WebPwd = bsPwd;
+				// the company's owner: every user right (the logical fields of Benutzer); licensed
+				// modules stay with the licence
+				for (int nFeld = 1; nFeld <= recUser.FieldCount; nFeld++)
+				{
+					if (recUser.FieldType(nFeld) == 'L')
+						recUser.Set(recUser.FieldName(nFeld), true);
+				}
+				if (bVorhanden)
+					recUser.Update();
+				else
+					recUser.Insert();
 			}
 			finally
 			{

@@ -424,13 +424,39 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// A history entry (BelegArchiv) holds the XML export of the document, which the document
-		/// archive writer of the scripts makes; without it no entry may be written (an entry without
-		/// its file is removed again), so this reports the entry as not added.
+		/// The document history is written by the scripts' archive writer (BelegArchiv37Writer of
+		/// calriDex, found by name as ArtikelKladdeBuchen finds TeilCalc). A writer is bound to a
+		/// form module: a module of the start form from the program's form factory carries this
+		/// thread's BSH. Null when calriDex is not loaded.
+		/// </summary>
+		private object CreateArchivWriter(out Type tWriter)
+		{
+			tWriter = Type.GetType("dalririo.translated.BelegArchiv37Writer, calriDex");
+			Type tForms = Type.GetType("calriDex.FormInstance, calriDex");
+			object oForm = tForms?.GetMethod("CreateInstance").Invoke(null, new object[] { 85, BSH });
+			return (tWriter == null || oForm == null) ? null : Activator.CreateInstance(tWriter, oForm);
+		}
+
+		/// <summary>
+		/// Stores the XML export of the document in its history with the reason given.
 		/// </summary>
 		public void BelegInHistorySpeichern(object oVorlauf, string bsReason)
 		{
-			ErrorDisplay.ShowInfo("Fehler beim Hinzufügen eines Historieneintrags.");
+			Type tWriter;
+			object oWriter = CreateArchivWriter(out tWriter);
+			if (oWriter != null)
+				tWriter.GetMethod("BelegInHistorySpeichern").Invoke(oWriter, new object[] { oVorlauf, bsReason });
+		}
+
+		/// <summary>
+		/// Stores a print file of the document in its history with the reason given.
+		/// </summary>
+		public void DruckInHistorySpeichern(object oVorlauf, string bsReason, string bsFileName, bool fManuell)
+		{
+			Type tWriter;
+			object oWriter = CreateArchivWriter(out tWriter);
+			if (oWriter != null)
+				tWriter.GetMethod("DruckInHistorySpeichern").Invoke(oWriter, new object[] { oVorlauf, bsReason, bsFileName, fManuell });
 		}
 
 		/// <summary>

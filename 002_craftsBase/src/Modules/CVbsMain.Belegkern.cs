@@ -262,69 +262,6 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Stores a print file of the document in its history (kind BELEGART_PREVIEW) with the
-		/// reason given; a print identical to the newest entry is not stored again while the
-		/// options check the file stamp.
-		/// </summary>
-		public void DruckInHistorySpeichern(object oVorlauf, string bsReason, string bsFileName, bool fManuell)
-		{
-			if (oVorlauf == null || !BSH.TestTable("BelegArchiv"))
-			{
-				return;
-			}
-			IBelege recVorlauf = new CBelege(((IsaRecord)oVorlauf).innerRecord);
-			string bsKey = KeyStr(recVorlauf.m_PRJNR, 8) + KeyStr(recVorlauf.m_BELEGART, 2) + KeyStr(recVorlauf.m_BELEGNR, 8);
-			string bsStamp = SYSTEM.FileStamp(bsFileName);
-			int nLfdNr = 1;
-			IBelegArchiv rec = Create_BelegArchiv();
-			rec.CurrentKey = 0;
-			if (rec.FindLast(bsKey, 18))
-			{
-				if (BSH.GetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELEGVER_OPTS) == 0 && rec.m_FileStamp == bsStamp)
-				{
-					return;
-				}
-				nLfdNr = rec.m_LfdNr + 1;
-			}
-			if (nLfdNr > 9999)
-			{
-				ErrorDisplay.ShowInfo("Die Historie für diesen Beleg ist voll.");
-				return;
-			}
-			DateTime dtJetzt = DateTime.Now;
-			rec.SeekTo(0);
-			rec.o_PrjNr = recVorlauf.m_PRJNR;
-			rec.o_BelArt = recVorlauf.m_BELEGART;
-			rec.o_BelNr = recVorlauf.m_BELEGNR;
-			rec.o_LfdNr = nLfdNr;
-			rec.o_Type = (int)BelegArType.BELEGART_PREVIEW;
-			rec.o_BlobId = 0;
-			rec.o_Manuell = fManuell;
-			rec.o_BelDatum = BSH.DateStr(recVorlauf.m_TAG + "." + recVorlauf.m_MONAT + "." + recVorlauf.m_JAHR);
-			rec.o_Netto = recVorlauf.m_NETTO;
-			rec.o_FileName = bsFileName;
-			rec.o_FileStamp = bsStamp;
-			rec.o_Bemerkung = bsReason;
-			rec.o_Datum = craftsMgtTools.DateToString(dtJetzt);
-			rec.o_Uhrzeit = craftsMgtTools.TimeToString(dtJetzt);
-			rec.o_BshLogin = BSH.ThreadData.SessionData.userName;
-			rec.o_WinLogin = LoginName;
-			rec.o_Station = ComputerName;
-			rec.Insert();
-			// An entry without its file is no entry.
-			rec.o_BlobId = BSH.Blob_InsertFromFile(bsFileName);
-			if (rec.m_BlobId > 0)
-			{
-				rec.Update();
-			}
-			else
-			{
-				rec.Delete();
-				ErrorDisplay.ShowInfo("Fehler beim Hinzufügen eines Historieneintrags.");
-			}
-		}
-
-		/// <summary>
 		/// Shows what an XML document file holds (type, number, date, customer, net amount) and
 		/// the document it is read into; true when the user confirms.
 		/// </summary>
