@@ -4,12 +4,15 @@
 // no rows), and the message log (craftsBase.Client.MessageLog when craftsBase is loaded;
 // else Trace) says that it was not run. The tables themselves lie in the
 // file store of the record engine, not here; the stored procedures that the layers above
-// register in Procedures (they can read those tables) are answered by them.
+// register in Procedures (they can read those tables) are answered by them, whether they come
+// by name (ExecuteProcedure) or as a statement "EXEC[UTE] <procedure> <arguments>" (Execute).
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -20,6 +23,17 @@ namespace SqlServerStandIn
 		/// (connection string, parameters).
 		/// </summary>
 		public static readonly Dictionary<string, Func<string, object[], DataTable>> Procedures = new Dictionary<string, Func<string, object[], DataTable>>(StringComparer.OrdinalIgnoreCase);
+
+		/// <summary>
+		/// craftsMgt registers its procedures in the static constructor of its SqlCsvReader, which
+		/// a statement sent through craftsMgtSQLRequest never touches: it runs before the first request.
+		/// </summary>
+		static SqlServer()
+		{
+			Type tReader = Type.GetType("craftsMgt.CsvObjects.SqlCsvReader, craftsMgt", false);
+			if (tReader != null)
+				RuntimeHelpers.RunClassConstructor(tReader.TypeHandle);
+		}
 
 		/// <summary>
 		/// An empty connection string names no server.
@@ -34,6 +48,15 @@ namespace SqlServerStandIn
 		/// </summary>
 		public static DataTable Execute(string bsConnectString, string bsStatement, params object[] aParams)
 		{
+			// a registered procedure: its arguments are literals ('text' or numbers) or @Pn
+			Match mCall = Regex.Match(bsStatement, @"^\s*EXEC(?:UTE)?\s+(\S+)\s*(.*?)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+			if (mCall.Success && Procedures.ContainsKey(ProcedureName(mCall.Groups[1].Value)))
+			{
+				string[] arArgs = mCall.Groups[2].Value == "" ? new string[0] : mCall.Groups[2].Value.Split(',');
+				object[] aArgs = Array.ConvertAll(arArgs, bsArg => Regex.IsMatch(bsArg.Trim(), @"^@P\d+$", RegexOptions.IgnoreCase)
+					? aParams[int.Parse(bsArg.Trim().Substring(2)) - 1] : bsArg.Trim().Trim('\''));
+				return ExecuteProcedure(bsConnectString, mCall.Groups[1].Value, aArgs);
+			}
 			return NotExecuted("Execute", bsStatement, aParams);
 		}
 
@@ -43,9 +66,14 @@ namespace SqlServerStandIn
 		public static DataTable ExecuteProcedure(string bsConnectString, string bsProcName, params object[] aParams)
 		{
 			Func<string, object[], DataTable> procedure;
-			if (Procedures.TryGetValue(bsProcName.Replace("[dbo].", "").Trim('[', ']'), out procedure))
+			if (Procedures.TryGetValue(ProcedureName(bsProcName), out procedure))
 				return procedure(bsConnectString, aParams);
 			return NotExecuted("ExecuteProcedure", bsProcName, aParams);
+		}
+
+		private static string ProcedureName(string bsProcName)
+		{
+			return bsProcName.Replace("[dbo].", "").Trim('[', ']');
 		}
 
 		private static DataTable NotExecuted(string bsFunction, string bsText, object[] aParams)

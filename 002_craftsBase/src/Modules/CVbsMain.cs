@@ -224,15 +224,9 @@ namespace craftsBase.Modules
 		private const int FormBelegBearbeiten = 4000;
 
 		/// <summary>
-		/// Tables with the details of a document; their key 0 begins with the document key
-		/// project (8) + document type (2) + document number (8).
+		/// Tables with the details of a document (the transaction backup of documents keeps them too).
 		/// </summary>
-		private static readonly string[] m_BelegDetailTabellen =
-		{
-			"BELEGPOSITIONEN", "BELEGKOPF_ERWEITERUNG", "BELEGADRESSEN", "PROJEKTNICHTEISEN",
-			"BELEGMASSKETTENREFERENZ", "AUFMASSREFERENZ", "BELAUFMASSE", "BELBAUABSCHNITTE", "BELRAUM",
-			"BELSUMMENSPEICHER", "BELSUMMENSPEICHERREFS", "BELKALKGRUPPEN", "BELPOSDIMENSION"
-		};
+		private static readonly string[] m_BelegDetailTabellen = craftsMgt.CsvObjects.CBelegTransaction.BelegDetailTabellen;
 
 		protected IBelege m_Belege;
 

@@ -53,11 +53,20 @@ namespace craftsBase.Modules
 
     #region Execution
 
+    /// <summary>
+    /// The stock procedures of the SQL stand-in run the stock rule of the scripts on this host.
+    /// </summary>
     public IcraftsMgtSQLResult ExecuteStatement( string bsStatement )
     {
       IcraftsMgtObjectFactory factory = new craftsMgtObjectFactory();
 
-      return factory.createSQLRequest( BSH.ThreadData.SessionData.sqlConnectString ).Execute( bsStatement, craftsMgtTools.GUI_enabled );
+      craftsMgt.CsvObjects.CLagerProcedures.Host = BSH;
+      try {
+        return factory.createSQLRequest( BSH.ThreadData.SessionData.sqlConnectString ).Execute( bsStatement, craftsMgtTools.GUI_enabled );
+      }
+      finally {
+        craftsMgt.CsvObjects.CLagerProcedures.Host = null;
+      }
     }
 
     /// <summary>
