@@ -25,8 +25,9 @@ namespace SqlServerStandIn
 		public static readonly Dictionary<string, Func<string, object[], DataTable>> Procedures = new Dictionary<string, Func<string, object[], DataTable>>(StringComparer.OrdinalIgnoreCase);
 
 		/// <summary>
-		/// craftsMgt registers its procedures in the static constructor of its SqlCsvReader, which
-		/// a statement sent through craftsMgtSQLRequest never touches: it runs before the first request.
+		/// craftsMgt registers its procedures in the static constructor of its SqlCsvReader, which a
+		/// statement sent through craftsMgtSQLRequest never touches; so it runs here, before the first
+		/// request.
 		/// </summary>
 		static SqlServer()
 		{
