@@ -234,7 +234,7 @@ namespace dalririo.translated
             }
             else
             {
-                cUrl = "https://127.0.0.1/html/NoPreviewAvailable.html";
+                cUrl = BSH.Main.GetHtmlPath() + "NoPreviewAvailable.html";
             }
             FORM.SubForm.GetWebViewControl(2002).NavigateTo(cUrl);
             return "";
