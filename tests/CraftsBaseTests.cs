@@ -286,6 +286,49 @@ namespace craftsTests
       }
     }
 
+    class CmdForm : TestForm
+    {
+      public CmdForm() : base(new TestBsh()) { }
+      public override void OnCmdExport() { }
+    }
+
+    // The page's command bar: a handler of the form's own always counts, Insert and Delete of the base
+    // class while the form enables them on a visible grid; the page hears only of changes.
+    [Fact]
+    public void FormHelper_CommandsFollowOwnHandlersAndTheGridFlags()
+    {
+      CraftsFormHelper helper = OpenForm("cbt_cmds", new CmdForm());
+      List<string> commands = new List<string>();
+      Action pump = () =>
+      {
+        PumpApp(helper, "cbt_cmds");
+        commands.Clear();
+        foreach (JsonStructure m in DrainWeb("cbt_cmds"))
+          if (m.GetString("script").StartsWith("updateCommands")) commands.Add(m.GetString("script"));
+      };
+      try
+      {
+        Post("{\"target\":\"app:cbt_cmds\",\"msg\":\"webSiteInit\"}");
+        Post("{\"target\":\"app:cbt_cmds\",\"msg\":\"webSiteReady\"}");
+        pump();
+        Assert.Equal(new[] { "updateCommands('{\"commands\":\"Export;\"}');" }, commands);
+
+        helper.DeleteEnabled = true;           // the grid is hidden: the base class would do nothing
+        helper.PostEvent("OnAfterInit");
+        pump();
+        Assert.Empty(commands);
+
+        helper.GridVisible = true;
+        helper.PostEvent("OnAfterInit");
+        pump();
+        Assert.Equal(new[] { "updateCommands('{\"commands\":\"Delete;Export;\"}');" }, commands);
+      }
+      finally
+      {
+        VbsMessageStack.UnregisterTarget("cbt_cmds");
+      }
+    }
+
     #endregion
 
     #region craftsGrid

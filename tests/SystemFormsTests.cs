@@ -79,6 +79,17 @@ namespace craftsTests
         m_Helper.HandleMessage(m);
     }
 
+    // Form 24 (print layouts) handles new, delete, accept, import and export itself: the page's command bar offers those.
+    [Fact]
+    public void Form24_CommandBarOffersTheFormsOwnCommands()
+    {
+      Open(24, null);
+      var arScripts = new System.Collections.Generic.List<string>();
+      for (JsonStructure m = VbsMessageStack.GetWebMessage(m_bsId); m != null; m = VbsMessageStack.GetWebMessage(m_bsId))
+        arScripts.Add(m.GetString("script"));
+      Assert.Contains("updateCommands('{\"commands\":\"Insert;Delete;Accept;Import;Export;\"}');", arScripts);
+    }
+
     [Fact]
     public void Form125_MailOfTheUsersAccount_ReachesTheServer()
     {

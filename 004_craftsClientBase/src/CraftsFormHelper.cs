@@ -752,6 +752,14 @@ namespace craftsClientBase
         /// </summary>
         public bool HandleMessage(JsonStructure msg)
         {
+            bool fHandled = HandleFormMessage(msg);
+            // After each message the page learns whether the commands the form offers changed.
+            UpdateCommands();
+            return fHandled;
+        }
+
+        private bool HandleFormMessage(JsonStructure msg)
+        {
             string msgName = msg.GetString("msg");
             switch (msgName)
             {
@@ -782,6 +790,40 @@ namespace craftsClientBase
                 craftsBase.Client.ErrorDisplay.ShowInfo(msg.AsJson(), "CraftsFormHelper::HandleVbsMessage");
             }
             return false;
+        }
+
+        private string m_Commands = null;
+
+        /// <summary>
+        /// Tells the page which of the commands OnCmdInsert ... OnCmdExport the form offers: those its
+        /// module handles itself, and Insert and Delete while the form enables them on a visible grid
+        /// (then the base class handles those two). Sent only when the list changes.
+        /// </summary>
+        private void UpdateCommands()
+        {
+            if (m_module == null || !IsFormLayoutInitialized)
+            {
+                return;
+            }
+
+            string bsCommands = "";
+            foreach (string bsCommand in new string[] { "Insert", "Delete", "Save", "Print", "Accept", "Search", "Import", "Export" })
+            {
+                bool fOwn = m_module.GetType().GetMethod("OnCmd" + bsCommand).DeclaringType != typeof(CVbsFormModule);
+                bool fBase = GridVisible && ((bsCommand == "Insert" && InsertEnabled) || (bsCommand == "Delete" && DeleteEnabled));
+                if (fOwn || fBase)
+                {
+                    bsCommands += bsCommand + ";";
+                }
+            }
+
+            if (bsCommands != m_Commands)
+            {
+                m_Commands = bsCommands;
+                JsonStructure msgParams = new JsonStructure();
+                msgParams.Add("commands", bsCommands);
+                m_site.AppForm.InvokeOnClient("updateCommands", msgParams);
+            }
         }
 
         /// <summary>

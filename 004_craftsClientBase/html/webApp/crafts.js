@@ -36,6 +36,8 @@
  * Host -> page: {"msg":"invoke","script":"fn('<json>');"} (JSON with doubled \ and ' as \047),
  * fn is one of the functions in H below; besides newFormCreated, formClosed, modalBegin/End,
  * popupBegin/End, openHyperLink. All truth values are "1"/"0".
+ * updateCommands('{"commands":"Insert;Delete;..."}') names the commands the form offers (CraftsFormHelper);
+ * the command bar sends each as postEvent('OnCmd<name>').
  */
 'use strict';
 var UX = 1.6, UY = 1.75;    // pixels per dialog unit (horizontal, vertical)
@@ -134,6 +136,23 @@ function tabControl_selectPage(p) {
 	var tabs = $('cr-tabs');
 	tabs.dataset.page = p.pageName;
 	for (var b of tabs.children) b.classList.toggle('on', b.dataset.page == p.pageName);
+}
+// Command bar: the form's OnCmd... handlers (002 CVbsFormModule), with the keys that also send them.
+var CMDS = [['Insert', 'Neu'], ['Delete', 'L\u00f6schen'], ['Save', 'Speichern', 'Strg+S'], ['Print', 'Drucken', 'Strg+P'],
+	['Accept', '\u00dcbernehmen', 'Strg+Enter'], ['Search', 'Suchen', 'F3'], ['Import', 'Import'], ['Export', 'Export']];
+function updateCommands(p) {
+	var bar = $('cr-cmds'), on = String(p.commands || '').split(';');
+	bar.textContent = '';
+	CMDS.forEach(function (c) {
+		if (on.indexOf(c[0]) < 0) return;
+		var b = mk('button');
+		b.type = 'button';
+		b.textContent = c[1];
+		b.title = c[2] || '';
+		b.onclick = function () { postEvent('OnCmd' + c[0]); };
+		bar.append(b);
+	});
+	bar.hidden = !bar.children.length;
 }
 function updateWaitCount(p) { document.body.classList.toggle('busy', +p.waitCount > 0); }
 function fullName(parentId, id) { return !parentId ? id : parentId.indexOf('body') >= 0 ? id : parentId + '_' + id; }
@@ -564,7 +583,7 @@ function linkNote(href, text) {
 }
 
 var H = {
-	updateFormLayout, updateWaitCount, tabControl_selectPage, createControl, removeControl, containerControl_Initialize,
+	updateFormLayout, updateCommands, updateWaitCount, tabControl_selectPage, createControl, removeControl, containerControl_Initialize,
 	labelControl_Initialize, labelControl_Update, groupBoxControl_Initialize, groupBoxControl_Update,
 	editControl_Initialize, editControl_Update, textBoxControl_Initialize, textBoxControl_Update,
 	pushButtonControl_Initialize, pushButtonControl_Update, iconButtonControl_Initialize, iconButtonControl_Update,
@@ -613,7 +632,7 @@ function shell() {
 }
 function dialog() {
 	document.body.innerHTML = '<div id="cr-bar"><span id="cr-ttl"></span><span id="cr-wait">Bitte warten \u2026</span>' +
-		'<button type="button" id="cr-x" title="Schlie\u00dfen">\u00d7</button></div><div id="cr-tabs"></div>' +
+		'<button type="button" id="cr-x" title="Schlie\u00dfen">\u00d7</button></div><div id="cr-cmds" hidden></div><div id="cr-tabs"></div>' +
 		'<div id="bodySpace4toolBar" class="slot"></div><div id="cr-split" class="h"><div id="bodySpace4subForm" class="slot"></div>' +
 		'<div id="bodySpace4grid" class="slot"></div></div><div id="cr-note" hidden></div>';
 	if (!WV && parent != window && parent == top) document.body.classList.add('inshell');
