@@ -858,7 +858,7 @@ namespace dalririo.translated
                         craftsMgt.IcraftsMgtSQLResultLine rsl = rs.getRecord(0);
                         // The stored procedure reports its result in the columns "success" and
                         // "msg". Any value other than "1" shows the message.
-                        if (rsl.Get("success") == "1")
+                        if (CVbsBase.CStr(rsl.Get("success")) == "1")
                         {
                             result = true;
                         }
