@@ -38,6 +38,12 @@ namespace craftsMgt.Database
 		[DispId(1004)] string m_lohnarttxt { get; set; }
 		[DispId(1005)] string x_lohnarttxt { get; set; }
 		[DispId(2004)] object o_lohnarttxt { set; }
+		/// <summary>
+		/// Prozent(N,6,2) SQL: numeric(6,2)
+		/// </summary>
+		[DispId(1006)] double m_Prozent { get; set; }
+		[DispId(1007)] double x_Prozent { get; set; }
+		[DispId(2006)] object o_Prozent { set; }
 
 		[DispId(10001)] ILohnarten CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -104,6 +110,10 @@ namespace craftsMgt.Database
 		public string m_lohnarttxt { get { return (string)_GetI(2); } set { _SetI(2, value); } }
 		public object o_lohnarttxt { set { _SetI(2, value); } }
 		public string x_lohnarttxt { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public double m_Prozent { get { return (double)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Prozent { set { _SetI(3, value); } }
+		public double x_Prozent { get { return (double)_xGetI(3); } set { _xSetI(3, value); } }
 		#endregion
 
 		#region ILohnarten Funktionen
@@ -115,13 +125,16 @@ namespace craftsMgt.Database
 
 	public partial class CLohnarten_Csv : SqlCsvResult
 	{
-		public CLohnarten_Csv() : base() { Attach("RecId;lohnart;lohnarttxt"); }
+		public CLohnarten_Csv() : base() { Attach("RecId;lohnart;lohnarttxt;Prozent"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_lohnart { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_lohnart { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
 		public string m_lohnarttxt { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_lohnarttxt { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public double m_Prozent { get { return craftsMgtTools.StringToDouble(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Prozent { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 	}
 }

@@ -27,65 +27,65 @@ namespace craftsMgt.Database
 	public interface IResPlandaten : IsaRecord
 	{
 		/// <summary>
+		/// LfdNr(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1002)] string m_LfdNr { get; set; }
+		[DispId(1003)] string x_LfdNr { get; set; }
+		[DispId(2002)] object o_LfdNr { set; }
+		/// <summary>
 		/// Serie(C,8,0) SQL: varchar(8)
 		/// </summary>
-		[DispId(1002)] string m_Serie { get; set; }
-		[DispId(1003)] string x_Serie { get; set; }
-		[DispId(2002)] object o_Serie { set; }
+		[DispId(1004)] string m_Serie { get; set; }
+		[DispId(1005)] string x_Serie { get; set; }
+		[DispId(2004)] object o_Serie { set; }
 		/// <summary>
 		/// BelArt(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1004)] string m_BelArt { get; set; }
-		[DispId(1005)] string x_BelArt { get; set; }
-		[DispId(2004)] object o_BelArt { set; }
+		[DispId(1006)] string m_BelArt { get; set; }
+		[DispId(1007)] string x_BelArt { get; set; }
+		[DispId(2006)] object o_BelArt { set; }
 		/// <summary>
 		/// BelegNr(C,8,0) SQL: varchar(8)
 		/// </summary>
-		[DispId(1006)] string m_BelegNr { get; set; }
-		[DispId(1007)] string x_BelegNr { get; set; }
-		[DispId(2006)] object o_BelegNr { set; }
+		[DispId(1008)] string m_BelegNr { get; set; }
+		[DispId(1009)] string x_BelegNr { get; set; }
+		[DispId(2008)] object o_BelegNr { set; }
 		/// <summary>
 		/// EM(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1008)] string m_EM { get; set; }
-		[DispId(1009)] string x_EM { get; set; }
-		[DispId(2008)] object o_EM { set; }
+		[DispId(1010)] string m_EM { get; set; }
+		[DispId(1011)] string x_EM { get; set; }
+		[DispId(2010)] object o_EM { set; }
 		/// <summary>
 		/// ES(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1010)] string m_ES { get; set; }
-		[DispId(1011)] string x_ES { get; set; }
-		[DispId(2010)] object o_ES { set; }
+		[DispId(1012)] string m_ES { get; set; }
+		[DispId(1013)] string x_ES { get; set; }
+		[DispId(2012)] object o_ES { set; }
 		/// <summary>
 		/// ExchgDrop(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1012)] bool m_ExchgDrop { get; set; }
-		[DispId(1013)] bool x_ExchgDrop { get; set; }
-		[DispId(2012)] object o_ExchgDrop { set; }
+		[DispId(1014)] bool m_ExchgDrop { get; set; }
+		[DispId(1015)] bool x_ExchgDrop { get; set; }
+		[DispId(2014)] object o_ExchgDrop { set; }
 		/// <summary>
 		/// Farbe(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1014)] string m_Farbe { get; set; }
-		[DispId(1015)] string x_Farbe { get; set; }
-		[DispId(2014)] object o_Farbe { set; }
+		[DispId(1016)] string m_Farbe { get; set; }
+		[DispId(1017)] string x_Farbe { get; set; }
+		[DispId(2016)] object o_Farbe { set; }
 		/// <summary>
 		/// Jahr(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1016)] string m_Jahr { get; set; }
-		[DispId(1017)] string x_Jahr { get; set; }
-		[DispId(2016)] object o_Jahr { set; }
+		[DispId(1018)] string m_Jahr { get; set; }
+		[DispId(1019)] string x_Jahr { get; set; }
+		[DispId(2018)] object o_Jahr { set; }
 		/// <summary>
 		/// KurzBezeichnung(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1018)] string m_KurzBezeichnung { get; set; }
-		[DispId(1019)] string x_KurzBezeichnung { get; set; }
-		[DispId(2018)] object o_KurzBezeichnung { set; }
-		/// <summary>
-		/// LfdNr(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1020)] string m_LfdNr { get; set; }
-		[DispId(1021)] string x_LfdNr { get; set; }
-		[DispId(2020)] object o_LfdNr { set; }
+		[DispId(1020)] string m_KurzBezeichnung { get; set; }
+		[DispId(1021)] string x_KurzBezeichnung { get; set; }
+		[DispId(2020)] object o_KurzBezeichnung { set; }
 		/// <summary>
 		/// Monat(C,2,0) SQL: varchar(2)
 		/// </summary>
@@ -193,45 +193,45 @@ namespace craftsMgt.Database
 
 		#region IResPlandaten Datenfelder
 
-		public string m_Serie { get { return (string)_GetI(1); } set { _SetI(1, value); } }
-		public object o_Serie { set { _SetI(1, value); } }
-		public string x_Serie { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+		public string m_LfdNr { get { return (string)_GetI(1); } set { _SetI(1, value); } }
+		public object o_LfdNr { set { _SetI(1, value); } }
+		public string x_LfdNr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_BelArt { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_BelArt { set { _SetI(2, value); } }
-		public string x_BelArt { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_Serie { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Serie { set { _SetI(2, value); } }
+		public string x_Serie { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_BelegNr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_BelegNr { set { _SetI(3, value); } }
-		public string x_BelegNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_BelArt { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_BelArt { set { _SetI(3, value); } }
+		public string x_BelArt { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_EM { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_EM { set { _SetI(4, value); } }
-		public string x_EM { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_BelegNr { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_BelegNr { set { _SetI(4, value); } }
+		public string x_BelegNr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_ES { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_ES { set { _SetI(5, value); } }
-		public string x_ES { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_EM { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_EM { set { _SetI(5, value); } }
+		public string x_EM { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_ExchgDrop { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_ExchgDrop { set { _SetI(6, value); } }
-		public bool x_ExchgDrop { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_ES { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_ES { set { _SetI(6, value); } }
+		public string x_ES { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Farbe { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Farbe { set { _SetI(7, value); } }
-		public string x_Farbe { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public bool m_ExchgDrop { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_ExchgDrop { set { _SetI(7, value); } }
+		public bool x_ExchgDrop { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Jahr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Jahr { set { _SetI(8, value); } }
-		public string x_Jahr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Farbe { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Farbe { set { _SetI(8, value); } }
+		public string x_Farbe { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_KurzBezeichnung { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_KurzBezeichnung { set { _SetI(9, value); } }
-		public string x_KurzBezeichnung { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_Jahr { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Jahr { set { _SetI(9, value); } }
+		public string x_Jahr { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_LfdNr { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_LfdNr { set { _SetI(10, value); } }
-		public string x_LfdNr { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_KurzBezeichnung { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_KurzBezeichnung { set { _SetI(10, value); } }
+		public string x_KurzBezeichnung { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
 		public string m_Monat { get { return (string)_GetI(11); } set { _SetI(11, value); } }
 		public object o_Monat { set { _SetI(11, value); } }
@@ -275,37 +275,37 @@ namespace craftsMgt.Database
 
 	public partial class CResPlandaten_Csv : SqlCsvResult
 	{
-		public CResPlandaten_Csv() : base() { Attach("RecId;Serie;BelArt;BelegNr;EM;ES;ExchgDrop;Farbe;Jahr;KurzBezeichnung;LfdNr;Monat;PrjNr;ResNr;ResTyp;SM;SS;Tag;Uebernommen"); }
+		public CResPlandaten_Csv() : base() { Attach("RecId;LfdNr;Serie;BelArt;BelegNr;EM;ES;ExchgDrop;Farbe;Jahr;KurzBezeichnung;Monat;PrjNr;ResNr;ResTyp;SM;SS;Tag;Uebernommen"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
-		public string m_Serie { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
-		public string core_Serie { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+		public string m_LfdNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
+		public string core_LfdNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_BelArt { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_BelArt { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_Serie { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Serie { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_BelegNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_BelegNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_BelArt { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_BelArt { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_EM { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_EM { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_BelegNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_BelegNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_ES { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_ES { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_EM { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_EM { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_ExchgDrop { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_ExchgDrop { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_ES { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_ES { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Farbe { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Farbe { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public bool m_ExchgDrop { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ExchgDrop { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Jahr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Jahr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Farbe { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Farbe { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_KurzBezeichnung { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_KurzBezeichnung { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_Jahr { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_Jahr { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_LfdNr { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_LfdNr { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_KurzBezeichnung { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_KurzBezeichnung { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
 		public string m_Monat { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
 		public string core_Monat { get { return getFieldValue(11); } set { setFieldValue(11, value); } }

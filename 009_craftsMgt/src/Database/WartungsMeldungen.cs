@@ -152,6 +152,12 @@ namespace craftsMgt.Database
 		[DispId(1042)] string m_Uhrzeit { get; set; }
 		[DispId(1043)] string x_Uhrzeit { get; set; }
 		[DispId(2042)] object o_Uhrzeit { set; }
+		/// <summary>
+		/// Standort(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1044)] string m_Standort { get; set; }
+		[DispId(1045)] string x_Standort { get; set; }
+		[DispId(2044)] object o_Standort { set; }
 
 		[DispId(10001)] IWartungsMeldungen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -294,6 +300,10 @@ namespace craftsMgt.Database
 		public string m_Uhrzeit { get { return (string)_GetI(21); } set { _SetI(21, value); } }
 		public object o_Uhrzeit { set { _SetI(21, value); } }
 		public string x_Uhrzeit { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+
+		public string m_Standort { get { return (string)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Standort { set { _SetI(22, value); } }
+		public string x_Standort { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 		#endregion
 
 		#region IWartungsMeldungen Funktionen
@@ -305,7 +315,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsMeldungen_Csv : SqlCsvResult
 	{
-		public CWartungsMeldungen_Csv() : base() { Attach("RecId;AnlagenId;Datum;LfdNr;KdNr;ObjektNr;AuftragId;Termin;Monteur;Status;Bearbeiter;PrjNr;BelNr;Dringend;KzStoerung;Vorgemerkt;KdName;AnlagenBez;AnlagenNr;Dauer;ObjektBez;Uhrzeit"); }
+		public CWartungsMeldungen_Csv() : base() { Attach("RecId;AnlagenId;Datum;LfdNr;KdNr;ObjektNr;AuftragId;Termin;Monteur;Status;Bearbeiter;PrjNr;BelNr;Dringend;KzStoerung;Vorgemerkt;KdName;AnlagenBez;AnlagenNr;Dauer;ObjektBez;Uhrzeit;Standort"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -369,6 +379,9 @@ namespace craftsMgt.Database
 
 		public string m_Uhrzeit { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
 		public string core_Uhrzeit { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+
+		public string m_Standort { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
+		public string core_Standort { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
 	}
 }

@@ -27,35 +27,53 @@ namespace craftsMgt.Database
 	public interface IWartungsMessDaten : IsaRecord
 	{
 		/// <summary>
+		/// AnlagenId(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1002)] int m_AnlagenId { get; set; }
+		[DispId(1003)] int x_AnlagenId { get; set; }
+		[DispId(2002)] object o_AnlagenId { set; }
+		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1002)] string m_Datum { get; set; }
-		[DispId(1003)] string x_Datum { get; set; }
-		[DispId(2002)] object o_Datum { set; }
+		[DispId(1004)] string m_Datum { get; set; }
+		[DispId(1005)] string x_Datum { get; set; }
+		[DispId(2004)] object o_Datum { set; }
+		/// <summary>
+		/// LfdNr(N,4,0) SQL: numeric(4,0)
+		/// </summary>
+		[DispId(1006)] int m_LfdNr { get; set; }
+		[DispId(1007)] int x_LfdNr { get; set; }
+		[DispId(2006)] object o_LfdNr { set; }
+		/// <summary>
+		/// Inbetrieb(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1008)] bool m_Inbetrieb { get; set; }
+		[DispId(1009)] bool x_Inbetrieb { get; set; }
+		[DispId(2008)] object o_Inbetrieb { set; }
 		/// <summary>
 		/// Bez(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1004)] string m_Bez { get; set; }
-		[DispId(1005)] string x_Bez { get; set; }
-		[DispId(2004)] object o_Bez { set; }
-		/// <summary>
-		/// Messwert(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1006)] string m_Messwert { get; set; }
-		[DispId(1007)] string x_Messwert { get; set; }
-		[DispId(2006)] object o_Messwert { set; }
+		[DispId(1010)] string m_Bez { get; set; }
+		[DispId(1011)] string x_Bez { get; set; }
+		[DispId(2010)] object o_Bez { set; }
 		/// <summary>
 		/// Sollwert(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1008)] string m_Sollwert { get; set; }
-		[DispId(1009)] string x_Sollwert { get; set; }
-		[DispId(2008)] object o_Sollwert { set; }
+		[DispId(1012)] string m_Sollwert { get; set; }
+		[DispId(1013)] string x_Sollwert { get; set; }
+		[DispId(2012)] object o_Sollwert { set; }
+		/// <summary>
+		/// Messwert(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_Messwert { get; set; }
+		[DispId(1015)] string x_Messwert { get; set; }
+		[DispId(2014)] object o_Messwert { set; }
 		/// <summary>
 		/// Zusatz(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1010)] string m_Zusatz { get; set; }
-		[DispId(1011)] string x_Zusatz { get; set; }
-		[DispId(2010)] object o_Zusatz { set; }
+		[DispId(1016)] string m_Zusatz { get; set; }
+		[DispId(1017)] string x_Zusatz { get; set; }
+		[DispId(2016)] object o_Zusatz { set; }
 
 		[DispId(10001)] IWartungsMessDaten CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -115,25 +133,37 @@ namespace craftsMgt.Database
 
 		#region IWartungsMessDaten Datenfelder
 
-		public string m_Datum { get { return (string)_GetI(1); } set { _SetI(1, value); } }
-		public object o_Datum { set { _SetI(1, value); } }
-		public string x_Datum { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+		public int m_AnlagenId { get { return (int)_GetI(1); } set { _SetI(1, value); } }
+		public object o_AnlagenId { set { _SetI(1, value); } }
+		public int x_AnlagenId { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_Bez { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_Bez { set { _SetI(2, value); } }
-		public string x_Bez { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_Datum { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Datum { set { _SetI(2, value); } }
+		public string x_Datum { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Messwert { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Messwert { set { _SetI(3, value); } }
-		public string x_Messwert { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public int m_LfdNr { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_LfdNr { set { _SetI(3, value); } }
+		public int x_LfdNr { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_Sollwert { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Sollwert { set { _SetI(4, value); } }
-		public string x_Sollwert { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Inbetrieb { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Inbetrieb { set { _SetI(4, value); } }
+		public bool x_Inbetrieb { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Zusatz { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Zusatz { set { _SetI(5, value); } }
-		public string x_Zusatz { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Bez { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Bez { set { _SetI(5, value); } }
+		public string x_Bez { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+
+		public string m_Sollwert { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Sollwert { set { _SetI(6, value); } }
+		public string x_Sollwert { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+
+		public string m_Messwert { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Messwert { set { _SetI(7, value); } }
+		public string x_Messwert { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+
+		public string m_Zusatz { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Zusatz { set { _SetI(8, value); } }
+		public string x_Zusatz { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 		#endregion
 
 		#region IWartungsMessDaten Funktionen
@@ -145,22 +175,31 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsMessDaten_Csv : SqlCsvResult
 	{
-		public CWartungsMessDaten_Csv() : base() { Attach("RecId;Datum;Bez;Messwert;Sollwert;Zusatz"); }
+		public CWartungsMessDaten_Csv() : base() { Attach("RecId;AnlagenId;Datum;LfdNr;Inbetrieb;Bez;Sollwert;Messwert;Zusatz"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
-		public string m_Datum { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
-		public string core_Datum { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
+		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_Bez { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_Bez { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_Datum { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Datum { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Messwert { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Messwert { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_LfdNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_Sollwert { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_Sollwert { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Inbetrieb { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Inbetrieb { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Zusatz { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Zusatz { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Bez { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Bez { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+		public string m_Sollwert { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Sollwert { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+
+		public string m_Messwert { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Messwert { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+
+		public string m_Zusatz { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Zusatz { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 	}
 }

@@ -38,6 +38,24 @@ namespace craftsMgt.Database
 		[DispId(1004)] int m_LfdNr { get; set; }
 		[DispId(1005)] int x_LfdNr { get; set; }
 		[DispId(2004)] object o_LfdNr { set; }
+		/// <summary>
+		/// Bez(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1006)] string m_Bez { get; set; }
+		[DispId(1007)] string x_Bez { get; set; }
+		[DispId(2006)] object o_Bez { set; }
+		/// <summary>
+		/// Sollwert(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1008)] string m_Sollwert { get; set; }
+		[DispId(1009)] string x_Sollwert { get; set; }
+		[DispId(2008)] object o_Sollwert { set; }
+		/// <summary>
+		/// Zusatz(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1010)] string m_Zusatz { get; set; }
+		[DispId(1011)] string x_Zusatz { get; set; }
+		[DispId(2010)] object o_Zusatz { set; }
 
 		[DispId(10001)] IWartungsTypenDaten CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -104,6 +122,18 @@ namespace craftsMgt.Database
 		public int m_LfdNr { get { return (int)_GetI(2); } set { _SetI(2, value); } }
 		public object o_LfdNr { set { _SetI(2, value); } }
 		public int x_LfdNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public string m_Bez { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Bez { set { _SetI(3, value); } }
+		public string x_Bez { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_Sollwert { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Sollwert { set { _SetI(4, value); } }
+		public string x_Sollwert { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public string m_Zusatz { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Zusatz { set { _SetI(5, value); } }
+		public string x_Zusatz { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 		#endregion
 
 		#region IWartungsTypenDaten Funktionen
@@ -115,13 +145,22 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsTypenDaten_Csv : SqlCsvResult
 	{
-		public CWartungsTypenDaten_Csv() : base() { Attach("RecId;Ident;LfdNr"); }
+		public CWartungsTypenDaten_Csv() : base() { Attach("RecId;Ident;LfdNr;Bez;Sollwert;Zusatz"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
 		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_LfdNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public string m_Bez { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Bez { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_Sollwert { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_Sollwert { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public string m_Zusatz { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Zusatz { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 	}
 }
