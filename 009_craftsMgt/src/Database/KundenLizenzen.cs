@@ -45,7 +45,7 @@ namespace craftsMgt.Database
 		[DispId(1007)] int x_Status { get; set; }
 		[DispId(2006)] object o_Status { set; }
 		/// <summary>
-		/// SyncId(C,20,0) SQL: varchar(20)
+		/// SyncId(C,38,0) SQL: varchar(38)
 		/// </summary>
 		[DispId(1008)] string m_SyncId { get; set; }
 		[DispId(1009)] string x_SyncId { get; set; }
