@@ -315,7 +315,7 @@ namespace dalririo.translated
         /// indexed by type, with nDefArt preselected. It checks bsPermission only when it is not
         /// empty. It always returns false, even on success, so the grid itself adds no row.
         /// </summary>
-        public bool BelegGrid_OnInsert(int nId, string bsArten, int nDefArt, string bsPermission)
+        public bool BelegGrid_OnInsert(int nId, string bsArten, int nDefArt, string bsPermission = "")
         {
             bool BelegGrid_OnInsert = false;
 
@@ -357,7 +357,7 @@ namespace dalririo.translated
             return BelegGrid_OnInsert;
         }
 
-        public bool BelegGrid_OnDelete(int nId, string bsPermission)
+        public bool BelegGrid_OnDelete(int nId, string bsPermission = "")
         {
             IsaGridRecord Grid = GetSubFormGrid(nId);
 

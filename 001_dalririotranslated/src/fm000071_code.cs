@@ -122,9 +122,9 @@ namespace dalririo.translated
             this.FORM.PageTitles = "Auftrge=Aufträge;Office=Ablage;Page1017=Wartung;Service=Monteurberichte;";
             this.recTeil = this.Create_Stammpositionen();
             this.recluState = this.Create_Statusfelder();
-            this.oQfwHelper = (IQfwHelper)CQfwHelper.CreateInstance((IVbsBshAbstract2)this.BSH, "Belege");
-            this.oDocHelper = (IDocHelper)new DocHelper((IVbsFormModule)this);
-            this.oDocHelper.SetFORM((IVbsForm)this.FORM);
+            this.oQfwHelper = (IQfwHelper)CQfwHelper.CreateInstance((CVbsBsh)this.BSH, "Belege");
+            this.oDocHelper = (IDocHelper)new DocHelper((CVbsFormModule)this);
+            this.oDocHelper.SetFORM((ICraftsForm)this.FORM);
             this.bSimpleDocView = this.GetFS_Bool(5293);
             this.bServiceStatusFilter = this.GetPrivate_Bool("Form71_ServiceFilter");
             this.luObj = this.Create_WartungsObjekte();

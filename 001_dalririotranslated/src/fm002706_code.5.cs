@@ -530,11 +530,11 @@ namespace dalririo.translated
             edit.Visible = true;
             edit.Enabled = true;
             edit.TabStop = true;
-            _ICraftsControlEvents_OnGetSourceEventHandler handler = new _ICraftsControlEvents_OnGetSourceEventHandler(Source_Objekt_C2001);
+            __OnGetSourceHandler__ handler = new __OnGetSourceHandler__(Source_Objekt_C2001);
             // The handler is attached before the edit is returned, so it is already in place when
             // OnAfterCreateSubFormControl sees the control.
             edit.OnGetSource += handler;
-            _IVbsEditEvents_OnValidate2EventHandler handler2 = new _IVbsEditEvents_OnValidate2EventHandler(OnValidate_Objekt_C2001);
+            __OnValidate2Handler__ handler2 = new __OnValidate2Handler__(OnValidate_Objekt_C2001);
             edit.OnValidate2 += handler2;
             return edit;
         }
@@ -558,11 +558,11 @@ namespace dalririo.translated
             button.Visible = true;
             button.Enabled = true;
             button.TabStop = true;
-            _IVbsIconButtonEvents_OnClickEventHandler handler = new _IVbsIconButtonEvents_OnClickEventHandler(OnClick_Objekt_C2005);
+            __OnClickHandler__ handler = new __OnClickHandler__(OnClick_Objekt_C2005);
             // Both OnClick and OnProperties are wired; OnProperties_Objekt_C2005 handles the
             // properties event separately from the normal click.
             button.OnClick += handler;
-            _IVbsIconButtonEvents_OnPropertiesEventHandler handler2 = new _IVbsIconButtonEvents_OnPropertiesEventHandler(OnProperties_Objekt_C2005);
+            __OnPropertiesHandler__ handler2 = new __OnPropertiesHandler__(OnProperties_Objekt_C2005);
             button.OnProperties += handler2;
             return button;
         }

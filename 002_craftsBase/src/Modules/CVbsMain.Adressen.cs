@@ -1,6 +1,7 @@
 using System;
 
 using craftsMgt.Database;
+using saRecordLib;
 
 namespace craftsBase.Modules
 {
@@ -15,6 +16,87 @@ namespace craftsBase.Modules
 		/// Form of an incoming invoice (goods receipt header, LagerEinKopf).
 		/// </summary>
 		private const int FormEingangsRechnung = 1102;
+		private const int FormBankleitzahlen = 54;
+
+		#region Auswahl
+
+		/// <summary>
+		/// Debtor account (personal account of a customer), the list standing on bsKonto.
+		/// </summary>
+		public IKontenplan Search_Debitor(CVbsFormModule ParentForm, string bsKonto)
+		{
+			return Search_Personenkonto(ParentForm, bsKonto);
+		}
+
+		/// <summary>
+		/// Creditor account (personal account of a supplier), the list standing on bsKonto.
+		/// </summary>
+		public IKontenplan Search_Kreditor(CVbsFormModule ParentForm, string bsKonto)
+		{
+			return Search_Personenkonto(ParentForm, bsKonto);
+		}
+
+		/// <summary>
+		/// Post code (Postleitzahlen), the list standing on the code bsPlz.
+		/// </summary>
+		public IPostleitzahlen Search_PLZ(CVbsFormModule ParentForm, string bsPlz)
+		{
+			IsaRecord rec = RunSearch(ParentForm, FormPostleitzahlen, new CVbsDialogParameters(this, "Postleitzahlen"), 0, RTrim(KeyStr(bsPlz, 8)));
+			return rec != null ? new CPostleitzahlen(rec) : null;
+		}
+
+		/// <summary>
+		/// Bank (Bankleitzahlen), the list standing on the BIC bsBic.
+		/// </summary>
+		public IBankleitzahlen Search_Swift_Bic(CVbsFormModule ParentForm, string bsBic)
+		{
+			IsaRecord rec = RunSearch(ParentForm, FormBankleitzahlen, new CVbsDialogParameters(this, "Bankleitzahlen"), 2, RTrim(bsBic));
+			return rec != null ? new CBankleitzahlen(rec) : null;
+		}
+
+		/// <summary>
+		/// Special address of the type bsTyp (21 contacts, 22 sites, 23 caretakers, 24 tenants) in
+		/// the address list, standing on bsNr, where it can be edited and new ones made.
+		/// </summary>
+		public IAdressen Search_SonderAdresse(CVbsFormModule ParentForm, string bsTyp, string bsNr)
+		{
+			CVbsDialogParameters Params = new CVbsDialogParameters(this, "Adressstamm");
+			Params.m_Type = bsTyp;
+			Params.m_TypeToInsert = bsTyp;
+			IsaRecord rec = RunSearch(ParentForm, FormAdressen, Params, 0, RTrim(bsNr) != "" ? KeyStr(bsNr, 15) : "");
+			return rec != null ? new CAdressen(rec) : null;
+		}
+
+		/// <summary>
+		/// Vendor of the online catalogues, chosen from a menu of all vendors.
+		/// </summary>
+		public IOCVendor Search_OCVendor(CVbsFormModule ParentForm)
+		{
+			IOCVendor recVendor = new COCVendor(BSH.CreateRecord("OCVendor"));
+			recVendor.CurrentKey = 0;
+			recVendor.GoTop();
+			return SearchPerMenu(ParentForm, recVendor, () => true,
+				() => RTrim(recVendor.m_Name) + (RTrim(recVendor.m_DestNr) != "" ? " (" + RTrim(recVendor.m_DestNr) + ")" : "")) ? recVendor : null;
+		}
+
+		/// <summary>
+		/// Opens the address the vendor is linked to in the address form.
+		/// </summary>
+		public void Mdi_OCVendor(IOCVendor recVendor)
+		{
+			CVbsDialogParameters Params = new CVbsDialogParameters(this, "Adressstamm");
+			Params.m_Data.CurrentKey = 0;
+			if (recVendor == null || RTrim(recVendor.m_DestNr) == "" || !Params.m_Data.FindFirst(KeyStr(recVendor.m_DestNr, 15), 15))
+			{
+				Client.ErrorDisplay.ShowInfo("Der Anbieter ist keiner Adresse zugeordnet.");
+				return;
+			}
+			Params.m_Type = CStr(Params.m_Data.Get("DESTTYP"));
+			Params.m_TypeToInsert = Params.m_Type;
+			BSH.RunMdiDocument(FormAdressen, Params, RTrim(recVendor.m_Name));
+		}
+
+		#endregion
 
 		/// <summary>
 		/// A new id for the synchronisation of a record ({8-4-4-4-12}, upper case).

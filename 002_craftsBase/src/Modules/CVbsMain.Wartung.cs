@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using craftsBase.Client;
 using craftsMgt.Database;
@@ -13,6 +14,116 @@ namespace craftsBase.Modules
 	/// </summary>
 	public abstract partial class CVbsMain
 	{
+		/// <summary>
+		/// Maintenance types (list form, also the picker).
+		/// </summary>
+		private const int FormWartungsTypen = 2701;
+
+		#region Auswahl
+
+		/// <summary>
+		/// Maintenance type, the list standing on the type nTyp (ident) when given.
+		/// </summary>
+		public IWartungsTypen Search_AnlagenTyp(CVbsFormModule ParentForm, int nTyp)
+		{
+			IsaRecord rec = RunSearch(ParentForm, FormWartungsTypen, new CVbsDialogParameters(this, "WartungsTypen"), 0,
+				nTyp > 0 ? SYSTEM.FormatLong(nTyp, 8) : "");
+			return rec != null ? new CWartungsTypen(rec) : null;
+		}
+
+		/// <summary>
+		/// Address for a maintenance object, picked in the address list of the kind chosen first
+		/// among the ones allowed (customer, site, tenant, caretaker; one allowed kind is taken at
+		/// once); a new address of that kind can be made in the list. The list stands on bsNr.
+		/// </summary>
+		public IAdressen NeueWAdrSuche(CVbsFormModule ParentForm, string bsNr, bool bKunde, bool bStandort, bool bMieter, bool bHausmeister)
+		{
+			string[] arTyp = { " 0", "22", "24", "23" };
+			string[] arName = { "Kunde", "Standort", "Mieter", "Hausmeister" };
+			bool[] arErlaubt = { bKunde, bStandort, bMieter, bHausmeister };
+			List<int> arAuswahl = new List<int>();
+			string bsMenu = "";
+			for (int i = 0; i < arTyp.Length; i++)
+			{
+				if (arErlaubt[i])
+				{
+					arAuswahl.Add(i);
+					bsMenu += CStr(100 + arAuswahl.Count) + " " + arName[i] + ";";
+				}
+			}
+			int nWahl = arAuswahl.Count == 1 ? 101 : BSH.GetMenuChoice(ParentForm, bsMenu + "-;100 Abbrechen");
+			if (nWahl <= 100 || nWahl > 100 + arAuswahl.Count)
+			{
+				return null;
+			}
+			CVbsDialogParameters Params = new CVbsDialogParameters(this, "Adressstamm");
+			Params.m_Type = arTyp[arAuswahl[nWahl - 101]];
+			Params.m_TypeToInsert = Params.m_Type;
+			IsaRecord rec = RunSearch(ParentForm, FormAdressen, Params, 0, RTrim(bsNr) != "" ? KeyStr(bsNr, 15) : "");
+			return rec != null ? new CAdressen(rec) : null;
+		}
+
+		/// <summary>
+		/// Maintenance contract of the customer, chosen from a menu of its contracts (there is no
+		/// contract list); the menu marks the contract nIdent.
+		/// </summary>
+		public IWartungsVertraege Search_WartungsVertrag(CVbsFormModule ParentForm, string bsKdNr, int nIdent)
+		{
+			IWartungsVertraege recVertrag = Create_WartungsVertraege();
+			recVertrag.CurrentKey = 3;
+			recVertrag.FindFirst(KeyStr(bsKdNr, 15), 15);
+			return SearchPerMenu(ParentForm, recVertrag, () => recVertrag.m_KdNr == bsKdNr,
+				() => (recVertrag.m_Ident == nIdent ? "* " : "") + RTrim(recVertrag.m_Nr) + " " + RTrim(recVertrag.m_Ktxt.Split('\r', '\n')[0]))
+				? recVertrag : null;
+		}
+
+		/// <summary>
+		/// Wage type, chosen from a menu of all wage types.
+		/// </summary>
+		public ILohnarten Search_Lohnart(CVbsFormModule ParentForm)
+		{
+			ILohnarten recLohnart = Create_Lohnarten();
+			recLohnart.CurrentKey = 0;
+			recLohnart.GoTop();
+			return SearchPerMenu(ParentForm, recLohnart, () => true, () => RTrim(recLohnart.m_lohnart) + " " + RTrim(recLohnart.m_lohnarttxt)) ? recLohnart : null;
+		}
+
+		/// <summary>
+		/// Menu of the records from the current one on while bWeiter holds, each shown by its
+		/// text; true with the record positioned on the chosen one.
+		/// </summary>
+		private bool SearchPerMenu(CVbsFormModule ParentForm, IsaRecord rec, Func<bool> bWeiter, Func<string> GetText)
+		{
+			List<int> arRecno = new List<int>();
+			string bsMenu = "";
+			while (rec.Recno > 0 && bWeiter())
+			{
+				arRecno.Add(rec.Recno);
+				bsMenu += CStr(100 + arRecno.Count) + " " + GetText().Replace(";", ",") + ";";
+				rec.GoNext();
+			}
+			int nChoice = BSH.GetMenuChoice(ParentForm, bsMenu + "-;100 Abbrechen");
+			if (nChoice <= 100 || nChoice > 100 + arRecno.Count)
+			{
+				return false;
+			}
+			rec.SeekTo(arRecno[nChoice - 101]);
+			return true;
+		}
+
+		/// <summary>
+		/// Shows the stored file of an attachment (stamp of the file store) under its own name.
+		/// </summary>
+		public void OpenAttachmentWindow(CVbsFormModule ParentForm, string bsStamp)
+		{
+			if (GetFileRefExportName(ParentForm, bsStamp, true, true, true) == "")
+			{
+				Client.ErrorDisplay.ShowInfo("Die Datei zum Anhang wurde nicht gefunden.");
+			}
+		}
+
+		#endregion
+
 		#region Termine
 
 		/// <summary>

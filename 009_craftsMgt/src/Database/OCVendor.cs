@@ -32,6 +32,12 @@ namespace craftsMgt.Database
 		[DispId(1002)] string m_DestNr { get; set; }
 		[DispId(1003)] string x_DestNr { get; set; }
 		[DispId(2002)] object o_DestNr { set; }
+		/// <summary>
+		/// Name(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1004)] string m_Name { get; set; }
+		[DispId(1005)] string x_Name { get; set; }
+		[DispId(2004)] object o_Name { set; }
 
 		[DispId(10001)] IOCVendor CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -94,6 +100,10 @@ namespace craftsMgt.Database
 		public string m_DestNr { get { return (string)_GetI(1); } set { _SetI(1, value); } }
 		public object o_DestNr { set { _SetI(1, value); } }
 		public string x_DestNr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
+
+		public string m_Name { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Name { set { _SetI(2, value); } }
+		public string x_Name { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 		#endregion
 
 		#region IOCVendor Funktionen
@@ -105,10 +115,13 @@ namespace craftsMgt.Database
 
 	public partial class COCVendor_Csv : SqlCsvResult
 	{
-		public COCVendor_Csv() : base() { Attach("RecId;DestNr"); }
+		public COCVendor_Csv() : base() { Attach("RecId;DestNr;Name"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_DestNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_DestNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
+
+		public string m_Name { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Name { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 	}
 }
