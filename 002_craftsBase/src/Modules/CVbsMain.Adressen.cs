@@ -16,7 +16,6 @@ namespace craftsBase.Modules
 		/// Form of an incoming invoice (goods receipt header, LagerEinKopf).
 		/// </summary>
 		private const int FormEingangsRechnung = 1102;
-		private const int FormBankleitzahlen = 54;
 
 		#region Auswahl
 
