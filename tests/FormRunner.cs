@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+using calriDex;
+using craftsBase.Client;
+using craftsBase.Interfaces;
+using craftsBase.Message;
+using craftsBase.Modules;
+using craftsClientBase;
+using craftsMgt.Database;
+using saRecordLib;
+using saXmlHtmlParser.Json;
+using zennoTro.Hybrid;
+
+namespace craftsTests
+{
+  // A form of 001 run as the hosts run it, without a page: CraftsFormHelper on a site, the page's
+  // webSiteInit and webSiteReady, then the form's own posted events. Sends messages as the page
+  // would and collects what it sends to the page.
+  class FormRun : ICraftsFormSite
+  {
+    public readonly CVbsFormModule Module;
+    public readonly CraftsFormHelper Form;
+    public readonly string Id = "{" + Guid.NewGuid() + "}";
+    public readonly StringBuilder PageMessages = new StringBuilder();
+    public bool Closed;
+
+    public FormRun(CVbsBsh bsh, int nForm, object oParams)
+    {
+      Module = FormInstance.CreateInstance(nForm, bsh);
+      Form = new CraftsFormHelper(Module, oParams, this, Id, "Formular " + nForm);
+      VbsMessageStack.RegisterTarget(Id);
+      Send("{\"msg\":\"webSiteInit\"}");
+      Send("{\"msg\":\"webSiteReady\"}");
+    }
+
+    public ICraftsForm AppForm { get { return Form; } }
+    public void ClosePage() { Closed = true; }
+    public void CloseModalPage() { Closed = true; }
+
+    // a message of the page, then everything the form posted to itself
+    public void Send(string bsJson)
+    {
+      Form.HandleMessage(new JsonParser().Parse(bsJson));
+      JsonStructure msg;
+      while ((msg = VbsMessageStack.GetAppMessage(Id)) != null)
+        Form.HandleMessage(msg);
+      while ((msg = VbsMessageStack.GetWebMessage(Id)) != null)
+        PageMessages.Append(msg.AsJson()).Append('\n');
+    }
+
+    public void Notify(string bsControl, string bsMessage)
+    {
+      JsonStructure msg = new JsonStructure();
+      msg.Add("msg", "onNotify");
+      msg.Add("control", bsControl);
+      msg.Add("innerMessage", bsMessage);
+      Send(msg.AsJson());
+    }
+
+    public void Close()
+    {
+      Form.CallOnExit();
+      VbsMessageStack.UnregisterTarget(Id);
+    }
+  }
+
+  // Host whose modal dialogs run: text inputs and menus take the prepared answers, questions are
+  // answered "Yes", a form opened modally runs and the test's user acts in it; windows opened as
+  // documents are noted with their parameters.
+  class FormBsh : TestBsh
+  {
+    public readonly Dictionary<int, Action<FormRun>> m_User = new Dictionary<int, Action<FormRun>>();
+    public readonly Queue<string> m_Inputs = new Queue<string>();
+    public readonly Queue<int> m_MenuChoices = new Queue<int>();
+    public readonly List<string> m_Questions = new List<string>();
+    public readonly List<object> m_Documents = new List<object>();
+
+    public FormBsh(IsaDb22Env db, string bsWork) : base(db, bsWork) { }
+
+    public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters)
+    {
+      m_Opened.Add(FormNumber);
+      CVbsTextInputParameters Input = Parameters as CVbsTextInputParameters;
+      CVbsConfirmParameters Question = Parameters as CVbsConfirmParameters;
+      Action<FormRun> User;
+      if (Input != null)
+      {
+        Input.m_Success = m_Inputs.Count > 0;
+        Input.m_Text = Input.m_Success ? m_Inputs.Dequeue() : Input.m_Text;
+      }
+      else if (Question != null)
+      {
+        m_Questions.Add(Question.m_Message + " " + Question.m_Info);
+        Question.m_Result = "Yes";
+      }
+      else if (m_User.TryGetValue(FormNumber, out User))
+      {
+        FormRun Run = new FormRun(this, FormNumber, Parameters);
+        User(Run);
+        Run.Close();
+      }
+    }
+
+    public override void RunMdiDocument(int FormNumber, object Parameters, string bsTitle)
+    {
+      m_Opened.Add(FormNumber);
+      m_Documents.Add(Parameters);
+    }
+
+    public override int GetMenuChoice(CVbsFormModule ParentForm, string bsOptions)
+    {
+      return m_MenuChoices.Count > 0 ? m_MenuChoices.Dequeue() : 0;
+    }
+  }
+
+  // A fresh data folder with the definitions of bin/sql and a host whose dialogs run; messages the
+  // program shows are collected.
+  public class FormTestBase : IDisposable
+  {
+    protected readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "forms-" + Guid.NewGuid().ToString("N"));
+    protected readonly ClassicDatabase m_Db = new ClassicDatabase();
+    internal readonly FormBsh m_Bsh;
+    protected readonly List<string> m_Shown = new List<string>();
+    readonly ErrorDisplay.__OnShowInfoHandler__ m_Show;
+
+    public FormTestBase()
+    {
+      craftsMgt.craftsMgtTools.GUI_enabled = false;
+      ClassicDatabase.sqlStructFolder = null;
+      m_Db.OnCreateEnv += () => new HybridDbEnv();
+      if (!m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")))
+        throw new InvalidOperationException("data folder");
+      m_Bsh = new FormBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
+      m_Show = (bsMsg, bsHeadLine) => m_Shown.Add(bsMsg);
+      ErrorDisplay.ShowInfoHandler += m_Show;
+    }
+
+    public void Dispose()
+    {
+      ErrorDisplay.ShowInfoHandler -= m_Show;
+      m_Db.Close();
+      Directory.Delete(m_bsRoot, true);
+    }
+
+    // user MEIER with the rights named
+    protected void AddUser(params string[] arRights)
+    {
+      CTalbeto_Benutzer rec = m_Db.Talbeto_Benutzer();
+      rec.SeekTo(0);
+      rec.m_LogName = "MEIER";
+      foreach (string bsRight in arRights)
+      {
+        object o = true;
+        rec.Set(bsRight, ref o);
+      }
+      rec.Insert();
+    }
+  }
+}
