@@ -33,23 +33,23 @@ namespace craftsMgt.Database
 		[DispId(1003)] int x_AuftragId { get; set; }
 		[DispId(2002)] object o_AuftragId { set; }
 		/// <summary>
+		/// PosNr(N,4,0) SQL: numeric(4,0)
+		/// </summary>
+		[DispId(1004)] int m_PosNr { get; set; }
+		[DispId(1005)] int x_PosNr { get; set; }
+		[DispId(2004)] object o_PosNr { set; }
+		/// <summary>
 		/// LfdNr(N,4,0) SQL: numeric(4,0)
 		/// </summary>
-		[DispId(1004)] int m_LfdNr { get; set; }
-		[DispId(1005)] int x_LfdNr { get; set; }
-		[DispId(2004)] object o_LfdNr { set; }
+		[DispId(1006)] int m_LfdNr { get; set; }
+		[DispId(1007)] int x_LfdNr { get; set; }
+		[DispId(2006)] object o_LfdNr { set; }
 		/// <summary>
 		/// AnlagenId(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1006)] int m_AnlagenId { get; set; }
-		[DispId(1007)] int x_AnlagenId { get; set; }
-		[DispId(2006)] object o_AnlagenId { set; }
-		/// <summary>
-		/// Extension(C,10,0) SQL: varchar(10)
-		/// </summary>
-		[DispId(1008)] string m_Extension { get; set; }
-		[DispId(1009)] string x_Extension { get; set; }
-		[DispId(2008)] object o_Extension { set; }
+		[DispId(1008)] int m_AnlagenId { get; set; }
+		[DispId(1009)] int x_AnlagenId { get; set; }
+		[DispId(2008)] object o_AnlagenId { set; }
 		/// <summary>
 		/// ObjektId(N,8,0) SQL: numeric(8,0)
 		/// </summary>
@@ -63,11 +63,11 @@ namespace craftsMgt.Database
 		[DispId(1013)] string x_OrgName { get; set; }
 		[DispId(2012)] object o_OrgName { set; }
 		/// <summary>
-		/// PosNr(N,8,0) SQL: numeric(8,0)
+		/// Extension(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1014)] int m_PosNr { get; set; }
-		[DispId(1015)] int x_PosNr { get; set; }
-		[DispId(2014)] object o_PosNr { set; }
+		[DispId(1014)] string m_Extension { get; set; }
+		[DispId(1015)] string x_Extension { get; set; }
+		[DispId(2014)] object o_Extension { set; }
 		/// <summary>
 		/// Stamp(C,32,0) SQL: varchar(32)
 		/// </summary>
@@ -137,17 +137,17 @@ namespace craftsMgt.Database
 		public object o_AuftragId { set { _SetI(1, value); } }
 		public int x_AuftragId { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public int m_LfdNr { get { return (int)_GetI(2); } set { _SetI(2, value); } }
-		public object o_LfdNr { set { _SetI(2, value); } }
-		public int x_LfdNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
+		public int m_PosNr { get { return (int)_GetI(2); } set { _SetI(2, value); } }
+		public object o_PosNr { set { _SetI(2, value); } }
+		public int x_PosNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public int m_AnlagenId { get { return (int)_GetI(3); } set { _SetI(3, value); } }
-		public object o_AnlagenId { set { _SetI(3, value); } }
-		public int x_AnlagenId { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
+		public int m_LfdNr { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_LfdNr { set { _SetI(3, value); } }
+		public int x_LfdNr { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_Extension { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Extension { set { _SetI(4, value); } }
-		public string x_Extension { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public int m_AnlagenId { get { return (int)_GetI(4); } set { _SetI(4, value); } }
+		public object o_AnlagenId { set { _SetI(4, value); } }
+		public int x_AnlagenId { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public int m_ObjektId { get { return (int)_GetI(5); } set { _SetI(5, value); } }
 		public object o_ObjektId { set { _SetI(5, value); } }
@@ -157,9 +157,9 @@ namespace craftsMgt.Database
 		public object o_OrgName { set { _SetI(6, value); } }
 		public string x_OrgName { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public int m_PosNr { get { return (int)_GetI(7); } set { _SetI(7, value); } }
-		public object o_PosNr { set { _SetI(7, value); } }
-		public int x_PosNr { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Extension { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Extension { set { _SetI(7, value); } }
+		public string x_Extension { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public string m_Stamp { get { return (string)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Stamp { set { _SetI(8, value); } }
@@ -175,19 +175,19 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsAnhang_Csv : SqlCsvResult
 	{
-		public CWartungsAnhang_Csv() : base() { Attach("RecId;AuftragId;LfdNr;AnlagenId;Extension;ObjektId;OrgName;PosNr;Stamp"); }
+		public CWartungsAnhang_Csv() : base() { Attach("RecId;AuftragId;PosNr;LfdNr;AnlagenId;ObjektId;OrgName;Extension;Stamp"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AuftragId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AuftragId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
-		public string core_LfdNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public int m_PosNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
+		public string core_PosNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
-		public string core_AnlagenId { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_LfdNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_Extension { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_Extension { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_AnlagenId { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public int m_ObjektId { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ObjektId { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
@@ -195,8 +195,8 @@ namespace craftsMgt.Database
 		public string m_OrgName { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_OrgName { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public int m_PosNr { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_PosNr { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Extension { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Extension { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public string m_Stamp { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
 		public string core_Stamp { get { return getFieldValue(8); } set { setFieldValue(8, value); } }

@@ -39,119 +39,119 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_AnlagenId { get; set; }
 		[DispId(2004)] object o_AnlagenId { set; }
 		/// <summary>
-		/// Datum(D,10,0) SQL: datetime
-		/// </summary>
-		[DispId(1006)] string m_Datum { get; set; }
-		[DispId(1007)] string x_Datum { get; set; }
-		[DispId(2006)] object o_Datum { set; }
-		/// <summary>
-		/// ObjektId(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1008)] int m_ObjektId { get; set; }
-		[DispId(1009)] int x_ObjektId { get; set; }
-		[DispId(2008)] object o_ObjektId { set; }
-		/// <summary>
-		/// KdNr(C,15,0) SQL: varchar(15)
-		/// </summary>
-		[DispId(1010)] string m_KdNr { get; set; }
-		[DispId(1011)] string x_KdNr { get; set; }
-		[DispId(2010)] object o_KdNr { set; }
-		/// <summary>
-		/// Monteur(C,4,0) SQL: varchar(4)
-		/// </summary>
-		[DispId(1012)] string m_Monteur { get; set; }
-		[DispId(1013)] string x_Monteur { get; set; }
-		[DispId(2012)] object o_Monteur { set; }
-		/// <summary>
-		/// Termin(D,10,0) SQL: datetime
-		/// </summary>
-		[DispId(1014)] string m_Termin { get; set; }
-		[DispId(1015)] string x_Termin { get; set; }
-		[DispId(2014)] object o_Termin { set; }
-		/// <summary>
 		/// Nr(C,20,0) SQL: varchar(20)
 		/// </summary>
-		[DispId(1016)] string m_Nr { get; set; }
-		[DispId(1017)] string x_Nr { get; set; }
-		[DispId(2016)] object o_Nr { set; }
-		/// <summary>
-		/// Status(N,2,0) SQL: numeric(2,0)
-		/// </summary>
-		[DispId(1018)] int m_Status { get; set; }
-		[DispId(1019)] int x_Status { get; set; }
-		[DispId(2018)] object o_Status { set; }
-		/// <summary>
-		/// Art(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1020)] int m_Art { get; set; }
-		[DispId(1021)] int x_Art { get; set; }
-		[DispId(2020)] object o_Art { set; }
-		/// <summary>
-		/// BelArt(C,2,0) SQL: varchar(2)
-		/// </summary>
-		[DispId(1022)] string m_BelArt { get; set; }
-		[DispId(1023)] string x_BelArt { get; set; }
-		[DispId(2022)] object o_BelArt { set; }
-		/// <summary>
-		/// BelNr(C,8,0) SQL: varchar(8)
-		/// </summary>
-		[DispId(1024)] string m_BelNr { get; set; }
-		[DispId(1025)] string x_BelNr { get; set; }
-		[DispId(2024)] object o_BelNr { set; }
-		/// <summary>
-		/// Betreff(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1026)] string m_Betreff { get; set; }
-		[DispId(1027)] string x_Betreff { get; set; }
-		[DispId(2026)] object o_Betreff { set; }
-		/// <summary>
-		/// Locked(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1028)] bool m_Locked { get; set; }
-		[DispId(1029)] bool x_Locked { get; set; }
-		[DispId(2028)] object o_Locked { set; }
-		/// <summary>
-		/// MfrClosed(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1030)] string m_MfrClosed { get; set; }
-		[DispId(1031)] string x_MfrClosed { get; set; }
-		[DispId(2030)] object o_MfrClosed { set; }
-		/// <summary>
-		/// MfrDone(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1032)] string m_MfrDone { get; set; }
-		[DispId(1033)] string x_MfrDone { get; set; }
-		[DispId(2032)] object o_MfrDone { set; }
-		/// <summary>
-		/// MfrDownload(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1034)] string m_MfrDownload { get; set; }
-		[DispId(1035)] string x_MfrDownload { get; set; }
-		[DispId(2034)] object o_MfrDownload { set; }
-		/// <summary>
-		/// MfrStatus(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1036)] int m_MfrStatus { get; set; }
-		[DispId(1037)] int x_MfrStatus { get; set; }
-		[DispId(2036)] object o_MfrStatus { set; }
-		/// <summary>
-		/// MfrUpload(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1038)] string m_MfrUpload { get; set; }
-		[DispId(1039)] string x_MfrUpload { get; set; }
-		[DispId(2038)] object o_MfrUpload { set; }
+		[DispId(1006)] string m_Nr { get; set; }
+		[DispId(1007)] string x_Nr { get; set; }
+		[DispId(2006)] object o_Nr { set; }
 		/// <summary>
 		/// PrjNr(C,8,0) SQL: varchar(8)
 		/// </summary>
-		[DispId(1040)] string m_PrjNr { get; set; }
-		[DispId(1041)] string x_PrjNr { get; set; }
-		[DispId(2040)] object o_PrjNr { set; }
+		[DispId(1008)] string m_PrjNr { get; set; }
+		[DispId(1009)] string x_PrjNr { get; set; }
+		[DispId(2008)] object o_PrjNr { set; }
+		/// <summary>
+		/// Datum(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1010)] string m_Datum { get; set; }
+		[DispId(1011)] string x_Datum { get; set; }
+		[DispId(2010)] object o_Datum { set; }
+		/// <summary>
+		/// ObjektId(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1012)] int m_ObjektId { get; set; }
+		[DispId(1013)] int x_ObjektId { get; set; }
+		[DispId(2012)] object o_ObjektId { set; }
+		/// <summary>
+		/// KdNr(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1014)] string m_KdNr { get; set; }
+		[DispId(1015)] string x_KdNr { get; set; }
+		[DispId(2014)] object o_KdNr { set; }
+		/// <summary>
+		/// Status(N,1,0) SQL: numeric(1,0)
+		/// </summary>
+		[DispId(1016)] int m_Status { get; set; }
+		[DispId(1017)] int x_Status { get; set; }
+		[DispId(2016)] object o_Status { set; }
+		/// <summary>
+		/// Termin(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1018)] string m_Termin { get; set; }
+		[DispId(1019)] string x_Termin { get; set; }
+		[DispId(2018)] object o_Termin { set; }
 		/// <summary>
 		/// Uhrzeit(C,8,0) SQL: varchar(8)
 		/// </summary>
-		[DispId(1042)] string m_Uhrzeit { get; set; }
-		[DispId(1043)] string x_Uhrzeit { get; set; }
-		[DispId(2042)] object o_Uhrzeit { set; }
+		[DispId(1020)] string m_Uhrzeit { get; set; }
+		[DispId(1021)] string x_Uhrzeit { get; set; }
+		[DispId(2020)] object o_Uhrzeit { set; }
+		/// <summary>
+		/// Monteur(C,4,0) SQL: varchar(4)
+		/// </summary>
+		[DispId(1022)] string m_Monteur { get; set; }
+		[DispId(1023)] string x_Monteur { get; set; }
+		[DispId(2022)] object o_Monteur { set; }
+		/// <summary>
+		/// Art(N,1,0) SQL: numeric(1,0)
+		/// </summary>
+		[DispId(1024)] int m_Art { get; set; }
+		[DispId(1025)] int x_Art { get; set; }
+		[DispId(2024)] object o_Art { set; }
+		/// <summary>
+		/// BelArt(C,2,0) SQL: varchar(2)
+		/// </summary>
+		[DispId(1026)] string m_BelArt { get; set; }
+		[DispId(1027)] string x_BelArt { get; set; }
+		[DispId(2026)] object o_BelArt { set; }
+		/// <summary>
+		/// BelNr(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1028)] string m_BelNr { get; set; }
+		[DispId(1029)] string x_BelNr { get; set; }
+		[DispId(2028)] object o_BelNr { set; }
+		/// <summary>
+		/// Betreff(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1030)] string m_Betreff { get; set; }
+		[DispId(1031)] string x_Betreff { get; set; }
+		[DispId(2030)] object o_Betreff { set; }
+		/// <summary>
+		/// Locked(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1032)] bool m_Locked { get; set; }
+		[DispId(1033)] bool x_Locked { get; set; }
+		[DispId(2032)] object o_Locked { set; }
+		/// <summary>
+		/// MfrStatus(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1034)] int m_MfrStatus { get; set; }
+		[DispId(1035)] int x_MfrStatus { get; set; }
+		[DispId(2034)] object o_MfrStatus { set; }
+		/// <summary>
+		/// MfrUpload(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1036)] string m_MfrUpload { get; set; }
+		[DispId(1037)] string x_MfrUpload { get; set; }
+		[DispId(2036)] object o_MfrUpload { set; }
+		/// <summary>
+		/// MfrDownload(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1038)] string m_MfrDownload { get; set; }
+		[DispId(1039)] string x_MfrDownload { get; set; }
+		[DispId(2038)] object o_MfrDownload { set; }
+		/// <summary>
+		/// MfrDone(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1040)] string m_MfrDone { get; set; }
+		[DispId(1041)] string x_MfrDone { get; set; }
+		[DispId(2040)] object o_MfrDone { set; }
+		/// <summary>
+		/// MfrClosed(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1042)] string m_MfrClosed { get; set; }
+		[DispId(1043)] string x_MfrClosed { get; set; }
+		[DispId(2042)] object o_MfrClosed { set; }
 
 		[DispId(10001)] IWartungsAuftraege CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -219,81 +219,81 @@ namespace craftsMgt.Database
 		public object o_AnlagenId { set { _SetI(2, value); } }
 		public int x_AnlagenId { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Datum { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Datum { set { _SetI(3, value); } }
-		public string x_Datum { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_Nr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Nr { set { _SetI(3, value); } }
+		public string x_Nr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public int m_ObjektId { get { return (int)_GetI(4); } set { _SetI(4, value); } }
-		public object o_ObjektId { set { _SetI(4, value); } }
-		public int x_ObjektId { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_PrjNr { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_PrjNr { set { _SetI(4, value); } }
+		public string x_PrjNr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_KdNr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_KdNr { set { _SetI(5, value); } }
-		public string x_KdNr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Datum { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Datum { set { _SetI(5, value); } }
+		public string x_Datum { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Monteur { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Monteur { set { _SetI(6, value); } }
-		public string x_Monteur { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public int m_ObjektId { get { return (int)_GetI(6); } set { _SetI(6, value); } }
+		public object o_ObjektId { set { _SetI(6, value); } }
+		public int x_ObjektId { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Termin { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Termin { set { _SetI(7, value); } }
-		public string x_Termin { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_KdNr { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_KdNr { set { _SetI(7, value); } }
+		public string x_KdNr { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Nr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Nr { set { _SetI(8, value); } }
-		public string x_Nr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public int m_Status { get { return (int)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Status { set { _SetI(8, value); } }
+		public int x_Status { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public int m_Status { get { return (int)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Status { set { _SetI(9, value); } }
-		public int x_Status { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_Termin { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Termin { set { _SetI(9, value); } }
+		public string x_Termin { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public int m_Art { get { return (int)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Art { set { _SetI(10, value); } }
-		public int x_Art { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Uhrzeit { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Uhrzeit { set { _SetI(10, value); } }
+		public string x_Uhrzeit { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public string m_BelArt { get { return (string)_GetI(11); } set { _SetI(11, value); } }
-		public object o_BelArt { set { _SetI(11, value); } }
-		public string x_BelArt { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_Monteur { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Monteur { set { _SetI(11, value); } }
+		public string x_Monteur { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public string m_BelNr { get { return (string)_GetI(12); } set { _SetI(12, value); } }
-		public object o_BelNr { set { _SetI(12, value); } }
-		public string x_BelNr { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+		public int m_Art { get { return (int)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Art { set { _SetI(12, value); } }
+		public int x_Art { get { return (int)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public string m_Betreff { get { return (string)_GetI(13); } set { _SetI(13, value); } }
-		public object o_Betreff { set { _SetI(13, value); } }
-		public string x_Betreff { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_BelArt { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_BelArt { set { _SetI(13, value); } }
+		public string x_BelArt { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public bool m_Locked { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Locked { set { _SetI(14, value); } }
-		public bool x_Locked { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_BelNr { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_BelNr { set { _SetI(14, value); } }
+		public string x_BelNr { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public string m_MfrClosed { get { return (string)_GetI(15); } set { _SetI(15, value); } }
-		public object o_MfrClosed { set { _SetI(15, value); } }
-		public string x_MfrClosed { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+		public string m_Betreff { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_Betreff { set { _SetI(15, value); } }
+		public string x_Betreff { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public string m_MfrDone { get { return (string)_GetI(16); } set { _SetI(16, value); } }
-		public object o_MfrDone { set { _SetI(16, value); } }
-		public string x_MfrDone { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+		public bool m_Locked { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Locked { set { _SetI(16, value); } }
+		public bool x_Locked { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public string m_MfrDownload { get { return (string)_GetI(17); } set { _SetI(17, value); } }
-		public object o_MfrDownload { set { _SetI(17, value); } }
-		public string x_MfrDownload { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+		public int m_MfrStatus { get { return (int)_GetI(17); } set { _SetI(17, value); } }
+		public object o_MfrStatus { set { _SetI(17, value); } }
+		public int x_MfrStatus { get { return (int)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public int m_MfrStatus { get { return (int)_GetI(18); } set { _SetI(18, value); } }
-		public object o_MfrStatus { set { _SetI(18, value); } }
-		public int x_MfrStatus { get { return (int)_xGetI(18); } set { _xSetI(18, value); } }
+		public string m_MfrUpload { get { return (string)_GetI(18); } set { _SetI(18, value); } }
+		public object o_MfrUpload { set { _SetI(18, value); } }
+		public string x_MfrUpload { get { return (string)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public string m_MfrUpload { get { return (string)_GetI(19); } set { _SetI(19, value); } }
-		public object o_MfrUpload { set { _SetI(19, value); } }
-		public string x_MfrUpload { get { return (string)_xGetI(19); } set { _xSetI(19, value); } }
+		public string m_MfrDownload { get { return (string)_GetI(19); } set { _SetI(19, value); } }
+		public object o_MfrDownload { set { _SetI(19, value); } }
+		public string x_MfrDownload { get { return (string)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public string m_PrjNr { get { return (string)_GetI(20); } set { _SetI(20, value); } }
-		public object o_PrjNr { set { _SetI(20, value); } }
-		public string x_PrjNr { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
+		public string m_MfrDone { get { return (string)_GetI(20); } set { _SetI(20, value); } }
+		public object o_MfrDone { set { _SetI(20, value); } }
+		public string x_MfrDone { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public string m_Uhrzeit { get { return (string)_GetI(21); } set { _SetI(21, value); } }
-		public object o_Uhrzeit { set { _SetI(21, value); } }
-		public string x_Uhrzeit { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+		public string m_MfrClosed { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_MfrClosed { set { _SetI(21, value); } }
+		public string x_MfrClosed { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 		#endregion
 
 		#region IWartungsAuftraege Funktionen
@@ -305,7 +305,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsAuftraege_Csv : SqlCsvResult
 	{
-		public CWartungsAuftraege_Csv() : base() { Attach("RecId;Ident;AnlagenId;Datum;ObjektId;KdNr;Monteur;Termin;Nr;Status;Art;BelArt;BelNr;Betreff;Locked;MfrClosed;MfrDone;MfrDownload;MfrStatus;MfrUpload;PrjNr;Uhrzeit"); }
+		public CWartungsAuftraege_Csv() : base() { Attach("RecId;Ident;AnlagenId;Nr;PrjNr;Datum;ObjektId;KdNr;Status;Termin;Uhrzeit;Monteur;Art;BelArt;BelNr;Betreff;Locked;MfrStatus;MfrUpload;MfrDownload;MfrDone;MfrClosed"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -313,62 +313,62 @@ namespace craftsMgt.Database
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Datum { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Datum { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_Nr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Nr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public int m_ObjektId { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
-		public string core_ObjektId { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_PrjNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_PrjNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_KdNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_KdNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Datum { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Datum { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Monteur { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Monteur { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public int m_ObjektId { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ObjektId { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Termin { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Termin { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_KdNr { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_KdNr { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Nr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Nr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Status { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Status { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_Termin { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_Termin { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public int m_Art { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Art { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Uhrzeit { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Uhrzeit { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public string m_BelArt { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
-		public string core_BelArt { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_Monteur { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_Monteur { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public string m_BelNr { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
-		public string core_BelNr { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public int m_Art { get { return craftsMgtTools.StringToInt(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Art { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public string m_Betreff { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
-		public string core_Betreff { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_BelArt { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_BelArt { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public bool m_Locked { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Locked { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_BelNr { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_BelNr { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public string m_MfrClosed { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
-		public string core_MfrClosed { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public string m_Betreff { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_Betreff { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public string m_MfrDone { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
-		public string core_MfrDone { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public bool m_Locked { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Locked { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public string m_MfrDownload { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
-		public string core_MfrDownload { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public int m_MfrStatus { get { return craftsMgtTools.StringToInt(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
+		public string core_MfrStatus { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public int m_MfrStatus { get { return craftsMgtTools.StringToInt(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
-		public string core_MfrStatus { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public string m_MfrUpload { get { return (getFieldValue(18)); } set { setFieldValue(18, (value)); } }
+		public string core_MfrUpload { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public string m_MfrUpload { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }
-		public string core_MfrUpload { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+		public string m_MfrDownload { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }
+		public string core_MfrDownload { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public string m_PrjNr { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
-		public string core_PrjNr { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public string m_MfrDone { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
+		public string core_MfrDone { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public string m_Uhrzeit { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
-		public string core_Uhrzeit { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public string m_MfrClosed { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_MfrClosed { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
 	}
 }

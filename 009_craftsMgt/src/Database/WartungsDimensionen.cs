@@ -39,11 +39,11 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_PosNr { get; set; }
 		[DispId(2004)] object o_PosNr { set; }
 		/// <summary>
-		/// Wert(C,40,0) SQL: varchar(40)
+		/// LfdNr(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1006)] string m_Wert { get; set; }
-		[DispId(1007)] string x_Wert { get; set; }
-		[DispId(2006)] object o_Wert { set; }
+		[DispId(1006)] int m_LfdNr { get; set; }
+		[DispId(1007)] int x_LfdNr { get; set; }
+		[DispId(2006)] object o_LfdNr { set; }
 		/// <summary>
 		/// Bez(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -51,11 +51,11 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_Bez { get; set; }
 		[DispId(2008)] object o_Bez { set; }
 		/// <summary>
-		/// LfdNr(N,8,0) SQL: numeric(8,0)
+		/// Wert(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1010)] int m_LfdNr { get; set; }
-		[DispId(1011)] int x_LfdNr { get; set; }
-		[DispId(2010)] object o_LfdNr { set; }
+		[DispId(1010)] string m_Wert { get; set; }
+		[DispId(1011)] string x_Wert { get; set; }
+		[DispId(2010)] object o_Wert { set; }
 
 		[DispId(10001)] IWartungsDimensionen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -123,17 +123,17 @@ namespace craftsMgt.Database
 		public object o_PosNr { set { _SetI(2, value); } }
 		public int x_PosNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Wert { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Wert { set { _SetI(3, value); } }
-		public string x_Wert { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public int m_LfdNr { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_LfdNr { set { _SetI(3, value); } }
+		public int x_LfdNr { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
 
 		public string m_Bez { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Bez { set { _SetI(4, value); } }
 		public string x_Bez { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public int m_LfdNr { get { return (int)_GetI(5); } set { _SetI(5, value); } }
-		public object o_LfdNr { set { _SetI(5, value); } }
-		public int x_LfdNr { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Wert { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Wert { set { _SetI(5, value); } }
+		public string x_Wert { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 		#endregion
 
 		#region IWartungsDimensionen Funktionen
@@ -145,7 +145,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsDimensionen_Csv : SqlCsvResult
 	{
-		public CWartungsDimensionen_Csv() : base() { Attach("RecId;AnlagenId;PosNr;Wert;Bez;LfdNr"); }
+		public CWartungsDimensionen_Csv() : base() { Attach("RecId;AnlagenId;PosNr;LfdNr;Bez;Wert"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -153,14 +153,14 @@ namespace craftsMgt.Database
 		public int m_PosNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_PosNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Wert { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Wert { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_LfdNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 		public string m_Bez { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Bez { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_LfdNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Wert { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Wert { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 	}
 }

@@ -39,11 +39,11 @@ namespace craftsMgt.Database
 		[DispId(1005)] string x_Nr { get; set; }
 		[DispId(2004)] object o_Nr { set; }
 		/// <summary>
-		/// KdNr(C,15,0) SQL: varchar(15)
+		/// VertragId(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1006)] string m_KdNr { get; set; }
-		[DispId(1007)] string x_KdNr { get; set; }
-		[DispId(2006)] object o_KdNr { set; }
+		[DispId(1006)] int m_VertragId { get; set; }
+		[DispId(1007)] int x_VertragId { get; set; }
+		[DispId(2006)] object o_VertragId { set; }
 		/// <summary>
 		/// Bez1(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -57,47 +57,47 @@ namespace craftsMgt.Database
 		[DispId(1011)] string x_Bez2 { get; set; }
 		[DispId(2010)] object o_Bez2 { set; }
 		/// <summary>
-		/// Entfernung(N,15,2) SQL: numeric(15,2)
+		/// KdNr(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1012)] double m_Entfernung { get; set; }
-		[DispId(1013)] double x_Entfernung { get; set; }
-		[DispId(2012)] object o_Entfernung { set; }
-		/// <summary>
-		/// HausMstr(C,15,0) SQL: varchar(15)
-		/// </summary>
-		[DispId(1014)] string m_HausMstr { get; set; }
-		[DispId(1015)] string x_HausMstr { get; set; }
-		[DispId(2014)] object o_HausMstr { set; }
+		[DispId(1012)] string m_KdNr { get; set; }
+		[DispId(1013)] string x_KdNr { get; set; }
+		[DispId(2012)] object o_KdNr { set; }
 		/// <summary>
 		/// KdNrRng(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1016)] string m_KdNrRng { get; set; }
-		[DispId(1017)] string x_KdNrRng { get; set; }
-		[DispId(2016)] object o_KdNrRng { set; }
-		/// <summary>
-		/// Mieter(C,15,0) SQL: varchar(15)
-		/// </summary>
-		[DispId(1018)] string m_Mieter { get; set; }
-		[DispId(1019)] string x_Mieter { get; set; }
-		[DispId(2018)] object o_Mieter { set; }
-		/// <summary>
-		/// Sammel(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1020)] int m_Sammel { get; set; }
-		[DispId(1021)] int x_Sammel { get; set; }
-		[DispId(2020)] object o_Sammel { set; }
+		[DispId(1014)] string m_KdNrRng { get; set; }
+		[DispId(1015)] string x_KdNrRng { get; set; }
+		[DispId(2014)] object o_KdNrRng { set; }
 		/// <summary>
 		/// Standort(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1022)] string m_Standort { get; set; }
-		[DispId(1023)] string x_Standort { get; set; }
-		[DispId(2022)] object o_Standort { set; }
+		[DispId(1016)] string m_Standort { get; set; }
+		[DispId(1017)] string x_Standort { get; set; }
+		[DispId(2016)] object o_Standort { set; }
 		/// <summary>
-		/// VertragId(N,8,0) SQL: numeric(8,0)
+		/// HausMstr(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1024)] int m_VertragId { get; set; }
-		[DispId(1025)] int x_VertragId { get; set; }
-		[DispId(2024)] object o_VertragId { set; }
+		[DispId(1018)] string m_HausMstr { get; set; }
+		[DispId(1019)] string x_HausMstr { get; set; }
+		[DispId(2018)] object o_HausMstr { set; }
+		/// <summary>
+		/// Mieter(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1020)] string m_Mieter { get; set; }
+		[DispId(1021)] string x_Mieter { get; set; }
+		[DispId(2020)] object o_Mieter { set; }
+		/// <summary>
+		/// Sammel(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1022)] int m_Sammel { get; set; }
+		[DispId(1023)] int x_Sammel { get; set; }
+		[DispId(2022)] object o_Sammel { set; }
+		/// <summary>
+		/// Entfernung(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1024)] double m_Entfernung { get; set; }
+		[DispId(1025)] double x_Entfernung { get; set; }
+		[DispId(2024)] object o_Entfernung { set; }
 
 		[DispId(10001)] IWartungsObjekte CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -165,9 +165,9 @@ namespace craftsMgt.Database
 		public object o_Nr { set { _SetI(2, value); } }
 		public string x_Nr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_KdNr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_KdNr { set { _SetI(3, value); } }
-		public string x_KdNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public int m_VertragId { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_VertragId { set { _SetI(3, value); } }
+		public int x_VertragId { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
 
 		public string m_Bez1 { get { return (string)_GetI(4); } set { _SetI(4, value); } }
 		public object o_Bez1 { set { _SetI(4, value); } }
@@ -177,33 +177,33 @@ namespace craftsMgt.Database
 		public object o_Bez2 { set { _SetI(5, value); } }
 		public string x_Bez2 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public double m_Entfernung { get { return (double)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Entfernung { set { _SetI(6, value); } }
-		public double x_Entfernung { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_KdNr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_KdNr { set { _SetI(6, value); } }
+		public string x_KdNr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_HausMstr { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_HausMstr { set { _SetI(7, value); } }
-		public string x_HausMstr { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_KdNrRng { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_KdNrRng { set { _SetI(7, value); } }
+		public string x_KdNrRng { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_KdNrRng { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_KdNrRng { set { _SetI(8, value); } }
-		public string x_KdNrRng { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Standort { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Standort { set { _SetI(8, value); } }
+		public string x_Standort { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_Mieter { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Mieter { set { _SetI(9, value); } }
-		public string x_Mieter { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_HausMstr { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_HausMstr { set { _SetI(9, value); } }
+		public string x_HausMstr { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public int m_Sammel { get { return (int)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Sammel { set { _SetI(10, value); } }
-		public int x_Sammel { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Mieter { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Mieter { set { _SetI(10, value); } }
+		public string x_Mieter { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public string m_Standort { get { return (string)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Standort { set { _SetI(11, value); } }
-		public string x_Standort { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+		public int m_Sammel { get { return (int)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Sammel { set { _SetI(11, value); } }
+		public int x_Sammel { get { return (int)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public int m_VertragId { get { return (int)_GetI(12); } set { _SetI(12, value); } }
-		public object o_VertragId { set { _SetI(12, value); } }
-		public int x_VertragId { get { return (int)_xGetI(12); } set { _xSetI(12, value); } }
+		public double m_Entfernung { get { return (double)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Entfernung { set { _SetI(12, value); } }
+		public double x_Entfernung { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
 		#endregion
 
 		#region IWartungsObjekte Funktionen
@@ -215,7 +215,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsObjekte_Csv : SqlCsvResult
 	{
-		public CWartungsObjekte_Csv() : base() { Attach("RecId;Ident;Nr;KdNr;Bez1;Bez2;Entfernung;HausMstr;KdNrRng;Mieter;Sammel;Standort;VertragId"); }
+		public CWartungsObjekte_Csv() : base() { Attach("RecId;Ident;Nr;VertragId;Bez1;Bez2;KdNr;KdNrRng;Standort;HausMstr;Mieter;Sammel;Entfernung"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -223,8 +223,8 @@ namespace craftsMgt.Database
 		public string m_Nr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_Nr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_KdNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_KdNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public int m_VertragId { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_VertragId { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 		public string m_Bez1 { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Bez1 { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
@@ -232,26 +232,26 @@ namespace craftsMgt.Database
 		public string m_Bez2 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_Bez2 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public double m_Entfernung { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Entfernung { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_KdNr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_KdNr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_HausMstr { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_HausMstr { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_KdNrRng { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_KdNrRng { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_KdNrRng { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_KdNrRng { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Standort { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Standort { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_Mieter { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_Mieter { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_HausMstr { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_HausMstr { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public int m_Sammel { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Sammel { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Mieter { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Mieter { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public string m_Standort { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
-		public string core_Standort { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public int m_Sammel { get { return craftsMgtTools.StringToInt(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Sammel { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public int m_VertragId { get { return craftsMgtTools.StringToInt(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
-		public string core_VertragId { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public double m_Entfernung { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Entfernung { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
 	}
 }

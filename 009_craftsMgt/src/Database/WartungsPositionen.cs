@@ -39,41 +39,41 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_PosNr { get; set; }
 		[DispId(2004)] object o_PosNr { set; }
 		/// <summary>
-		/// Lkz(C,2,0) SQL: varchar(2)
+		/// Menge(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1006)] string m_Lkz { get; set; }
-		[DispId(1007)] string x_Lkz { get; set; }
-		[DispId(2006)] object o_Lkz { set; }
-		/// <summary>
-		/// ArtNr(C,18,0) SQL: varchar(18)
-		/// </summary>
-		[DispId(1008)] string m_ArtNr { get; set; }
-		[DispId(1009)] string x_ArtNr { get; set; }
-		[DispId(2008)] object o_ArtNr { set; }
-		/// <summary>
-		/// Bez1(C,42,0) SQL: varchar(42)
-		/// </summary>
-		[DispId(1010)] string m_Bez1 { get; set; }
-		[DispId(1011)] string x_Bez1 { get; set; }
-		[DispId(2010)] object o_Bez1 { set; }
-		/// <summary>
-		/// Bez2(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1012)] string m_Bez2 { get; set; }
-		[DispId(1013)] string x_Bez2 { get; set; }
-		[DispId(2012)] object o_Bez2 { set; }
+		[DispId(1006)] double m_Menge { get; set; }
+		[DispId(1007)] double x_Menge { get; set; }
+		[DispId(2006)] object o_Menge { set; }
 		/// <summary>
 		/// Einheit(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1014)] int m_Einheit { get; set; }
-		[DispId(1015)] int x_Einheit { get; set; }
-		[DispId(2014)] object o_Einheit { set; }
+		[DispId(1008)] int m_Einheit { get; set; }
+		[DispId(1009)] int x_Einheit { get; set; }
+		[DispId(2008)] object o_Einheit { set; }
 		/// <summary>
-		/// Menge(N,12,4) SQL: numeric(12,4)
+		/// Lkz(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1016)] double m_Menge { get; set; }
-		[DispId(1017)] double x_Menge { get; set; }
-		[DispId(2016)] object o_Menge { set; }
+		[DispId(1010)] string m_Lkz { get; set; }
+		[DispId(1011)] string x_Lkz { get; set; }
+		[DispId(2010)] object o_Lkz { set; }
+		/// <summary>
+		/// ArtNr(C,18,0) SQL: varchar(18)
+		/// </summary>
+		[DispId(1012)] string m_ArtNr { get; set; }
+		[DispId(1013)] string x_ArtNr { get; set; }
+		[DispId(2012)] object o_ArtNr { set; }
+		/// <summary>
+		/// Bez1(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_Bez1 { get; set; }
+		[DispId(1015)] string x_Bez1 { get; set; }
+		[DispId(2014)] object o_Bez1 { set; }
+		/// <summary>
+		/// Bez2(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1016)] string m_Bez2 { get; set; }
+		[DispId(1017)] string x_Bez2 { get; set; }
+		[DispId(2016)] object o_Bez2 { set; }
 		/// <summary>
 		/// Merkmal(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -147,29 +147,29 @@ namespace craftsMgt.Database
 		public object o_PosNr { set { _SetI(2, value); } }
 		public int x_PosNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Lkz { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Lkz { set { _SetI(3, value); } }
-		public string x_Lkz { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public double m_Menge { get { return (double)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Menge { set { _SetI(3, value); } }
+		public double x_Menge { get { return (double)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_ArtNr { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_ArtNr { set { _SetI(4, value); } }
-		public string x_ArtNr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public int m_Einheit { get { return (int)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Einheit { set { _SetI(4, value); } }
+		public int x_Einheit { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Bez1 { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Bez1 { set { _SetI(5, value); } }
-		public string x_Bez1 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Lkz { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Lkz { set { _SetI(5, value); } }
+		public string x_Lkz { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Bez2 { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Bez2 { set { _SetI(6, value); } }
-		public string x_Bez2 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_ArtNr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_ArtNr { set { _SetI(6, value); } }
+		public string x_ArtNr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public int m_Einheit { get { return (int)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Einheit { set { _SetI(7, value); } }
-		public int x_Einheit { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Bez1 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Bez1 { set { _SetI(7, value); } }
+		public string x_Bez1 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public double m_Menge { get { return (double)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Menge { set { _SetI(8, value); } }
-		public double x_Menge { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Bez2 { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Bez2 { set { _SetI(8, value); } }
+		public string x_Bez2 { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_Merkmal { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Merkmal { set { _SetI(9, value); } }
@@ -185,7 +185,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsPositionen_Csv : SqlCsvResult
 	{
-		public CWartungsPositionen_Csv() : base() { Attach("RecId;AnlagenId;PosNr;Lkz;ArtNr;Bez1;Bez2;Einheit;Menge;Merkmal"); }
+		public CWartungsPositionen_Csv() : base() { Attach("RecId;AnlagenId;PosNr;Menge;Einheit;Lkz;ArtNr;Bez1;Bez2;Merkmal"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -193,23 +193,23 @@ namespace craftsMgt.Database
 		public int m_PosNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_PosNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Lkz { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Lkz { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Menge { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_ArtNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_ArtNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public int m_Einheit { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Einheit { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Bez1 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Bez1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Lkz { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Lkz { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Bez2 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Bez2 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_ArtNr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_ArtNr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public int m_Einheit { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Einheit { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Bez1 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Bez1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Menge { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Bez2 { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Bez2 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_Merkmal { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Merkmal { get { return getFieldValue(9); } set { setFieldValue(9, value); } }

@@ -39,29 +39,29 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_PosNr { get; set; }
 		[DispId(2004)] object o_PosNr { set; }
 		/// <summary>
-		/// ArtNr(C,18,0) SQL: varchar(18)
+		/// Gross(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1006)] string m_ArtNr { get; set; }
-		[DispId(1007)] string x_ArtNr { get; set; }
-		[DispId(2006)] object o_ArtNr { set; }
+		[DispId(1006)] bool m_Gross { get; set; }
+		[DispId(1007)] bool x_Gross { get; set; }
+		[DispId(2006)] object o_Gross { set; }
+		/// <summary>
+		/// Klein(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1008)] bool m_Klein { get; set; }
+		[DispId(1009)] bool x_Klein { get; set; }
+		[DispId(2008)] object o_Klein { set; }
 		/// <summary>
 		/// Bedarf(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1008)] bool m_Bedarf { get; set; }
-		[DispId(1009)] bool x_Bedarf { get; set; }
-		[DispId(2008)] object o_Bedarf { set; }
+		[DispId(1010)] bool m_Bedarf { get; set; }
+		[DispId(1011)] bool x_Bedarf { get; set; }
+		[DispId(2010)] object o_Bedarf { set; }
 		/// <summary>
-		/// Bez1(C,40,0) SQL: varchar(40)
+		/// Menge(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1010)] string m_Bez1 { get; set; }
-		[DispId(1011)] string x_Bez1 { get; set; }
-		[DispId(2010)] object o_Bez1 { set; }
-		/// <summary>
-		/// Bez2(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1012)] string m_Bez2 { get; set; }
-		[DispId(1013)] string x_Bez2 { get; set; }
-		[DispId(2012)] object o_Bez2 { set; }
+		[DispId(1012)] double m_Menge { get; set; }
+		[DispId(1013)] double x_Menge { get; set; }
+		[DispId(2012)] object o_Menge { set; }
 		/// <summary>
 		/// Einheit(N,8,0) SQL: numeric(8,0)
 		/// </summary>
@@ -69,29 +69,29 @@ namespace craftsMgt.Database
 		[DispId(1015)] int x_Einheit { get; set; }
 		[DispId(2014)] object o_Einheit { set; }
 		/// <summary>
-		/// Gross(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1016)] bool m_Gross { get; set; }
-		[DispId(1017)] bool x_Gross { get; set; }
-		[DispId(2016)] object o_Gross { set; }
-		/// <summary>
-		/// Klein(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1018)] bool m_Klein { get; set; }
-		[DispId(1019)] bool x_Klein { get; set; }
-		[DispId(2018)] object o_Klein { set; }
-		/// <summary>
 		/// Lkz(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1020)] string m_Lkz { get; set; }
-		[DispId(1021)] string x_Lkz { get; set; }
-		[DispId(2020)] object o_Lkz { set; }
+		[DispId(1016)] string m_Lkz { get; set; }
+		[DispId(1017)] string x_Lkz { get; set; }
+		[DispId(2016)] object o_Lkz { set; }
 		/// <summary>
-		/// Menge(N,12,4) SQL: numeric(12,4)
+		/// ArtNr(C,18,0) SQL: varchar(18)
 		/// </summary>
-		[DispId(1022)] double m_Menge { get; set; }
-		[DispId(1023)] double x_Menge { get; set; }
-		[DispId(2022)] object o_Menge { set; }
+		[DispId(1018)] string m_ArtNr { get; set; }
+		[DispId(1019)] string x_ArtNr { get; set; }
+		[DispId(2018)] object o_ArtNr { set; }
+		/// <summary>
+		/// Bez1(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1020)] string m_Bez1 { get; set; }
+		[DispId(1021)] string x_Bez1 { get; set; }
+		[DispId(2020)] object o_Bez1 { set; }
+		/// <summary>
+		/// Bez2(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1022)] string m_Bez2 { get; set; }
+		[DispId(1023)] string x_Bez2 { get; set; }
+		[DispId(2022)] object o_Bez2 { set; }
 		/// <summary>
 		/// Merkmal(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -165,41 +165,41 @@ namespace craftsMgt.Database
 		public object o_PosNr { set { _SetI(2, value); } }
 		public int x_PosNr { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_ArtNr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_ArtNr { set { _SetI(3, value); } }
-		public string x_ArtNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public bool m_Gross { get { return (bool)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Gross { set { _SetI(3, value); } }
+		public bool x_Gross { get { return (bool)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public bool m_Bedarf { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Bedarf { set { _SetI(4, value); } }
-		public bool x_Bedarf { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Klein { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Klein { set { _SetI(4, value); } }
+		public bool x_Klein { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Bez1 { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Bez1 { set { _SetI(5, value); } }
-		public string x_Bez1 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public bool m_Bedarf { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Bedarf { set { _SetI(5, value); } }
+		public bool x_Bedarf { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Bez2 { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Bez2 { set { _SetI(6, value); } }
-		public string x_Bez2 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public double m_Menge { get { return (double)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Menge { set { _SetI(6, value); } }
+		public double x_Menge { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
 
 		public int m_Einheit { get { return (int)_GetI(7); } set { _SetI(7, value); } }
 		public object o_Einheit { set { _SetI(7, value); } }
 		public int x_Einheit { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public bool m_Gross { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Gross { set { _SetI(8, value); } }
-		public bool x_Gross { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Lkz { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Lkz { set { _SetI(8, value); } }
+		public string x_Lkz { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public bool m_Klein { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Klein { set { _SetI(9, value); } }
-		public bool x_Klein { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_ArtNr { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_ArtNr { set { _SetI(9, value); } }
+		public string x_ArtNr { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_Lkz { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Lkz { set { _SetI(10, value); } }
-		public string x_Lkz { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Bez1 { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Bez1 { set { _SetI(10, value); } }
+		public string x_Bez1 { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public double m_Menge { get { return (double)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Menge { set { _SetI(11, value); } }
-		public double x_Menge { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_Bez2 { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Bez2 { set { _SetI(11, value); } }
+		public string x_Bez2 { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
 		public string m_Merkmal { get { return (string)_GetI(12); } set { _SetI(12, value); } }
 		public object o_Merkmal { set { _SetI(12, value); } }
@@ -215,7 +215,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsTodo_Csv : SqlCsvResult
 	{
-		public CWartungsTodo_Csv() : base() { Attach("RecId;AnlagenId;PosNr;ArtNr;Bedarf;Bez1;Bez2;Einheit;Gross;Klein;Lkz;Menge;Merkmal"); }
+		public CWartungsTodo_Csv() : base() { Attach("RecId;AnlagenId;PosNr;Gross;Klein;Bedarf;Menge;Einheit;Lkz;ArtNr;Bez1;Bez2;Merkmal"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -223,32 +223,32 @@ namespace craftsMgt.Database
 		public int m_PosNr { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_PosNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_ArtNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_ArtNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public bool m_Gross { get { return craftsMgtTools.StringToBool(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Gross { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public bool m_Bedarf { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Bedarf { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Klein { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Klein { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Bez1 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Bez1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public bool m_Bedarf { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Bedarf { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Bez2 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Bez2 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Menge { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 		public int m_Einheit { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Einheit { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public bool m_Gross { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Gross { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Lkz { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Lkz { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public bool m_Klein { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Klein { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_ArtNr { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_ArtNr { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_Lkz { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_Lkz { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Bez1 { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Bez1 { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Menge { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_Bez2 { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_Bez2 { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
 		public string m_Merkmal { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
 		public string core_Merkmal { get { return getFieldValue(12); } set { setFieldValue(12, value); } }

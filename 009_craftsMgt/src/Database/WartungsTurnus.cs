@@ -45,35 +45,35 @@ namespace craftsMgt.Database
 		[DispId(1007)] string x_BeginnJahr { get; set; }
 		[DispId(2006)] object o_BeginnJahr { set; }
 		/// <summary>
+		/// Turnus(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1008)] int m_Turnus { get; set; }
+		[DispId(1009)] int x_Turnus { get; set; }
+		[DispId(2008)] object o_Turnus { set; }
+		/// <summary>
 		/// Gross(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1008)] bool m_Gross { get; set; }
-		[DispId(1009)] bool x_Gross { get; set; }
-		[DispId(2008)] object o_Gross { set; }
+		[DispId(1010)] bool m_Gross { get; set; }
+		[DispId(1011)] bool x_Gross { get; set; }
+		[DispId(2010)] object o_Gross { set; }
 		/// <summary>
 		/// Klein(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1010)] bool m_Klein { get; set; }
-		[DispId(1011)] bool x_Klein { get; set; }
-		[DispId(2010)] object o_Klein { set; }
+		[DispId(1012)] bool m_Klein { get; set; }
+		[DispId(1013)] bool x_Klein { get; set; }
+		[DispId(2012)] object o_Klein { set; }
 		/// <summary>
 		/// Pauschal(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1012)] bool m_Pauschal { get; set; }
-		[DispId(1013)] bool x_Pauschal { get; set; }
-		[DispId(2012)] object o_Pauschal { set; }
+		[DispId(1014)] bool m_Pauschal { get; set; }
+		[DispId(1015)] bool x_Pauschal { get; set; }
+		[DispId(2014)] object o_Pauschal { set; }
 		/// <summary>
 		/// Pauschale(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1014)] double m_Pauschale { get; set; }
-		[DispId(1015)] double x_Pauschale { get; set; }
-		[DispId(2014)] object o_Pauschale { set; }
-		/// <summary>
-		/// Turnus(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1016)] int m_Turnus { get; set; }
-		[DispId(1017)] int x_Turnus { get; set; }
-		[DispId(2016)] object o_Turnus { set; }
+		[DispId(1016)] double m_Pauschale { get; set; }
+		[DispId(1017)] double x_Pauschale { get; set; }
+		[DispId(2016)] object o_Pauschale { set; }
 
 		[DispId(10001)] IWartungsTurnus CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -145,25 +145,25 @@ namespace craftsMgt.Database
 		public object o_BeginnJahr { set { _SetI(3, value); } }
 		public string x_BeginnJahr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public bool m_Gross { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Gross { set { _SetI(4, value); } }
-		public bool x_Gross { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
+		public int m_Turnus { get { return (int)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Turnus { set { _SetI(4, value); } }
+		public int x_Turnus { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public bool m_Klein { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Klein { set { _SetI(5, value); } }
-		public bool x_Klein { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
+		public bool m_Gross { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Gross { set { _SetI(5, value); } }
+		public bool x_Gross { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_Pauschal { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Pauschal { set { _SetI(6, value); } }
-		public bool x_Pauschal { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public bool m_Klein { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Klein { set { _SetI(6, value); } }
+		public bool x_Klein { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public double m_Pauschale { get { return (double)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Pauschale { set { _SetI(7, value); } }
-		public double x_Pauschale { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
+		public bool m_Pauschal { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Pauschal { set { _SetI(7, value); } }
+		public bool x_Pauschal { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public int m_Turnus { get { return (int)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Turnus { set { _SetI(8, value); } }
-		public int x_Turnus { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
+		public double m_Pauschale { get { return (double)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Pauschale { set { _SetI(8, value); } }
+		public double x_Pauschale { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
 		#endregion
 
 		#region IWartungsTurnus Funktionen
@@ -175,7 +175,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsTurnus_Csv : SqlCsvResult
 	{
-		public CWartungsTurnus_Csv() : base() { Attach("RecId;AnlagenId;Monat;BeginnJahr;Gross;Klein;Pauschal;Pauschale;Turnus"); }
+		public CWartungsTurnus_Csv() : base() { Attach("RecId;AnlagenId;Monat;BeginnJahr;Turnus;Gross;Klein;Pauschal;Pauschale"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_AnlagenId { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AnlagenId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -186,20 +186,20 @@ namespace craftsMgt.Database
 		public string m_BeginnJahr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_BeginnJahr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public bool m_Gross { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Gross { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public int m_Turnus { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Turnus { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public bool m_Klein { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Klein { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public bool m_Gross { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Gross { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_Pauschal { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Pauschal { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public bool m_Klein { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Klein { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public double m_Pauschale { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Pauschale { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public bool m_Pauschal { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Pauschal { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public int m_Turnus { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Turnus { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public double m_Pauschale { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Pauschale { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 	}
 }

@@ -51,35 +51,35 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_Bez2 { get; set; }
 		[DispId(2008)] object o_Bez2 { set; }
 		/// <summary>
-		/// PktAnlage(C,17,0) SQL: varchar(17)
+		/// TextLkz(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1010)] string m_PktAnlage { get; set; }
-		[DispId(1011)] string x_PktAnlage { get; set; }
-		[DispId(2010)] object o_PktAnlage { set; }
+		[DispId(1010)] string m_TextLkz { get; set; }
+		[DispId(1011)] string x_TextLkz { get; set; }
+		[DispId(2010)] object o_TextLkz { set; }
 		/// <summary>
-		/// PktWartung(C,17,0) SQL: varchar(17)
+		/// TextNr(C,18,0) SQL: varchar(18)
 		/// </summary>
-		[DispId(1012)] string m_PktWartung { get; set; }
-		[DispId(1013)] string x_PktWartung { get; set; }
-		[DispId(2012)] object o_PktWartung { set; }
-		/// <summary>
-		/// TextLkz(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1014)] string m_TextLkz { get; set; }
-		[DispId(1015)] string x_TextLkz { get; set; }
-		[DispId(2014)] object o_TextLkz { set; }
-		/// <summary>
-		/// TextNr(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1016)] string m_TextNr { get; set; }
-		[DispId(1017)] string x_TextNr { get; set; }
-		[DispId(2016)] object o_TextNr { set; }
+		[DispId(1012)] string m_TextNr { get; set; }
+		[DispId(1013)] string x_TextNr { get; set; }
+		[DispId(2012)] object o_TextNr { set; }
 		/// <summary>
 		/// Turnus(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1018)] int m_Turnus { get; set; }
-		[DispId(1019)] int x_Turnus { get; set; }
-		[DispId(2018)] object o_Turnus { set; }
+		[DispId(1014)] int m_Turnus { get; set; }
+		[DispId(1015)] int x_Turnus { get; set; }
+		[DispId(2014)] object o_Turnus { set; }
+		/// <summary>
+		/// PktAnlage(C,17,0) SQL: varchar(17)
+		/// </summary>
+		[DispId(1016)] string m_PktAnlage { get; set; }
+		[DispId(1017)] string x_PktAnlage { get; set; }
+		[DispId(2016)] object o_PktAnlage { set; }
+		/// <summary>
+		/// PktWartung(C,17,0) SQL: varchar(17)
+		/// </summary>
+		[DispId(1018)] string m_PktWartung { get; set; }
+		[DispId(1019)] string x_PktWartung { get; set; }
+		[DispId(2018)] object o_PktWartung { set; }
 
 		[DispId(10001)] IWartungsTypen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -155,25 +155,25 @@ namespace craftsMgt.Database
 		public object o_Bez2 { set { _SetI(4, value); } }
 		public string x_Bez2 { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_PktAnlage { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_PktAnlage { set { _SetI(5, value); } }
-		public string x_PktAnlage { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_TextLkz { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_TextLkz { set { _SetI(5, value); } }
+		public string x_TextLkz { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_PktWartung { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_PktWartung { set { _SetI(6, value); } }
-		public string x_PktWartung { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_TextNr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_TextNr { set { _SetI(6, value); } }
+		public string x_TextNr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_TextLkz { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_TextLkz { set { _SetI(7, value); } }
-		public string x_TextLkz { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public int m_Turnus { get { return (int)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Turnus { set { _SetI(7, value); } }
+		public int x_Turnus { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_TextNr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_TextNr { set { _SetI(8, value); } }
-		public string x_TextNr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_PktAnlage { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_PktAnlage { set { _SetI(8, value); } }
+		public string x_PktAnlage { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public int m_Turnus { get { return (int)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Turnus { set { _SetI(9, value); } }
-		public int x_Turnus { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_PktWartung { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_PktWartung { set { _SetI(9, value); } }
+		public string x_PktWartung { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 		#endregion
 
 		#region IWartungsTypen Funktionen
@@ -185,7 +185,7 @@ namespace craftsMgt.Database
 
 	public partial class CWartungsTypen_Csv : SqlCsvResult
 	{
-		public CWartungsTypen_Csv() : base() { Attach("RecId;Ident;Nr;Bez1;Bez2;PktAnlage;PktWartung;TextLkz;TextNr;Turnus"); }
+		public CWartungsTypen_Csv() : base() { Attach("RecId;Ident;Nr;Bez1;Bez2;TextLkz;TextNr;Turnus;PktAnlage;PktWartung"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Ident { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Ident { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -199,20 +199,20 @@ namespace craftsMgt.Database
 		public string m_Bez2 { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Bez2 { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_PktAnlage { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_PktAnlage { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_TextLkz { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_TextLkz { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_PktWartung { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_PktWartung { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_TextNr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_TextNr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_TextLkz { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_TextLkz { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public int m_Turnus { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Turnus { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_TextNr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_TextNr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_PktAnlage { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_PktAnlage { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public int m_Turnus { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Turnus { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_PktWartung { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_PktWartung { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 	}
 }
