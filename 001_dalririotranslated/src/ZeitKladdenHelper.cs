@@ -72,13 +72,21 @@ namespace dalririo.translated
 		/// <summary>
 		/// Checks the input for one field of the line and takes it into the record (the caller
 		/// saves it); times and wage inputs recalculate hours and amount. False, with a message,
-		/// for a locked line, a line without sheet or an invalid value.
+		/// for a locked line, a line of no sheet or an invalid value.
 		/// </summary>
 		public bool ValidateField(object recKopf, object recData, string bsFieldName, string newValue)
 		{
 			IZeitKladdenKopf recSheet = new CZeitKladdenKopf(((IsaRecord)recKopf).innerRecord);
 			IZeitKladdenZeile recZeile = new CZeitKladdenZeile(((IsaRecord)recData).innerRecord);
 			string pInvalidMsg = "";
+			// The caller's sheet follows the current row; a row not yet visited is checked
+			// against its own sheet.
+			if (recSheet.Recno == 0 || recSheet.m_Code != recZeile.m_Code)
+			{
+				recSheet = Create_ZeitKladdenKopf();
+				recSheet.CurrentKey = 0;
+				recSheet.FindFirst(KeyStr(recZeile.m_Code, 20), 20);
+			}
 			if (recSheet.Recno == 0)
 			{
 				Confirm("", "Die Zeile gehört zu keinem Zeitbuchblatt.");

@@ -388,7 +388,8 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Puts the document into RecentFiles (once); returns its row there, null without the table.
+		/// Puts the document into RecentFiles of the computer and user (once) with the time it was
+		/// opened; returns its row there, null without the table.
 		/// </summary>
 		public IRecentFiles AddBelegToRecentFiles(IsaRecord oBeleg)
 		{
@@ -401,15 +402,21 @@ namespace craftsBase.Modules
 			string bsPrjNr = CStr(oBeleg.Get("PRJNR"));
 			string bsBelArt = CStr(oBeleg.Get("BELEGART"));
 			string bsBelNr = CStr(oBeleg.Get("BELEGNR"));
+			// One row per document, computer and user (the list of form 78 is theirs).
+			string bsUser = KeyStr(ComputerName, 20) + KeyStr(LoginName, 50);
 			recFile.CurrentKey = 0;
-			if (!recFile.FindFirst(KeyStr(bsPrjNr, 8) + KeyStr(bsBelArt, 2) + KeyStr(bsBelNr, 8), 18))
+			if (!recFile.FindFirst(bsUser + KeyStr(bsPrjNr, 8) + KeyStr(bsBelArt, 2) + KeyStr(bsBelNr, 8), 88))
 			{
 				recFile.SeekTo(0);
+				recFile.o_Computer = RTrim(KeyStr(ComputerName, 20));
+				recFile.o_LoginName = RTrim(KeyStr(LoginName, 50));
 				recFile.o_PrjNr = bsPrjNr;
 				recFile.o_BelArt = bsBelArt;
 				recFile.o_BelNr = bsBelNr;
 				recFile.Insert();
 			}
+			recFile.o_Zuletzt = DateTime.Now.ToString("yyyyMMddHHmmss");
+			recFile.Update();
 			return recFile;
 		}
 

@@ -44,6 +44,24 @@ namespace craftsMgt.Database
 		[DispId(1006)] string m_BelNr { get; set; }
 		[DispId(1007)] string x_BelNr { get; set; }
 		[DispId(2006)] object o_BelNr { set; }
+		/// <summary>
+		/// Computer(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1008)] string m_Computer { get; set; }
+		[DispId(1009)] string x_Computer { get; set; }
+		[DispId(2008)] object o_Computer { set; }
+		/// <summary>
+		/// LoginName(C,50,0) SQL: varchar(50)
+		/// </summary>
+		[DispId(1010)] string m_LoginName { get; set; }
+		[DispId(1011)] string x_LoginName { get; set; }
+		[DispId(2010)] object o_LoginName { set; }
+		/// <summary>
+		/// Zuletzt(C,14,0) SQL: varchar(14)
+		/// </summary>
+		[DispId(1012)] string m_Zuletzt { get; set; }
+		[DispId(1013)] string x_Zuletzt { get; set; }
+		[DispId(2012)] object o_Zuletzt { set; }
 
 		[DispId(10001)] IRecentFiles CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -114,6 +132,18 @@ namespace craftsMgt.Database
 		public string m_BelNr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
 		public object o_BelNr { set { _SetI(3, value); } }
 		public string x_BelNr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_Computer { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Computer { set { _SetI(4, value); } }
+		public string x_Computer { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+
+		public string m_LoginName { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_LoginName { set { _SetI(5, value); } }
+		public string x_LoginName { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+
+		public string m_Zuletzt { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Zuletzt { set { _SetI(6, value); } }
+		public string x_Zuletzt { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 		#endregion
 
 		#region IRecentFiles Funktionen
@@ -125,7 +155,7 @@ namespace craftsMgt.Database
 
 	public partial class CRecentFiles_Csv : SqlCsvResult
 	{
-		public CRecentFiles_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr"); }
+		public CRecentFiles_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;Computer;LoginName;Zuletzt"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -135,6 +165,15 @@ namespace craftsMgt.Database
 
 		public string m_BelNr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_BelNr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_Computer { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_Computer { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+
+		public string m_LoginName { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_LoginName { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+
+		public string m_Zuletzt { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Zuletzt { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 	}
 }
