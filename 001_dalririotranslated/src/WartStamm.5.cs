@@ -1114,7 +1114,22 @@ namespace dalririo.translated
 			{
 				oBelegInit.CreateProjekt(cPrjNr, "");
 			}
-			IBelege oVorlauf = oBelegInit.CreateBelegX(0, cPrjNr, cKdNr, nBelegArt);
+			IBelege oVorlauf;
+			// Types 1 to 9 have their own creation, as the new-document dialog (form 58) calls
+			// them; other types are created from the document-type table.
+			switch (nBelegArt)
+			{
+				case 1: oVorlauf = oBelegInit.CreateRechnung(0, cPrjNr, cKdNr); break;
+				case 2: oVorlauf = oBelegInit.CreateGutschrift(0, cPrjNr, cKdNr); break;
+				case 3: oVorlauf = oBelegInit.CreateTeilrechnung(0, cPrjNr, cKdNr); break;
+				case 4: oVorlauf = oBelegInit.CreateSchlussrechnung(0, cPrjNr, cKdNr); break;
+				case 5: oVorlauf = oBelegInit.CreateMaterialschein(0, cPrjNr, cKdNr); break;
+				case 6: oVorlauf = oBelegInit.CreateLieferschein(0, cPrjNr, cKdNr); break;
+				case 7: oVorlauf = oBelegInit.CreateAuftrag(0, cPrjNr, cKdNr); break;
+				case 8: oVorlauf = oBelegInit.CreateAngebot(0, cPrjNr, cKdNr); break;
+				case 9: oVorlauf = oBelegInit.CreateReservebeleg(0, cPrjNr, cKdNr); break;
+				default: oVorlauf = oBelegInit.CreateBelegX(0, cPrjNr, cKdNr, nBelegArt); break;
+			}
 			if (SYSTEM.IsEmpty(oVorlauf))
 			{
 				Confirm("", "Der Beleg konnte nicht angelegt werden.");
