@@ -494,7 +494,7 @@ namespace dalririo.translated.GSave8x_classes
             rsAMREF = Create_BelMassRef();
             rsAMPREF = Create_BelMassPosRef();
             rsAMPREF.CurrentKey = 2;
-            if (!(rsAMPREF.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rPos.m_RefKey, 6), CompareOptions.Compare)))
+            if (!(rsAMPREF.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rPos.m_RefKey, 6), 24)))
             {
                 // A position without take-off references is still written, only without rows.
                 return true;
@@ -503,7 +503,7 @@ namespace dalririo.translated.GSave8x_classes
             while ((rsAMPREF.Recno != 0) && (rsAMPREF.m_PrjNr == rPos.m_PrjNr) && (rsAMPREF.m_BelArt == rPos.m_BelArt) && (rsAMPREF.m_BelNr == rPos.m_BelNr) && (rsAMPREF.m_PosRefKey == rPos.m_RefKey))
             {
                 rsREB.CurrentKey = 2;
-                if ((rsREB.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rsAMPREF.m_LfdNr, 6), CompareOptions.Compare)))
+                if ((rsREB.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rsAMPREF.m_LfdNr, 6), 24)))
                 {
                     bExpFlg = rsREB.m_Exported;
                     // Lines already marked exported are skipped unless the export-all flag is set.
@@ -521,7 +521,7 @@ namespace dalririo.translated.GSave8x_classes
                         else
                         {
                             rsAMREF.CurrentKey = 0;
-                            rsAMREF.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rsREB.m_AmRefKey, 6), CompareOptions.Compare);
+                            rsAMREF.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(rsREB.m_AmRefKey, 6), 24);
                             rsAMREF.o_REBStart = rsREB.m_REBLine;
                             if ((m_SetBlattSpalte))
                             {
