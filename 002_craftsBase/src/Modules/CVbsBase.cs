@@ -1353,7 +1353,7 @@ namespace craftsBase.Modules
 		/// </summary>
 		protected XmlElement XML_CreateElement(XmlElement oParent, string bsName, object oValue)
 		{
-			XmlElement oCurrent = oParent.OwnerDocument.CreateElement(bsName);
+			XmlElement oCurrent = XML_NewElement(oParent, bsName);
 			if (oValue != null)
 			{
 				oCurrent.InnerText = CVbsBase.CStr(oValue);
@@ -1364,13 +1364,28 @@ namespace craftsBase.Modules
 
 		protected XmlElement XML_CreateElementRaw(XmlElement oParent, string bsName, object oValue)
 		{
-			XmlElement oCurrent = oParent.OwnerDocument.CreateElement(bsName);
+			XmlElement oCurrent = XML_NewElement(oParent, bsName);
 			if (oValue != null)
 			{
 				oCurrent.InnerText = CVbsBase.CStr(oValue);
 			}
 			oParent.AppendChild(oCurrent);
 			return oCurrent;
+		}
+
+		/// <summary>
+		/// A name with a prefix ("telvovia:Extensions") goes into the namespace the document
+		/// declares for that prefix (XML_CreateAttribute(root, "xmlns:telvovia", ...)); without
+		/// it the writer would drop the prefix.
+		/// </summary>
+		private XmlElement XML_NewElement(XmlElement oParent, string bsName)
+		{
+			int nColon = bsName.IndexOf(':');
+			if (nColon > 0)
+			{
+				return oParent.OwnerDocument.CreateElement(bsName, oParent.GetNamespaceOfPrefix(bsName.Substring(0, nColon)));
+			}
+			return oParent.OwnerDocument.CreateElement(bsName);
 		}
 
 		protected XmlElement XML_CreateStructure(XmlElement oParent, string bsName)

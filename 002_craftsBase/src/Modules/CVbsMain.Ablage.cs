@@ -33,11 +33,14 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
-		/// Full name of a template: it lies in the folder Vorlagen of the filing folder.
+		/// Full name of a template: it lies in the folder Vorlagen of the filing folder; one the
+		/// filing folder lacks is taken from the templates shipped beside the program.
 		/// </summary>
 		public string GetOleDocTemplateName(string bsName)
 		{
-			return Path.Combine(Path.Combine(GetOleDocDst(), "Vorlagen"), bsName);
+			string bsFile = Path.Combine(Path.Combine(GetOleDocDst(), "Vorlagen"), bsName);
+			string bsShipped = Path.Combine(Path.Combine(GetModulePath(), "Vorlagen"), bsName);
+			return !File.Exists(bsFile) && File.Exists(bsShipped) ? bsShipped : bsFile;
 		}
 	}
 }
