@@ -1,7 +1,3 @@
-// Compiled once work package 4 (TmpBelMain and its helpers) is part of calriDex: define
-// DOCUMENT_CORE for the test project (or drop this guard) when calriDex.csproj no longer leaves
-// those files out.
-#if DOCUMENT_CORE
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -315,4 +311,3 @@ namespace craftsTests
     }
   }
 }
-#endif

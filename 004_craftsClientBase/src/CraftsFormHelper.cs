@@ -752,6 +752,8 @@ namespace craftsClientBase
         /// </summary>
         public bool HandleMessage(JsonStructure msg)
         {
+            // Main's services that need a form module (the document history) take the one whose message runs.
+            m_module.BSH.Main.AktivesFormular = m_module;
             bool fHandled = HandleFormMessage(msg);
             // After each message the page learns whether the commands the form offers changed.
             UpdateCommands();

@@ -431,17 +431,19 @@ namespace craftsBase.Modules
 		}
 
 		/// <summary>
+		/// The form module whose page message runs; the form hosts set it for each message.
+		/// </summary>
+		public CVbsFormModule AktivesFormular { get; set; }
+
+		/// <summary>
 		/// The document history is written by the scripts' archive writer (BelegArchiv37Writer of
-		/// calriDex, found by name as ArtikelKladdeBuchen finds TeilCalc). A writer is bound to a
-		/// form module: a module of the start form from the program's form factory carries this
-		/// thread's BSH. Null when calriDex is not loaded.
+		/// calriDex, found by name as ArtikelKladdeBuchen finds TeilCalc), bound to the form module
+		/// whose message runs. Null outside a form's message or when calriDex is not loaded.
 		/// </summary>
 		private object CreateArchivWriter(out Type tWriter)
 		{
 			tWriter = Type.GetType("dalririo.translated.BelegArchiv37Writer, calriDex");
-			Type tForms = Type.GetType("calriDex.FormInstance, calriDex");
-			object oForm = tForms?.GetMethod("CreateInstance").Invoke(null, new object[] { 85, BSH });
-			return (tWriter == null || oForm == null) ? null : Activator.CreateInstance(tWriter, oForm);
+			return (tWriter == null || AktivesFormular == null) ? null : Activator.CreateInstance(tWriter, AktivesFormular);
 		}
 
 		/// <summary>
