@@ -39,17 +39,17 @@ namespace craftsMgt.Database
 		[DispId(1005)] string x_ARTNR { get; set; }
 		[DispId(2004)] object o_ARTNR { set; }
 		/// <summary>
-		/// KENNUNG(C,1,0) SQL: varchar(1)
-		/// </summary>
-		[DispId(1006)] string m_KENNUNG { get; set; }
-		[DispId(1007)] string x_KENNUNG { get; set; }
-		[DispId(2006)] object o_KENNUNG { set; }
-		/// <summary>
 		/// LFDNR(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1008)] string m_LFDNR { get; set; }
-		[DispId(1009)] string x_LFDNR { get; set; }
-		[DispId(2008)] object o_LFDNR { set; }
+		[DispId(1006)] string m_LFDNR { get; set; }
+		[DispId(1007)] string x_LFDNR { get; set; }
+		[DispId(2006)] object o_LFDNR { set; }
+		/// <summary>
+		/// KENNUNG(C,1,0) SQL: varchar(1)
+		/// </summary>
+		[DispId(1008)] string m_KENNUNG { get; set; }
+		[DispId(1009)] string x_KENNUNG { get; set; }
+		[DispId(2008)] object o_KENNUNG { set; }
 		/// <summary>
 		/// LKZTEXTNR(C,2,0) SQL: varchar(2)
 		/// </summary>
@@ -135,13 +135,13 @@ namespace craftsMgt.Database
 		public object o_ARTNR { set { _SetI(2, value); } }
 		public string x_ARTNR { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_KENNUNG { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_KENNUNG { set { _SetI(3, value); } }
-		public string x_KENNUNG { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_LFDNR { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_LFDNR { set { _SetI(3, value); } }
+		public string x_LFDNR { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_LFDNR { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_LFDNR { set { _SetI(4, value); } }
-		public string x_LFDNR { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_KENNUNG { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_KENNUNG { set { _SetI(4, value); } }
+		public string x_KENNUNG { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
 		public string m_LKZTEXTNR { get { return (string)_GetI(5); } set { _SetI(5, value); } }
 		public object o_LKZTEXTNR { set { _SetI(5, value); } }
@@ -165,7 +165,7 @@ namespace craftsMgt.Database
 
 	public partial class CDimensionstexte_Csv : SqlCsvResult
 	{
-		public CDimensionstexte_Csv() : base() { Attach("RecId;LKZ;ARTNR;KENNUNG;LFDNR;LKZTEXTNR;TEXTNR;TEXTZEILE"); }
+		public CDimensionstexte_Csv() : base() { Attach("RecId;LKZ;ARTNR;LFDNR;KENNUNG;LKZTEXTNR;TEXTNR;TEXTZEILE"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_LKZ { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_LKZ { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -173,11 +173,11 @@ namespace craftsMgt.Database
 		public string m_ARTNR { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_ARTNR { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_KENNUNG { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_KENNUNG { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_LFDNR { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_LFDNR { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_LFDNR { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_LFDNR { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_KENNUNG { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_KENNUNG { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 		public string m_LKZTEXTNR { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_LKZTEXTNR { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
