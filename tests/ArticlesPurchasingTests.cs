@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+using craftsMgt.Database;
+
+namespace craftsTests
+{
+  // Articles, purchasing and stock (work package 7), run as the hosts run the forms.
+  [Collection("ClassicDatabase")]
+  public class ArticlesPurchasingTests : FormTestBase
+  {
+    // form 69 asks for the new article's number
+    void NeueNummer(string bsLkz, string bsNr)
+    {
+      m_Bsh.m_User[69] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"" + bsLkz + "\"}");
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2002\",\"text\":\"" + bsNr + "\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+    }
+
+    // the article as form 68 stores it
+    CStammpositionen AddTeil(string bsNr, string bsBez, double nEk)
+    {
+      CStammpositionen rec = m_Db.Stammpositionen();
+      rec.SeekTo(0);
+      rec.m_Lkz = "01";
+      rec.m_Artnr = bsNr;
+      rec.m_Bez1 = bsBez;
+      rec.m_Ekmat = nEk;
+      rec.m_Gebinde = 1;
+      rec.m_Pe = 1;
+      rec.Insert();
+      return rec;
+    }
+
+    // the page's messages with the quotes of their scripts unescaped
+    static string Page(FormRun Run)
+    {
+      return Run.PageMessages.ToString().Replace("\\\"", "\"");
+    }
+
+    // the user clicks the row of a grid that shows the text in the column
+    static void ClickRow(FormRun Run, string bsGrid, string bsColumn, string bsText)
+    {
+      MatchCollection arRows = Regex.Matches(Page(Run), "rowId\":\"([0-9a-f-]{36})\"[^{]*\\{[^}]*\"" + bsColumn + "\":\"" + bsText + "\"");
+      Assert.NotEmpty(arRows);
+      Run.Send("{\"msg\":\"onChange\",\"control\":\"" + bsGrid + "\",\"rowId\":\"" + arRows[arRows.Count - 1].Groups[1].Value + "\"}");
+    }
+
+    // the text the page shows last in a control
+    static string Shown(FormRun Run, string bsControl)
+    {
+      MatchCollection arTexte = Regex.Matches(Page(Run), bsControl + "\",\"text\":\"([^\"]*)");
+      return arTexte[arTexte.Count - 1].Groups[1].Value;
+    }
+
+    static string Validate(string bsControl, string bsText)
+    {
+      return "{\"msg\":\"onValidate\",\"control\":\"" + bsControl + "\",\"text\":\"" + bsText + "\"}";
+    }
+
+    [Fact]
+    public void Form68_NewArticle_SalesPriceOfMaterialLabourAndMetal()
+    {
+      AddUser("Stamm_Neu");
+      CPreiseinheiten recPe = m_Db.Preiseinheiten();
+      foreach (int n in new[] { 0, 1, 2, 3 })
+      {
+        recPe.SeekTo(0);
+        recPe.m_Nr = n;
+        recPe.m_Faktor = n < 2 ? 1 : Math.Pow(10, n - 1);
+        recPe.Insert();
+      }
+      CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
+      recKg.SeekTo(0);
+      recKg.m_Nr = " 1";
+      recKg.m_VhMat = 20;
+      recKg.m_VhNe = 10;
+      recKg.m_VhLohn = 50;
+      recKg.Insert();
+      CNichteisen recNe = m_Db.Nichteisen();
+      recNe.SeekTo(0);
+      recNe.m_Art = "CU";
+      recNe.m_Tagespreis = 800;      // per 100 kg
+      recNe.Insert();
+
+      NeueNummer("01", "4711");
+      FormRun Run = new FormRun(m_Bsh, 68, null);
+      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      Run.Send(Validate("SubForm_C2005", "100"));    // gross purchase price
+      Run.Send(Validate("SubForm_C2006", "10"));     // discount: net 90
+      Run.Send(Validate("SubForm_C2012", "30"));     // minutes
+      Run.Send(Validate("SubForm_C2013", "60"));     // wage per hour
+      Run.Send("{\"msg\":\"onChange\",\"control\":\"SubForm_C2003\",\"text\":\"3 - 100\"}");   // price per 100
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1003\"}");
+      m_Bsh.m_MenuChoices.Enqueue(1001);                                   // copper
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1004\",\"data\":\"500\"}");  // base price per 100 kg
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1006\",\"data\":\"2\"}");    // kg per 100
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      // material: 90 net + 20 %, copper 100 pieces x 2 kg/100 x (8 - 5) per kg + 10 %; labour 30 min at 60 + 50 %
+      Assert.Equal("114,60", Shown(Run, "SubForm_C2018"));
+      Assert.Equal("45,00", Shown(Run, "SubForm_C2025"));
+      Run.Close();
+
+      CStammpositionen recTeil = m_Db.Stammpositionen();
+      Assert.True(recTeil.FindFirst("01" + "4711".PadRight(18), 20));
+      Assert.Equal(90, recTeil.m_Ekmat);
+      Assert.Equal(3, recTeil.m_Pe);
+    }
+
+    [Fact]
+    public void Form60_PackageWithTwoParts()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      AddTeil("4712", "Muffe", 2);
+      m_Bsh.m_Inputs.Enqueue("P1");
+      var arWahl = new System.Collections.Generic.Queue<string>(new[] { "4711", "4712" });
+      m_Bsh.m_User[68] = Suche =>
+      {
+        ClickRow(Suche, "DATA", "C1002", arWahl.Dequeue());
+        Suche.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      FormRun Run = new FormRun(m_Bsh, 60, null);
+      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      File.WriteAllText("/tmp/p16/60.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
+      Run.Close();
+
+      CStammPakete rec = m_Db.StammPakete();
+      rec.CurrentKey = 2;
+      Assert.True(rec.FindFirst("P1".PadRight(17), 17));
+      Assert.Equal("000", rec.m_LfdNr);
+      rec.GoNext();
+      Assert.Equal("001 4711", rec.m_LfdNr + " " + rec.m_ArtNr);
+      rec.GoNext();
+      Assert.Equal("002 4712", rec.m_LfdNr + " " + rec.m_ArtNr);
+    }
+  }
+}
