@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 using craftsMgt.Database;
+using dalririo.translated;
 
 namespace craftsTests
 {
@@ -143,6 +144,29 @@ namespace craftsTests
       Assert.Equal("001 4711", rec.m_LfdNr + " " + rec.m_ArtNr);
       rec.GoNext();
       Assert.Equal("002 4712", rec.m_LfdNr + " " + rec.m_ArtNr);
+    }
+
+    [Fact]
+    public void Form65_SupplierGoodsGroupWithItsAccount()
+    {
+      AddUser("Stamm_Neu");
+      CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
+      recTeil.m_Wargru = "ROHR";
+      recTeil.Update();
+      m_Bsh.m_User[66] = Neu =>
+      {
+        Neu.Send(Validate("SubForm_C2001", "01"));
+        Neu.Send(Validate("SubForm_C2002", "ROHR"));
+        Neu.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      FormRun Run = new FormRun(m_Bsh, 65, null);
+      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1004\",\"data\":\"3400\"}");   // stock account
+      File.WriteAllText("/tmp/p16/65.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
+      Run.Close();
+
+      Assert.Equal("3400", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4711"));
+      Assert.Equal("", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4712"));
     }
   }
 }
