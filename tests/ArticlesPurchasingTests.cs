@@ -168,5 +168,39 @@ namespace craftsTests
       Assert.Equal("3400", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4711"));
       Assert.Equal("", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4712"));
     }
+
+    [Fact]
+    public void Form84_PriceOfAnArticleForACustomerGroup()
+    {
+      AddUser();
+      CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
+      recKg.SeekTo(0);
+      recKg.m_Nr = " 1";
+      recKg.m_VhMat = 25;
+      recKg.Insert();
+      CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
+      recTeil.m_Kgmat = 1;
+      recTeil.m_Vkm2 = 14;
+      recTeil.Update();
+      m_Bsh.m_Inputs.Enqueue("5");
+      m_Bsh.m_User[68] = Suche =>
+      {
+        ClickRow(Suche, "DATA", "C1002", "4711");
+        Suche.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      FormRun Run = new FormRun(m_Bsh, 84, null);
+      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1001\"}");
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1024\",\"data\":\"12,50\"}");   // own sales price
+      File.WriteAllText("/tmp/p16/84.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
+      Run.Close();
+
+      CKundenProjektPreise rec = m_Db.KundenProjektPreise();
+      Assert.True(rec.FindFirst("2" + "05".PadRight(20) + "01" + "4711".PadRight(18), 41));
+      Assert.Equal(12.5, rec.m_Vkm2);
+      Assert.Equal(25, rec.m_AufMat);
+      Assert.True(rec.m_AbwVkm2);
+    }
   }
 }

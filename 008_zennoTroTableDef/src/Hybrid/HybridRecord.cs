@@ -157,7 +157,7 @@ namespace zennoTro.Hybrid
     }
 
     /// <summary>
-    /// Sets a field; a date may be text as craftsMgtTools.DateFromString reads it ("dd.MM.yyyy",
+    /// Sets a field; a number may be text as craftsMgtTools.StringToDouble reads it, a date text as craftsMgtTools.DateFromString reads it ("dd.MM.yyyy",
     /// "yyyy-MM-dd" from GenExportLine, ...); "", "00.00.0000" and invalid values give the empty date.
     /// </summary>
     public void SetI(int nFieldIndex, ref object pValue)
@@ -166,6 +166,8 @@ namespace zennoTro.Hybrid
       TableDefinition_Field fld = m_Tab.Feld(nFieldIndex);
       if (fld != null && fld.FieldType == "D" && !(oValue is DateTime))
         oValue = craftsMgtTools.DateFromString(craftsMgtTools.ObjectToString(oValue));
+      else if (fld != null && fld.FieldType == "N" && oValue is string)
+        oValue = craftsMgtTools.StringToDouble((string)oValue);   // typed in a grid: "12,50" as the user reads it
       m_Tab.Def.SetFieldByIndex(nFieldIndex - 1, m_Buffer, oValue);
     }
 
