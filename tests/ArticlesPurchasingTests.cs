@@ -202,5 +202,58 @@ namespace craftsTests
       Assert.Equal(25, rec.m_AufMat);
       Assert.True(rec.m_AbwVkm2);
     }
+
+    static string Post(string bsEvent)
+    {
+      return "{\"msg\":\"PostMessage\",\"EventName\":\"" + bsEvent + "\"}";
+    }
+
+    // a new order from the order list 1122, opened in 1123 as its properties
+    FormRun NeueBestellung()
+    {
+      FormRun Liste = new FormRun(m_Bsh, 1122, null);
+      Liste.Send(Post("OnCmdInsert"));
+      Liste.Close();
+      return new FormRun(m_Bsh, 1123, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+    }
+
+    void NeuePosition(FormRun Run, string bsArtNr, string bsMenge)
+    {
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send(Validate("SubForm_C2008", bsArtNr));
+      Run.Send(Validate("SubForm_C2002", bsMenge));
+    }
+
+    [Fact]
+    public void Form1123_OrderWithTwoPositions_ToUglFileAndBack()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      AddTeil("4712", "Muffe", 2);
+      FormRun Run = NeueBestellung();
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      NeuePosition(Run, "014711", "5");
+      NeuePosition(Run, "014712", "10");
+      string bsDatei = Path.Combine(m_bsRoot, "work", "bestellung.001");
+      m_Bsh.m_MenuChoices.Enqueue(101);     // UGL
+      m_Bsh.m_Files.Enqueue(bsDatei);
+      Run.Send(Post("OnCmdExport"));
+      Assert.Contains("KOP", File.ReadAllText(bsDatei));
+      // the user changes the second quantity, then takes the file back in (answers: reconcile)
+      Run.Send(Validate("SubForm_C2002", "99"));
+      Assert.Equal("99,000", Shown(Run, "SubForm_C2002"));
+      m_Bsh.m_Files.Enqueue(bsDatei);
+      Run.Send(Post("OnCmdImport"));
+      File.WriteAllText("/tmp/p16/1123.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened) + "\n" + string.Join("\n", m_Bsh.m_Questions));
+      Run.Close();
+
+      CBestellpositionen rec = m_Db.Bestellpositionen();
+      Assert.True(rec.FindFirst("1".PadRight(15), 15));
+      Assert.Equal("014711 5", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
+      rec.GoNext();
+      Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
+      rec.GoNext();
+      Assert.NotEqual("1".PadRight(15), rec.m_NRHW);
+    }
   }
 }

@@ -67,7 +67,7 @@ namespace craftsTests
     }
   }
 
-  // Host whose modal dialogs run: text inputs and menus take the prepared answers, questions are
+  // Host whose modal dialogs run: text inputs, menus and file dialogs take the prepared answers, questions are
   // answered "Yes", a form opened modally runs and the test's user acts in it; windows opened as
   // documents are noted with their parameters.
   class FormBsh : TestBsh
@@ -77,6 +77,7 @@ namespace craftsTests
     public readonly Queue<int> m_MenuChoices = new Queue<int>();
     public readonly List<string> m_Questions = new List<string>();
     public readonly List<object> m_Documents = new List<object>();
+    public readonly Queue<string> m_Files = new Queue<string>();
 
     public FormBsh(IsaDb22Env db, string bsWork) : base(db, bsWork) { }
 
@@ -114,6 +115,10 @@ namespace craftsTests
     {
       return m_MenuChoices.Count > 0 ? m_MenuChoices.Dequeue() : 0;
     }
+
+    // the file the user picks in the file dialog
+    public override string AskOpenFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt, bool disableModify = false) { return m_Files.Count > 0 ? m_Files.Dequeue() : ""; }
+    public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return m_Files.Count > 0 ? m_Files.Dequeue() : ""; }
   }
 
   // A fresh data folder with the definitions of bin/sql and a host whose dialogs run; messages the
