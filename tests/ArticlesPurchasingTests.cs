@@ -133,7 +133,6 @@ namespace craftsTests
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
-      File.WriteAllText("/tmp/p16/60.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
       Run.Close();
 
       CStammPakete rec = m_Db.StammPakete();
@@ -162,7 +161,6 @@ namespace craftsTests
       FormRun Run = new FormRun(m_Bsh, 65, null);
       Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
       Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1004\",\"data\":\"3400\"}");   // stock account
-      File.WriteAllText("/tmp/p16/65.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
       Run.Close();
 
       Assert.Equal("3400", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4711"));
@@ -193,7 +191,6 @@ namespace craftsTests
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1001\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
       Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1024\",\"data\":\"12,50\"}");   // own sales price
-      File.WriteAllText("/tmp/p16/84.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened));
       Run.Close();
 
       CKundenProjektPreise rec = m_Db.KundenProjektPreise();
@@ -208,11 +205,13 @@ namespace craftsTests
       return "{\"msg\":\"PostMessage\",\"EventName\":\"" + bsEvent + "\"}";
     }
 
-    // a new order from the order list 1122, opened in 1123 as its properties
+    // a new order to supplier 01 in the order list 1122, opened in 1123 by a double click
     FormRun NeueBestellung()
     {
       FormRun Liste = new FormRun(m_Bsh, 1122, null);
       Liste.Send(Post("OnCmdInsert"));
+      Liste.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1018\",\"data\":\"01\"}");
+      Liste.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1001\"}");
       Liste.Close();
       return new FormRun(m_Bsh, 1123, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
     }
@@ -244,7 +243,6 @@ namespace craftsTests
       Assert.Equal("99,000", Shown(Run, "SubForm_C2002"));
       m_Bsh.m_Files.Enqueue(bsDatei);
       Run.Send(Post("OnCmdImport"));
-      File.WriteAllText("/tmp/p16/1123.txt", Run.PageMessages.ToString() + "\n" + string.Join("\n", m_Shown) + "\n" + string.Join(",", m_Bsh.m_Opened) + "\n" + string.Join("\n", m_Bsh.m_Questions));
       Run.Close();
 
       CBestellpositionen rec = m_Db.Bestellpositionen();
@@ -254,6 +252,34 @@ namespace craftsTests
       Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
       rec.GoNext();
       Assert.NotEqual("1".PadRight(15), rec.m_NRHW);
+    }
+
+    [Fact]
+    public void Form1123_IdsBasketIntoAnOrder_ShopBehindTheLicence()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      AddTeil("4712", "Muffe", 2);
+      FormRun Run = NeueBestellung();
+      NeuePosition(Run, "014711", "5");
+      NeuePosition(Run, "014712", "10");
+      string bsKorb = Path.Combine(m_bsRoot, "work", "warenkorb.xml");
+      m_Bsh.m_MenuChoices.Enqueue(104);     // IDS basket (file)
+      m_Bsh.m_Files.Enqueue(bsKorb);
+      Run.Send(Post("OnCmdExport"));
+      Run.Close();
+      // sending to and receiving from the shop need the licensed module HWP500: offered disabled
+      Assert.Contains("210 -Senden per IDS;211 -Leere IDS-Anfrage;", m_Bsh.m_Menus[0]);
+
+      Run = NeueBestellung();
+      m_Bsh.m_Files.Enqueue(bsKorb);
+      Run.Send(Post("OnCmdImport"));
+      Run.Close();
+      CBestellpositionen rec = m_Db.Bestellpositionen();
+      Assert.True(rec.FindFirst("2".PadRight(15), 15));
+      Assert.Equal("014711 5", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
+      rec.GoNext();
+      Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
     }
   }
 }

@@ -75,6 +75,7 @@ namespace craftsTests
     public readonly Dictionary<int, Action<FormRun>> m_User = new Dictionary<int, Action<FormRun>>();
     public readonly Queue<string> m_Inputs = new Queue<string>();
     public readonly Queue<int> m_MenuChoices = new Queue<int>();
+    public readonly List<string> m_Menus = new List<string>();
     public readonly List<string> m_Questions = new List<string>();
     public readonly List<object> m_Documents = new List<object>();
     public readonly Queue<string> m_Files = new Queue<string>();
@@ -113,6 +114,7 @@ namespace craftsTests
 
     public override int GetMenuChoice(CVbsFormModule ParentForm, string bsOptions)
     {
+      m_Menus.Add(bsOptions);
       return m_MenuChoices.Count > 0 ? m_MenuChoices.Dequeue() : 0;
     }
 

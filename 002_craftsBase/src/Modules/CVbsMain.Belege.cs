@@ -544,8 +544,8 @@ namespace craftsBase.Modules
 
 		/// <summary>
 		/// Creates a supplier order for the project and the supplier's country code, numbered after
-		/// the highest order number, dated today. A record passed in (the caller's order list) is
-		/// moved onto the new order. Returns the new order.
+		/// the highest order number, dated today. A record passed in (the caller's order grid, in its
+		/// OnInsert) receives the new order for the grid to insert. Returns the new order.
 		/// </summary>
 		public IBestellungen BestellungErrichtenEx(CVbsFormModule ParentForm, string bsPrjNr, string bsLkz, IsaRecord oData)
 		{
@@ -564,16 +564,21 @@ namespace craftsBase.Modules
 				recBest.GoNext();
 			}
 			recBest.SeekTo(0);
-			recBest.o_NRHW = CStr(nLetzte + 1);
-			recBest.o_PRJNR = bsPrjNr;
-			recBest.o_LKZ = bsLkz;
-			recBest.o_Datum = BSH.DateStr("H");
-			recBest.o_WAEHR = BSH.Waehrung;
-			recBest.o_BEARB = GetUnserZeichen();
-			recBest.Insert();
+			// A record passed in is the caller's order grid in its OnInsert: the grid's new record
+			// gets the order, and the grid inserts it.
 			if (oData != null)
 			{
-				oData.SeekTo(recBest.Recno);
+				recBest = new CBestellungen(oData);
+			}
+			recBest.x_NRHW = CStr(nLetzte + 1);
+			recBest.x_PRJNR = bsPrjNr;
+			recBest.x_LKZ = bsLkz;
+			recBest.x_Datum = BSH.DateStr("H");
+			recBest.x_WAEHR = BSH.Waehrung;
+			recBest.x_BEARB = GetUnserZeichen();
+			if (oData == null)
+			{
+				recBest.Insert();
 			}
 			return recBest;
 		}
