@@ -281,5 +281,50 @@ namespace craftsTests
       rec.GoNext();
       Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
     }
+
+    // a line of journal 1107: kind, supplier, article, quantity (and a receipt's price)
+    void Kladdenzeile(FormRun Run, string bsArt, string bsArtNr, string bsMenge, string bsPreis)
+    {
+      Run.Send(Post("OnCmdInsert"));
+      foreach (string[] arFeld in new[] { new[] { "2004", bsArt }, new[] { "2005", "01" }, new[] { "2006", bsArtNr }, new[] { "1009", bsMenge }, new[] { "1011", bsPreis } })
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"" + arFeld[0] + "\",\"data\":\"" + arFeld[1] + "\"}");
+    }
+
+    [Fact]
+    public void Form1107_ReceiptAndReservationPosted_ReservationListedIn1108()
+    {
+      AddUser("Lager");
+      m_Bsh.SetFs99OptLong(6170, 1);                 // accounting setup confirmed
+      IAdressen recLief = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+      recLief.SeekTo(0);
+      recLief.m_DESTTYP = " 3";
+      recLief.m_LkzImport = "01";
+      recLief.m_Name1 = "Großhandel";
+      recLief.Insert();
+      CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
+      recTeil.m_Kzlager = "J";
+      recTeil.Update();
+
+      m_Bsh.m_Inputs.Enqueue("LAGER1");
+      FormRun Liste = new FormRun(m_Bsh, 1106, null);
+      Liste.Send(Post("OnCmdInsert"));
+      Liste.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1001\"}");
+      Liste.Close();
+      FormRun Run = new FormRun(m_Bsh, 1107, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      Kladdenzeile(Run, "1", "4711", "10", "12,50");
+      Kladdenzeile(Run, "4", "4711", "3", "");
+      m_Bsh.m_MenuChoices.Enqueue(101);              // post the lines
+      Run.Send("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2002\"}");
+      Run.Close();
+      Assert.Contains("Die Kladdenzeilen wurden gebucht. ", m_Bsh.m_Questions);
+      recTeil.FindFirst("01" + "4711".PadRight(18), 20);
+      Assert.Equal(10, recTeil.m_Lagbest);
+      Assert.Equal(12.5, recTeil.m_Durchek);
+      Assert.Equal(3, recTeil.m_Resbest);
+
+      Run = new FormRun(m_Bsh, 1108, null);
+      Assert.Matches("\"C1001\":\"014711 *\",\"C1002\":\"[0-9]{4}\",\"C1003\":\"[0-9]{2}\",\"C1004\":\"[0-9]{2}\",\"C1005\":\"4\"", Page(Run));
+      Run.Close();
+    }
   }
 }
