@@ -75,6 +75,15 @@ namespace DemoCompany
 					recUser.Update();
 				else
 					recUser.Insert();
+				// the company's accounting setup is confirmed (option 6170, which every posting asks for)
+				COptionen recOpt = db.Optionen();
+				if (!recOpt.FindFirst(" 6170", 5))
+				{
+					recOpt.SeekTo(0);
+					recOpt.m_OptId = " 6170";
+					recOpt.m_OptDataI = 1;
+					recOpt.Insert();
+				}
 			}
 			finally
 			{
