@@ -17,9 +17,9 @@ namespace craftsTests
     {
       m_Bsh.m_User[69] = Run =>
       {
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"" + bsLkz + "\"}");
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2002\",\"text\":\"" + bsNr + "\"}");
-        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+        Run.Send(Validate("SubForm_C2001", bsLkz));
+        Run.Send(Validate("SubForm_C2002", bsNr));
+        Run.Send(Post("OnCmdAccept"));
       };
     }
 
@@ -91,7 +91,7 @@ namespace craftsTests
 
       NeueNummer("01", "4711");
       FormRun Run = new FormRun(m_Bsh, 68, null);
-      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send(Post("OnCmdInsert"));
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
       Run.Send(Validate("SubForm_C2005", "100"));    // gross purchase price
       Run.Send(Validate("SubForm_C2006", "10"));     // discount: net 90
@@ -126,10 +126,10 @@ namespace craftsTests
       m_Bsh.m_User[68] = Suche =>
       {
         ClickRow(Suche, "DATA", "C1002", arWahl.Dequeue());
-        Suche.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+        Suche.Send(Post("OnCmdAccept"));
       };
       FormRun Run = new FormRun(m_Bsh, 60, null);
-      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send(Post("OnCmdInsert"));
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
@@ -156,10 +156,10 @@ namespace craftsTests
       {
         Neu.Send(Validate("SubForm_C2001", "01"));
         Neu.Send(Validate("SubForm_C2002", "ROHR"));
-        Neu.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+        Neu.Send(Post("OnCmdAccept"));
       };
       FormRun Run = new FormRun(m_Bsh, 65, null);
-      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send(Post("OnCmdInsert"));
       Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1004\",\"data\":\"3400\"}");   // stock account
       Run.Close();
 
@@ -184,10 +184,10 @@ namespace craftsTests
       m_Bsh.m_User[68] = Suche =>
       {
         ClickRow(Suche, "DATA", "C1002", "4711");
-        Suche.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+        Suche.Send(Post("OnCmdAccept"));
       };
       FormRun Run = new FormRun(m_Bsh, 84, null);
-      Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Run.Send(Post("OnCmdInsert"));
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1001\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
       Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1024\",\"data\":\"12,50\"}");   // own sales price
