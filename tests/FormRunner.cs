@@ -135,6 +135,8 @@ namespace craftsTests
         throw new InvalidOperationException("data folder");
       m_Bsh = new FormBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
       Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
+      // the temporary tables a session opens at its start (the document tree and its sums)
+      new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false);
       m_Show = (bsMsg, bsHeadLine) => m_Shown.Add(bsMsg);
       ErrorDisplay.ShowInfoHandler += m_Show;
     }
@@ -144,6 +146,12 @@ namespace craftsTests
       ErrorDisplay.ShowInfoHandler -= m_Show;
       m_Db.Close();
       Directory.Delete(m_bsRoot, true);
+    }
+
+    // what the program showed, without the notice that no search engine is set up (none is here)
+    protected List<string> Shown
+    {
+      get { return m_Shown.FindAll(s => !s.StartsWith("Es konnte keine Verbindung zur Searchengine")); }
     }
 
     // user MEIER with the rights named
