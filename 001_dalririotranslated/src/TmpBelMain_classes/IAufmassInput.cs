@@ -3,6 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Linq.Expressions;
+using dalririo.translated.fm004000_code_classes;
 
 namespace dalririo.translated.TmpBelMain_classes
 {
