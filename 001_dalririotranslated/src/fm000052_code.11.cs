@@ -547,7 +547,7 @@ namespace dalririo.translated
             Create_IVbsStatic.cy = 8;
             Create_IVbsStatic.Visible = true;
             Create_IVbsStatic.Enabled = true;
-            // Every label on this page uses cit_Text as its InputType.
+            // Every label on this page uses Static as its InputType.
             Create_IVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return Create_IVbsStatic;
         }

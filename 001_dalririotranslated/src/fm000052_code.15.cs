@@ -355,7 +355,7 @@ namespace dalririo.translated
 			C1002.cy = 8;
 			C1002.Visible = true;
 			C1002.Enabled = true;
-			// craftsInputLabel makes this static a plain label rather than an input.
+			// Static makes this static a plain label rather than an input.
 			C1002.InputType = craftsInputType.Static;
 
 			return C1002;

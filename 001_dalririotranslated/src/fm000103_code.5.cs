@@ -524,7 +524,7 @@ namespace dalririo.translated
             _iVbsStatic.cy = 8;
             _iVbsStatic.Visible = true;
             _iVbsStatic.Enabled = true;
-            // craftsInputNone means the static text accepts no input; it is only a label for a
+            // Static means the static text accepts no input; it is only a label for a
             // row.
             _iVbsStatic.InputType = craftsBase.Interfaces.craftsInputType.Static;
 

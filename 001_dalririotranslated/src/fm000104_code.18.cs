@@ -14,7 +14,7 @@ namespace dalririo.translated
         private IVbsStatic Create_Page1006_IVbsStatic_1007()
         {
             // The label is the only control of type IVbsStatic here. It is set to InputType
-            // UNDEFINED and has no handlers, so it displays text and takes no input.
+            // Static and has no handlers, so it displays text and takes no input.
             IVbsStatic ctl = FORM.Create_IVbsStatic("C1007");
             // The caption starts with a number followed by a colon. Every checkbox caption here
             // follows the same form, so keep that prefix when editing the text.

@@ -27,7 +27,7 @@ namespace dalririo.translated
             ctrl.cy = 8;
             ctrl.Visible = true;
             ctrl.Enabled = true;
-            // Every label on this page uses InputBelege, the same input type for the whole page.
+            // Every label on this page uses Static, the same input type for the whole page.
             ctrl.InputType = craftsInputType.Static;
             return ctrl;
         }

@@ -559,7 +559,7 @@ namespace dalririo.translated
             ctl.cy = 8;
             ctl.Visible = true;
             ctl.Enabled = true;
-            // InputType is set to craftsInputType_Label so the form treats this control as a label
+            // InputType is set to Static so the form treats this control as a label
             // and not as an input field.
             ctl.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return ctl;

@@ -171,7 +171,7 @@ namespace dalririo.translated
             C.cy = 8;
             C.Visible = true;
             C.Enabled = true;
-            // All labels use craftsMemo as their input type; the same setting appears on every
+            // All labels use Static as their input type; the same setting appears on every
             // static in both sub-forms.
             C.InputType = craftsBase.Interfaces.craftsInputType.Static;
             return C;

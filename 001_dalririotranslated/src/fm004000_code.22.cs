@@ -281,7 +281,7 @@ namespace dalririo.translated
 			C1007.cy = 8;
 			C1007.Visible = true;
 			C1007.Enabled = true;
-			// Every static here uses craftsctHorizontalLine, including those with label text such
+			// Every static here uses Static, including those with label text such
 			// as "Betreff". Changing one input type changes how that static is drawn, not just its
 			// text.
 			C1007.InputType = craftsInputType.Static;

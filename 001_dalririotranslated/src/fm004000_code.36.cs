@@ -418,8 +418,6 @@ namespace dalririo.translated
             control.cy = 8;
             control.Visible = true;
             control.Enabled = true;
-            // The labels carry the VBCraftsAlphaNum input type even though a static control takes
-            // no input.
             control.InputType = craftsInputType.Static;
             return control;
         }

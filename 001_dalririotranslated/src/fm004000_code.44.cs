@@ -459,8 +459,6 @@ namespace dalririo.translated {
                 with_117.cy = 8;
                 with_117.Visible = true;
                 with_117.Enabled = true;
-                // InputType is set to craftsCommandButton even though this control is a static
-                // label. All the title labels use this same input type.
                 with_117.InputType = global::craftsBase.Interfaces.craftsInputType.Static;
             }
 

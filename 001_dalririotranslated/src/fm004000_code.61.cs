@@ -542,9 +542,6 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         newControl.cy = 8;
         newControl.Visible = true;
         newControl.Enabled = true;
-        // InputType is set to vbInputDate on a static label, not on an edit field. Code that
-        // checks InputType across controls will treat this label as date-typed, so changing or
-        // removing the setting can affect that code.
         newControl.InputType = craftsInputType.Static;
         return newControl;
     }
