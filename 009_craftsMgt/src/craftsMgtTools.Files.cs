@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 
 namespace craftsMgt
 {
@@ -63,8 +64,10 @@ namespace craftsMgt
 		#region COM
 
 		/// <summary>
-		/// Creates the COM object of the class id (without braces); null when the class is not
-		/// registered on this machine or there is no COM.
+		/// Creates the COM object of the class id (without braces). When COM cannot create it (the
+		/// class is not registered, or there is no COM, as under Mono) the public managed class with
+		/// that [Guid] in a library of the folder com\ beside the program stands in
+		/// (stubs/SearchEngine); null when there is none either.
 		/// </summary>
 		public static object CreateCOMObject(string bsClsId)
 		{
@@ -75,6 +78,18 @@ namespace craftsMgt
 			}
 			catch (Exception)
 			{
+				try
+				{
+					foreach (string bsDll in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "com"), "*.dll"))
+					{
+						Type oType = Array.Find(Assembly.LoadFrom(bsDll).GetExportedTypes(), t => t.GUID == new Guid(bsClsId));
+						if (oType != null)
+							return Activator.CreateInstance(oType);
+					}
+				}
+				catch (Exception)
+				{
+				}
 				return null;
 			}
 		}

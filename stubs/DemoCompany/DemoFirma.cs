@@ -1,7 +1,8 @@
 // Demo company for the start commands and the tests (stands in for no outside library): creates the instance "demo".
 // INI of the instances (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web"), folder $CRAFTS_CONFIG_DIR, else ~/.crafts):
 // [WebServer] ConfigNames gets "demo"; [demo] SqlConnect (encrypted, data folder <folder of the instance>/daten),
-// WorkFolder, HttpListen, StartForm. In the data folder: user DEMO with web password "demo".
+// WorkFolder, HttpListen, StartForm; the quick search's engine ([Suchmaschine] Connect in the work folder's option
+// file, option 5205). In the data folder: user DEMO with web password "demo".
 // Call: DemoCompany.exe [settings folder]
 using System;
 using System.IO;
@@ -46,6 +47,9 @@ namespace DemoCompany
 			cm.ProfileStringWrite(bsIni, Instanz, "WorkFolder", bsArbeit);
 			cm.ProfileStringWrite(bsIni, Instanz, "HttpListen", HttpListen);
 			cm.ProfileStringWrite(bsIni, Instanz, "StartForm", "85;Startseite");
+			// quick search: the search engine's pipe is the instance (stubs/SearchEngine), in the option file
+			// of the work folder that CVbsMain.GetTldbsConnectString reads
+			cm.ProfileStringWrite(Path.Combine(bsArbeit, "craftsOptionen.ini"), "Suchmaschine", "Connect", "Name=" + Instanz);
 
 			ClassicDatabase db = new ClassicDatabase();
 			db.OnCreateEnv += () => new HybridDbEnv();
@@ -75,6 +79,17 @@ namespace DemoCompany
 					recUser.Update();
 				else
 					recUser.Insert();
+
+				// prefix of the search engine's index names (option 5205, as CVbsBsh.GetFs99 keeps options)
+				COptionen recOption = db.Optionen();
+				if (!recOption.FindFirst(" 5205", 5))
+				{
+					recOption.SeekTo(0);
+					recOption.m_OptId = " 5205";
+					recOption.Insert();
+				}
+				recOption.m_OptDataC = "DEMO";
+				recOption.Update();
 			}
 			finally
 			{
