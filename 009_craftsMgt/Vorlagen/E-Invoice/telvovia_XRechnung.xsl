@@ -19,7 +19,14 @@
 
 	<xsl:variable name="inv" select="/g:GAEB/g:Invoice"/>
 	<xsl:variable name="hdr" select="$inv/g:InvoiceHeader"/>
-	<xsl:variable name="cur" select="/g:GAEB/g:PrjInfo/g:Cur"/>
+	<!-- dates are YYYY-MM-DD; an empty date of the document has no year -->
+	<!-- a document without currency is in euro (as the GAEB import reads an empty currency) -->
+	<xsl:variable name="cur">
+		<xsl:choose>
+			<xsl:when test="normalize-space(/g:GAEB/g:PrjInfo/g:Cur) != ''"><xsl:value-of select="normalize-space(/g:GAEB/g:PrjInfo/g:Cur)"/></xsl:when>
+			<xsl:otherwise>EUR</xsl:otherwise>
+		</xsl:choose>
+	</xsl:variable>
 	<xsl:variable name="vat" select="$inv/g:BoQ/g:BoQInfo/g:Totals/g:VATPart"/>
 	<xsl:variable name="net" select="$inv/g:InvoiceShare[t:SubType = 'LineTotalAmount']/g:Total"/>
 	<xsl:variable name="tax" select="$inv/g:InvoiceShare[t:SubType = 'TaxTotalAmount']/g:Total"/>
@@ -32,7 +39,7 @@
 			<cbc:ProfileID>urn:fdc:peppol.eu:2017:poacc:billing:01:1.0</cbc:ProfileID>
 			<cbc:ID><xsl:value-of select="$hdr/g:InvoiceNo"/></cbc:ID>
 			<cbc:IssueDate><xsl:value-of select="$hdr/g:InvoiceDate"/></cbc:IssueDate>
-			<xsl:if test="$hdr/t:DueDate != '' and not(starts-with($hdr/t:DueDate, '0000'))">
+			<xsl:if test="number(substring($hdr/t:DueDate, 1, 4)) &gt; 0">
 				<cbc:DueDate><xsl:value-of select="$hdr/t:DueDate"/></cbc:DueDate>
 			</xsl:if>
 			<cbc:InvoiceTypeCode>
@@ -54,8 +61,7 @@
 					<xsl:otherwise><xsl:value-of select="$inv/g:OWN/g:AcctRecNo"/></xsl:otherwise>
 				</xsl:choose>
 			</cbc:BuyerReference>
-			<xsl:if test="$hdr/g:ServiceProvisionStartDate != '' and not(starts-with($hdr/g:ServiceProvisionStartDate, '0000'))
-					and $hdr/g:ServiceProvisionEndDate != '' and not(starts-with($hdr/g:ServiceProvisionEndDate, '0000'))">
+			<xsl:if test="number(substring($hdr/g:ServiceProvisionStartDate, 1, 4)) &gt; 0 and number(substring($hdr/g:ServiceProvisionEndDate, 1, 4)) &gt; 0">
 				<cac:InvoicePeriod>
 					<cbc:StartDate><xsl:value-of select="$hdr/g:ServiceProvisionStartDate"/></cbc:StartDate>
 					<cbc:EndDate><xsl:value-of select="$hdr/g:ServiceProvisionEndDate"/></cbc:EndDate>
