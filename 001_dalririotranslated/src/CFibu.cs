@@ -48,9 +48,21 @@ namespace dalririo.translated
 		{
 
 
-			// Always returns zero whatever type, account or date is passed, so callers get a zero
-			// balance rather than an error.
-			return 0;
+			// Balance of the account (debit minus credit) in the ledger up to and including the day
+			// bsDatum: the lines of key 0 (type, account, year, month, day) of the account.
+			string bsKonto9 = KeyStr(bsTyp, 1) + KeyStr(bsKonto, 8);
+			string bsBis = craftsMgt.craftsMgtTools.DateFromString(BSH.DateStr(bsDatum)).ToString("yyyyMMdd");
+			craftsMgt.Database.IBuchungszeilen recKazl = Create_Buchungszeilen();
+			recKazl.CurrentKey = 0;
+			double nSaldo = 0;
+			for (bool b = recKazl.FindFirst(bsKonto9, 9); b && recKazl.Recno != 0 && recKazl.m_Typ + KeyStr(recKazl.m_Konto, 8) == bsKonto9; recKazl.GoNext())
+			{
+				if (string.CompareOrdinal(recKazl.m_Jahr + recKazl.m_Monat + recKazl.m_Tag, bsBis) <= 0)
+				{
+					nSaldo += recKazl.m_Soll - recKazl.m_Haben;
+				}
+			}
+			return SYSTEM.Round(nSaldo, 2);
 		}
 
 

@@ -752,9 +752,12 @@ namespace craftsClientBase
         /// </summary>
         public bool HandleMessage(JsonStructure msg)
         {
-            // Main's services that need a form module (the document history) take the one whose message runs.
+            // Main's services that need a form module (the document history) take the one whose message runs;
+            // after a modal page's message the form that opened it is the active one again.
+            CVbsFormModule oVorher = m_module.BSH.Main.AktivesFormular;
             m_module.BSH.Main.AktivesFormular = m_module;
             bool fHandled = HandleFormMessage(msg);
+            m_module.BSH.Main.AktivesFormular = oVorher ?? m_module;
             // After each message the page learns whether the commands the form offers changed.
             UpdateCommands();
             return fHandled;

@@ -225,10 +225,13 @@ namespace craftsBase.Modules
 				ZeileVormerken(Buchungen, bVerdichten, recLine, "S", bUstGegen ? "" : recLine.m_KtoUSt, nMwst);
 				ZeileVormerken(Buchungen, bVerdichten, recLine, recLine.m_GK_Typ, recLine.m_GK_Kto, bUstGegen ? nMwst - recLine.m_Betrag : 0 - recLine.m_Betrag);
 				ZeileVormerken(Buchungen, bVerdichten, recLine, "S", bUstGegen ? recLine.m_GK_KtoUSt : "", 0 - nMwst);
-				if (CStr(recLine.m_AusglFuer).Trim() != "")
+				bool bAusgleich = CStr(recLine.m_AusglFuer).Trim() != "";
+				if (bAusgleich)
 				{
 					PostenAusgleichen(recLine.m_AusglFuer, bsTransNo, recLine.m_AusglBetr + recLine.m_AusglSkon);
 				}
+				// lines of a customer or supplier item settlement (purpose 3, 4) settle too
+				BelegTransaktionMerken(recLine, bsTransNo, bAusgleich || recLine.m_Purpose == 3 || recLine.m_Purpose == 4 ? "1" : "0");
 				recLine.o_TransNo = bsTransNo;
 				recLine.Update();
 				recLine.GoNext();
@@ -294,6 +297,28 @@ namespace craftsBase.Modules
 			IKladdenZeile recCopy = recLine.CreateNewInstance();
 			recCopy.SeekTo(recLine.Recno);
 			Buchungen.Add(new object[] { recCopy, bsTyp, bsKonto, nBetrag });
+		}
+
+		/// <summary>
+		/// Records the transaction for the document of the journal line (BelTransaction, as the
+		/// "Gebucht" page of form 72 lists it): state 0 for a document booking, 1 for a payment
+		/// settlement; once per document and transaction, none for a line without a document.
+		/// </summary>
+		private void BelegTransaktionMerken(IKladdenZeile recLine, string bsTransNo, string bsStatus)
+		{
+			IBelTransaction recTrn = new CBelTransaction(BSH.CreateRecord("BELTRANSACTION"));
+			string bsKey = KeyStr(recLine.m_PrjNr, 8) + KeyStr(recLine.m_BelArt, 2) + KeyStr(recLine.m_BelNr, 8);
+			if (CStr(recLine.m_BelNr).Trim() == "" || recTrn.FindFirst(bsKey + KeyStr(bsTransNo, 8), 26))
+			{
+				return;
+			}
+			recTrn.SeekTo(0);
+			recTrn.o_PrjNr = recLine.m_PrjNr;
+			recTrn.o_BelArt = recLine.m_BelArt;
+			recTrn.o_BelNr = recLine.m_BelNr;
+			recTrn.o_TransNo = bsTransNo;
+			recTrn.o_Status = bsStatus;
+			recTrn.Insert();
 		}
 
 		/// <summary>
