@@ -97,10 +97,10 @@ namespace dalririo.translated {
             return recZahl.FindFirst(cBelKey, 18) ? recZahl : null;
         }
 
-        // Dates "00.00.0000" and "01.01.1900" stand for no date.
+        // Dates "00.00.0000" and "01.01.1900" stand for no date, as does an empty one; DateStr
+        // gives "" for all of them.
         private bool IsLeerDatum(string cDatum) {
-            string cTest = BSH.DateStr(CStr(cDatum));
-            return cTest == "00.00.0000" || cTest == "01.01.1900";
+            return BSH.DateStr(CStr(cDatum)) == "";
         }
 
         private int Tagzahl(string cDatum) {
@@ -182,7 +182,7 @@ namespace dalririo.translated {
             }
             double nSumme = 0;
             IZahlOp recOp = Create_ZahlOp();
-            recOp.CurrentKey = 0;
+            recOp.CurrentKey = 3;
             if (recOp.FindFirst(cBelKey, 18)) {
                 while (recOp.Recno != 0 && BelegKey(recOp.m_PrjNr, recOp.m_BelArt, recOp.m_BelNr) == cBelKey) {
                     nSumme += recOp.m_Betrag;
@@ -228,7 +228,7 @@ namespace dalririo.translated {
             IZahlBelege recZahl = Create_ZahlBelege();
             IZahlBelege recUpd = recZahl.CreateNewInstance();
             IZahlOp recOp = Create_ZahlOp();
-            recOp.CurrentKey = 0;
+            recOp.CurrentKey = 3;
             // Key 6 starts with the status, so " " walks the open documents. Closing moves a
             // row out of that range, so the cursor moves on before the row is changed.
             recZahl.CurrentKey = 6;

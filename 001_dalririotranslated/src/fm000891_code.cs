@@ -44,7 +44,8 @@ namespace dalririo.translated
             FORM.Profile = @"..\VBS\FM000891.ini";
             FORM.GridColors = true;
             FORM.ValidateGrid = true;
-            FORM.TableName = "ZAHLUNGSÜBERWACHUNG";
+            // the payment tracking (ZahlBelege) under the grid name of form 890
+            FORM.TableName = "ZAHLBELEGE";
             FORM.GridName = "ZAHLUNGSÜBERWACHUNG";
             FORM.RecordFilter = true;
             FORM.KeyFilterLen = 16;

@@ -175,9 +175,9 @@ namespace craftsBase.Modules
 			{
 				return false;
 			}
-			// The items of a document sort by date under key 0; the last one is the latest payment.
+			// The items of a document sort by date under key 3; the last one is the latest payment.
 			IZahlOp recOp = Create_ZahlOp();
-			recOp.CurrentKey = 0;
+			recOp.CurrentKey = 3;
 			if (recOp.FindLast(bsKey, 18))
 			{
 				recBel.o_ZULETZTBEZ = recOp.m_Betrag;
