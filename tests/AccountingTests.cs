@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+using craftsBase.Modules;
+using craftsClientBase;
+using craftsMgt.Database;
+using dalririo.translated;
+
+namespace craftsTests
+{
+  // The accounting forms of 001 (work package 8) run as the hosts run them: invoice register 72,
+  // open items 890 with the distribution 891, chart of accounts 2114. The session names the data
+  // folder, so the grids get the program's default layouts (GridColumn.tsv).
+  [Collection("ClassicDatabase")]
+  public class AccountingTests : FormTestBase
+  {
+    class AcctSession : TestSession
+    {
+      readonly string m_bsConnect;
+      public AcctSession(string bsConnect, string bsWork) : base(bsWork) { m_bsConnect = bsConnect; }
+      public override string sqlConnectString { get { return m_bsConnect; } }
+    }
+    class AcctThreadData : TestThreadData
+    {
+      readonly AcctSession m_Session;
+      public AcctThreadData(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Session = new AcctSession(bsConnect, bsWork); }
+      public override CVbsSessionData SessionData { get { return m_Session; } }
+    }
+    class AcctBsh : FormBsh
+    {
+      readonly AcctThreadData m_Acct;
+      public AcctBsh(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Acct = new AcctThreadData(db, bsConnect, bsWork); }
+      public override CVbsThreadData ThreadData { get { return m_Acct; } }
+    }
+
+    readonly AcctBsh m_Acct;
+    readonly DateTime m_dtHeute = DateTime.Today;
+
+    public AccountingTests()
+    {
+      m_Acct = new AcctBsh(m_Db, "Data Source=" + Path.Combine(m_bsRoot, "daten"), Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      AddUser("Kassenbuch");
+      m_Acct.SetFs99OptString(6204, "1200");     // bank
+      m_Acct.SetFs99OptString(6206, "8736");     // discount
+      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
+      recKz.SeekTo(0);
+      recKz.m_KzMwst = "001";
+      recKz.m_BuchGrp = "STD";
+      recKz.m_AbYMD = "20000101";
+      recKz.m_MWStKateg = "S";
+      recKz.m_Satz = 19;
+      recKz.m_KtoSonst = "8400";
+      recKz.m_KtoUSt = "1776";
+      recKz.Insert();
+      foreach (string bsKonto in new[] { "S1200", "S8400", "P10001" })
+      {
+        CKontenplan recKto = m_Db.Kontenplan();
+        recKto.SeekTo(0);
+        recKto.m_Typ = bsKonto.Substring(0, 1);
+        recKto.m_Konto = bsKonto.Substring(1);
+        recKto.Insert();
+      }
+      foreach (int nStufe in new[] { 1, 2 })
+      {
+        CMahnplan recPlan = m_Db.Mahnplan();
+        recPlan.SeekTo(0);
+        recPlan.m_Plan = "00";
+        recPlan.m_Stufe = nStufe;
+        recPlan.m_WarteTage = 7 * nStufe;
+        recPlan.Insert();
+      }
+    }
+
+    // An invoice of customer 10001 at 19 % as the document editor saves it (positions, VAT split,
+    // totals), due in 14 days with 2 % discount.
+    CBelege Rechnung(string bsNr, DateTime dtDatum, double nNetto, string bsBetreff)
+    {
+      CBelege rec = m_Db.Belege();
+      rec.SeekTo(0);
+      rec.m_PRJNR = "P1";
+      rec.m_BELEGART = " 1";
+      rec.m_BELEGNR = bsNr.PadLeft(8);
+      rec.m_KDNR = "10001";
+      rec.m_NAME1 = "Bauherr Müller";
+      rec.m_BETREFF1 = bsBetreff;
+      rec.m_BELARTTEXT = "Rechnung";
+      rec.m_PHASE = "0";
+      rec.m_ZUVERBUCH = true;
+      rec.m_MAHNENJN = true;
+      rec.m_DEBKONTO = "10001";
+      rec.m_FAELLTAGE = 14;
+      rec.m_SKONTOSATZ = 2;
+      rec.m_TAG = dtDatum.ToString("dd");
+      rec.m_MONAT = dtDatum.ToString("MM");
+      rec.m_JAHR = dtDatum.ToString("yyyy");
+      rec.m_NETTO = nNetto;
+      rec.m_MWST = Math.Round(nNetto * 0.19, 2);
+      rec.m_BRUTTO = nNetto + rec.m_MWST;
+      rec.Insert();
+      CBelKopfExt recExt = m_Db.BelKopfExt();
+      recExt.SeekTo(0);
+      recExt.m_PrjNr = rec.m_PRJNR;
+      recExt.m_BelArt = rec.m_BELEGART;
+      recExt.m_BelNr = rec.m_BELEGNR;
+      recExt.m_RWegRoot = 2;
+      recExt.Insert();
+      foreach (int nSatzArt in new[] { 1, 12 })     // the root position and the VAT position after it
+      {
+        CBelPos recPos = m_Db.BelPos();
+        recPos.SeekTo(0);
+        recPos.m_PrjNr = rec.m_PRJNR;
+        recPos.m_BelArt = rec.m_BELEGART;
+        recPos.m_BelNr = rec.m_BELEGNR;
+        recPos.m_RefKey = recPos.m_LfdNr = nSatzArt == 1 ? "000001" : "000002";
+        recPos.m_ParentRef = "000000";
+        recPos.m_SatzArt = nSatzArt;
+        recPos.m_VkMat = nSatzArt == 1 ? nNetto : 0;
+        recPos.m_AufMat = nSatzArt == 1 ? 0 : 19;
+        recPos.Insert();
+      }
+      CBelPosMwstSplit recSplit = m_Db.BelPosMwstSplit();
+      recSplit.SeekTo(0);
+      recSplit.m_PrjNr = rec.m_PRJNR;
+      recSplit.m_BelArt = rec.m_BELEGART;
+      recSplit.m_BelNr = rec.m_BELEGNR;
+      recSplit.m_RefKey = "000001";
+      recSplit.m_Bereich = "C";
+      recSplit.m_KzMwst = "001";
+      recSplit.m_BuchGrp = "STD";
+      recSplit.m_Betrag = nNetto;
+      recSplit.Insert();
+      return rec;
+    }
+
+    static string Msg(string bsMsg, string bsControl, string bsMore = "")
+    {
+      return "{\"msg\":\"" + bsMsg + "\",\"control\":\"" + bsControl + "\"" + bsMore + "}";
+    }
+
+    // what the form sent to the page, the scripts' JSON unescaped
+    static string Seite(FormRun Run)
+    {
+      return Run.PageMessages.ToString().Replace("\\\"", "\"");
+    }
+
+    static string Cmd(string bsEvent)
+    {
+      return "{\"msg\":\"PostMessage\",\"EventName\":\"" + bsEvent + "\"}";
+    }
+
+    // the page selects the grid row of record nRecno
+    static void Zeile(FormRun Run, int nRecno)
+    {
+      craftsGridRow row = ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == nRecno);
+      Run.Send(Msg("onChange", "DATA", ",\"rowId\":\"" + row.RowId + "\""));
+    }
+
+    // the invoices taken into the payment tracking, as posting does
+    void InsMahnwesen(FormRun Run, params CBelege[] arBelege)
+    {
+      foreach (CBelege recBel in arBelege)
+        Assert.True(new BelBuch(Run.Module).MahnwesenAktualisieren(recBel, false, false));
+    }
+
+    CZahlBelege ZahlBeleg(string bsNr)
+    {
+      CZahlBelege rec = m_Db.ZahlBelege();
+      Assert.True(rec.FindFirst("P1       1" + bsNr.PadLeft(8), 18));
+      return rec;
+    }
+
+    [Fact]
+    public void Form72_ListsTheInvoice_PostsItIntoTheJournal()
+    {
+      CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
+      FormRun Run = new FormRun(m_Acct, 72, null);
+      Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
+
+      // before the bookkeeping setup is confirmed posting is refused
+      m_Acct.m_MenuChoices.Enqueue(302);
+      Run.Send(Msg("Properties", "DATA"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Bitte erst die Fibu-Einrichtungsdaten"));
+      m_Acct.SetFs99OptLong(6170, 1);
+      m_Acct.m_MenuChoices.Enqueue(302);
+      Run.Send(Msg("Properties", "DATA"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Beleg verbuchen"));
+      recBel.Refresh();
+      Assert.True(recBel.m_VERBUCHT);
+
+      // one transaction in the ledger, recorded for the document
+      CBuchungszeilen recBuch = m_Db.Buchungszeilen();
+      string[] arBuch = Enumerable.Range(0, 3).Select(i => { if (i == 0) recBuch.GoTop(); else recBuch.GoNext(); return recBuch.m_TransNo + " " + recBuch.m_Typ + recBuch.m_Konto + " " + recBuch.m_Soll + " " + recBuch.m_Haben; }).ToArray();
+      Assert.Equal(new[] { "00000001 P10001 1785 0", "00000001 S1776 0 285", "00000001 S8400 0 1500" }, arBuch.OrderBy(x => x));
+      CBelTransaction recTrn = m_Db.BelTransaction();
+      Assert.True(recTrn.FindFirst("P1       1       100000001", 26));
+      Assert.Equal("0", recTrn.m_Status);
+
+      // the pages show the transaction and the journal line of the document
+      Run.PageMessages.Clear();
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Gebucht\"}");
+      Assert.Contains("00000001", Run.PageMessages.ToString());
+      Run.PageMessages.Clear();
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Kladdenzeilen\"}");
+      Assert.Contains("BELEGSTAPEL", Run.PageMessages.ToString());
+      Run.Close();
+    }
+
+    [Fact]
+    public void Form890_ShowsTheOpenItems_Form891_DistributesAPaymentWithDiscount()
+    {
+      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-20), 400, "Reparatur");
+      CBelege rec3 = Rechnung("3", m_dtHeute.AddDays(-10), 200, "Anfahrt");
+      FormRun Run = new FormRun(m_Acct, 890, null);
+      InsMahnwesen(Run, rec2, rec3);
+      Run.Send(Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+      Assert.Contains("\"C2011\":\"476,00\"", Seite(Run));      // open amounts
+      Assert.Contains("\"C2011\":\"238,00\"", Seite(Run));
+
+      // 699,72 for invoice 3 are more than it owes: distributed over both with 2 % discount
+      m_Acct.m_User[891] = Vert =>
+      {
+        Assert.Equal(2, ((craftsGrid)Vert.Module.DATA).Rows.Count);
+        foreach (var Anteil in new[] { Tuple.Create(ZahlBeleg("2").Recno, "466,48", "9,52"), Tuple.Create(ZahlBeleg("3").Recno, "233,24", "4,76") })
+        {
+          Zeile(Vert, Anteil.Item1);
+          string bsRow = ",\"rowId\":\"" + ((craftsGrid)Vert.Module.DATA).Rows.First(r => r.RecId == Anteil.Item1).RowId + "\"";
+          Vert.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"2004\",\"data\":\"" + Anteil.Item2 + "\""));
+          Vert.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"2011\",\"data\":\"" + Anteil.Item3 + "\""));
+        }
+        Vert.Send(Cmd("OnCmdAccept"));
+      };
+      Zeile(Run, ZahlBeleg("3").Recno);
+      Run.Send(Msg("onValidate", "SubForm_C2003", ",\"text\":\"699,72\""));
+      Run.Send(Cmd("OnCmdSave"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Betrag verteilen ?"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Verteilen ausführen ?"));
+      Assert.Equal(476, ZahlBeleg("2").m_BezahltSum);
+      Assert.Equal(238, ZahlBeleg("3").m_BezahltSum);
+
+      // payment and discount items of invoice 2: from the bank and the discount account, dated today
+      CZahlOp recOp = m_Db.ZahlOp();
+      recOp.CurrentKey = 3;
+      List<string> arOps = new List<string>();
+      for (bool b = recOp.FindFirst("P1       1       2", 18); b && recOp.Recno != 0 && recOp.m_BelNr.Trim() == "2"; recOp.GoNext())
+        arOps.Add(recOp.m_FibuKtoVon + " " + recOp.m_Betrag.ToString("0.00", CultureInfo.InvariantCulture) + " " + recOp.m_Datum);
+      string bsHeute = m_dtHeute.ToString("dd.MM.yyyy");
+      Assert.Equal(new[] { "1200 466.48 " + bsHeute, "8736 9.52 " + bsHeute }, arOps.OrderBy(x => x));
+      Run.Close();
+    }
+
+    [Fact]
+    public void Form890_DunningRun_OverdueInvoiceGetsAReminder()
+    {
+      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-60), 400, "Reparatur");
+      CBelege rec3 = Rechnung("3", m_dtHeute.AddDays(-3), 200, "Anfahrt");
+      FormRun Run = new FormRun(m_Acct, 890, null);
+      InsMahnwesen(Run, rec2, rec3);
+
+      // the header of the first column lists the due items, the export menu dunns them
+      Run.Send(Msg("onHdrClick", "DATA", ",\"column\":\"2002\""));
+      m_Acct.m_MenuChoices.Enqueue(1001);
+      Run.Send(Cmd("OnCmdExport"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Mahnliste Bauherr Müller: 2 ") && x.Contains("476,00"));
+      CBelege recMahn = m_Db.Belege();
+      recMahn.CurrentKey = 2;
+      Assert.True(recMahn.FindFirst("22", 2));
+      Assert.Equal("1. Mahnung zu Rechnung 2 vom " + m_dtHeute.AddDays(-60).ToString("dd.MM.yyyy"), recMahn.m_BETREFF1);
+      recMahn.GoNext();
+      Assert.False(recMahn.Recno != 0 && recMahn.m_BELEGART == "22");     // none for the invoice not yet due
+      Assert.Equal(2, ZahlBeleg("2").m_MahnStufe);
+      Assert.Contains(21, m_Acct.m_Opened);
+      Run.Close();
+    }
+
+    [Fact]
+    public void Form2114_ShowsTheBalanceOfTheAccounts()
+    {
+      m_Acct.SetFs99OptLong(6170, 1);
+      CBelege rec1 = Rechnung("1", m_dtHeute, 1000, "Wartung");
+      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(1), 500, "Morgen");
+      FormRun Run72 = new FormRun(m_Acct, 72, null);
+      foreach (CBelege rec in new[] { rec1, rec2 })
+        Assert.True(new BelBuch(Run72.Module).InKladdeVerbuchen(rec.Recno, true, false));
+      Run72.Close();
+
+      // the balance up to the closing day (today): tomorrow's invoice does not count yet
+      FormRun Run = new FormRun(m_Acct, 2114, null);
+      string bsSeite = Seite(Run);
+      Assert.Contains("\"C1002\":\"10001\"", bsSeite);
+      Assert.Contains("\"C2017\":\"1190,00\"", bsSeite);
+      Assert.Contains("\"C2017\":\"-1000,00\"", bsSeite);
+      Assert.Contains("\"C2017\":\"0,00\"", bsSeite);       // the bank has no postings
+      Run.Close();
+    }
+  }
+}
