@@ -37,8 +37,6 @@ namespace DemoCompany
 			string bsArbeit = Path.Combine(bsOrdner, "work") + Path.DirectorySeparatorChar;
 			string bsConnect = "Data Source=" + bsDaten;
 			Directory.CreateDirectory(bsArbeit);
-			// beside the work folder: the document history (XML of a document, BelegImpEx.GetArchivBelegNameEx)
-			Directory.CreateDirectory(Path.Combine(bsOrdner, "ARCHIV"));
 
 			// existing instances stay in the list
 			string[] arNamen = craftsMgtConfigSelect.GetConfigNames();
