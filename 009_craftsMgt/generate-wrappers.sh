@@ -14,7 +14,7 @@ TMP=$(mktemp -d)
 trap 'rm -rf "$TMP"' EXIT
 for DEF in sql/*.str fox/*; do
   [ -f "$DEF" ] || continue
-  ALIAS=$(sed -n 's/^ALIAS=\([A-Za-z0-9_]*\).*/\1/p' "$DEF" | head -n 1)
+  ALIAS=$(sed -n 's/^ALIAS=\([A-Za-z0-9_]*\).*/\1/p' "$DEF" | tail -n 1)
   if [ -z "$ALIAS" ]; then
     echo "$DEF: keine ALIAS-Zeile" >&2
     exit 1

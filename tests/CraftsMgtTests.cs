@@ -23,7 +23,7 @@ namespace craftsTests
 
       TestBsh oBsh = new TestBsh();
       Assert.Equal("01.03.2024", oBsh.DateStr("1.3.24"));
-      Assert.Equal("", oBsh.DateStr("31.02.2024"));
+      Assert.Equal("00.00.0000", oBsh.DateStr("31.02.2024"));   // the empty date, as the scripts compare it
       Assert.Equal("01.03.2024", oBsh.DateCalc("28.02.2024", 2));  // through the day count, leap year
     }
   }

@@ -98,9 +98,9 @@ namespace dalririo.translated {
         }
 
         // Dates "00.00.0000" and "01.01.1900" stand for no date, as does an empty one; DateStr
-        // gives "" for all of them.
+        // gives "00.00.0000" for all of them.
         private bool IsLeerDatum(string cDatum) {
-            return BSH.DateStr(CStr(cDatum)) == "";
+            return BSH.DateStr(CStr(cDatum)) == "00.00.0000";
         }
 
         private int Tagzahl(string cDatum) {

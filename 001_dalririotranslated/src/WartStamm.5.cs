@@ -960,7 +960,7 @@ namespace dalririo.translated
 			{
 				return false;
 			}
-			AbschlussTerminberechnung(recAuftraege, false, BSH.DateStr(recAuftraege.m_Termin) != "" ? recAuftraege.m_Termin : BSH.DateStr("H"));
+			AbschlussTerminberechnung(recAuftraege, false, BSH.DateStr(recAuftraege.m_Termin) != "00.00.0000" ? recAuftraege.m_Termin : BSH.DateStr("H"));
 			return true;
 		}
 
@@ -1141,7 +1141,7 @@ namespace dalririo.translated
 			{
 				recKunde = null;
 			}
-			BelegUpdate(oVorlauf, recKunde, bAuftrag && BSH.DateStr(recAuftrag.m_Termin) != "" ? BSH.DateStr(recAuftrag.m_Termin) : "");
+			BelegUpdate(oVorlauf, recKunde, bAuftrag && BSH.DateStr(recAuftrag.m_Termin) != "00.00.0000" ? BSH.DateStr(recAuftrag.m_Termin) : "");
 			return oVorlauf;
 		}
 

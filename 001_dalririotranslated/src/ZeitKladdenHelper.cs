@@ -127,7 +127,7 @@ namespace dalririo.translated
 					}
 					break;
 				case "DATUM":
-					if (BSH.DateStr(newValue) != "")
+					if (BSH.DateStr(newValue) != "00.00.0000")
 					{
 						recZeile.o_Datum = BSH.DateStr(newValue);
 					}

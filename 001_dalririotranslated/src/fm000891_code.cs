@@ -44,8 +44,7 @@ namespace dalririo.translated
             FORM.Profile = @"..\VBS\FM000891.ini";
             FORM.GridColors = true;
             FORM.ValidateGrid = true;
-            // the payment tracking (ZahlBelege) under the grid name of form 890
-            FORM.TableName = "ZAHLBELEGE";
+            FORM.TableName = "ZAHLUNGSÜBERWACHUNG";
             FORM.GridName = "ZAHLUNGSÜBERWACHUNG";
             FORM.RecordFilter = true;
             FORM.KeyFilterLen = 16;

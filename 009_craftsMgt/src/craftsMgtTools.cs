@@ -290,12 +290,13 @@ namespace craftsMgt
 		}
 
 		/// <summary>
-		/// "dd.MM.yyyy", with bIso "yyyy-MM-dd"; the empty date (up to 01.01.1900) gives "".
+		/// "dd.MM.yyyy", with bIso "yyyy-MM-dd"; the empty date (up to 01.01.1900) gives "00.00.0000" as
+		/// the scripts compare it, with bIso "".
 		/// </summary>
 		public static string DateToString(DateTime dtDate, bool bIso = false)
 		{
 			if (dtDate <= m_LeerDatum)
-				return "";
+				return bIso ? "" : "00.00.0000";
 			return dtDate.ToString(bIso ? "yyyy-MM-dd" : "dd.MM.yyyy", CultureInfo.InvariantCulture);
 		}
 

@@ -179,7 +179,7 @@ namespace craftsBase.Modules
 		public IResPlandaten TermineBearbeiten(CVbsFormModule ParentForm, IResPlandaten recTermin, string bsText)
 		{
 			string bsDatum = BSH.DateStr(ParentForm.TextInput("Termin am (TT.MM.JJJJ)", recTermin.m_Tag == "" ? BSH.DateStr("H") : recTermin.m_Tag + "." + recTermin.m_Monat + "." + recTermin.m_Jahr, 10));
-			if (bsDatum == "")
+			if (bsDatum == "00.00.0000")
 			{
 				return null;
 			}
@@ -256,7 +256,7 @@ namespace craftsBase.Modules
 		public string LetzterDesMonats(string bsDate)
 		{
 			DateTime dtDatum = craftsMgt.craftsMgtTools.DateFromString(bsDate);
-			if (BSH.DateStr(bsDate) == "")
+			if (BSH.DateStr(bsDate) == "00.00.0000")
 			{
 				return "";
 			}

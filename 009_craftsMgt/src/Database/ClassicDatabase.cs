@@ -181,8 +181,9 @@ namespace craftsMgt.Database
 		}
 
 		#region IsaDb22Env
-		public IsaRecord CreateRecord(string bsTableName) { return m_Env != null ? m_Env.CreateRecord(bsTableName) : null; }
-		public bool TestTable(string bsTableName) { return m_Env != null && m_Env.TestTable(bsTableName); }
+		// A name that opens nothing may be another name of a table (an earlier ALIAS line of its definition).
+		public IsaRecord CreateRecord(string bsTableName) { return m_Env != null ? m_Env.CreateRecord(bsTableName) ?? m_Env.CreateRecord(MapAlias(bsTableName)) : null; }
+		public bool TestTable(string bsTableName) { return m_Env != null && (m_Env.TestTable(bsTableName) || m_Env.TestTable(MapAlias(bsTableName))); }
 		public string OpenTempTable(string bsStructureFile) { return m_Env != null ? m_Env.OpenTempTable(bsStructureFile) : ""; }
 		public void ChangeTableAlias(string bsOldAlias, string bsNewAlias) { if (m_Env != null) m_Env.ChangeTableAlias(bsOldAlias, bsNewAlias); }
 		public void CloseTable(string bsTableName) { if (m_Env != null) m_Env.CloseTable(bsTableName); }
@@ -214,13 +215,13 @@ namespace craftsMgt.Database
 						foreach (string bsFile in arFiles)
 						{
 							string bsName = Path.GetFileNameWithoutExtension(bsFile);
-							string bsTabAlias = ReadAlias(bsFile);
-							string bsBisher;
-							if (bsTabAlias == "")
-								continue;
-							if (!m_AliasMap.TryGetValue(bsTabAlias, out bsBisher)
-								|| (bsBisher.StartsWith("tmp", StringComparison.OrdinalIgnoreCase) && !bsName.StartsWith("tmp", StringComparison.OrdinalIgnoreCase)))
-								m_AliasMap[bsTabAlias] = bsName;
+							foreach (string bsTabAlias in ReadAliases(bsFile))
+							{
+								string bsBisher;
+								if (!m_AliasMap.TryGetValue(bsTabAlias, out bsBisher)
+									|| (bsBisher.StartsWith("tmp", StringComparison.OrdinalIgnoreCase) && !bsName.StartsWith("tmp", StringComparison.OrdinalIgnoreCase)))
+									m_AliasMap[bsTabAlias] = bsName;
+							}
 						}
 					}
 				}
@@ -229,15 +230,18 @@ namespace craftsMgt.Database
 			}
 		}
 
-		// ALIAS=<name> of the definition file (format see zennoTro.TableDef.TableDefinition)
-		private static string ReadAlias(string bsFile)
+		// the ALIAS=<name> lines of the definition file (format see zennoTro.TableDef.TableDefinition:
+		// the last one names the record wrapper; an earlier one is another name the code opens the
+		// table under)
+		private static List<string> ReadAliases(string bsFile)
 		{
+			List<string> lstAliases = new List<string>();
 			foreach (string bsLine in File.ReadAllLines(bsFile, Encoding.UTF8))
 			{
-				if (bsLine.StartsWith("ALIAS=", StringComparison.OrdinalIgnoreCase))
-					return bsLine.Substring(6).Trim();
+				if (bsLine.StartsWith("ALIAS=", StringComparison.OrdinalIgnoreCase) && bsLine.Substring(6).Trim() != "")
+					lstAliases.Add(bsLine.Substring(6).Trim());
 			}
-			return "";
+			return lstAliases;
 		}
 
 		/// <summary>
