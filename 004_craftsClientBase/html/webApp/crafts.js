@@ -371,7 +371,7 @@ function gridControl_Update(p) {
 	w.t.style.width = sum + 'px';
 	for (var id in w.rows) gRow(w, { rowId: id, data: w.rows[id].d, selected: w.rows[id] == w.sel ? '1' : '' });
 }
-function gRow(w, r) {
+function gRow(w, r, send) {
 	var tr = w.rows[r.rowId] || mk('tr');
 	tr.id = 'r' + r.rowId;
 	tr.rid = r.rowId;
@@ -379,7 +379,7 @@ function gRow(w, r) {
 	tr.textContent = '';
 	w.cols.forEach(function (c) { tr.append(gCell(w, tr, c)); });
 	w.rows[r.rowId] = tr;
-	if (r.selected == '1') gSel(w, tr, 0);
+	if (r.selected == '1') gSel(w, tr, send);
 	else if (w.sel == tr) { tr.classList.remove('sel'); w.sel = null; }
 	return tr;
 }
@@ -476,14 +476,16 @@ function gridMenu(w, c, e) {
 	});
 }
 function gridControl_modifyRows(p) {
-	var w = W(p), sc = w.sc, h = sc.scrollHeight, atTop = 0;
+	// a row the host adds to the shown ones as selected (a new record, rows paged in) is its current record
+	// now: reported as the user's choice is, so the form shows it (grid OnChange)
+	var w = W(p), sc = w.sc, h = sc.scrollHeight, atTop = 0, add = p.dropExisting != '1';
 	if (p.dropExisting == '1') { w.b.textContent = ''; w.rows = {}; w.sel = null; }
 	if (p.rowsToInsert) {
 		var before = p.beforeId && w.rows[p.beforeId] || w.b.firstChild;
 		atTop = !p.beforeId;
-		p.rowsToInsert.forEach(function (r) { w.b.insertBefore(gRow(w, r), before); });
+		p.rowsToInsert.forEach(function (r) { w.b.insertBefore(gRow(w, r, add), before); });
 	}
-	(p.rowsToAppend || []).forEach(function (r) { w.b.append(gRow(w, r)); });
+	(p.rowsToAppend || []).forEach(function (r) { w.b.append(gRow(w, r, add)); });
 	(p.rowsToRemove || []).forEach(function (r) {
 		var tr = w.rows[r.rowId];
 		if (!tr) return;
