@@ -9,9 +9,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using craftsBase.Client;
 using craftsMgt;
+using craftsMgt.Database;
 using craftsMgt.saConfigManagerLib;
 using craftsMTBase.BrireZa;
 using DemoCompany;
+using saRecordLib;
 using saXmlHtmlParser.Json;
 using Xunit;
 
@@ -101,6 +103,19 @@ namespace craftsTests
       return bsAll;
     }
 
+    // the dialog that newFormCreated among bsMsgs names, started as the page starts it: webSiteInit repeated
+    // until the new worker has registered, then webSiteReady
+    async Task<JsonStructure> OpenDialog(JsonStructure login, string bsMsgs)
+    {
+      JsonStructure d = Dialog(login, DialogIdOf(bsMsgs, "newFormCreated"));
+      HttpStatusCode nStatus = HttpStatusCode.NotFound;
+      for (int i = 0; i < 100 && nStatus != HttpStatusCode.OK; i++)
+        if ((nStatus = await Post(d, "{\"msg\":\"webSiteInit\"}")) != HttpStatusCode.OK) await Task.Delay(100);
+      Assert.Equal(HttpStatusCode.OK, nStatus);
+      Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"webSiteReady\"}"));
+      return d;
+    }
+
     // logged in, webSiteInit and webSiteReady sent; returns the first messages up to the inner start page
     async Task<string> Start(JsonStructure login)
     {
@@ -142,13 +157,7 @@ namespace craftsTests
       await Start(a);
       // entry 4 of the system menu (Menu.tsv) is form 12: form 85 calls RunMdiForm, the page learns of the new dialog
       Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2004-4\"}"));
-      JsonStructure d = Dialog(a, DialogIdOf(await PollUntil(a, "newFormCreated"), "newFormCreated"));
-      // as the page does: repeat webSiteInit until the new worker has registered
-      HttpStatusCode nStatus = HttpStatusCode.NotFound;
-      for (int i = 0; i < 100 && nStatus != HttpStatusCode.OK; i++)
-        if ((nStatus = await Post(d, "{\"msg\":\"webSiteInit\"}")) != HttpStatusCode.OK) await Task.Delay(100);
-      Assert.Equal(HttpStatusCode.OK, nStatus);
-      Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"webSiteReady\"}"));
+      JsonStructure d = await OpenDialog(a, await PollUntil(a, "newFormCreated"));
       Assert.Contains("about.html", await PollUntil(d, "about.html"));
     }
 
@@ -180,6 +189,41 @@ namespace craftsTests
       finally
       {
         ErrorDisplay.ShowInfoHandler -= Log;
+      }
+    }
+
+    [Fact]
+    public async Task PagesGoneWithoutClosing_SessionTimesOut_FormsExit()
+    {
+      // an order of the maintenance list: form 2710 locks it in OnInit and unlocks it in OnExit
+      IsaDb22Env db = m_Service.OpenDatabase();
+      CWartungsAuftraege recAuftrag = new CWartungsAuftraege(db.CreateRecord("WartungsAuftraege"));
+      recAuftrag.SeekTo(0);
+      recAuftrag.m_Nr = "1";
+      recAuftrag.Insert();
+      TimeSpan Timeout = CWebServer.SessionTimeout;
+      try
+      {
+        JsonStructure a = await Login(DemoFirma.Kennwort);
+        await Start(a);
+        // the order list (menu Wartung, form 2713); a double click in its column 2002 opens the order in 2710
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2008-4\"}"));
+        JsonStructure l = await OpenDialog(a, await PollUntil(a, "newFormCreated"));
+        Assert.Equal(HttpStatusCode.OK, await Post(l, "{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}"));
+        Assert.Equal(HttpStatusCode.OK, await Post(l, "{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"2002\"}"));
+        await OpenDialog(a, await PollUntil(l, "newFormCreated"));
+        for (int i = 0; i < 100 && !recAuftrag.m_Locked; i++) { await Task.Delay(100); recAuftrag.Refresh(); }
+        Assert.True(recAuftrag.m_Locked);
+
+        // the browser ended before its pages could say so: none of them asks any more
+        CWebServer.SessionTimeout = TimeSpan.FromSeconds(1);
+        for (int i = 0; i < 100 && recAuftrag.m_Locked; i++) { await Task.Delay(100); recAuftrag.Refresh(); }
+        Assert.False(recAuftrag.m_Locked);
+      }
+      finally
+      {
+        CWebServer.SessionTimeout = Timeout;
+        db.Close();
       }
     }
 

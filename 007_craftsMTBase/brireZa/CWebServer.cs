@@ -38,6 +38,15 @@ namespace craftsMTBase.BrireZa
         Dictionary<String, String>         m_MimeTypes      = new Dictionary<String, String>(StringComparer.OrdinalIgnoreCase);
         // dialog id -> worker; a modal dialog stands with the worker in whose thread it runs.
         Dictionary<String, CSessionThread> m_Dialogs        = new Dictionary<String, CSessionThread>();
+        // session -> time of the last request of one of its pages
+        Dictionary<CSession, DateTime>     m_LastRequest    = new Dictionary<CSession, DateTime>();
+
+        /// <summary>
+        /// A session none of whose pages has asked for this long has lost them (the browser ended before their
+        /// webSiteClosing went out): it ends. The pages ask several times a second (a background tab at least once
+        /// a minute); a computer that slept a few minutes keeps its session.
+        /// </summary>
+        public static TimeSpan SessionTimeout = TimeSpan.FromMinutes(5);
 
         public CWebServer(CService paramService)
         {
@@ -197,7 +206,7 @@ namespace craftsMTBase.BrireZa
                 SendLoginRefused(Context, "Der Startdialog konnte nicht geöffnet werden.");
                 return;
             }
-            lock (m_StackLock) m_Dialogs[Worker.ID] = Worker;
+            lock (m_StackLock) { m_Dialogs[Worker.ID] = Worker; m_LastRequest[Session] = DateTime.Now; }
 
             JsonStructure Answer = JsonAnswer(true);
             Answer.Add("sessionId", Session.ID);
@@ -270,22 +279,34 @@ namespace craftsMTBase.BrireZa
 
         /// <summary>
         /// An ended worker (BSH set, no longer running) leaves the list with the modal dialogs that stood with
-        /// it: a page that was closed polls no more, so no 404 would remove them. Runs once a second.
+        /// it: a page that was closed polls no more, so no 404 would remove them. A session past SessionTimeout
+        /// closes as at the service's ShutDown: each of its dialogs, modal ones and popups included, leaves its
+        /// loop and runs its form's OnExit. Runs once a second.
         /// </summary>
         private void DropEndedDialogs(Object o)
         {
             lock (m_StackLock)
+            {
                 foreach (String bsId in new List<String>(m_Dialogs.Keys))
                     if (!m_Dialogs[bsId].Running && (m_Dialogs[bsId].BSH != null)) m_Dialogs.Remove(bsId);
+                foreach (CSession Session in new List<CSession>(m_LastRequest.Keys))
+                    if (Session.IsInactive || (DateTime.Now - m_LastRequest[Session] > SessionTimeout))
+                    {
+                        m_LastRequest.Remove(Session);
+                        if (!Session.IsInactive) lock (m_Service) Session.Close();
+                    }
+            }
         }
 
         /// <summary>
-        /// The worker of the dialog if it belongs to this session, else null. Only under m_StackLock.
+        /// The worker of the dialog if it belongs to this session, else null; the session's pages still ask.
+        /// Only under m_StackLock.
         /// </summary>
         private CSessionThread FindDialog(String bsSessionId, String bsDialogId)
         {
             CSessionThread Worker;
             if (!m_Dialogs.TryGetValue(bsDialogId, out Worker) || (Worker.Session.ID != bsSessionId)) return null;
+            m_LastRequest[Worker.Session] = DateTime.Now;
             return Worker;
         }
 
