@@ -22,6 +22,7 @@
  *       (GetWebMessage until null; [] when none), answered at once (no long poll);
  *       404 when the dialog is unknown. After an empty answer the page asks again after 200 ms,
  *       else at once; 404 after a successful webSiteInit (or for 8 s before it) ends the page.
+ *       A session none of whose pages has asked for 5 minutes ends (CWebServer.SessionTimeout).
  *  GET  <root>iis/onetimeLink.aspx?download=<name>   one-time download (openHyperLink href "iis/...").
  *  Pages: each dialog runs in a document of its own craftsPage.html?sessionId&dialogId&frame=1.
  *       The topmost craftsPage.html (without frame) is a tab bar: newFormCreated opens a
