@@ -464,6 +464,8 @@ namespace dalririo.translated
                 return "";
             }
             WaitCount = WaitCount + 1;
+            // The archive folder beside the work folder is made on the first save.
+            craftsMgtTools.CreateDirEx(System.IO.Path.GetDirectoryName(cSavePath), false);
             // On a failed save the user is told, and "" is returned; the tree is still cleared.
             if (!xRoot.Save(cSavePath, XmlStorageType.xmlStreamDefault))
             {
