@@ -1,4 +1,5 @@
-using System;
+using System.IO;
+using System.Text;
 using Xunit;
 
 using craftsBase.Modules;
@@ -13,6 +14,8 @@ namespace craftsTests
   {
     public DocumentEditorTests()
     {
+      // long texts (position texts, measurement chains) lie in the data folder
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
       // the temporary tables a session opens at its start (the document tree and its sums)
       new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false);
       AddUser("Ang_Neu");
@@ -43,6 +46,18 @@ namespace craftsTests
       return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
     }
 
+    // A position inserted with the command bar, its text, 4 units at 25.00 on its page; the new
+    // position stays the current row.
+    static IBelPos Position(FormRun Editor)
+    {
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+      return new CBelPos(Editor.Form.DATA);
+    }
+
     [Fact]
     public void Angebot_From23_PositionWithPrice_SavedWithTotals()
     {
@@ -53,12 +68,7 @@ namespace craftsTests
       Assert.True(recBeleg.FindFirst(CVbsBase.KeyStr(Params.m_PrjNr, 8) + Params.m_BelArt + CVbsBase.KeyStr(Params.m_BelNr, 8), 18));
       Assert.Equal("10001", recBeleg.m_KDNR);
 
-      // a position with its text, 4 units at 25.00
-      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+      Assert.Equal(7, Position(Editor).m_SatzArt);
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
       Editor.Close();
 
@@ -67,6 +77,75 @@ namespace craftsTests
       Assert.Equal(119.0, recBeleg.m_BRUTTO, 2);
       Assert.True(m_Bsh.m_Questions.Count == 0, string.Join("|", m_Bsh.m_Questions));
       Assert.Empty(m_Shown.FindAll(s => !s.StartsWith("Es konnte keine Verbindung zur Searchengine")));
+    }
+
+    [Fact]
+    public void Aufmass_New4002Sheet_MeasurementLineOnPosition()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsPos = Position(Editor).m_RefKey;
+      // measurement sheet 1 does not exist yet: 4002 opens, asks its number, the user takes it
+      m_Bsh.m_Inputs.Enqueue("1");
+      m_Bsh.m_User[4002] = Run => Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Aufmass\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"1\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2012\",\"text\":\"2*3\"}");
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2015\"}");
+      Assert.Contains(4002, m_Bsh.m_Opened);
+
+      IBelAufmasse recBlatt = new CBelAufmasse(m_Bsh.CreateRecord("BelAufmasse"));
+      Assert.True(recBlatt.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal("Aufmaß Nr. 1", recBlatt.m_Bez1);
+      IBelMassPosRef recLink = new CBelMassPosRef(m_Bsh.CreateRecord("AUFMASSREFERENZ"));
+      Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal(bsPos, recLink.m_PosRefKey);
+      IBelMassRef recZeile = new CBelMassRef(m_Bsh.CreateRecord("Belegmasskettenreferenz"));
+      Assert.True(recZeile.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal(recLink.m_AmRefKey, recZeile.m_AmRefKey);
+      Assert.Equal(1, recZeile.m_AmNr);
+      Assert.Equal(6.0, recZeile.m_Wert, 3);
+      Editor.Close();
+    }
+
+    [Fact]
+    public void Anzeige80_PrintedDocument_LineOfItsPosition()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsPos = Position(Editor).m_RefKey;
+      // printing the document lays out its display lines
+      m_Bsh.m_MenuChoices.Enqueue(101);
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdPrint\"}");
+      CVbsDialogParameters Params = new CVbsDialogParameters(Editor.Module, "Belegverzeichnis");
+      Params.m_Data.SeekTo(1);
+      FormRun Anzeige = new FormRun(m_Bsh, 80, Params);
+      Anzeige.Send("{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}");
+      // form 80 on the document: the line of the position with its price
+      Assert.Matches(bsPos + "[^}]*PosTextMitSumme", Anzeige.PageMessages.ToString());
+      Anzeige.Close();
+      Editor.Close();
+    }
+
+    [Fact]
+    public void Gaeb231_DaXmlTender_ReadAsGaeb2000()
+    {
+      string bsFile = Path.Combine(m_bsRoot, "work", "lv.x83");
+      File.WriteAllText(bsFile, "<GAEB xmlns=\"http://www.gaeb.de/GAEB_DA_XML/200407\"><GAEBInfo><Version>3.2</Version></GAEBInfo>"
+        + "<PrjInfo><NamePrj>P7</NamePrj><LblPrj>Schule Nord</LblPrj></PrjInfo><Award><DP>83</DP><BoQ><BoQInfo>"
+        + "<BoQBkdn><Type>BoQLevel</Type><Length>2</Length></BoQBkdn><BoQBkdn><Type>Item</Type><Length>3</Length></BoQBkdn></BoQInfo>"
+        + "<BoQBody><BoQCtgy RNoPart=\"01\"><LblTx>Rohbau</LblTx><BoQBody><Itemlist><Item RNoPart=\"010\"><Qty>4</Qty><QU>m2</QU>"
+        + "<Description><CompleteText><OutlineText><OutlTxt><TextOutlTxt>Mauerwerk</TextOutlTxt></OutlTxt></OutlineText></CompleteText></Description>"
+        + "</Item></Itemlist></BoQBody></BoQCtgy></BoQBody></BoQ></Award></GAEB>");
+      // the dialog on a file reads it at once
+      FormRun Run = new FormRun(m_Bsh, 231, new CVbsGaebSaveParameters { m_SrcFile = bsFile, m_Name = "LV" });
+      dalririo.translated.fm000231_code Dialog = (dalririo.translated.fm000231_code)Run.Module;
+      Assert.Equal("GaebXml", Dialog.Source_Page1001_C2007());
+      Assert.Equal("Schule Nord", Dialog.Source_Page1001_C2009());
+      Assert.Equal("83 (83)", Dialog.Source_Page1001_C2010());
+      string bsGaeb2k = File.ReadAllText((string)Dialog.Source_Page1001_C2008(), Encoding.GetEncoding(1252));
+      Assert.Contains("[OZ]01010[end]", bsGaeb2k);
+      Assert.Contains("[Kurztext]Mauerwerk[end]", bsGaeb2k);
+      Assert.True(Dialog.Enable_Page1001_C2003() && Dialog.Enable_Page1001_C2005());
+      Run.Close();
     }
   }
 }

@@ -13,7 +13,8 @@ namespace craftsTests
   {
     readonly string m_bsWork;
     public TestSession(string bsWork) { m_bsWork = bsWork; }
-    public override string sqlConnectString { get { return ""; } }
+    public string m_bsConnect = "";
+    public override string sqlConnectString { get { return m_bsConnect; } }
     public override string userName { get { return "MEIER"; } }
     public override string clientId { get { return "PC1"; } }
     public override string configName { get { return "test"; } }
