@@ -96,14 +96,7 @@ namespace craftsBase.Modules
 		public void Mdi_BelegMappe(object oBelArt)
 		{
 			int nBelArt = SYSTEM.CastLong(oBelArt);
-			string bsTitle = "Belegart " + nBelArt;
-			IBelegarten recArt = Create_Belegarten();
-			recArt.CurrentKey = 0;
-			if (recArt.FindFirst(SYSTEM.FormatLong(nBelArt, 2), 2) && recArt.m_Beschr.Trim() != "")
-			{
-				bsTitle = recArt.m_Beschr.Trim();
-			}
-
+			string bsTitle = BelArtName(nBelArt);
 			CVbsDialogParameters Params = new CVbsDialogParameters(this, "Belegverzeichnis");
 			Params.m_BelegArt = SYSTEM.FormatLong(nBelArt, 2);
 			BSH.RunMdiDocument(FormBelegVerzeichnis, Params, bsTitle);
