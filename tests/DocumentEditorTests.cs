@@ -16,11 +16,16 @@ namespace craftsTests
     {
       // long texts (position texts, measurement chains) lie in the data folder
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      // the temporary tables a session opens at its start (the document tree and its sums)
-      new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false);
       AddUser("Ang_Neu");
-      // VAT rate 1 of the company, as form 104 sets it
+      // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
       m_Bsh.SetFs99OptDouble(7003, 19);
+      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
+      recKz.SeekTo(0);
+      recKz.m_KzMwst = "001";
+      recKz.m_AbYMD = "20070101";
+      recKz.m_MWStKateg = "S";
+      recKz.m_Satz = 19;
+      recKz.Insert();
       IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
       rec.SeekTo(0);
       rec.m_DESTTYP = " 0";
@@ -76,7 +81,7 @@ namespace craftsTests
       Assert.Equal(100.0, recBeleg.m_NETTO, 2);
       Assert.Equal(119.0, recBeleg.m_BRUTTO, 2);
       Assert.True(m_Bsh.m_Questions.Count == 0, string.Join("|", m_Bsh.m_Questions));
-      Assert.Empty(m_Shown.FindAll(s => !s.StartsWith("Es konnte keine Verbindung zur Searchengine")));
+      Assert.Empty(Shown);
     }
 
     [Fact]

@@ -264,7 +264,8 @@ namespace craftsTests
       Assert.True(recForm.FindFirst("    85", 6));
 
       // as form 85: main menus through key 1, entries from the header row on through key 0; an entry
-      // opens a form that CodeUnits knows, under its title, or (type 5) runs a report
+      // opens a form that CodeUnits knows, under its title, runs a report (type 5) or a command of form
+      // 85 (type 6)
       CMenu recMenu = new CMenu(db.CreateRecord("Menu"));
       int nEintraege = 0;
       foreach (string bsMenu in "2003;2005;2007;2006;2004;2008".Split(';'))
@@ -277,7 +278,7 @@ namespace craftsTests
         for (recMenu.GoNext(); recMenu.Recno != 0 && recMenu.m_MenuId == int.Parse(bsMenu); recMenu.GoNext())
         {
           nEintraege++;
-          if (recMenu.m_MenuType == 5)
+          if (recMenu.m_MenuType == 5 || recMenu.m_MenuType == 6)
             continue;
           Assert.Equal(4, recMenu.m_MenuType);
           Assert.True(recForm.FindFirst(recMenu.m_CommandId.ToString().PadLeft(6), 6));

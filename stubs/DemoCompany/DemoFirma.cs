@@ -2,7 +2,8 @@
 // INI of the instances (craftsMgtServiceConfig.GetConfigFileName("telvovia-Web"), folder $CRAFTS_CONFIG_DIR, else ~/.crafts):
 // [WebServer] ConfigNames gets "demo"; [demo] SqlConnect (encrypted, data folder <folder of the instance>/daten),
 // WorkFolder, HttpListen, StartForm; the quick search's engine ([Suchmaschine] Connect in the work folder's option
-// file, option 5205). In the data folder: user DEMO with web password "demo".
+// file, option 5205). In the data folder: user DEMO with web password "demo"; VAT rates 19 % and 7 % with
+// their VAT codes 001 and 002.
 // Call: DemoCompany.exe [settings folder]
 using System;
 using System.IO;
@@ -90,6 +91,31 @@ namespace DemoCompany
 				}
 				recOption.m_OptDataC = "DEMO";
 				recOption.Update();
+
+				// VAT rates 1 and 2 (options 7003 and 7004, as the default values of form 104 set them) and
+				// their VAT codes 001 and 002 of the default booking group, which the documents look up
+				// (no form edits them)
+				foreach (var Mwst in new[] { new { Opt = " 7003", Kz = "001", Satz = 19.0 }, new { Opt = " 7004", Kz = "002", Satz = 7.0 } })
+				{
+					if (!recOption.FindFirst(Mwst.Opt, 5))
+					{
+						recOption.SeekTo(0);
+						recOption.m_OptId = Mwst.Opt;
+						recOption.Insert();
+					}
+					recOption.m_OptDataD = Mwst.Satz;
+					recOption.Update();
+					CMwstKennzeichen recKz = db.MwstKennzeichen();
+					if (!recKz.FindFirst(Mwst.Kz, 3))
+					{
+						recKz.SeekTo(0);
+						recKz.m_KzMwst = Mwst.Kz;
+						recKz.m_AbYMD = "20070101";
+						recKz.m_MWStKateg = "S";
+						recKz.m_Satz = Mwst.Satz;
+						recKz.Insert();
+					}
+				}
 			}
 			finally
 			{
