@@ -1,0 +1,159 @@
+using System.IO;
+using System.Text;
+using Xunit;
+
+using craftsBase.Modules;
+using craftsMgt.Database;
+
+namespace craftsTests
+{
+  // The document editor of 001 (form 4000 with its sub-dialogs, the new-document form 23, the
+  // search in the displayed document 80, the GAEB file dialog 231), run as the hosts run them.
+  [Collection("ClassicDatabase")]
+  public class DocumentEditorTests : FormTestBase
+  {
+    public DocumentEditorTests()
+    {
+      // long texts (position texts, measurement chains) lie in the data folder
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      AddUser("Ang_Neu");
+      // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
+      m_Bsh.SetFs99OptDouble(7003, 19);
+      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
+      recKz.SeekTo(0);
+      recKz.m_KzMwst = "001";
+      recKz.m_AbYMD = "20070101";
+      recKz.m_MWStKateg = "S";
+      recKz.m_Satz = 19;
+      recKz.Insert();
+      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+      rec.SeekTo(0);
+      rec.m_DESTTYP = " 0";
+      rec.m_DESTDEBNR = "10001";
+      rec.m_Name1 = "Huber GmbH";
+      rec.Insert();
+    }
+
+    // An offer for customer 10001 as the list of offers (73) makes it with form 23; the editor
+    // the list opens on it.
+    FormRun NeuesAngebot()
+    {
+      m_Bsh.m_User[23] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      CVbsDialogParameters Liste = new CVbsDialogParameters();
+      Liste.m_BelegArt = " 8";
+      FormRun Angebote = new FormRun(m_Bsh, 73, Liste);
+      Angebote.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Assert.Equal(4000, m_Bsh.m_Opened[m_Bsh.m_Opened.Count - 1]);
+      return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+    }
+
+    // On the net total row (record type 1) a position inserted with the command bar, its text, 4
+    // units at 25.00 on its page; the new position stays the current row.
+    static IBelPos Position(FormRun Editor)
+    {
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
+      Editor.Module.Grid_OnRecordChange();
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+      return new CBelPos(Editor.Form.DATA);
+    }
+
+    [Fact]
+    public void Angebot_From23_PositionWithPrice_SavedWithTotals()
+    {
+      FormRun Editor = NeuesAngebot();
+      IBelege recBeleg = new CBelege(m_Bsh.CreateRecord("Belegverzeichnis"));
+      recBeleg.CurrentKey = 0;
+      CVbsDialogParameters Params = (CVbsDialogParameters)m_Bsh.m_Documents[0];
+      Assert.True(recBeleg.FindFirst(CVbsBase.KeyStr(Params.m_PrjNr, 8) + Params.m_BelArt + CVbsBase.KeyStr(Params.m_BelNr, 8), 18));
+      Assert.Equal("10001", recBeleg.m_KDNR);
+
+      Assert.Equal(7, Position(Editor).m_SatzArt);
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
+      Editor.Close();
+
+      recBeleg.Refresh();
+      Assert.Equal(100.0, recBeleg.m_NETTO, 2);
+      Assert.Equal(119.0, recBeleg.m_BRUTTO, 2);
+      Assert.True(m_Bsh.m_Questions.Count == 0, string.Join("|", m_Bsh.m_Questions));
+      Assert.Empty(Shown);
+    }
+
+    [Fact]
+    public void Aufmass_New4002Sheet_MeasurementLineOnPosition()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsPos = Position(Editor).m_RefKey;
+      // measurement sheet 1 does not exist yet: 4002 opens, asks its number, the user takes it
+      m_Bsh.m_Inputs.Enqueue("1");
+      m_Bsh.m_User[4002] = Run => Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Aufmass\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"1\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2012\",\"text\":\"2*3\"}");
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2015\"}");
+      Assert.Contains(4002, m_Bsh.m_Opened);
+
+      IBelAufmasse recBlatt = new CBelAufmasse(m_Bsh.CreateRecord("BelAufmasse"));
+      Assert.True(recBlatt.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal("Aufmaß Nr. 1", recBlatt.m_Bez1);
+      IBelMassPosRef recLink = new CBelMassPosRef(m_Bsh.CreateRecord("AUFMASSREFERENZ"));
+      Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal(bsPos, recLink.m_PosRefKey);
+      IBelMassRef recZeile = new CBelMassRef(m_Bsh.CreateRecord("Belegmasskettenreferenz"));
+      Assert.True(recZeile.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal(recLink.m_AmRefKey, recZeile.m_AmRefKey);
+      Assert.Equal(1, recZeile.m_AmNr);
+      Assert.Equal(6.0, recZeile.m_Wert, 3);
+      Editor.Close();
+    }
+
+    [Fact]
+    public void Anzeige80_PrintedDocument_LineOfItsPosition()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsPos = Position(Editor).m_RefKey;
+      // printing the document lays out its display lines
+      m_Bsh.m_MenuChoices.Enqueue(101);
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdPrint\"}");
+      CVbsDialogParameters Params = new CVbsDialogParameters(Editor.Module, "Belegverzeichnis");
+      Params.m_Data.SeekTo(1);
+      FormRun Anzeige = new FormRun(m_Bsh, 80, Params);
+      Anzeige.Send("{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}");
+      // form 80 on the document: the line of the position with its price
+      Assert.Matches(bsPos + "[^}]*PosTextMitSumme", Anzeige.PageMessages.ToString());
+      Anzeige.Close();
+      Editor.Close();
+    }
+
+    [Fact]
+    public void Gaeb231_DaXmlTender_ReadAsGaeb2000()
+    {
+      string bsFile = Path.Combine(m_bsRoot, "work", "lv.x83");
+      File.WriteAllText(bsFile, "<GAEB xmlns=\"http://www.gaeb.de/GAEB_DA_XML/200407\"><GAEBInfo><Version>3.2</Version></GAEBInfo>"
+        + "<PrjInfo><NamePrj>P7</NamePrj><LblPrj>Schule Nord</LblPrj></PrjInfo><Award><DP>83</DP><BoQ><BoQInfo>"
+        + "<BoQBkdn><Type>BoQLevel</Type><Length>2</Length></BoQBkdn><BoQBkdn><Type>Item</Type><Length>3</Length></BoQBkdn></BoQInfo>"
+        + "<BoQBody><BoQCtgy RNoPart=\"01\"><LblTx>Rohbau</LblTx><BoQBody><Itemlist><Item RNoPart=\"010\"><Qty>4</Qty><QU>m2</QU>"
+        + "<Description><CompleteText><OutlineText><OutlTxt><TextOutlTxt>Mauerwerk</TextOutlTxt></OutlTxt></OutlineText></CompleteText></Description>"
+        + "</Item></Itemlist></BoQBody></BoQCtgy></BoQBody></BoQ></Award></GAEB>");
+      // the dialog on a file reads it at once
+      FormRun Run = new FormRun(m_Bsh, 231, new CVbsGaebSaveParameters { m_SrcFile = bsFile, m_Name = "LV" });
+      dalririo.translated.fm000231_code Dialog = (dalririo.translated.fm000231_code)Run.Module;
+      Assert.Equal("GaebXml", Dialog.Source_Page1001_C2007());
+      Assert.Equal("Schule Nord", Dialog.Source_Page1001_C2009());
+      Assert.Equal("83 (83)", Dialog.Source_Page1001_C2010());
+      string bsGaeb2k = File.ReadAllText((string)Dialog.Source_Page1001_C2008(), Encoding.GetEncoding(1252));
+      Assert.Contains("[OZ]01010[end]", bsGaeb2k);
+      Assert.Contains("[Kurztext]Mauerwerk[end]", bsGaeb2k);
+      Assert.True(Dialog.Enable_Page1001_C2003() && Dialog.Enable_Page1001_C2005());
+      Run.Close();
+    }
+  }
+}
