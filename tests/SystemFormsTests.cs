@@ -131,6 +131,22 @@ namespace craftsTests
       }
     }
 
+    // Form 112 (users): the properties of the mail account column (1042, the user's MailRng) search the mail setups (form 124).
+    [Fact]
+    public void Form112_PropertiesOfTheMailColumn_SearchesTheMailSetups()
+    {
+      CTalbeto_Benutzer recUser = m_Db.Talbeto_Benutzer();
+      recUser.SeekTo(0);
+      recUser.m_LogName = "MEIER";
+      recUser.Insert();
+      Assert.Equal("MailRng", recUser.FieldName(42));
+
+      Open(112, null);
+      Page("{\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"1042\"}");
+      Page("{\"msg\":\"onProperties\",\"control\":\"DATA\"}");
+      Assert.Equal(new[] { 124 }, m_Bsh.m_Opened);
+    }
+
     CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz)
     {
       CBelege rec = m_Db.Belege();

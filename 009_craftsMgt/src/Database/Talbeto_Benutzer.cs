@@ -45,131 +45,131 @@ namespace craftsMgt.Database
 		[DispId(1007)] bool x_Admin { get; set; }
 		[DispId(2006)] object o_Admin { set; }
 		/// <summary>
+		/// Adr_Listen(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1008)] bool m_Adr_Listen { get; set; }
+		[DispId(1009)] bool x_Adr_Listen { get; set; }
+		[DispId(2008)] object o_Adr_Listen { set; }
+		/// <summary>
 		/// Adr_Loe(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1008)] bool m_Adr_Loe { get; set; }
-		[DispId(1009)] bool x_Adr_Loe { get; set; }
-		[DispId(2008)] object o_Adr_Loe { set; }
+		[DispId(1010)] bool m_Adr_Loe { get; set; }
+		[DispId(1011)] bool x_Adr_Loe { get; set; }
+		[DispId(2010)] object o_Adr_Loe { set; }
 		/// <summary>
 		/// Adr_Neu(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1010)] bool m_Adr_Neu { get; set; }
-		[DispId(1011)] bool x_Adr_Neu { get; set; }
-		[DispId(2010)] object o_Adr_Neu { set; }
+		[DispId(1012)] bool m_Adr_Neu { get; set; }
+		[DispId(1013)] bool x_Adr_Neu { get; set; }
+		[DispId(2012)] object o_Adr_Neu { set; }
 		/// <summary>
 		/// Ang_Loe(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1012)] bool m_Ang_Loe { get; set; }
-		[DispId(1013)] bool x_Ang_Loe { get; set; }
-		[DispId(2012)] object o_Ang_Loe { set; }
+		[DispId(1014)] bool m_Ang_Loe { get; set; }
+		[DispId(1015)] bool x_Ang_Loe { get; set; }
+		[DispId(2014)] object o_Ang_Loe { set; }
 		/// <summary>
 		/// Ang_Neu(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1014)] bool m_Ang_Neu { get; set; }
-		[DispId(1015)] bool x_Ang_Neu { get; set; }
-		[DispId(2014)] object o_Ang_Neu { set; }
+		[DispId(1016)] bool m_Ang_Neu { get; set; }
+		[DispId(1017)] bool x_Ang_Neu { get; set; }
+		[DispId(2016)] object o_Ang_Neu { set; }
 		/// <summary>
 		/// Ang_Verw(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1016)] bool m_Ang_Verw { get; set; }
-		[DispId(1017)] bool x_Ang_Verw { get; set; }
-		[DispId(2016)] object o_Ang_Verw { set; }
+		[DispId(1018)] bool m_Ang_Verw { get; set; }
+		[DispId(1019)] bool x_Ang_Verw { get; set; }
+		[DispId(2018)] object o_Ang_Verw { set; }
 		/// <summary>
 		/// Aufmass(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1018)] bool m_Aufmass { get; set; }
-		[DispId(1019)] bool x_Aufmass { get; set; }
-		[DispId(2018)] object o_Aufmass { set; }
+		[DispId(1020)] bool m_Aufmass { get; set; }
+		[DispId(1021)] bool x_Aufmass { get; set; }
+		[DispId(2020)] object o_Aufmass { set; }
 		/// <summary>
 		/// Auftr_Loe(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1020)] bool m_Auftr_Loe { get; set; }
-		[DispId(1021)] bool x_Auftr_Loe { get; set; }
-		[DispId(2020)] object o_Auftr_Loe { set; }
+		[DispId(1022)] bool m_Auftr_Loe { get; set; }
+		[DispId(1023)] bool x_Auftr_Loe { get; set; }
+		[DispId(2022)] object o_Auftr_Loe { set; }
 		/// <summary>
 		/// Auftr_Neu(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1022)] bool m_Auftr_Neu { get; set; }
-		[DispId(1023)] bool x_Auftr_Neu { get; set; }
-		[DispId(2022)] object o_Auftr_Neu { set; }
+		[DispId(1024)] bool m_Auftr_Neu { get; set; }
+		[DispId(1025)] bool x_Auftr_Neu { get; set; }
+		[DispId(2024)] object o_Auftr_Neu { set; }
 		/// <summary>
 		/// Auftr_Verw(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1024)] bool m_Auftr_Verw { get; set; }
-		[DispId(1025)] bool x_Auftr_Verw { get; set; }
-		[DispId(2024)] object o_Auftr_Verw { set; }
+		[DispId(1026)] bool m_Auftr_Verw { get; set; }
+		[DispId(1027)] bool x_Auftr_Verw { get; set; }
+		[DispId(2026)] object o_Auftr_Verw { set; }
 		/// <summary>
 		/// Beleg_Verarb(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1026)] bool m_Beleg_Verarb { get; set; }
-		[DispId(1027)] bool x_Beleg_Verarb { get; set; }
-		[DispId(2026)] object o_Beleg_Verarb { set; }
+		[DispId(1028)] bool m_Beleg_Verarb { get; set; }
+		[DispId(1029)] bool x_Beleg_Verarb { get; set; }
+		[DispId(2028)] object o_Beleg_Verarb { set; }
 		/// <summary>
 		/// Datanorm(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1028)] bool m_Datanorm { get; set; }
-		[DispId(1029)] bool x_Datanorm { get; set; }
-		[DispId(2028)] object o_Datanorm { set; }
+		[DispId(1030)] bool m_Datanorm { get; set; }
+		[DispId(1031)] bool x_Datanorm { get; set; }
+		[DispId(2030)] object o_Datanorm { set; }
 		/// <summary>
 		/// Gaeb(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1030)] bool m_Gaeb { get; set; }
-		[DispId(1031)] bool x_Gaeb { get; set; }
-		[DispId(2030)] object o_Gaeb { set; }
+		[DispId(1032)] bool m_Gaeb { get; set; }
+		[DispId(1033)] bool x_Gaeb { get; set; }
+		[DispId(2032)] object o_Gaeb { set; }
 		/// <summary>
 		/// Gruppe(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1032)] string m_Gruppe { get; set; }
-		[DispId(1033)] string x_Gruppe { get; set; }
-		[DispId(2032)] object o_Gruppe { set; }
+		[DispId(1034)] string m_Gruppe { get; set; }
+		[DispId(1035)] string x_Gruppe { get; set; }
+		[DispId(2034)] object o_Gruppe { set; }
 		/// <summary>
 		/// Kalkulation(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1034)] bool m_Kalkulation { get; set; }
-		[DispId(1035)] bool x_Kalkulation { get; set; }
-		[DispId(2034)] object o_Kalkulation { set; }
+		[DispId(1036)] bool m_Kalkulation { get; set; }
+		[DispId(1037)] bool x_Kalkulation { get; set; }
+		[DispId(2036)] object o_Kalkulation { set; }
 		/// <summary>
 		/// Kassenbuch(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1036)] bool m_Kassenbuch { get; set; }
-		[DispId(1037)] bool x_Kassenbuch { get; set; }
-		[DispId(2036)] object o_Kassenbuch { set; }
+		[DispId(1038)] bool m_Kassenbuch { get; set; }
+		[DispId(1039)] bool x_Kassenbuch { get; set; }
+		[DispId(2038)] object o_Kassenbuch { set; }
 		/// <summary>
 		/// Lager(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1038)] bool m_Lager { get; set; }
-		[DispId(1039)] bool x_Lager { get; set; }
-		[DispId(2038)] object o_Lager { set; }
+		[DispId(1040)] bool m_Lager { get; set; }
+		[DispId(1041)] bool x_Lager { get; set; }
+		[DispId(2040)] object o_Lager { set; }
 		/// <summary>
 		/// Lieferanten(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1040)] bool m_Lieferanten { get; set; }
-		[DispId(1041)] bool x_Lieferanten { get; set; }
-		[DispId(2040)] object o_Lieferanten { set; }
+		[DispId(1042)] bool m_Lieferanten { get; set; }
+		[DispId(1043)] bool x_Lieferanten { get; set; }
+		[DispId(2042)] object o_Lieferanten { set; }
 		/// <summary>
 		/// LogCheck1(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1042)] int m_LogCheck1 { get; set; }
-		[DispId(1043)] int x_LogCheck1 { get; set; }
-		[DispId(2042)] object o_LogCheck1 { set; }
+		[DispId(1044)] int m_LogCheck1 { get; set; }
+		[DispId(1045)] int x_LogCheck1 { get; set; }
+		[DispId(2044)] object o_LogCheck1 { set; }
 		/// <summary>
 		/// LogCheck2(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1044)] string m_LogCheck2 { get; set; }
-		[DispId(1045)] string x_LogCheck2 { get; set; }
-		[DispId(2044)] object o_LogCheck2 { set; }
+		[DispId(1046)] string m_LogCheck2 { get; set; }
+		[DispId(1047)] string x_LogCheck2 { get; set; }
+		[DispId(2046)] object o_LogCheck2 { set; }
 		/// <summary>
 		/// Mahnwesen(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1046)] bool m_Mahnwesen { get; set; }
-		[DispId(1047)] bool x_Mahnwesen { get; set; }
-		[DispId(2046)] object o_Mahnwesen { set; }
-		/// <summary>
-		/// MailRng(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1048)] string m_MailRng { get; set; }
-		[DispId(1049)] string x_MailRng { get; set; }
-		[DispId(2048)] object o_MailRng { set; }
+		[DispId(1048)] bool m_Mahnwesen { get; set; }
+		[DispId(1049)] bool x_Mahnwesen { get; set; }
+		[DispId(2048)] object o_Mahnwesen { set; }
 		/// <summary>
 		/// Mitarbeiter(L,1,0) SQL: bit
 		/// </summary>
@@ -272,6 +272,12 @@ namespace craftsMgt.Database
 		[DispId(1082)] bool m_Zeiterfassung { get; set; }
 		[DispId(1083)] bool x_Zeiterfassung { get; set; }
 		[DispId(2082)] object o_Zeiterfassung { set; }
+		/// <summary>
+		/// MailRng(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1084)] string m_MailRng { get; set; }
+		[DispId(1085)] string x_MailRng { get; set; }
+		[DispId(2084)] object o_MailRng { set; }
 
 		[DispId(10001)] ITalbeto_Benutzer CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -343,89 +349,89 @@ namespace craftsMgt.Database
 		public object o_Admin { set { _SetI(3, value); } }
 		public bool x_Admin { get { return (bool)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public bool m_Adr_Loe { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Adr_Loe { set { _SetI(4, value); } }
-		public bool x_Adr_Loe { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Adr_Listen { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Adr_Listen { set { _SetI(4, value); } }
+		public bool x_Adr_Listen { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public bool m_Adr_Neu { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Adr_Neu { set { _SetI(5, value); } }
-		public bool x_Adr_Neu { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
+		public bool m_Adr_Loe { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Adr_Loe { set { _SetI(5, value); } }
+		public bool x_Adr_Loe { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_Ang_Loe { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Ang_Loe { set { _SetI(6, value); } }
-		public bool x_Ang_Loe { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public bool m_Adr_Neu { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Adr_Neu { set { _SetI(6, value); } }
+		public bool x_Adr_Neu { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public bool m_Ang_Neu { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Ang_Neu { set { _SetI(7, value); } }
-		public bool x_Ang_Neu { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
+		public bool m_Ang_Loe { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Ang_Loe { set { _SetI(7, value); } }
+		public bool x_Ang_Loe { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public bool m_Ang_Verw { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Ang_Verw { set { _SetI(8, value); } }
-		public bool x_Ang_Verw { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
+		public bool m_Ang_Neu { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Ang_Neu { set { _SetI(8, value); } }
+		public bool x_Ang_Neu { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public bool m_Aufmass { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Aufmass { set { _SetI(9, value); } }
-		public bool x_Aufmass { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
+		public bool m_Ang_Verw { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Ang_Verw { set { _SetI(9, value); } }
+		public bool x_Ang_Verw { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public bool m_Auftr_Loe { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Auftr_Loe { set { _SetI(10, value); } }
-		public bool x_Auftr_Loe { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
+		public bool m_Aufmass { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Aufmass { set { _SetI(10, value); } }
+		public bool x_Aufmass { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public bool m_Auftr_Neu { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Auftr_Neu { set { _SetI(11, value); } }
-		public bool x_Auftr_Neu { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
+		public bool m_Auftr_Loe { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Auftr_Loe { set { _SetI(11, value); } }
+		public bool x_Auftr_Loe { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public bool m_Auftr_Verw { get { return (bool)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Auftr_Verw { set { _SetI(12, value); } }
-		public bool x_Auftr_Verw { get { return (bool)_xGetI(12); } set { _xSetI(12, value); } }
+		public bool m_Auftr_Neu { get { return (bool)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Auftr_Neu { set { _SetI(12, value); } }
+		public bool x_Auftr_Neu { get { return (bool)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public bool m_Beleg_Verarb { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
-		public object o_Beleg_Verarb { set { _SetI(13, value); } }
-		public bool x_Beleg_Verarb { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
+		public bool m_Auftr_Verw { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Auftr_Verw { set { _SetI(13, value); } }
+		public bool x_Auftr_Verw { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public bool m_Datanorm { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Datanorm { set { _SetI(14, value); } }
-		public bool x_Datanorm { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
+		public bool m_Beleg_Verarb { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Beleg_Verarb { set { _SetI(14, value); } }
+		public bool x_Beleg_Verarb { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public bool m_Gaeb { get { return (bool)_GetI(15); } set { _SetI(15, value); } }
-		public object o_Gaeb { set { _SetI(15, value); } }
-		public bool x_Gaeb { get { return (bool)_xGetI(15); } set { _xSetI(15, value); } }
+		public bool m_Datanorm { get { return (bool)_GetI(15); } set { _SetI(15, value); } }
+		public object o_Datanorm { set { _SetI(15, value); } }
+		public bool x_Datanorm { get { return (bool)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public string m_Gruppe { get { return (string)_GetI(16); } set { _SetI(16, value); } }
-		public object o_Gruppe { set { _SetI(16, value); } }
-		public string x_Gruppe { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+		public bool m_Gaeb { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Gaeb { set { _SetI(16, value); } }
+		public bool x_Gaeb { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public bool m_Kalkulation { get { return (bool)_GetI(17); } set { _SetI(17, value); } }
-		public object o_Kalkulation { set { _SetI(17, value); } }
-		public bool x_Kalkulation { get { return (bool)_xGetI(17); } set { _xSetI(17, value); } }
+		public string m_Gruppe { get { return (string)_GetI(17); } set { _SetI(17, value); } }
+		public object o_Gruppe { set { _SetI(17, value); } }
+		public string x_Gruppe { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public bool m_Kassenbuch { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
-		public object o_Kassenbuch { set { _SetI(18, value); } }
-		public bool x_Kassenbuch { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
+		public bool m_Kalkulation { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
+		public object o_Kalkulation { set { _SetI(18, value); } }
+		public bool x_Kalkulation { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public bool m_Lager { get { return (bool)_GetI(19); } set { _SetI(19, value); } }
-		public object o_Lager { set { _SetI(19, value); } }
-		public bool x_Lager { get { return (bool)_xGetI(19); } set { _xSetI(19, value); } }
+		public bool m_Kassenbuch { get { return (bool)_GetI(19); } set { _SetI(19, value); } }
+		public object o_Kassenbuch { set { _SetI(19, value); } }
+		public bool x_Kassenbuch { get { return (bool)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public bool m_Lieferanten { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
-		public object o_Lieferanten { set { _SetI(20, value); } }
-		public bool x_Lieferanten { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
+		public bool m_Lager { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
+		public object o_Lager { set { _SetI(20, value); } }
+		public bool x_Lager { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public int m_LogCheck1 { get { return (int)_GetI(21); } set { _SetI(21, value); } }
-		public object o_LogCheck1 { set { _SetI(21, value); } }
-		public int x_LogCheck1 { get { return (int)_xGetI(21); } set { _xSetI(21, value); } }
+		public bool m_Lieferanten { get { return (bool)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Lieferanten { set { _SetI(21, value); } }
+		public bool x_Lieferanten { get { return (bool)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public string m_LogCheck2 { get { return (string)_GetI(22); } set { _SetI(22, value); } }
-		public object o_LogCheck2 { set { _SetI(22, value); } }
-		public string x_LogCheck2 { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
+		public int m_LogCheck1 { get { return (int)_GetI(22); } set { _SetI(22, value); } }
+		public object o_LogCheck1 { set { _SetI(22, value); } }
+		public int x_LogCheck1 { get { return (int)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public bool m_Mahnwesen { get { return (bool)_GetI(23); } set { _SetI(23, value); } }
-		public object o_Mahnwesen { set { _SetI(23, value); } }
-		public bool x_Mahnwesen { get { return (bool)_xGetI(23); } set { _xSetI(23, value); } }
+		public string m_LogCheck2 { get { return (string)_GetI(23); } set { _SetI(23, value); } }
+		public object o_LogCheck2 { set { _SetI(23, value); } }
+		public string x_LogCheck2 { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public string m_MailRng { get { return (string)_GetI(24); } set { _SetI(24, value); } }
-		public object o_MailRng { set { _SetI(24, value); } }
-		public string x_MailRng { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
+		public bool m_Mahnwesen { get { return (bool)_GetI(24); } set { _SetI(24, value); } }
+		public object o_Mahnwesen { set { _SetI(24, value); } }
+		public bool x_Mahnwesen { get { return (bool)_xGetI(24); } set { _xSetI(24, value); } }
 
 		public bool m_Mitarbeiter { get { return (bool)_GetI(25); } set { _SetI(25, value); } }
 		public object o_Mitarbeiter { set { _SetI(25, value); } }
@@ -494,6 +500,10 @@ namespace craftsMgt.Database
 		public bool m_Zeiterfassung { get { return (bool)_GetI(41); } set { _SetI(41, value); } }
 		public object o_Zeiterfassung { set { _SetI(41, value); } }
 		public bool x_Zeiterfassung { get { return (bool)_xGetI(41); } set { _xSetI(41, value); } }
+
+		public string m_MailRng { get { return (string)_GetI(42); } set { _SetI(42, value); } }
+		public object o_MailRng { set { _SetI(42, value); } }
+		public string x_MailRng { get { return (string)_xGetI(42); } set { _xSetI(42, value); } }
 		#endregion
 
 		#region ITalbeto_Benutzer Funktionen
@@ -505,7 +515,7 @@ namespace craftsMgt.Database
 
 	public partial class CTalbeto_Benutzer_Csv : SqlCsvResult
 	{
-		public CTalbeto_Benutzer_Csv() : base() { Attach("RecId;LogName;WebPwd;Admin;Adr_Loe;Adr_Neu;Ang_Loe;Ang_Neu;Ang_Verw;Aufmass;Auftr_Loe;Auftr_Neu;Auftr_Verw;Beleg_Verarb;Datanorm;Gaeb;Gruppe;Kalkulation;Kassenbuch;Lager;Lieferanten;LogCheck1;LogCheck2;Mahnwesen;MailRng;Mitarbeiter;Prj_Loe;Prj_Neu;Prj_Verw;Rng_Loe;Rng_Neu;Rng_Verw;SCMenu;Service;Stamm_Aend;Stamm_Loe;Stamm_Neu;StdExporte;StdImporte;Ueberwachung;Wartung;Zeiterfassung"); }
+		public CTalbeto_Benutzer_Csv() : base() { Attach("RecId;LogName;WebPwd;Admin;Adr_Listen;Adr_Loe;Adr_Neu;Ang_Loe;Ang_Neu;Ang_Verw;Aufmass;Auftr_Loe;Auftr_Neu;Auftr_Verw;Beleg_Verarb;Datanorm;Gaeb;Gruppe;Kalkulation;Kassenbuch;Lager;Lieferanten;LogCheck1;LogCheck2;Mahnwesen;Mitarbeiter;Prj_Loe;Prj_Neu;Prj_Verw;Rng_Loe;Rng_Neu;Rng_Verw;SCMenu;Service;Stamm_Aend;Stamm_Loe;Stamm_Neu;StdExporte;StdImporte;Ueberwachung;Wartung;Zeiterfassung;MailRng"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_LogName { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_LogName { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -516,68 +526,68 @@ namespace craftsMgt.Database
 		public bool m_Admin { get { return craftsMgtTools.StringToBool(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Admin { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public bool m_Adr_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Adr_Loe { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Adr_Listen { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Adr_Listen { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public bool m_Adr_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Adr_Neu { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public bool m_Adr_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Adr_Loe { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_Ang_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Ang_Loe { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public bool m_Adr_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Adr_Neu { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public bool m_Ang_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Ang_Neu { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public bool m_Ang_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Ang_Loe { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public bool m_Ang_Verw { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Ang_Verw { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public bool m_Ang_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Ang_Neu { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public bool m_Aufmass { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Aufmass { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public bool m_Ang_Verw { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Ang_Verw { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public bool m_Auftr_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Auftr_Loe { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public bool m_Aufmass { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Aufmass { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public bool m_Auftr_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Auftr_Neu { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public bool m_Auftr_Loe { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Auftr_Loe { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public bool m_Auftr_Verw { get { return craftsMgtTools.StringToBool(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Auftr_Verw { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public bool m_Auftr_Neu { get { return craftsMgtTools.StringToBool(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Auftr_Neu { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public bool m_Beleg_Verarb { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Beleg_Verarb { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public bool m_Auftr_Verw { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Auftr_Verw { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public bool m_Datanorm { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Datanorm { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public bool m_Beleg_Verarb { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Beleg_Verarb { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public bool m_Gaeb { get { return craftsMgtTools.StringToBool(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Gaeb { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public bool m_Datanorm { get { return craftsMgtTools.StringToBool(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Datanorm { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public string m_Gruppe { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
-		public string core_Gruppe { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public bool m_Gaeb { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Gaeb { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public bool m_Kalkulation { get { return craftsMgtTools.StringToBool(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Kalkulation { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public string m_Gruppe { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
+		public string core_Gruppe { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public bool m_Kassenbuch { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Kassenbuch { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public bool m_Kalkulation { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Kalkulation { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public bool m_Lager { get { return craftsMgtTools.StringToBool(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Lager { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+		public bool m_Kassenbuch { get { return craftsMgtTools.StringToBool(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Kassenbuch { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public bool m_Lieferanten { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Lieferanten { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public bool m_Lager { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Lager { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public int m_LogCheck1 { get { return craftsMgtTools.StringToInt(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
-		public string core_LogCheck1 { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public bool m_Lieferanten { get { return craftsMgtTools.StringToBool(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Lieferanten { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public string m_LogCheck2 { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
-		public string core_LogCheck2 { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public int m_LogCheck1 { get { return craftsMgtTools.StringToInt(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.ObjectToString(value)); } }
+		public string core_LogCheck1 { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public bool m_Mahnwesen { get { return craftsMgtTools.StringToBool(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Mahnwesen { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+		public string m_LogCheck2 { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
+		public string core_LogCheck2 { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public string m_MailRng { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
-		public string core_MailRng { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+		public bool m_Mahnwesen { get { return craftsMgtTools.StringToBool(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Mahnwesen { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
 		public bool m_Mitarbeiter { get { return craftsMgtTools.StringToBool(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Mitarbeiter { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
@@ -629,6 +639,9 @@ namespace craftsMgt.Database
 
 		public bool m_Zeiterfassung { get { return craftsMgtTools.StringToBool(getFieldValue(41)); } set { setFieldValue(41, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Zeiterfassung { get { return getFieldValue(41); } set { setFieldValue(41, value); } }
+
+		public string m_MailRng { get { return (getFieldValue(42)); } set { setFieldValue(42, (value)); } }
+		public string core_MailRng { get { return getFieldValue(42); } set { setFieldValue(42, value); } }
 
 	}
 }
