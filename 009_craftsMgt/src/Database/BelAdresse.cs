@@ -57,71 +57,71 @@ namespace craftsMgt.Database
 		[DispId(1011)] string x_DestDebNr { get; set; }
 		[DispId(2010)] object o_DestDebNr { set; }
 		/// <summary>
-		/// FibuKonto(C,15,0) SQL: varchar(15)
+		/// Land(C,3,0) SQL: varchar(3)
 		/// </summary>
-		[DispId(1012)] string m_FibuKonto { get; set; }
-		[DispId(1013)] string x_FibuKonto { get; set; }
-		[DispId(2012)] object o_FibuKonto { set; }
-		/// <summary>
-		/// Anrede(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1014)] string m_Anrede { get; set; }
-		[DispId(1015)] string x_Anrede { get; set; }
-		[DispId(2014)] object o_Anrede { set; }
+		[DispId(1012)] string m_Land { get; set; }
+		[DispId(1013)] string x_Land { get; set; }
+		[DispId(2012)] object o_Land { set; }
 		/// <summary>
 		/// Branche(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1016)] string m_Branche { get; set; }
-		[DispId(1017)] string x_Branche { get; set; }
-		[DispId(2016)] object o_Branche { set; }
+		[DispId(1014)] string m_Branche { get; set; }
+		[DispId(1015)] string x_Branche { get; set; }
+		[DispId(2014)] object o_Branche { set; }
 		/// <summary>
 		/// BrAnrede(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1018)] string m_BrAnrede { get; set; }
-		[DispId(1019)] string x_BrAnrede { get; set; }
-		[DispId(2018)] object o_BrAnrede { set; }
+		[DispId(1016)] string m_BrAnrede { get; set; }
+		[DispId(1017)] string x_BrAnrede { get; set; }
+		[DispId(2016)] object o_BrAnrede { set; }
 		/// <summary>
 		/// BrGruss(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1020)] string m_BrGruss { get; set; }
-		[DispId(1021)] string x_BrGruss { get; set; }
-		[DispId(2020)] object o_BrGruss { set; }
+		[DispId(1018)] string m_BrGruss { get; set; }
+		[DispId(1019)] string x_BrGruss { get; set; }
+		[DispId(2018)] object o_BrGruss { set; }
 		/// <summary>
 		/// DestTyp(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1022)] string m_DestTyp { get; set; }
-		[DispId(1023)] string x_DestTyp { get; set; }
-		[DispId(2022)] object o_DestTyp { set; }
+		[DispId(1020)] string m_DestTyp { get; set; }
+		[DispId(1021)] string x_DestTyp { get; set; }
+		[DispId(2020)] object o_DestTyp { set; }
 		/// <summary>
 		/// EMail(C,120,0) SQL: varchar(120)
 		/// </summary>
-		[DispId(1024)] string m_EMail { get; set; }
-		[DispId(1025)] string x_EMail { get; set; }
-		[DispId(2024)] object o_EMail { set; }
+		[DispId(1022)] string m_EMail { get; set; }
+		[DispId(1023)] string x_EMail { get; set; }
+		[DispId(2022)] object o_EMail { set; }
 		/// <summary>
 		/// FaxNummer(C,30,0) SQL: varchar(30)
 		/// </summary>
-		[DispId(1026)] string m_FaxNummer { get; set; }
-		[DispId(1027)] string x_FaxNummer { get; set; }
-		[DispId(2026)] object o_FaxNummer { set; }
-		/// <summary>
-		/// Land(C,3,0) SQL: varchar(3)
-		/// </summary>
-		[DispId(1028)] string m_Land { get; set; }
-		[DispId(1029)] string x_Land { get; set; }
-		[DispId(2028)] object o_Land { set; }
+		[DispId(1024)] string m_FaxNummer { get; set; }
+		[DispId(1025)] string x_FaxNummer { get; set; }
+		[DispId(2024)] object o_FaxNummer { set; }
 		/// <summary>
 		/// LandName(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1030)] string m_LandName { get; set; }
-		[DispId(1031)] string x_LandName { get; set; }
-		[DispId(2030)] object o_LandName { set; }
+		[DispId(1026)] string m_LandName { get; set; }
+		[DispId(1027)] string x_LandName { get; set; }
+		[DispId(2026)] object o_LandName { set; }
 		/// <summary>
 		/// Name1(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1032)] string m_Name1 { get; set; }
-		[DispId(1033)] string x_Name1 { get; set; }
-		[DispId(2032)] object o_Name1 { set; }
+		[DispId(1028)] string m_Name1 { get; set; }
+		[DispId(1029)] string x_Name1 { get; set; }
+		[DispId(2028)] object o_Name1 { set; }
+		/// <summary>
+		/// Plz(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1030)] string m_Plz { get; set; }
+		[DispId(1031)] string x_Plz { get; set; }
+		[DispId(2030)] object o_Plz { set; }
+		/// <summary>
+		/// Anrede(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1032)] string m_Anrede { get; set; }
+		[DispId(1033)] string x_Anrede { get; set; }
+		[DispId(2032)] object o_Anrede { set; }
 		/// <summary>
 		/// Name2(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -141,35 +141,35 @@ namespace craftsMgt.Database
 		[DispId(1039)] string x_PeppolAddr { get; set; }
 		[DispId(2038)] object o_PeppolAddr { set; }
 		/// <summary>
-		/// Plz(C,8,0) SQL: varchar(8)
-		/// </summary>
-		[DispId(1040)] string m_Plz { get; set; }
-		[DispId(1041)] string x_Plz { get; set; }
-		[DispId(2040)] object o_Plz { set; }
-		/// <summary>
 		/// PlzSub(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1042)] string m_PlzSub { get; set; }
-		[DispId(1043)] string x_PlzSub { get; set; }
-		[DispId(2042)] object o_PlzSub { set; }
+		[DispId(1040)] string m_PlzSub { get; set; }
+		[DispId(1041)] string x_PlzSub { get; set; }
+		[DispId(2040)] object o_PlzSub { set; }
 		/// <summary>
 		/// Strasse(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1044)] string m_Strasse { get; set; }
-		[DispId(1045)] string x_Strasse { get; set; }
-		[DispId(2044)] object o_Strasse { set; }
+		[DispId(1042)] string m_Strasse { get; set; }
+		[DispId(1043)] string x_Strasse { get; set; }
+		[DispId(2042)] object o_Strasse { set; }
 		/// <summary>
 		/// Suchen(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1046)] string m_Suchen { get; set; }
-		[DispId(1047)] string x_Suchen { get; set; }
-		[DispId(2046)] object o_Suchen { set; }
+		[DispId(1044)] string m_Suchen { get; set; }
+		[DispId(1045)] string x_Suchen { get; set; }
+		[DispId(2044)] object o_Suchen { set; }
 		/// <summary>
 		/// Telefon1(C,30,0) SQL: varchar(30)
 		/// </summary>
-		[DispId(1048)] string m_Telefon1 { get; set; }
-		[DispId(1049)] string x_Telefon1 { get; set; }
-		[DispId(2048)] object o_Telefon1 { set; }
+		[DispId(1046)] string m_Telefon1 { get; set; }
+		[DispId(1047)] string x_Telefon1 { get; set; }
+		[DispId(2046)] object o_Telefon1 { set; }
+		/// <summary>
+		/// FibuKonto(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1048)] string m_FibuKonto { get; set; }
+		[DispId(1049)] string x_FibuKonto { get; set; }
+		[DispId(2048)] object o_FibuKonto { set; }
 		/// <summary>
 		/// Telefon2(C,30,0) SQL: varchar(30)
 		/// </summary>
@@ -273,49 +273,49 @@ namespace craftsMgt.Database
 		public object o_DestDebNr { set { _SetI(5, value); } }
 		public string x_DestDebNr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_FibuKonto { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_FibuKonto { set { _SetI(6, value); } }
-		public string x_FibuKonto { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_Land { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Land { set { _SetI(6, value); } }
+		public string x_Land { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Anrede { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Anrede { set { _SetI(7, value); } }
-		public string x_Anrede { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Branche { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Branche { set { _SetI(7, value); } }
+		public string x_Branche { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Branche { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Branche { set { _SetI(8, value); } }
-		public string x_Branche { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_BrAnrede { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_BrAnrede { set { _SetI(8, value); } }
+		public string x_BrAnrede { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_BrAnrede { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_BrAnrede { set { _SetI(9, value); } }
-		public string x_BrAnrede { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_BrGruss { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_BrGruss { set { _SetI(9, value); } }
+		public string x_BrGruss { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_BrGruss { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_BrGruss { set { _SetI(10, value); } }
-		public string x_BrGruss { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_DestTyp { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_DestTyp { set { _SetI(10, value); } }
+		public string x_DestTyp { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public string m_DestTyp { get { return (string)_GetI(11); } set { _SetI(11, value); } }
-		public object o_DestTyp { set { _SetI(11, value); } }
-		public string x_DestTyp { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_EMail { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_EMail { set { _SetI(11, value); } }
+		public string x_EMail { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public string m_EMail { get { return (string)_GetI(12); } set { _SetI(12, value); } }
-		public object o_EMail { set { _SetI(12, value); } }
-		public string x_EMail { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+		public string m_FaxNummer { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_FaxNummer { set { _SetI(12, value); } }
+		public string x_FaxNummer { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public string m_FaxNummer { get { return (string)_GetI(13); } set { _SetI(13, value); } }
-		public object o_FaxNummer { set { _SetI(13, value); } }
-		public string x_FaxNummer { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_LandName { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_LandName { set { _SetI(13, value); } }
+		public string x_LandName { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public string m_Land { get { return (string)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Land { set { _SetI(14, value); } }
-		public string x_Land { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_Name1 { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Name1 { set { _SetI(14, value); } }
+		public string x_Name1 { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public string m_LandName { get { return (string)_GetI(15); } set { _SetI(15, value); } }
-		public object o_LandName { set { _SetI(15, value); } }
-		public string x_LandName { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+		public string m_Plz { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_Plz { set { _SetI(15, value); } }
+		public string x_Plz { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public string m_Name1 { get { return (string)_GetI(16); } set { _SetI(16, value); } }
-		public object o_Name1 { set { _SetI(16, value); } }
-		public string x_Name1 { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+		public string m_Anrede { get { return (string)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Anrede { set { _SetI(16, value); } }
+		public string x_Anrede { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
 
 		public string m_Name2 { get { return (string)_GetI(17); } set { _SetI(17, value); } }
 		public object o_Name2 { set { _SetI(17, value); } }
@@ -329,25 +329,25 @@ namespace craftsMgt.Database
 		public object o_PeppolAddr { set { _SetI(19, value); } }
 		public string x_PeppolAddr { get { return (string)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public string m_Plz { get { return (string)_GetI(20); } set { _SetI(20, value); } }
-		public object o_Plz { set { _SetI(20, value); } }
-		public string x_Plz { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
+		public string m_PlzSub { get { return (string)_GetI(20); } set { _SetI(20, value); } }
+		public object o_PlzSub { set { _SetI(20, value); } }
+		public string x_PlzSub { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public string m_PlzSub { get { return (string)_GetI(21); } set { _SetI(21, value); } }
-		public object o_PlzSub { set { _SetI(21, value); } }
-		public string x_PlzSub { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+		public string m_Strasse { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Strasse { set { _SetI(21, value); } }
+		public string x_Strasse { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public string m_Strasse { get { return (string)_GetI(22); } set { _SetI(22, value); } }
-		public object o_Strasse { set { _SetI(22, value); } }
-		public string x_Strasse { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
+		public string m_Suchen { get { return (string)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Suchen { set { _SetI(22, value); } }
+		public string x_Suchen { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public string m_Suchen { get { return (string)_GetI(23); } set { _SetI(23, value); } }
-		public object o_Suchen { set { _SetI(23, value); } }
-		public string x_Suchen { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
+		public string m_Telefon1 { get { return (string)_GetI(23); } set { _SetI(23, value); } }
+		public object o_Telefon1 { set { _SetI(23, value); } }
+		public string x_Telefon1 { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public string m_Telefon1 { get { return (string)_GetI(24); } set { _SetI(24, value); } }
-		public object o_Telefon1 { set { _SetI(24, value); } }
-		public string x_Telefon1 { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
+		public string m_FibuKonto { get { return (string)_GetI(24); } set { _SetI(24, value); } }
+		public object o_FibuKonto { set { _SetI(24, value); } }
+		public string x_FibuKonto { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
 
 		public string m_Telefon2 { get { return (string)_GetI(25); } set { _SetI(25, value); } }
 		public object o_Telefon2 { set { _SetI(25, value); } }
@@ -375,7 +375,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelAdresse_Csv : SqlCsvResult
 	{
-		public CBelAdresse_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;DestDebNr;FibuKonto;Anrede;Branche;BrAnrede;BrGruss;DestTyp;EMail;FaxNummer;Land;LandName;Name1;Name2;Ort;PeppolAddr;Plz;PlzSub;Strasse;Suchen;Telefon1;Telefon2;UstId1;Vorname;zuHaenden"); }
+		public CBelAdresse_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;DestDebNr;Land;Branche;BrAnrede;BrGruss;DestTyp;EMail;FaxNummer;LandName;Name1;Plz;Anrede;Name2;Ort;PeppolAddr;PlzSub;Strasse;Suchen;Telefon1;FibuKonto;Telefon2;UstId1;Vorname;zuHaenden"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -392,38 +392,38 @@ namespace craftsMgt.Database
 		public string m_DestDebNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_DestDebNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_FibuKonto { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_FibuKonto { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_Land { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Land { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Anrede { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Anrede { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Branche { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Branche { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Branche { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Branche { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_BrAnrede { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_BrAnrede { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_BrAnrede { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_BrAnrede { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_BrGruss { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_BrGruss { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_BrGruss { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_BrGruss { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_DestTyp { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_DestTyp { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public string m_DestTyp { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
-		public string core_DestTyp { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_EMail { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_EMail { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public string m_EMail { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
-		public string core_EMail { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public string m_FaxNummer { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_FaxNummer { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public string m_FaxNummer { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
-		public string core_FaxNummer { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_LandName { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_LandName { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public string m_Land { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
-		public string core_Land { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_Name1 { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_Name1 { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public string m_LandName { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
-		public string core_LandName { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public string m_Plz { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_Plz { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public string m_Name1 { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
-		public string core_Name1 { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public string m_Anrede { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
+		public string core_Anrede { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
 		public string m_Name2 { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
 		public string core_Name2 { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
@@ -434,20 +434,20 @@ namespace craftsMgt.Database
 		public string m_PeppolAddr { get { return (getFieldValue(19)); } set { setFieldValue(19, (value)); } }
 		public string core_PeppolAddr { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public string m_Plz { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
-		public string core_Plz { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public string m_PlzSub { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
+		public string core_PlzSub { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public string m_PlzSub { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
-		public string core_PlzSub { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public string m_Strasse { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_Strasse { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public string m_Strasse { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
-		public string core_Strasse { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public string m_Suchen { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
+		public string core_Suchen { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public string m_Suchen { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
-		public string core_Suchen { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+		public string m_Telefon1 { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
+		public string core_Telefon1 { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public string m_Telefon1 { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
-		public string core_Telefon1 { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+		public string m_FibuKonto { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
+		public string core_FibuKonto { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
 		public string m_Telefon2 { get { return (getFieldValue(25)); } set { setFieldValue(25, (value)); } }
 		public string core_Telefon2 { get { return getFieldValue(25); } set { setFieldValue(25, value); } }

@@ -51,23 +51,23 @@ namespace craftsMgt.Database
 		[DispId(1009)] int x_AmNr { get; set; }
 		[DispId(2008)] object o_AmNr { set; }
 		/// <summary>
+		/// Datum(D,10,0) SQL: datetime
+		/// </summary>
+		[DispId(1010)] string m_Datum { get; set; }
+		[DispId(1011)] string x_Datum { get; set; }
+		[DispId(2010)] object o_Datum { set; }
+		/// <summary>
 		/// Abgenommen(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1010)] bool m_Abgenommen { get; set; }
-		[DispId(1011)] bool x_Abgenommen { get; set; }
-		[DispId(2010)] object o_Abgenommen { set; }
+		[DispId(1012)] bool m_Abgenommen { get; set; }
+		[DispId(1013)] bool x_Abgenommen { get; set; }
+		[DispId(2012)] object o_Abgenommen { set; }
 		/// <summary>
 		/// Bez1(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1012)] string m_Bez1 { get; set; }
-		[DispId(1013)] string x_Bez1 { get; set; }
-		[DispId(2012)] object o_Bez1 { set; }
-		/// <summary>
-		/// Datum(D,10,0) SQL: datetime
-		/// </summary>
-		[DispId(1014)] string m_Datum { get; set; }
-		[DispId(1015)] string x_Datum { get; set; }
-		[DispId(2014)] object o_Datum { set; }
+		[DispId(1014)] string m_Bez1 { get; set; }
+		[DispId(1015)] string x_Bez1 { get; set; }
+		[DispId(2014)] object o_Bez1 { set; }
 		/// <summary>
 		/// Statistik(L,1,0) SQL: bit
 		/// </summary>
@@ -149,17 +149,17 @@ namespace craftsMgt.Database
 		public object o_AmNr { set { _SetI(4, value); } }
 		public int x_AmNr { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public bool m_Abgenommen { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Abgenommen { set { _SetI(5, value); } }
-		public bool x_Abgenommen { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Datum { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Datum { set { _SetI(5, value); } }
+		public string x_Datum { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Bez1 { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Bez1 { set { _SetI(6, value); } }
-		public string x_Bez1 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public bool m_Abgenommen { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Abgenommen { set { _SetI(6, value); } }
+		public bool x_Abgenommen { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Datum { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Datum { set { _SetI(7, value); } }
-		public string x_Datum { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Bez1 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Bez1 { set { _SetI(7, value); } }
+		public string x_Bez1 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public bool m_Statistik { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Statistik { set { _SetI(8, value); } }
@@ -175,7 +175,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelAufmasse_Csv : SqlCsvResult
 	{
-		public CBelAufmasse_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;AmNr;Abgenommen;Bez1;Datum;Statistik"); }
+		public CBelAufmasse_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;AmNr;Datum;Abgenommen;Bez1;Statistik"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -189,14 +189,14 @@ namespace craftsMgt.Database
 		public int m_AmNr { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
 		public string core_AmNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public bool m_Abgenommen { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Abgenommen { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Datum { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Datum { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Bez1 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Bez1 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public bool m_Abgenommen { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Abgenommen { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Datum { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Datum { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Bez1 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Bez1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public bool m_Statistik { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Statistik { get { return getFieldValue(8); } set { setFieldValue(8, value); } }

@@ -51,23 +51,23 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_BaRef { get; set; }
 		[DispId(2008)] object o_BaRef { set; }
 		/// <summary>
+		/// Fertig(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1010)] bool m_Fertig { get; set; }
+		[DispId(1011)] bool x_Fertig { get; set; }
+		[DispId(2010)] object o_Fertig { set; }
+		/// <summary>
 		/// Bez1(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1010)] string m_Bez1 { get; set; }
-		[DispId(1011)] string x_Bez1 { get; set; }
-		[DispId(2010)] object o_Bez1 { set; }
+		[DispId(1012)] string m_Bez1 { get; set; }
+		[DispId(1013)] string x_Bez1 { get; set; }
+		[DispId(2012)] object o_Bez1 { set; }
 		/// <summary>
 		/// Bez2(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1012)] string m_Bez2 { get; set; }
-		[DispId(1013)] string x_Bez2 { get; set; }
-		[DispId(2012)] object o_Bez2 { set; }
-		/// <summary>
-		/// Fertig(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1014)] bool m_Fertig { get; set; }
-		[DispId(1015)] bool x_Fertig { get; set; }
-		[DispId(2014)] object o_Fertig { set; }
+		[DispId(1014)] string m_Bez2 { get; set; }
+		[DispId(1015)] string x_Bez2 { get; set; }
+		[DispId(2014)] object o_Bez2 { set; }
 
 		[DispId(10001)] IBelBauabschnitte CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -143,17 +143,17 @@ namespace craftsMgt.Database
 		public object o_BaRef { set { _SetI(4, value); } }
 		public string x_BaRef { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Bez1 { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Bez1 { set { _SetI(5, value); } }
-		public string x_Bez1 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public bool m_Fertig { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Fertig { set { _SetI(5, value); } }
+		public bool x_Fertig { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Bez2 { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Bez2 { set { _SetI(6, value); } }
-		public string x_Bez2 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_Bez1 { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Bez1 { set { _SetI(6, value); } }
+		public string x_Bez1 { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public bool m_Fertig { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Fertig { set { _SetI(7, value); } }
-		public bool x_Fertig { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Bez2 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Bez2 { set { _SetI(7, value); } }
+		public string x_Bez2 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 		#endregion
 
 		#region IBelBauabschnitte Funktionen
@@ -165,7 +165,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelBauabschnitte_Csv : SqlCsvResult
 	{
-		public CBelBauabschnitte_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;BaRef;Bez1;Bez2;Fertig"); }
+		public CBelBauabschnitte_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;BaRef;Fertig;Bez1;Bez2"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -179,14 +179,14 @@ namespace craftsMgt.Database
 		public string m_BaRef { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_BaRef { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Bez1 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Bez1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public bool m_Fertig { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Fertig { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Bez2 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Bez2 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_Bez1 { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Bez1 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public bool m_Fertig { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Fertig { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Bez2 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Bez2 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 	}
 }

@@ -51,65 +51,65 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_Nr { get; set; }
 		[DispId(2008)] object o_Nr { set; }
 		/// <summary>
-		/// Faktor1(N,12,4) SQL: numeric(12,4)
+		/// VhMat(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1010)] double m_Faktor1 { get; set; }
-		[DispId(1011)] double x_Faktor1 { get; set; }
-		[DispId(2010)] object o_Faktor1 { set; }
-		/// <summary>
-		/// LohnAnt1(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1012)] double m_LohnAnt1 { get; set; }
-		[DispId(1013)] double x_LohnAnt1 { get; set; }
-		[DispId(2012)] object o_LohnAnt1 { set; }
-		/// <summary>
-		/// LohnAnt2(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1014)] double m_LohnAnt2 { get; set; }
-		[DispId(1015)] double x_LohnAnt2 { get; set; }
-		[DispId(2014)] object o_LohnAnt2 { set; }
-		/// <summary>
-		/// MLohnH(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1016)] double m_MLohnH { get; set; }
-		[DispId(1017)] double x_MLohnH { get; set; }
-		[DispId(2016)] object o_MLohnH { set; }
-		/// <summary>
-		/// Name(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1018)] string m_Name { get; set; }
-		[DispId(1019)] string x_Name { get; set; }
-		[DispId(2018)] object o_Name { set; }
-		/// <summary>
-		/// VhFremd(N,12,4) SQL: numeric(12,4)
-		/// </summary>
-		[DispId(1020)] double m_VhFremd { get; set; }
-		[DispId(1021)] double x_VhFremd { get; set; }
-		[DispId(2020)] object o_VhFremd { set; }
+		[DispId(1010)] double m_VhMat { get; set; }
+		[DispId(1011)] double x_VhMat { get; set; }
+		[DispId(2010)] object o_VhMat { set; }
 		/// <summary>
 		/// VhLohn(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1022)] double m_VhLohn { get; set; }
-		[DispId(1023)] double x_VhLohn { get; set; }
-		[DispId(2022)] object o_VhLohn { set; }
+		[DispId(1012)] double m_VhLohn { get; set; }
+		[DispId(1013)] double x_VhLohn { get; set; }
+		[DispId(2012)] object o_VhLohn { set; }
 		/// <summary>
-		/// VhMat(N,12,4) SQL: numeric(12,4)
+		/// VhFremd(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1024)] double m_VhMat { get; set; }
-		[DispId(1025)] double x_VhMat { get; set; }
-		[DispId(2024)] object o_VhMat { set; }
+		[DispId(1014)] double m_VhFremd { get; set; }
+		[DispId(1015)] double x_VhFremd { get; set; }
+		[DispId(2014)] object o_VhFremd { set; }
 		/// <summary>
 		/// VhNe(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1026)] double m_VhNe { get; set; }
-		[DispId(1027)] double x_VhNe { get; set; }
-		[DispId(2026)] object o_VhNe { set; }
+		[DispId(1016)] double m_VhNe { get; set; }
+		[DispId(1017)] double x_VhNe { get; set; }
+		[DispId(2016)] object o_VhNe { set; }
 		/// <summary>
 		/// VhSonst(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1028)] double m_VhSonst { get; set; }
-		[DispId(1029)] double x_VhSonst { get; set; }
-		[DispId(2028)] object o_VhSonst { set; }
+		[DispId(1018)] double m_VhSonst { get; set; }
+		[DispId(1019)] double x_VhSonst { get; set; }
+		[DispId(2018)] object o_VhSonst { set; }
+		/// <summary>
+		/// Name(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1020)] string m_Name { get; set; }
+		[DispId(1021)] string x_Name { get; set; }
+		[DispId(2020)] object o_Name { set; }
+		/// <summary>
+		/// LohnAnt1(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1022)] double m_LohnAnt1 { get; set; }
+		[DispId(1023)] double x_LohnAnt1 { get; set; }
+		[DispId(2022)] object o_LohnAnt1 { set; }
+		/// <summary>
+		/// LohnAnt2(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1024)] double m_LohnAnt2 { get; set; }
+		[DispId(1025)] double x_LohnAnt2 { get; set; }
+		[DispId(2024)] object o_LohnAnt2 { set; }
+		/// <summary>
+		/// Faktor1(N,12,4) SQL: numeric(12,4)
+		/// </summary>
+		[DispId(1026)] double m_Faktor1 { get; set; }
+		[DispId(1027)] double x_Faktor1 { get; set; }
+		[DispId(2026)] object o_Faktor1 { set; }
+		/// <summary>
+		/// MLohnH(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1028)] double m_MLohnH { get; set; }
+		[DispId(1029)] double x_MLohnH { get; set; }
+		[DispId(2028)] object o_MLohnH { set; }
 
 		[DispId(10001)] IBelKalkGruppen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -185,45 +185,45 @@ namespace craftsMgt.Database
 		public object o_Nr { set { _SetI(4, value); } }
 		public string x_Nr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public double m_Faktor1 { get { return (double)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Faktor1 { set { _SetI(5, value); } }
-		public double x_Faktor1 { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
+		public double m_VhMat { get { return (double)_GetI(5); } set { _SetI(5, value); } }
+		public object o_VhMat { set { _SetI(5, value); } }
+		public double x_VhMat { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public double m_LohnAnt1 { get { return (double)_GetI(6); } set { _SetI(6, value); } }
-		public object o_LohnAnt1 { set { _SetI(6, value); } }
-		public double x_LohnAnt1 { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
+		public double m_VhLohn { get { return (double)_GetI(6); } set { _SetI(6, value); } }
+		public object o_VhLohn { set { _SetI(6, value); } }
+		public double x_VhLohn { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public double m_LohnAnt2 { get { return (double)_GetI(7); } set { _SetI(7, value); } }
-		public object o_LohnAnt2 { set { _SetI(7, value); } }
-		public double x_LohnAnt2 { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
+		public double m_VhFremd { get { return (double)_GetI(7); } set { _SetI(7, value); } }
+		public object o_VhFremd { set { _SetI(7, value); } }
+		public double x_VhFremd { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public double m_MLohnH { get { return (double)_GetI(8); } set { _SetI(8, value); } }
-		public object o_MLohnH { set { _SetI(8, value); } }
-		public double x_MLohnH { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		public double m_VhNe { get { return (double)_GetI(8); } set { _SetI(8, value); } }
+		public object o_VhNe { set { _SetI(8, value); } }
+		public double x_VhNe { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_Name { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Name { set { _SetI(9, value); } }
-		public string x_Name { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public double m_VhSonst { get { return (double)_GetI(9); } set { _SetI(9, value); } }
+		public object o_VhSonst { set { _SetI(9, value); } }
+		public double x_VhSonst { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public double m_VhFremd { get { return (double)_GetI(10); } set { _SetI(10, value); } }
-		public object o_VhFremd { set { _SetI(10, value); } }
-		public double x_VhFremd { get { return (double)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Name { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Name { set { _SetI(10, value); } }
+		public string x_Name { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public double m_VhLohn { get { return (double)_GetI(11); } set { _SetI(11, value); } }
-		public object o_VhLohn { set { _SetI(11, value); } }
-		public double x_VhLohn { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
+		public double m_LohnAnt1 { get { return (double)_GetI(11); } set { _SetI(11, value); } }
+		public object o_LohnAnt1 { set { _SetI(11, value); } }
+		public double x_LohnAnt1 { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public double m_VhMat { get { return (double)_GetI(12); } set { _SetI(12, value); } }
-		public object o_VhMat { set { _SetI(12, value); } }
-		public double x_VhMat { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
+		public double m_LohnAnt2 { get { return (double)_GetI(12); } set { _SetI(12, value); } }
+		public object o_LohnAnt2 { set { _SetI(12, value); } }
+		public double x_LohnAnt2 { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public double m_VhNe { get { return (double)_GetI(13); } set { _SetI(13, value); } }
-		public object o_VhNe { set { _SetI(13, value); } }
-		public double x_VhNe { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
+		public double m_Faktor1 { get { return (double)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Faktor1 { set { _SetI(13, value); } }
+		public double x_Faktor1 { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public double m_VhSonst { get { return (double)_GetI(14); } set { _SetI(14, value); } }
-		public object o_VhSonst { set { _SetI(14, value); } }
-		public double x_VhSonst { get { return (double)_xGetI(14); } set { _xSetI(14, value); } }
+		public double m_MLohnH { get { return (double)_GetI(14); } set { _SetI(14, value); } }
+		public object o_MLohnH { set { _SetI(14, value); } }
+		public double x_MLohnH { get { return (double)_xGetI(14); } set { _xSetI(14, value); } }
 		#endregion
 
 		#region IBelKalkGruppen Funktionen
@@ -235,7 +235,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelKalkGruppen_Csv : SqlCsvResult
 	{
-		public CBelKalkGruppen_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;Nr;Faktor1;LohnAnt1;LohnAnt2;MLohnH;Name;VhFremd;VhLohn;VhMat;VhNe;VhSonst"); }
+		public CBelKalkGruppen_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;Nr;VhMat;VhLohn;VhFremd;VhNe;VhSonst;Name;LohnAnt1;LohnAnt2;Faktor1;MLohnH"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -249,35 +249,35 @@ namespace craftsMgt.Database
 		public string m_Nr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Nr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public double m_Faktor1 { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Faktor1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public double m_VhMat { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhMat { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public double m_LohnAnt1 { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_LohnAnt1 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public double m_VhLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhLohn { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public double m_LohnAnt2 { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_LohnAnt2 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public double m_VhFremd { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhFremd { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public double m_MLohnH { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_MLohnH { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public double m_VhNe { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhNe { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_Name { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_Name { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public double m_VhSonst { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhSonst { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public double m_VhFremd { get { return craftsMgtTools.StringToDouble(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhFremd { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Name { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Name { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public double m_VhLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhLohn { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public double m_LohnAnt1 { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_LohnAnt1 { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public double m_VhMat { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhMat { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public double m_LohnAnt2 { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_LohnAnt2 { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public double m_VhNe { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhNe { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public double m_Faktor1 { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Faktor1 { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public double m_VhSonst { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhSonst { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public double m_MLohnH { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_MLohnH { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
 	}
 }

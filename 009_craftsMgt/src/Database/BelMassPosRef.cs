@@ -63,17 +63,17 @@ namespace craftsMgt.Database
 		[DispId(1013)] string x_PosRefKey { get; set; }
 		[DispId(2012)] object o_PosRefKey { set; }
 		/// <summary>
-		/// BaRef(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1014)] string m_BaRef { get; set; }
-		[DispId(1015)] string x_BaRef { get; set; }
-		[DispId(2014)] object o_BaRef { set; }
-		/// <summary>
 		/// Datum(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1016)] string m_Datum { get; set; }
-		[DispId(1017)] string x_Datum { get; set; }
-		[DispId(2016)] object o_Datum { set; }
+		[DispId(1014)] string m_Datum { get; set; }
+		[DispId(1015)] string x_Datum { get; set; }
+		[DispId(2014)] object o_Datum { set; }
+		/// <summary>
+		/// BaRef(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1016)] string m_BaRef { get; set; }
+		[DispId(1017)] string x_BaRef { get; set; }
+		[DispId(2016)] object o_BaRef { set; }
 		/// <summary>
 		/// REBSumme(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -163,13 +163,13 @@ namespace craftsMgt.Database
 		public object o_PosRefKey { set { _SetI(6, value); } }
 		public string x_PosRefKey { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_BaRef { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_BaRef { set { _SetI(7, value); } }
-		public string x_BaRef { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Datum { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Datum { set { _SetI(7, value); } }
+		public string x_Datum { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Datum { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Datum { set { _SetI(8, value); } }
-		public string x_Datum { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_BaRef { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_BaRef { set { _SetI(8, value); } }
+		public string x_BaRef { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_REBSumme { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_REBSumme { set { _SetI(9, value); } }
@@ -185,7 +185,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelMassPosRef_Csv : SqlCsvResult
 	{
-		public CBelMassPosRef_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;AmRefKey;PosRefKey;BaRef;Datum;REBSumme"); }
+		public CBelMassPosRef_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;AmRefKey;PosRefKey;Datum;BaRef;REBSumme"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -205,11 +205,11 @@ namespace craftsMgt.Database
 		public string m_PosRefKey { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_PosRefKey { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_BaRef { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_BaRef { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Datum { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Datum { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Datum { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Datum { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_BaRef { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_BaRef { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_REBSumme { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_REBSumme { get { return getFieldValue(9); } set { setFieldValue(9, value); } }

@@ -51,29 +51,29 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_AmRefKey { get; set; }
 		[DispId(2008)] object o_AmRefKey { set; }
 		/// <summary>
+		/// RaumNr(C,6,0) SQL: varchar(6)
+		/// </summary>
+		[DispId(1010)] string m_RaumNr { get; set; }
+		[DispId(1011)] string x_RaumNr { get; set; }
+		[DispId(2010)] object o_RaumNr { set; }
+		/// <summary>
 		/// AmNr(N,4,0) SQL: numeric(4,0)
 		/// </summary>
-		[DispId(1010)] int m_AmNr { get; set; }
-		[DispId(1011)] int x_AmNr { get; set; }
-		[DispId(2010)] object o_AmNr { set; }
+		[DispId(1012)] int m_AmNr { get; set; }
+		[DispId(1013)] int x_AmNr { get; set; }
+		[DispId(2012)] object o_AmNr { set; }
 		/// <summary>
 		/// Blatt(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1012)] string m_Blatt { get; set; }
-		[DispId(1013)] string x_Blatt { get; set; }
-		[DispId(2012)] object o_Blatt { set; }
+		[DispId(1014)] string m_Blatt { get; set; }
+		[DispId(1015)] string x_Blatt { get; set; }
+		[DispId(2014)] object o_Blatt { set; }
 		/// <summary>
 		/// Spalte(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1014)] string m_Spalte { get; set; }
-		[DispId(1015)] string x_Spalte { get; set; }
-		[DispId(2014)] object o_Spalte { set; }
-		/// <summary>
-		/// RaumNr(C,6,0) SQL: varchar(6)
-		/// </summary>
-		[DispId(1016)] string m_RaumNr { get; set; }
-		[DispId(1017)] string x_RaumNr { get; set; }
-		[DispId(2016)] object o_RaumNr { set; }
+		[DispId(1016)] string m_Spalte { get; set; }
+		[DispId(1017)] string x_Spalte { get; set; }
+		[DispId(2016)] object o_Spalte { set; }
 		/// <summary>
 		/// Bauteil(C,6,0) SQL: varchar(6)
 		/// </summary>
@@ -173,21 +173,21 @@ namespace craftsMgt.Database
 		public object o_AmRefKey { set { _SetI(4, value); } }
 		public string x_AmRefKey { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public int m_AmNr { get { return (int)_GetI(5); } set { _SetI(5, value); } }
-		public object o_AmNr { set { _SetI(5, value); } }
-		public int x_AmNr { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_RaumNr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_RaumNr { set { _SetI(5, value); } }
+		public string x_RaumNr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_Blatt { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Blatt { set { _SetI(6, value); } }
-		public string x_Blatt { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public int m_AmNr { get { return (int)_GetI(6); } set { _SetI(6, value); } }
+		public object o_AmNr { set { _SetI(6, value); } }
+		public int x_AmNr { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Spalte { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Spalte { set { _SetI(7, value); } }
-		public string x_Spalte { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Blatt { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Blatt { set { _SetI(7, value); } }
+		public string x_Blatt { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_RaumNr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_RaumNr { set { _SetI(8, value); } }
-		public string x_RaumNr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Spalte { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Spalte { set { _SetI(8, value); } }
+		public string x_Spalte { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_Bauteil { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Bauteil { set { _SetI(9, value); } }
@@ -215,7 +215,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelMassRef_Csv : SqlCsvResult
 	{
-		public CBelMassRef_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;AmRefKey;AmNr;Blatt;Spalte;RaumNr;Bauteil;REBStart;REBSumme;Wert"); }
+		public CBelMassRef_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;AmRefKey;RaumNr;AmNr;Blatt;Spalte;Bauteil;REBStart;REBSumme;Wert"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -229,17 +229,17 @@ namespace craftsMgt.Database
 		public string m_AmRefKey { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_AmRefKey { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public int m_AmNr { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_AmNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_RaumNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_RaumNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_Blatt { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_Blatt { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public int m_AmNr { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_AmNr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Spalte { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Spalte { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Blatt { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Blatt { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_RaumNr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_RaumNr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Spalte { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Spalte { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_Bauteil { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Bauteil { get { return getFieldValue(9); } set { setFieldValue(9, value); } }

@@ -63,35 +63,35 @@ namespace craftsMgt.Database
 		[DispId(1013)] string x_DimValue { get; set; }
 		[DispId(2012)] object o_DimValue { set; }
 		/// <summary>
+		/// Quantity(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1014)] double m_Quantity { get; set; }
+		[DispId(1015)] double x_Quantity { get; set; }
+		[DispId(2014)] object o_Quantity { set; }
+		/// <summary>
 		/// Comment(C,50,0) SQL: varchar(50)
 		/// </summary>
-		[DispId(1014)] string m_Comment { get; set; }
-		[DispId(1015)] string x_Comment { get; set; }
-		[DispId(2014)] object o_Comment { set; }
-		/// <summary>
-		/// AttmKind(C,2,0) SQL: varchar(2)
-		/// </summary>
-		[DispId(1016)] string m_AttmKind { get; set; }
-		[DispId(1017)] string x_AttmKind { get; set; }
-		[DispId(2016)] object o_AttmKind { set; }
-		/// <summary>
-		/// AttmStamp(C,32,0) SQL: varchar(32)
-		/// </summary>
-		[DispId(1018)] string m_AttmStamp { get; set; }
-		[DispId(1019)] string x_AttmStamp { get; set; }
-		[DispId(2018)] object o_AttmStamp { set; }
+		[DispId(1016)] string m_Comment { get; set; }
+		[DispId(1017)] string x_Comment { get; set; }
+		[DispId(2016)] object o_Comment { set; }
 		/// <summary>
 		/// CalcSumm(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1020)] bool m_CalcSumm { get; set; }
-		[DispId(1021)] bool x_CalcSumm { get; set; }
-		[DispId(2020)] object o_CalcSumm { set; }
+		[DispId(1018)] bool m_CalcSumm { get; set; }
+		[DispId(1019)] bool x_CalcSumm { get; set; }
+		[DispId(2018)] object o_CalcSumm { set; }
 		/// <summary>
-		/// Quantity(N,15,2) SQL: numeric(15,2)
+		/// AttmKind(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1022)] double m_Quantity { get; set; }
-		[DispId(1023)] double x_Quantity { get; set; }
-		[DispId(2022)] object o_Quantity { set; }
+		[DispId(1020)] string m_AttmKind { get; set; }
+		[DispId(1021)] string x_AttmKind { get; set; }
+		[DispId(2020)] object o_AttmKind { set; }
+		/// <summary>
+		/// AttmStamp(C,32,0) SQL: varchar(32)
+		/// </summary>
+		[DispId(1022)] string m_AttmStamp { get; set; }
+		[DispId(1023)] string x_AttmStamp { get; set; }
+		[DispId(2022)] object o_AttmStamp { set; }
 
 		[DispId(10001)] IBelPosDimension CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -175,25 +175,25 @@ namespace craftsMgt.Database
 		public object o_DimValue { set { _SetI(6, value); } }
 		public string x_DimValue { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Comment { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Comment { set { _SetI(7, value); } }
-		public string x_Comment { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public double m_Quantity { get { return (double)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Quantity { set { _SetI(7, value); } }
+		public double x_Quantity { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_AttmKind { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_AttmKind { set { _SetI(8, value); } }
-		public string x_AttmKind { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Comment { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Comment { set { _SetI(8, value); } }
+		public string x_Comment { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_AttmStamp { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_AttmStamp { set { _SetI(9, value); } }
-		public string x_AttmStamp { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public bool m_CalcSumm { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
+		public object o_CalcSumm { set { _SetI(9, value); } }
+		public bool x_CalcSumm { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public bool m_CalcSumm { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
-		public object o_CalcSumm { set { _SetI(10, value); } }
-		public bool x_CalcSumm { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_AttmKind { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_AttmKind { set { _SetI(10, value); } }
+		public string x_AttmKind { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public double m_Quantity { get { return (double)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Quantity { set { _SetI(11, value); } }
-		public double x_Quantity { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_AttmStamp { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_AttmStamp { set { _SetI(11, value); } }
+		public string x_AttmStamp { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 		#endregion
 
 		#region IBelPosDimension Funktionen
@@ -205,7 +205,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelPosDimension_Csv : SqlCsvResult
 	{
-		public CBelPosDimension_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;RefKey;DimCode;DimValue;Comment;AttmKind;AttmStamp;CalcSumm;Quantity"); }
+		public CBelPosDimension_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;RefKey;DimCode;DimValue;Quantity;Comment;CalcSumm;AttmKind;AttmStamp"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -225,20 +225,20 @@ namespace craftsMgt.Database
 		public string m_DimValue { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_DimValue { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Comment { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Comment { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public double m_Quantity { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Quantity { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_AttmKind { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_AttmKind { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Comment { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Comment { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_AttmStamp { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_AttmStamp { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public bool m_CalcSumm { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_CalcSumm { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public bool m_CalcSumm { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_CalcSumm { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_AttmKind { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_AttmKind { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public double m_Quantity { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Quantity { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_AttmStamp { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_AttmStamp { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
 	}
 }

@@ -51,47 +51,47 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_SuSpNr { get; set; }
 		[DispId(2008)] object o_SuSpNr { set; }
 		/// <summary>
+		/// SuSpName(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1010)] string m_SuSpName { get; set; }
+		[DispId(1011)] string x_SuSpName { get; set; }
+		[DispId(2010)] object o_SuSpName { set; }
+		/// <summary>
 		/// Status(N,4,0) SQL: numeric(4,0)
 		/// </summary>
-		[DispId(1010)] int m_Status { get; set; }
-		[DispId(1011)] int x_Status { get; set; }
-		[DispId(2010)] object o_Status { set; }
-		/// <summary>
-		/// bBedarf(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1012)] bool m_bBedarf { get; set; }
-		[DispId(1013)] bool x_bBedarf { get; set; }
-		[DispId(2012)] object o_bBedarf { set; }
-		/// <summary>
-		/// bCuGewicht(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1014)] bool m_bCuGewicht { get; set; }
-		[DispId(1015)] bool x_bCuGewicht { get; set; }
-		[DispId(2014)] object o_bCuGewicht { set; }
-		/// <summary>
-		/// bEkLohn(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1016)] bool m_bEkLohn { get; set; }
-		[DispId(1017)] bool x_bEkLohn { get; set; }
-		[DispId(2016)] object o_bEkLohn { set; }
-		/// <summary>
-		/// bEkNe(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1018)] bool m_bEkNe { get; set; }
-		[DispId(1019)] bool x_bEkNe { get; set; }
-		[DispId(2018)] object o_bEkNe { set; }
+		[DispId(1012)] int m_Status { get; set; }
+		[DispId(1013)] int x_Status { get; set; }
+		[DispId(2012)] object o_Status { set; }
 		/// <summary>
 		/// bEkNetto(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1020)] bool m_bEkNetto { get; set; }
-		[DispId(1021)] bool x_bEkNetto { get; set; }
-		[DispId(2020)] object o_bEkNetto { set; }
+		[DispId(1014)] bool m_bEkNetto { get; set; }
+		[DispId(1015)] bool x_bEkNetto { get; set; }
+		[DispId(2014)] object o_bEkNetto { set; }
+		/// <summary>
+		/// bEkNe(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1016)] bool m_bEkNe { get; set; }
+		[DispId(1017)] bool x_bEkNe { get; set; }
+		[DispId(2016)] object o_bEkNe { set; }
+		/// <summary>
+		/// bVkMat(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1018)] bool m_bVkMat { get; set; }
+		[DispId(1019)] bool x_bVkMat { get; set; }
+		[DispId(2018)] object o_bVkMat { set; }
 		/// <summary>
 		/// bMinuten(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1022)] bool m_bMinuten { get; set; }
-		[DispId(1023)] bool x_bMinuten { get; set; }
-		[DispId(2022)] object o_bMinuten { set; }
+		[DispId(1020)] bool m_bMinuten { get; set; }
+		[DispId(1021)] bool x_bMinuten { get; set; }
+		[DispId(2020)] object o_bMinuten { set; }
+		/// <summary>
+		/// bEkLohn(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1022)] bool m_bEkLohn { get; set; }
+		[DispId(1023)] bool x_bEkLohn { get; set; }
+		[DispId(2022)] object o_bEkLohn { set; }
 		/// <summary>
 		/// bVkLohn(L,1,0) SQL: bit
 		/// </summary>
@@ -99,17 +99,17 @@ namespace craftsMgt.Database
 		[DispId(1025)] bool x_bVkLohn { get; set; }
 		[DispId(2024)] object o_bVkLohn { set; }
 		/// <summary>
-		/// bVkMat(L,1,0) SQL: bit
+		/// bBedarf(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1026)] bool m_bVkMat { get; set; }
-		[DispId(1027)] bool x_bVkMat { get; set; }
-		[DispId(2026)] object o_bVkMat { set; }
+		[DispId(1026)] bool m_bBedarf { get; set; }
+		[DispId(1027)] bool x_bBedarf { get; set; }
+		[DispId(2026)] object o_bBedarf { set; }
 		/// <summary>
-		/// SuSpName(C,20,0) SQL: varchar(20)
+		/// bCuGewicht(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1028)] string m_SuSpName { get; set; }
-		[DispId(1029)] string x_SuSpName { get; set; }
-		[DispId(2028)] object o_SuSpName { set; }
+		[DispId(1028)] bool m_bCuGewicht { get; set; }
+		[DispId(1029)] bool x_bCuGewicht { get; set; }
+		[DispId(2028)] object o_bCuGewicht { set; }
 
 		[DispId(10001)] IBelSummenSpeicher CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -185,45 +185,45 @@ namespace craftsMgt.Database
 		public object o_SuSpNr { set { _SetI(4, value); } }
 		public string x_SuSpNr { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public int m_Status { get { return (int)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Status { set { _SetI(5, value); } }
-		public int x_Status { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_SuSpName { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_SuSpName { set { _SetI(5, value); } }
+		public string x_SuSpName { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_bBedarf { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_bBedarf { set { _SetI(6, value); } }
-		public bool x_bBedarf { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public int m_Status { get { return (int)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Status { set { _SetI(6, value); } }
+		public int x_Status { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public bool m_bCuGewicht { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
-		public object o_bCuGewicht { set { _SetI(7, value); } }
-		public bool x_bCuGewicht { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
+		public bool m_bEkNetto { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_bEkNetto { set { _SetI(7, value); } }
+		public bool x_bEkNetto { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public bool m_bEkLohn { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
-		public object o_bEkLohn { set { _SetI(8, value); } }
-		public bool x_bEkLohn { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
+		public bool m_bEkNe { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
+		public object o_bEkNe { set { _SetI(8, value); } }
+		public bool x_bEkNe { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public bool m_bEkNe { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
-		public object o_bEkNe { set { _SetI(9, value); } }
-		public bool x_bEkNe { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
+		public bool m_bVkMat { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
+		public object o_bVkMat { set { _SetI(9, value); } }
+		public bool x_bVkMat { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public bool m_bEkNetto { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
-		public object o_bEkNetto { set { _SetI(10, value); } }
-		public bool x_bEkNetto { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
+		public bool m_bMinuten { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
+		public object o_bMinuten { set { _SetI(10, value); } }
+		public bool x_bMinuten { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public bool m_bMinuten { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
-		public object o_bMinuten { set { _SetI(11, value); } }
-		public bool x_bMinuten { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
+		public bool m_bEkLohn { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
+		public object o_bEkLohn { set { _SetI(11, value); } }
+		public bool x_bEkLohn { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
 
 		public bool m_bVkLohn { get { return (bool)_GetI(12); } set { _SetI(12, value); } }
 		public object o_bVkLohn { set { _SetI(12, value); } }
 		public bool x_bVkLohn { get { return (bool)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public bool m_bVkMat { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
-		public object o_bVkMat { set { _SetI(13, value); } }
-		public bool x_bVkMat { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
+		public bool m_bBedarf { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
+		public object o_bBedarf { set { _SetI(13, value); } }
+		public bool x_bBedarf { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public string m_SuSpName { get { return (string)_GetI(14); } set { _SetI(14, value); } }
-		public object o_SuSpName { set { _SetI(14, value); } }
-		public string x_SuSpName { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
+		public bool m_bCuGewicht { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
+		public object o_bCuGewicht { set { _SetI(14, value); } }
+		public bool x_bCuGewicht { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
 		#endregion
 
 		#region IBelSummenSpeicher Funktionen
@@ -235,7 +235,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelSummenSpeicher_Csv : SqlCsvResult
 	{
-		public CBelSummenSpeicher_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;SuSpNr;Status;bBedarf;bCuGewicht;bEkLohn;bEkNe;bEkNetto;bMinuten;bVkLohn;bVkMat;SuSpName"); }
+		public CBelSummenSpeicher_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;SuSpNr;SuSpName;Status;bEkNetto;bEkNe;bVkMat;bMinuten;bEkLohn;bVkLohn;bBedarf;bCuGewicht"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -249,35 +249,35 @@ namespace craftsMgt.Database
 		public string m_SuSpNr { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_SuSpNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Status { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_SuSpName { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_SuSpName { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_bBedarf { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bBedarf { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public int m_Status { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Status { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public bool m_bCuGewicht { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bCuGewicht { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public bool m_bEkNetto { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bEkNetto { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public bool m_bEkLohn { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bEkLohn { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public bool m_bEkNe { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bEkNe { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public bool m_bEkNe { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bEkNe { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public bool m_bVkMat { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bVkMat { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public bool m_bEkNetto { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bEkNetto { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public bool m_bMinuten { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bMinuten { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public bool m_bMinuten { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bMinuten { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public bool m_bEkLohn { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bEkLohn { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
 		public bool m_bVkLohn { get { return craftsMgtTools.StringToBool(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
 		public string core_bVkLohn { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public bool m_bVkMat { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
-		public string core_bVkMat { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public bool m_bBedarf { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bBedarf { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public string m_SuSpName { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
-		public string core_SuSpName { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public bool m_bCuGewicht { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
+		public string core_bCuGewicht { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
 	}
 }

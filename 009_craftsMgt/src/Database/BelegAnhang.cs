@@ -57,59 +57,59 @@ namespace craftsMgt.Database
 		[DispId(1011)] string x_Stamp { get; set; }
 		[DispId(2010)] object o_Stamp { set; }
 		/// <summary>
-		/// Attachment(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1012)] bool m_Attachment { get; set; }
-		[DispId(1013)] bool x_Attachment { get; set; }
-		[DispId(2012)] object o_Attachment { set; }
-		/// <summary>
-		/// Comment(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1014)] string m_Comment { get; set; }
-		[DispId(1015)] string x_Comment { get; set; }
-		[DispId(2014)] object o_Comment { set; }
-		/// <summary>
 		/// ContType(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1016)] int m_ContType { get; set; }
-		[DispId(1017)] int x_ContType { get; set; }
-		[DispId(2016)] object o_ContType { set; }
+		[DispId(1012)] int m_ContType { get; set; }
+		[DispId(1013)] int x_ContType { get; set; }
+		[DispId(2012)] object o_ContType { set; }
 		/// <summary>
 		/// DatumFile(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1018)] string m_DatumFile { get; set; }
-		[DispId(1019)] string x_DatumFile { get; set; }
-		[DispId(2018)] object o_DatumFile { set; }
+		[DispId(1014)] string m_DatumFile { get; set; }
+		[DispId(1015)] string x_DatumFile { get; set; }
+		[DispId(2014)] object o_DatumFile { set; }
 		/// <summary>
 		/// DatumScan(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1020)] string m_DatumScan { get; set; }
-		[DispId(1021)] string x_DatumScan { get; set; }
-		[DispId(2020)] object o_DatumScan { set; }
+		[DispId(1016)] string m_DatumScan { get; set; }
+		[DispId(1017)] string x_DatumScan { get; set; }
+		[DispId(2016)] object o_DatumScan { set; }
 		/// <summary>
 		/// DocType(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1022)] int m_DocType { get; set; }
-		[DispId(1023)] int x_DocType { get; set; }
-		[DispId(2022)] object o_DocType { set; }
+		[DispId(1018)] int m_DocType { get; set; }
+		[DispId(1019)] int x_DocType { get; set; }
+		[DispId(2018)] object o_DocType { set; }
 		/// <summary>
 		/// Extension(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1024)] string m_Extension { get; set; }
-		[DispId(1025)] string x_Extension { get; set; }
-		[DispId(2024)] object o_Extension { set; }
+		[DispId(1020)] string m_Extension { get; set; }
+		[DispId(1021)] string x_Extension { get; set; }
+		[DispId(2020)] object o_Extension { set; }
+		/// <summary>
+		/// Comment(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1022)] string m_Comment { get; set; }
+		[DispId(1023)] string x_Comment { get; set; }
+		[DispId(2022)] object o_Comment { set; }
 		/// <summary>
 		/// OrgName(C,120,0) SQL: varchar(120)
 		/// </summary>
-		[DispId(1026)] string m_OrgName { get; set; }
-		[DispId(1027)] string x_OrgName { get; set; }
-		[DispId(2026)] object o_OrgName { set; }
+		[DispId(1024)] string m_OrgName { get; set; }
+		[DispId(1025)] string x_OrgName { get; set; }
+		[DispId(2024)] object o_OrgName { set; }
 		/// <summary>
 		/// Prozessed(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1028)] bool m_Prozessed { get; set; }
-		[DispId(1029)] bool x_Prozessed { get; set; }
-		[DispId(2028)] object o_Prozessed { set; }
+		[DispId(1026)] bool m_Prozessed { get; set; }
+		[DispId(1027)] bool x_Prozessed { get; set; }
+		[DispId(2026)] object o_Prozessed { set; }
+		/// <summary>
+		/// Attachment(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1028)] bool m_Attachment { get; set; }
+		[DispId(1029)] bool x_Attachment { get; set; }
+		[DispId(2028)] object o_Attachment { set; }
 
 		[DispId(10001)] IBelegAnhang CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -189,41 +189,41 @@ namespace craftsMgt.Database
 		public object o_Stamp { set { _SetI(5, value); } }
 		public string x_Stamp { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_Attachment { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Attachment { set { _SetI(6, value); } }
-		public bool x_Attachment { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public int m_ContType { get { return (int)_GetI(6); } set { _SetI(6, value); } }
+		public object o_ContType { set { _SetI(6, value); } }
+		public int x_ContType { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Comment { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Comment { set { _SetI(7, value); } }
-		public string x_Comment { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_DatumFile { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_DatumFile { set { _SetI(7, value); } }
+		public string x_DatumFile { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public int m_ContType { get { return (int)_GetI(8); } set { _SetI(8, value); } }
-		public object o_ContType { set { _SetI(8, value); } }
-		public int x_ContType { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_DatumScan { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_DatumScan { set { _SetI(8, value); } }
+		public string x_DatumScan { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_DatumFile { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_DatumFile { set { _SetI(9, value); } }
-		public string x_DatumFile { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public int m_DocType { get { return (int)_GetI(9); } set { _SetI(9, value); } }
+		public object o_DocType { set { _SetI(9, value); } }
+		public int x_DocType { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_DatumScan { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_DatumScan { set { _SetI(10, value); } }
-		public string x_DatumScan { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Extension { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Extension { set { _SetI(10, value); } }
+		public string x_Extension { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public int m_DocType { get { return (int)_GetI(11); } set { _SetI(11, value); } }
-		public object o_DocType { set { _SetI(11, value); } }
-		public int x_DocType { get { return (int)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_Comment { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Comment { set { _SetI(11, value); } }
+		public string x_Comment { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public string m_Extension { get { return (string)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Extension { set { _SetI(12, value); } }
-		public string x_Extension { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+		public string m_OrgName { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_OrgName { set { _SetI(12, value); } }
+		public string x_OrgName { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public string m_OrgName { get { return (string)_GetI(13); } set { _SetI(13, value); } }
-		public object o_OrgName { set { _SetI(13, value); } }
-		public string x_OrgName { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
+		public bool m_Prozessed { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Prozessed { set { _SetI(13, value); } }
+		public bool x_Prozessed { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public bool m_Prozessed { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Prozessed { set { _SetI(14, value); } }
-		public bool x_Prozessed { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
+		public bool m_Attachment { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Attachment { set { _SetI(14, value); } }
+		public bool x_Attachment { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
 		#endregion
 
 		#region IBelegAnhang Funktionen
@@ -235,7 +235,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelegAnhang_Csv : SqlCsvResult
 	{
-		public CBelegAnhang_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;Stamp;Attachment;Comment;ContType;DatumFile;DatumScan;DocType;Extension;OrgName;Prozessed"); }
+		public CBelegAnhang_Csv() : base() { Attach("RecId;PrjNr;BelArt;BelNr;LfdNr;Stamp;ContType;DatumFile;DatumScan;DocType;Extension;Comment;OrgName;Prozessed;Attachment"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_PrjNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_PrjNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -252,32 +252,32 @@ namespace craftsMgt.Database
 		public string m_Stamp { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
 		public string core_Stamp { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_Attachment { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Attachment { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public int m_ContType { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ContType { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Comment { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Comment { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_DatumFile { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_DatumFile { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public int m_ContType { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_ContType { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_DatumScan { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_DatumScan { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_DatumFile { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_DatumFile { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public int m_DocType { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_DocType { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_DatumScan { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_DatumScan { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Extension { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Extension { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public int m_DocType { get { return craftsMgtTools.StringToInt(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
-		public string core_DocType { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_Comment { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_Comment { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public string m_Extension { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
-		public string core_Extension { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public string m_OrgName { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_OrgName { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public string m_OrgName { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
-		public string core_OrgName { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public bool m_Prozessed { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Prozessed { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public bool m_Prozessed { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Prozessed { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public bool m_Attachment { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Attachment { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
 	}
 }

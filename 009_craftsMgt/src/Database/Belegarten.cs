@@ -39,71 +39,71 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_NrKreis { get; set; }
 		[DispId(2004)] object o_NrKreis { set; }
 		/// <summary>
-		/// NextArt(N,2,0) SQL: numeric(2,0)
-		/// </summary>
-		[DispId(1006)] int m_NextArt { get; set; }
-		[DispId(1007)] int x_NextArt { get; set; }
-		[DispId(2006)] object o_NextArt { set; }
-		/// <summary>
-		/// Anschrift(C,2,0) SQL: varchar(2)
-		/// </summary>
-		[DispId(1008)] string m_Anschrift { get; set; }
-		[DispId(1009)] string x_Anschrift { get; set; }
-		[DispId(2008)] object o_Anschrift { set; }
-		/// <summary>
 		/// Beschr(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1010)] string m_Beschr { get; set; }
-		[DispId(1011)] string x_Beschr { get; set; }
-		[DispId(2010)] object o_Beschr { set; }
-		/// <summary>
-		/// FixAndSave(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1012)] bool m_FixAndSave { get; set; }
-		[DispId(1013)] bool x_FixAndSave { get; set; }
-		[DispId(2012)] object o_FixAndSave { set; }
-		/// <summary>
-		/// FixAufmass(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1014)] bool m_FixAufmass { get; set; }
-		[DispId(1015)] bool x_FixAufmass { get; set; }
-		[DispId(2014)] object o_FixAufmass { set; }
-		/// <summary>
-		/// FixVorlauf(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1016)] bool m_FixVorlauf { get; set; }
-		[DispId(1017)] bool x_FixVorlauf { get; set; }
-		[DispId(2016)] object o_FixVorlauf { set; }
-		/// <summary>
-		/// Floskel(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1018)] bool m_Floskel { get; set; }
-		[DispId(1019)] bool x_Floskel { get; set; }
-		[DispId(2018)] object o_Floskel { set; }
-		/// <summary>
-		/// Formular(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1020)] int m_Formular { get; set; }
-		[DispId(1021)] int x_Formular { get; set; }
-		[DispId(2020)] object o_Formular { set; }
-		/// <summary>
-		/// Icon(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1022)] string m_Icon { get; set; }
-		[DispId(1023)] string x_Icon { get; set; }
-		[DispId(2022)] object o_Icon { set; }
-		/// <summary>
-		/// KzDrk(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1024)] int m_KzDrk { get; set; }
-		[DispId(1025)] int x_KzDrk { get; set; }
-		[DispId(2024)] object o_KzDrk { set; }
+		[DispId(1006)] string m_Beschr { get; set; }
+		[DispId(1007)] string x_Beschr { get; set; }
+		[DispId(2006)] object o_Beschr { set; }
 		/// <summary>
 		/// Rechnung(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1026)] bool m_Rechnung { get; set; }
-		[DispId(1027)] bool x_Rechnung { get; set; }
-		[DispId(2026)] object o_Rechnung { set; }
+		[DispId(1008)] bool m_Rechnung { get; set; }
+		[DispId(1009)] bool x_Rechnung { get; set; }
+		[DispId(2008)] object o_Rechnung { set; }
+		/// <summary>
+		/// Formular(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1010)] int m_Formular { get; set; }
+		[DispId(1011)] int x_Formular { get; set; }
+		[DispId(2010)] object o_Formular { set; }
+		/// <summary>
+		/// Icon(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1012)] string m_Icon { get; set; }
+		[DispId(1013)] string x_Icon { get; set; }
+		[DispId(2012)] object o_Icon { set; }
+		/// <summary>
+		/// Floskel(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1014)] bool m_Floskel { get; set; }
+		[DispId(1015)] bool x_Floskel { get; set; }
+		[DispId(2014)] object o_Floskel { set; }
+		/// <summary>
+		/// KzDrk(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1016)] int m_KzDrk { get; set; }
+		[DispId(1017)] int x_KzDrk { get; set; }
+		[DispId(2016)] object o_KzDrk { set; }
+		/// <summary>
+		/// NextArt(N,2,0) SQL: numeric(2,0)
+		/// </summary>
+		[DispId(1018)] int m_NextArt { get; set; }
+		[DispId(1019)] int x_NextArt { get; set; }
+		[DispId(2018)] object o_NextArt { set; }
+		/// <summary>
+		/// FixAufmass(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1020)] bool m_FixAufmass { get; set; }
+		[DispId(1021)] bool x_FixAufmass { get; set; }
+		[DispId(2020)] object o_FixAufmass { set; }
+		/// <summary>
+		/// FixVorlauf(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1022)] bool m_FixVorlauf { get; set; }
+		[DispId(1023)] bool x_FixVorlauf { get; set; }
+		[DispId(2022)] object o_FixVorlauf { set; }
+		/// <summary>
+		/// FixAndSave(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1024)] bool m_FixAndSave { get; set; }
+		[DispId(1025)] bool x_FixAndSave { get; set; }
+		[DispId(2024)] object o_FixAndSave { set; }
+		/// <summary>
+		/// Anschrift(C,2,0) SQL: varchar(2)
+		/// </summary>
+		[DispId(1026)] string m_Anschrift { get; set; }
+		[DispId(1027)] string x_Anschrift { get; set; }
+		[DispId(2026)] object o_Anschrift { set; }
 
 		[DispId(10001)] IBelegarten CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -171,49 +171,49 @@ namespace craftsMgt.Database
 		public object o_NrKreis { set { _SetI(2, value); } }
 		public int x_NrKreis { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public int m_NextArt { get { return (int)_GetI(3); } set { _SetI(3, value); } }
-		public object o_NextArt { set { _SetI(3, value); } }
-		public int x_NextArt { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_Beschr { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Beschr { set { _SetI(3, value); } }
+		public string x_Beschr { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_Anschrift { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Anschrift { set { _SetI(4, value); } }
-		public string x_Anschrift { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Rechnung { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Rechnung { set { _SetI(4, value); } }
+		public bool x_Rechnung { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Beschr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Beschr { set { _SetI(5, value); } }
-		public string x_Beschr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public int m_Formular { get { return (int)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Formular { set { _SetI(5, value); } }
+		public int x_Formular { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_FixAndSave { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_FixAndSave { set { _SetI(6, value); } }
-		public bool x_FixAndSave { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_Icon { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Icon { set { _SetI(6, value); } }
+		public string x_Icon { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public bool m_FixAufmass { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
-		public object o_FixAufmass { set { _SetI(7, value); } }
-		public bool x_FixAufmass { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
+		public bool m_Floskel { get { return (bool)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Floskel { set { _SetI(7, value); } }
+		public bool x_Floskel { get { return (bool)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public bool m_FixVorlauf { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
-		public object o_FixVorlauf { set { _SetI(8, value); } }
-		public bool x_FixVorlauf { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
+		public int m_KzDrk { get { return (int)_GetI(8); } set { _SetI(8, value); } }
+		public object o_KzDrk { set { _SetI(8, value); } }
+		public int x_KzDrk { get { return (int)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public bool m_Floskel { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Floskel { set { _SetI(9, value); } }
-		public bool x_Floskel { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
+		public int m_NextArt { get { return (int)_GetI(9); } set { _SetI(9, value); } }
+		public object o_NextArt { set { _SetI(9, value); } }
+		public int x_NextArt { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public int m_Formular { get { return (int)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Formular { set { _SetI(10, value); } }
-		public int x_Formular { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
+		public bool m_FixAufmass { get { return (bool)_GetI(10); } set { _SetI(10, value); } }
+		public object o_FixAufmass { set { _SetI(10, value); } }
+		public bool x_FixAufmass { get { return (bool)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public string m_Icon { get { return (string)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Icon { set { _SetI(11, value); } }
-		public string x_Icon { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+		public bool m_FixVorlauf { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
+		public object o_FixVorlauf { set { _SetI(11, value); } }
+		public bool x_FixVorlauf { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public int m_KzDrk { get { return (int)_GetI(12); } set { _SetI(12, value); } }
-		public object o_KzDrk { set { _SetI(12, value); } }
-		public int x_KzDrk { get { return (int)_xGetI(12); } set { _xSetI(12, value); } }
+		public bool m_FixAndSave { get { return (bool)_GetI(12); } set { _SetI(12, value); } }
+		public object o_FixAndSave { set { _SetI(12, value); } }
+		public bool x_FixAndSave { get { return (bool)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public bool m_Rechnung { get { return (bool)_GetI(13); } set { _SetI(13, value); } }
-		public object o_Rechnung { set { _SetI(13, value); } }
-		public bool x_Rechnung { get { return (bool)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_Anschrift { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Anschrift { set { _SetI(13, value); } }
+		public string x_Anschrift { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 		#endregion
 
 		#region IBelegarten Funktionen
@@ -225,7 +225,7 @@ namespace craftsMgt.Database
 
 	public partial class CBelegarten_Csv : SqlCsvResult
 	{
-		public CBelegarten_Csv() : base() { Attach("RecId;Nr;NrKreis;NextArt;Anschrift;Beschr;FixAndSave;FixAufmass;FixVorlauf;Floskel;Formular;Icon;KzDrk;Rechnung"); }
+		public CBelegarten_Csv() : base() { Attach("RecId;Nr;NrKreis;Beschr;Rechnung;Formular;Icon;Floskel;KzDrk;NextArt;FixAufmass;FixVorlauf;FixAndSave;Anschrift"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Nr { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Nr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -233,38 +233,38 @@ namespace craftsMgt.Database
 		public int m_NrKreis { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_NrKreis { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public int m_NextArt { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
-		public string core_NextArt { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_Beschr { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Beschr { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_Anschrift { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_Anschrift { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Rechnung { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Rechnung { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Beschr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Beschr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public int m_Formular { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Formular { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_FixAndSave { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_FixAndSave { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_Icon { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Icon { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public bool m_FixAufmass { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_FixAufmass { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public bool m_Floskel { get { return craftsMgtTools.StringToBool(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Floskel { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public bool m_FixVorlauf { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
-		public string core_FixVorlauf { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public int m_KzDrk { get { return craftsMgtTools.StringToInt(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
+		public string core_KzDrk { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public bool m_Floskel { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Floskel { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public int m_NextArt { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_NextArt { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public int m_Formular { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Formular { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public bool m_FixAufmass { get { return craftsMgtTools.StringToBool(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
+		public string core_FixAufmass { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public string m_Icon { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
-		public string core_Icon { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public bool m_FixVorlauf { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
+		public string core_FixVorlauf { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public int m_KzDrk { get { return craftsMgtTools.StringToInt(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
-		public string core_KzDrk { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public bool m_FixAndSave { get { return craftsMgtTools.StringToBool(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
+		public string core_FixAndSave { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public bool m_Rechnung { get { return craftsMgtTools.StringToBool(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Rechnung { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_Anschrift { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_Anschrift { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
 	}
 }

@@ -63,11 +63,11 @@ namespace craftsMgt.Database
 		[DispId(1013)] int x_ColumnId { get; set; }
 		[DispId(2012)] object o_ColumnId { set; }
 		/// <summary>
-		/// Label(C,40,0) SQL: varchar(40)
+		/// ColumnType(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1014)] string m_Label { get; set; }
-		[DispId(1015)] string x_Label { get; set; }
-		[DispId(2014)] object o_Label { set; }
+		[DispId(1014)] int m_ColumnType { get; set; }
+		[DispId(1015)] int x_ColumnType { get; set; }
+		[DispId(2014)] object o_ColumnType { set; }
 		/// <summary>
 		/// Activated(L,1,0) SQL: bit
 		/// </summary>
@@ -75,41 +75,41 @@ namespace craftsMgt.Database
 		[DispId(1017)] bool x_Activated { get; set; }
 		[DispId(2016)] object o_Activated { set; }
 		/// <summary>
-		/// Append(L,1,0) SQL: bit
+		/// Width(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1018)] bool m_Append { get; set; }
-		[DispId(1019)] bool x_Append { get; set; }
-		[DispId(2018)] object o_Append { set; }
+		[DispId(1018)] int m_Width { get; set; }
+		[DispId(1019)] int x_Width { get; set; }
+		[DispId(2018)] object o_Width { set; }
 		/// <summary>
-		/// ColumnType(N,8,0) SQL: numeric(8,0)
+		/// TextLimit(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1020)] int m_ColumnType { get; set; }
-		[DispId(1021)] int x_ColumnType { get; set; }
-		[DispId(2020)] object o_ColumnType { set; }
-		/// <summary>
-		/// Combo(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1022)] bool m_Combo { get; set; }
-		[DispId(1023)] bool x_Combo { get; set; }
-		[DispId(2022)] object o_Combo { set; }
-		/// <summary>
-		/// Comment(C,8,0) SQL: varchar(8)
-		/// </summary>
-		[DispId(1024)] string m_Comment { get; set; }
-		[DispId(1025)] string x_Comment { get; set; }
-		[DispId(2024)] object o_Comment { set; }
+		[DispId(1020)] int m_TextLimit { get; set; }
+		[DispId(1021)] int x_TextLimit { get; set; }
+		[DispId(2020)] object o_TextLimit { set; }
 		/// <summary>
 		/// Decimals(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1026)] int m_Decimals { get; set; }
-		[DispId(1027)] int x_Decimals { get; set; }
-		[DispId(2026)] object o_Decimals { set; }
+		[DispId(1022)] int m_Decimals { get; set; }
+		[DispId(1023)] int x_Decimals { get; set; }
+		[DispId(2022)] object o_Decimals { set; }
 		/// <summary>
-		/// Duplicate(L,1,0) SQL: bit
+		/// Label(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1028)] bool m_Duplicate { get; set; }
-		[DispId(1029)] bool x_Duplicate { get; set; }
-		[DispId(2028)] object o_Duplicate { set; }
+		[DispId(1024)] string m_Label { get; set; }
+		[DispId(1025)] string x_Label { get; set; }
+		[DispId(2024)] object o_Label { set; }
+		/// <summary>
+		/// Comment(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1026)] string m_Comment { get; set; }
+		[DispId(1027)] string x_Comment { get; set; }
+		[DispId(2026)] object o_Comment { set; }
+		/// <summary>
+		/// Internal(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1028)] string m_Internal { get; set; }
+		[DispId(1029)] string x_Internal { get; set; }
+		[DispId(2028)] object o_Internal { set; }
 		/// <summary>
 		/// Enabled(L,1,0) SQL: bit
 		/// </summary>
@@ -117,23 +117,23 @@ namespace craftsMgt.Database
 		[DispId(1031)] bool x_Enabled { get; set; }
 		[DispId(2030)] object o_Enabled { set; }
 		/// <summary>
-		/// Face3D(L,1,0) SQL: bit
+		/// Combo(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1032)] bool m_Face3D { get; set; }
-		[DispId(1033)] bool x_Face3D { get; set; }
-		[DispId(2032)] object o_Face3D { set; }
+		[DispId(1032)] bool m_Combo { get; set; }
+		[DispId(1033)] bool x_Combo { get; set; }
+		[DispId(2032)] object o_Combo { set; }
 		/// <summary>
-		/// Internal(C,8,0) SQL: varchar(8)
+		/// Save(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1034)] string m_Internal { get; set; }
-		[DispId(1035)] string x_Internal { get; set; }
-		[DispId(2034)] object o_Internal { set; }
+		[DispId(1034)] bool m_Save { get; set; }
+		[DispId(1035)] bool x_Save { get; set; }
+		[DispId(2034)] object o_Save { set; }
 		/// <summary>
-		/// Marked(L,1,0) SQL: bit
+		/// Properties(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1036)] bool m_Marked { get; set; }
-		[DispId(1037)] bool x_Marked { get; set; }
-		[DispId(2036)] object o_Marked { set; }
+		[DispId(1036)] bool m_Properties { get; set; }
+		[DispId(1037)] bool x_Properties { get; set; }
+		[DispId(2036)] object o_Properties { set; }
 		/// <summary>
 		/// Print(L,1,0) SQL: bit
 		/// </summary>
@@ -141,23 +141,23 @@ namespace craftsMgt.Database
 		[DispId(1039)] bool x_Print { get; set; }
 		[DispId(2038)] object o_Print { set; }
 		/// <summary>
-		/// Properties(L,1,0) SQL: bit
+		/// Marked(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1040)] bool m_Properties { get; set; }
-		[DispId(1041)] bool x_Properties { get; set; }
-		[DispId(2040)] object o_Properties { set; }
+		[DispId(1040)] bool m_Marked { get; set; }
+		[DispId(1041)] bool x_Marked { get; set; }
+		[DispId(2040)] object o_Marked { set; }
 		/// <summary>
-		/// Remove(L,1,0) SQL: bit
+		/// Face3D(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1042)] bool m_Remove { get; set; }
-		[DispId(1043)] bool x_Remove { get; set; }
-		[DispId(2042)] object o_Remove { set; }
+		[DispId(1042)] bool m_Face3D { get; set; }
+		[DispId(1043)] bool x_Face3D { get; set; }
+		[DispId(2042)] object o_Face3D { set; }
 		/// <summary>
-		/// Save(L,1,0) SQL: bit
+		/// Duplicate(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1044)] bool m_Save { get; set; }
-		[DispId(1045)] bool x_Save { get; set; }
-		[DispId(2044)] object o_Save { set; }
+		[DispId(1044)] bool m_Duplicate { get; set; }
+		[DispId(1045)] bool x_Duplicate { get; set; }
+		[DispId(2044)] object o_Duplicate { set; }
 		/// <summary>
 		/// Search(L,1,0) SQL: bit
 		/// </summary>
@@ -165,17 +165,17 @@ namespace craftsMgt.Database
 		[DispId(1047)] bool x_Search { get; set; }
 		[DispId(2046)] object o_Search { set; }
 		/// <summary>
-		/// TextLimit(N,8,0) SQL: numeric(8,0)
+		/// Remove(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1048)] int m_TextLimit { get; set; }
-		[DispId(1049)] int x_TextLimit { get; set; }
-		[DispId(2048)] object o_TextLimit { set; }
+		[DispId(1048)] bool m_Remove { get; set; }
+		[DispId(1049)] bool x_Remove { get; set; }
+		[DispId(2048)] object o_Remove { set; }
 		/// <summary>
-		/// Width(N,8,0) SQL: numeric(8,0)
+		/// Append(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1050)] int m_Width { get; set; }
-		[DispId(1051)] int x_Width { get; set; }
-		[DispId(2050)] object o_Width { set; }
+		[DispId(1050)] bool m_Append { get; set; }
+		[DispId(1051)] bool x_Append { get; set; }
+		[DispId(2050)] object o_Append { set; }
 
 		[DispId(10001)] IGridColumn CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -259,81 +259,81 @@ namespace craftsMgt.Database
 		public object o_ColumnId { set { _SetI(6, value); } }
 		public int x_ColumnId { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Label { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Label { set { _SetI(7, value); } }
-		public string x_Label { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public int m_ColumnType { get { return (int)_GetI(7); } set { _SetI(7, value); } }
+		public object o_ColumnType { set { _SetI(7, value); } }
+		public int x_ColumnType { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public bool m_Activated { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Activated { set { _SetI(8, value); } }
 		public bool x_Activated { get { return (bool)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public bool m_Append { get { return (bool)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Append { set { _SetI(9, value); } }
-		public bool x_Append { get { return (bool)_xGetI(9); } set { _xSetI(9, value); } }
+		public int m_Width { get { return (int)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Width { set { _SetI(9, value); } }
+		public int x_Width { get { return (int)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public int m_ColumnType { get { return (int)_GetI(10); } set { _SetI(10, value); } }
-		public object o_ColumnType { set { _SetI(10, value); } }
-		public int x_ColumnType { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
+		public int m_TextLimit { get { return (int)_GetI(10); } set { _SetI(10, value); } }
+		public object o_TextLimit { set { _SetI(10, value); } }
+		public int x_TextLimit { get { return (int)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public bool m_Combo { get { return (bool)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Combo { set { _SetI(11, value); } }
-		public bool x_Combo { get { return (bool)_xGetI(11); } set { _xSetI(11, value); } }
+		public int m_Decimals { get { return (int)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Decimals { set { _SetI(11, value); } }
+		public int x_Decimals { get { return (int)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public string m_Comment { get { return (string)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Comment { set { _SetI(12, value); } }
-		public string x_Comment { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+		public string m_Label { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Label { set { _SetI(12, value); } }
+		public string x_Label { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public int m_Decimals { get { return (int)_GetI(13); } set { _SetI(13, value); } }
-		public object o_Decimals { set { _SetI(13, value); } }
-		public int x_Decimals { get { return (int)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_Comment { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_Comment { set { _SetI(13, value); } }
+		public string x_Comment { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public bool m_Duplicate { get { return (bool)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Duplicate { set { _SetI(14, value); } }
-		public bool x_Duplicate { get { return (bool)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_Internal { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Internal { set { _SetI(14, value); } }
+		public string x_Internal { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
 		public bool m_Enabled { get { return (bool)_GetI(15); } set { _SetI(15, value); } }
 		public object o_Enabled { set { _SetI(15, value); } }
 		public bool x_Enabled { get { return (bool)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public bool m_Face3D { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
-		public object o_Face3D { set { _SetI(16, value); } }
-		public bool x_Face3D { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
+		public bool m_Combo { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Combo { set { _SetI(16, value); } }
+		public bool x_Combo { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public string m_Internal { get { return (string)_GetI(17); } set { _SetI(17, value); } }
-		public object o_Internal { set { _SetI(17, value); } }
-		public string x_Internal { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+		public bool m_Save { get { return (bool)_GetI(17); } set { _SetI(17, value); } }
+		public object o_Save { set { _SetI(17, value); } }
+		public bool x_Save { get { return (bool)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public bool m_Marked { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
-		public object o_Marked { set { _SetI(18, value); } }
-		public bool x_Marked { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
+		public bool m_Properties { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
+		public object o_Properties { set { _SetI(18, value); } }
+		public bool x_Properties { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
 
 		public bool m_Print { get { return (bool)_GetI(19); } set { _SetI(19, value); } }
 		public object o_Print { set { _SetI(19, value); } }
 		public bool x_Print { get { return (bool)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public bool m_Properties { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
-		public object o_Properties { set { _SetI(20, value); } }
-		public bool x_Properties { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
+		public bool m_Marked { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
+		public object o_Marked { set { _SetI(20, value); } }
+		public bool x_Marked { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public bool m_Remove { get { return (bool)_GetI(21); } set { _SetI(21, value); } }
-		public object o_Remove { set { _SetI(21, value); } }
-		public bool x_Remove { get { return (bool)_xGetI(21); } set { _xSetI(21, value); } }
+		public bool m_Face3D { get { return (bool)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Face3D { set { _SetI(21, value); } }
+		public bool x_Face3D { get { return (bool)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public bool m_Save { get { return (bool)_GetI(22); } set { _SetI(22, value); } }
-		public object o_Save { set { _SetI(22, value); } }
-		public bool x_Save { get { return (bool)_xGetI(22); } set { _xSetI(22, value); } }
+		public bool m_Duplicate { get { return (bool)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Duplicate { set { _SetI(22, value); } }
+		public bool x_Duplicate { get { return (bool)_xGetI(22); } set { _xSetI(22, value); } }
 
 		public bool m_Search { get { return (bool)_GetI(23); } set { _SetI(23, value); } }
 		public object o_Search { set { _SetI(23, value); } }
 		public bool x_Search { get { return (bool)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public int m_TextLimit { get { return (int)_GetI(24); } set { _SetI(24, value); } }
-		public object o_TextLimit { set { _SetI(24, value); } }
-		public int x_TextLimit { get { return (int)_xGetI(24); } set { _xSetI(24, value); } }
+		public bool m_Remove { get { return (bool)_GetI(24); } set { _SetI(24, value); } }
+		public object o_Remove { set { _SetI(24, value); } }
+		public bool x_Remove { get { return (bool)_xGetI(24); } set { _xSetI(24, value); } }
 
-		public int m_Width { get { return (int)_GetI(25); } set { _SetI(25, value); } }
-		public object o_Width { set { _SetI(25, value); } }
-		public int x_Width { get { return (int)_xGetI(25); } set { _xSetI(25, value); } }
+		public bool m_Append { get { return (bool)_GetI(25); } set { _SetI(25, value); } }
+		public object o_Append { set { _SetI(25, value); } }
+		public bool x_Append { get { return (bool)_xGetI(25); } set { _xSetI(25, value); } }
 		#endregion
 
 		#region IGridColumn Funktionen
@@ -345,7 +345,7 @@ namespace craftsMgt.Database
 
 	public partial class CGridColumn_Csv : SqlCsvResult
 	{
-		public CGridColumn_Csv() : base() { Attach("RecId;FormName;GridName;Scope;ScopeName;Position;ColumnId;Label;Activated;Append;ColumnType;Combo;Comment;Decimals;Duplicate;Enabled;Face3D;Internal;Marked;Print;Properties;Remove;Save;Search;TextLimit;Width"); }
+		public CGridColumn_Csv() : base() { Attach("RecId;FormName;GridName;Scope;ScopeName;Position;ColumnId;ColumnType;Activated;Width;TextLimit;Decimals;Label;Comment;Internal;Enabled;Combo;Save;Properties;Print;Marked;Face3D;Duplicate;Search;Remove;Append"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_FormName { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_FormName { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -365,62 +365,62 @@ namespace craftsMgt.Database
 		public int m_ColumnId { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ColumnId { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Label { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Label { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public int m_ColumnType { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ColumnType { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public bool m_Activated { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Activated { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public bool m_Append { get { return craftsMgtTools.StringToBool(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Append { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public int m_Width { get { return craftsMgtTools.StringToInt(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Width { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public int m_ColumnType { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
-		public string core_ColumnType { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public int m_TextLimit { get { return craftsMgtTools.StringToInt(getFieldValue(10)); } set { setFieldValue(10, craftsMgtTools.ObjectToString(value)); } }
+		public string core_TextLimit { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public bool m_Combo { get { return craftsMgtTools.StringToBool(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Combo { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public int m_Decimals { get { return craftsMgtTools.StringToInt(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Decimals { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public string m_Comment { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
-		public string core_Comment { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public string m_Label { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_Label { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public int m_Decimals { get { return craftsMgtTools.StringToInt(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Decimals { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_Comment { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_Comment { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public bool m_Duplicate { get { return craftsMgtTools.StringToBool(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Duplicate { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_Internal { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_Internal { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
 		public bool m_Enabled { get { return craftsMgtTools.StringToBool(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Enabled { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public bool m_Face3D { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Face3D { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public bool m_Combo { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Combo { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public string m_Internal { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
-		public string core_Internal { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public bool m_Save { get { return craftsMgtTools.StringToBool(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Save { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public bool m_Marked { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Marked { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public bool m_Properties { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Properties { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
 		public bool m_Print { get { return craftsMgtTools.StringToBool(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Print { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public bool m_Properties { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Properties { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public bool m_Marked { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Marked { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public bool m_Remove { get { return craftsMgtTools.StringToBool(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Remove { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public bool m_Face3D { get { return craftsMgtTools.StringToBool(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Face3D { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public bool m_Save { get { return craftsMgtTools.StringToBool(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Save { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public bool m_Duplicate { get { return craftsMgtTools.StringToBool(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Duplicate { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
 		public bool m_Search { get { return craftsMgtTools.StringToBool(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Search { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public int m_TextLimit { get { return craftsMgtTools.StringToInt(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
-		public string core_TextLimit { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+		public bool m_Remove { get { return craftsMgtTools.StringToBool(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Remove { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
-		public int m_Width { get { return craftsMgtTools.StringToInt(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Width { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
+		public bool m_Append { get { return craftsMgtTools.StringToBool(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Append { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
 
 	}
 }

@@ -33,53 +33,53 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_Nr { get; set; }
 		[DispId(2002)] object o_Nr { set; }
 		/// <summary>
-		/// LohnAnt1(N,15,2) SQL: numeric(15,2)
+		/// VhMat(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1004)] double m_LohnAnt1 { get; set; }
-		[DispId(1005)] double x_LohnAnt1 { get; set; }
-		[DispId(2004)] object o_LohnAnt1 { set; }
-		/// <summary>
-		/// LohnAnt2(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1006)] double m_LohnAnt2 { get; set; }
-		[DispId(1007)] double x_LohnAnt2 { get; set; }
-		[DispId(2006)] object o_LohnAnt2 { set; }
-		/// <summary>
-		/// Name(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1008)] string m_Name { get; set; }
-		[DispId(1009)] string x_Name { get; set; }
-		[DispId(2008)] object o_Name { set; }
-		/// <summary>
-		/// VhFremd(N,12,4) SQL: numeric(12,4)
-		/// </summary>
-		[DispId(1010)] double m_VhFremd { get; set; }
-		[DispId(1011)] double x_VhFremd { get; set; }
-		[DispId(2010)] object o_VhFremd { set; }
+		[DispId(1004)] double m_VhMat { get; set; }
+		[DispId(1005)] double x_VhMat { get; set; }
+		[DispId(2004)] object o_VhMat { set; }
 		/// <summary>
 		/// VhLohn(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1012)] double m_VhLohn { get; set; }
-		[DispId(1013)] double x_VhLohn { get; set; }
-		[DispId(2012)] object o_VhLohn { set; }
+		[DispId(1006)] double m_VhLohn { get; set; }
+		[DispId(1007)] double x_VhLohn { get; set; }
+		[DispId(2006)] object o_VhLohn { set; }
 		/// <summary>
-		/// VhMat(N,15,2) SQL: numeric(15,2)
+		/// VhFremd(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1014)] double m_VhMat { get; set; }
-		[DispId(1015)] double x_VhMat { get; set; }
-		[DispId(2014)] object o_VhMat { set; }
+		[DispId(1008)] double m_VhFremd { get; set; }
+		[DispId(1009)] double x_VhFremd { get; set; }
+		[DispId(2008)] object o_VhFremd { set; }
 		/// <summary>
 		/// VhNe(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1016)] double m_VhNe { get; set; }
-		[DispId(1017)] double x_VhNe { get; set; }
-		[DispId(2016)] object o_VhNe { set; }
+		[DispId(1010)] double m_VhNe { get; set; }
+		[DispId(1011)] double x_VhNe { get; set; }
+		[DispId(2010)] object o_VhNe { set; }
 		/// <summary>
 		/// VhSonst(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1018)] double m_VhSonst { get; set; }
-		[DispId(1019)] double x_VhSonst { get; set; }
-		[DispId(2018)] object o_VhSonst { set; }
+		[DispId(1012)] double m_VhSonst { get; set; }
+		[DispId(1013)] double x_VhSonst { get; set; }
+		[DispId(2012)] object o_VhSonst { set; }
+		/// <summary>
+		/// Name(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_Name { get; set; }
+		[DispId(1015)] string x_Name { get; set; }
+		[DispId(2014)] object o_Name { set; }
+		/// <summary>
+		/// LohnAnt1(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1016)] double m_LohnAnt1 { get; set; }
+		[DispId(1017)] double x_LohnAnt1 { get; set; }
+		[DispId(2016)] object o_LohnAnt1 { set; }
+		/// <summary>
+		/// LohnAnt2(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1018)] double m_LohnAnt2 { get; set; }
+		[DispId(1019)] double x_LohnAnt2 { get; set; }
+		[DispId(2018)] object o_LohnAnt2 { set; }
 
 		[DispId(10001)] IKalkulationsgruppen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -143,37 +143,37 @@ namespace craftsMgt.Database
 		public object o_Nr { set { _SetI(1, value); } }
 		public string x_Nr { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public double m_LohnAnt1 { get { return (double)_GetI(2); } set { _SetI(2, value); } }
-		public object o_LohnAnt1 { set { _SetI(2, value); } }
-		public double x_LohnAnt1 { get { return (double)_xGetI(2); } set { _xSetI(2, value); } }
+		public double m_VhMat { get { return (double)_GetI(2); } set { _SetI(2, value); } }
+		public object o_VhMat { set { _SetI(2, value); } }
+		public double x_VhMat { get { return (double)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public double m_LohnAnt2 { get { return (double)_GetI(3); } set { _SetI(3, value); } }
-		public object o_LohnAnt2 { set { _SetI(3, value); } }
-		public double x_LohnAnt2 { get { return (double)_xGetI(3); } set { _xSetI(3, value); } }
+		public double m_VhLohn { get { return (double)_GetI(3); } set { _SetI(3, value); } }
+		public object o_VhLohn { set { _SetI(3, value); } }
+		public double x_VhLohn { get { return (double)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_Name { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Name { set { _SetI(4, value); } }
-		public string x_Name { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public double m_VhFremd { get { return (double)_GetI(4); } set { _SetI(4, value); } }
+		public object o_VhFremd { set { _SetI(4, value); } }
+		public double x_VhFremd { get { return (double)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public double m_VhFremd { get { return (double)_GetI(5); } set { _SetI(5, value); } }
-		public object o_VhFremd { set { _SetI(5, value); } }
-		public double x_VhFremd { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
+		public double m_VhNe { get { return (double)_GetI(5); } set { _SetI(5, value); } }
+		public object o_VhNe { set { _SetI(5, value); } }
+		public double x_VhNe { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public double m_VhLohn { get { return (double)_GetI(6); } set { _SetI(6, value); } }
-		public object o_VhLohn { set { _SetI(6, value); } }
-		public double x_VhLohn { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
+		public double m_VhSonst { get { return (double)_GetI(6); } set { _SetI(6, value); } }
+		public object o_VhSonst { set { _SetI(6, value); } }
+		public double x_VhSonst { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public double m_VhMat { get { return (double)_GetI(7); } set { _SetI(7, value); } }
-		public object o_VhMat { set { _SetI(7, value); } }
-		public double x_VhMat { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Name { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Name { set { _SetI(7, value); } }
+		public string x_Name { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public double m_VhNe { get { return (double)_GetI(8); } set { _SetI(8, value); } }
-		public object o_VhNe { set { _SetI(8, value); } }
-		public double x_VhNe { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		public double m_LohnAnt1 { get { return (double)_GetI(8); } set { _SetI(8, value); } }
+		public object o_LohnAnt1 { set { _SetI(8, value); } }
+		public double x_LohnAnt1 { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public double m_VhSonst { get { return (double)_GetI(9); } set { _SetI(9, value); } }
-		public object o_VhSonst { set { _SetI(9, value); } }
-		public double x_VhSonst { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
+		public double m_LohnAnt2 { get { return (double)_GetI(9); } set { _SetI(9, value); } }
+		public object o_LohnAnt2 { set { _SetI(9, value); } }
+		public double x_LohnAnt2 { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
 		#endregion
 
 		#region IKalkulationsgruppen Funktionen
@@ -185,34 +185,34 @@ namespace craftsMgt.Database
 
 	public partial class CKalkulationsgruppen_Csv : SqlCsvResult
 	{
-		public CKalkulationsgruppen_Csv() : base() { Attach("RecId;Nr;LohnAnt1;LohnAnt2;Name;VhFremd;VhLohn;VhMat;VhNe;VhSonst"); }
+		public CKalkulationsgruppen_Csv() : base() { Attach("RecId;Nr;VhMat;VhLohn;VhFremd;VhNe;VhSonst;Name;LohnAnt1;LohnAnt2"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Nr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Nr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public double m_LohnAnt1 { get { return craftsMgtTools.StringToDouble(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_LohnAnt1 { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public double m_VhMat { get { return craftsMgtTools.StringToDouble(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhMat { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public double m_LohnAnt2 { get { return craftsMgtTools.StringToDouble(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_LohnAnt2 { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public double m_VhLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhLohn { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_Name { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_Name { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public double m_VhFremd { get { return craftsMgtTools.StringToDouble(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhFremd { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public double m_VhFremd { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhFremd { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public double m_VhNe { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhNe { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public double m_VhLohn { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhLohn { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public double m_VhSonst { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_VhSonst { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public double m_VhMat { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhMat { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Name { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Name { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public double m_VhNe { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhNe { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public double m_LohnAnt1 { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_LohnAnt1 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public double m_VhSonst { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_VhSonst { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public double m_LohnAnt2 { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_LohnAnt2 { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 	}
 }

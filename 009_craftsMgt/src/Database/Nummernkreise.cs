@@ -33,35 +33,35 @@ namespace craftsMgt.Database
 		[DispId(1003)] int x_Nr { get; set; }
 		[DispId(2002)] object o_Nr { set; }
 		/// <summary>
-		/// Beschr(C,40,0) SQL: varchar(40)
+		/// LetzteNr(C,20,0) SQL: varchar(20)
 		/// </summary>
-		[DispId(1004)] string m_Beschr { get; set; }
-		[DispId(1005)] string x_Beschr { get; set; }
-		[DispId(2004)] object o_Beschr { set; }
-		/// <summary>
-		/// Eindeutig(L,1,0) SQL: bit
-		/// </summary>
-		[DispId(1006)] bool m_Eindeutig { get; set; }
-		[DispId(1007)] bool x_Eindeutig { get; set; }
-		[DispId(2006)] object o_Eindeutig { set; }
+		[DispId(1004)] string m_LetzteNr { get; set; }
+		[DispId(1005)] string x_LetzteNr { get; set; }
+		[DispId(2004)] object o_LetzteNr { set; }
 		/// <summary>
 		/// Laenge(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1008)] int m_Laenge { get; set; }
-		[DispId(1009)] int x_Laenge { get; set; }
-		[DispId(2008)] object o_Laenge { set; }
-		/// <summary>
-		/// LetzteNr(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1010)] string m_LetzteNr { get; set; }
-		[DispId(1011)] string x_LetzteNr { get; set; }
-		[DispId(2010)] object o_LetzteNr { set; }
+		[DispId(1006)] int m_Laenge { get; set; }
+		[DispId(1007)] int x_Laenge { get; set; }
+		[DispId(2006)] object o_Laenge { set; }
 		/// <summary>
 		/// Numerisch(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1012)] bool m_Numerisch { get; set; }
-		[DispId(1013)] bool x_Numerisch { get; set; }
-		[DispId(2012)] object o_Numerisch { set; }
+		[DispId(1008)] bool m_Numerisch { get; set; }
+		[DispId(1009)] bool x_Numerisch { get; set; }
+		[DispId(2008)] object o_Numerisch { set; }
+		/// <summary>
+		/// Eindeutig(L,1,0) SQL: bit
+		/// </summary>
+		[DispId(1010)] bool m_Eindeutig { get; set; }
+		[DispId(1011)] bool x_Eindeutig { get; set; }
+		[DispId(2010)] object o_Eindeutig { set; }
+		/// <summary>
+		/// Beschr(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1012)] string m_Beschr { get; set; }
+		[DispId(1013)] string x_Beschr { get; set; }
+		[DispId(2012)] object o_Beschr { set; }
 
 		[DispId(10001)] INummernkreise CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -125,25 +125,25 @@ namespace craftsMgt.Database
 		public object o_Nr { set { _SetI(1, value); } }
 		public int x_Nr { get { return (int)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_Beschr { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_Beschr { set { _SetI(2, value); } }
-		public string x_Beschr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_LetzteNr { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_LetzteNr { set { _SetI(2, value); } }
+		public string x_LetzteNr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public bool m_Eindeutig { get { return (bool)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Eindeutig { set { _SetI(3, value); } }
-		public bool x_Eindeutig { get { return (bool)_xGetI(3); } set { _xSetI(3, value); } }
+		public int m_Laenge { get { return (int)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Laenge { set { _SetI(3, value); } }
+		public int x_Laenge { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public int m_Laenge { get { return (int)_GetI(4); } set { _SetI(4, value); } }
-		public object o_Laenge { set { _SetI(4, value); } }
-		public int x_Laenge { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Numerisch { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Numerisch { set { _SetI(4, value); } }
+		public bool x_Numerisch { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_LetzteNr { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_LetzteNr { set { _SetI(5, value); } }
-		public string x_LetzteNr { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public bool m_Eindeutig { get { return (bool)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Eindeutig { set { _SetI(5, value); } }
+		public bool x_Eindeutig { get { return (bool)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public bool m_Numerisch { get { return (bool)_GetI(6); } set { _SetI(6, value); } }
-		public object o_Numerisch { set { _SetI(6, value); } }
-		public bool x_Numerisch { get { return (bool)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_Beschr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Beschr { set { _SetI(6, value); } }
+		public string x_Beschr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 		#endregion
 
 		#region INummernkreise Funktionen
@@ -155,25 +155,25 @@ namespace craftsMgt.Database
 
 	public partial class CNummernkreise_Csv : SqlCsvResult
 	{
-		public CNummernkreise_Csv() : base() { Attach("RecId;Nr;Beschr;Eindeutig;Laenge;LetzteNr;Numerisch"); }
+		public CNummernkreise_Csv() : base() { Attach("RecId;Nr;LetzteNr;Laenge;Numerisch;Eindeutig;Beschr"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_Nr { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Nr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_Beschr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_Beschr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_LetzteNr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_LetzteNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public bool m_Eindeutig { get { return craftsMgtTools.StringToBool(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Eindeutig { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public int m_Laenge { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Laenge { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public int m_Laenge { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Laenge { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Numerisch { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Numerisch { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_LetzteNr { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_LetzteNr { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public bool m_Eindeutig { get { return craftsMgtTools.StringToBool(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Eindeutig { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public bool m_Numerisch { get { return craftsMgtTools.StringToBool(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Numerisch { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_Beschr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Beschr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 	}
 }

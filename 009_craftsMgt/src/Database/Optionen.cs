@@ -33,35 +33,35 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_OptId { get; set; }
 		[DispId(2002)] object o_OptId { set; }
 		/// <summary>
-		/// OptGroup(C,20,0) SQL: varchar(20)
-		/// </summary>
-		[DispId(1004)] string m_OptGroup { get; set; }
-		[DispId(1005)] string x_OptGroup { get; set; }
-		[DispId(2004)] object o_OptGroup { set; }
-		/// <summary>
-		/// OptName(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1006)] string m_OptName { get; set; }
-		[DispId(1007)] string x_OptName { get; set; }
-		[DispId(2006)] object o_OptName { set; }
-		/// <summary>
 		/// OptDataC(C,254,0) SQL: varchar(254)
 		/// </summary>
-		[DispId(1008)] string m_OptDataC { get; set; }
-		[DispId(1009)] string x_OptDataC { get; set; }
-		[DispId(2008)] object o_OptDataC { set; }
+		[DispId(1004)] string m_OptDataC { get; set; }
+		[DispId(1005)] string x_OptDataC { get; set; }
+		[DispId(2004)] object o_OptDataC { set; }
+		/// <summary>
+		/// OptGroup(C,20,0) SQL: varchar(20)
+		/// </summary>
+		[DispId(1006)] string m_OptGroup { get; set; }
+		[DispId(1007)] string x_OptGroup { get; set; }
+		[DispId(2006)] object o_OptGroup { set; }
 		/// <summary>
 		/// OptDataD(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1010)] double m_OptDataD { get; set; }
-		[DispId(1011)] double x_OptDataD { get; set; }
-		[DispId(2010)] object o_OptDataD { set; }
+		[DispId(1008)] double m_OptDataD { get; set; }
+		[DispId(1009)] double x_OptDataD { get; set; }
+		[DispId(2008)] object o_OptDataD { set; }
 		/// <summary>
 		/// OptDataI(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1012)] int m_OptDataI { get; set; }
-		[DispId(1013)] int x_OptDataI { get; set; }
-		[DispId(2012)] object o_OptDataI { set; }
+		[DispId(1010)] int m_OptDataI { get; set; }
+		[DispId(1011)] int x_OptDataI { get; set; }
+		[DispId(2010)] object o_OptDataI { set; }
+		/// <summary>
+		/// OptName(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1012)] string m_OptName { get; set; }
+		[DispId(1013)] string x_OptName { get; set; }
+		[DispId(2012)] object o_OptName { set; }
 
 		[DispId(10001)] IOptionen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -125,25 +125,25 @@ namespace craftsMgt.Database
 		public object o_OptId { set { _SetI(1, value); } }
 		public string x_OptId { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_OptGroup { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_OptGroup { set { _SetI(2, value); } }
-		public string x_OptGroup { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_OptDataC { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_OptDataC { set { _SetI(2, value); } }
+		public string x_OptDataC { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_OptName { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_OptName { set { _SetI(3, value); } }
-		public string x_OptName { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_OptGroup { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_OptGroup { set { _SetI(3, value); } }
+		public string x_OptGroup { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_OptDataC { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_OptDataC { set { _SetI(4, value); } }
-		public string x_OptDataC { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public double m_OptDataD { get { return (double)_GetI(4); } set { _SetI(4, value); } }
+		public object o_OptDataD { set { _SetI(4, value); } }
+		public double x_OptDataD { get { return (double)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public double m_OptDataD { get { return (double)_GetI(5); } set { _SetI(5, value); } }
-		public object o_OptDataD { set { _SetI(5, value); } }
-		public double x_OptDataD { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
+		public int m_OptDataI { get { return (int)_GetI(5); } set { _SetI(5, value); } }
+		public object o_OptDataI { set { _SetI(5, value); } }
+		public int x_OptDataI { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public int m_OptDataI { get { return (int)_GetI(6); } set { _SetI(6, value); } }
-		public object o_OptDataI { set { _SetI(6, value); } }
-		public int x_OptDataI { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_OptName { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_OptName { set { _SetI(6, value); } }
+		public string x_OptName { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 		#endregion
 
 		#region IOptionen Funktionen
@@ -155,25 +155,25 @@ namespace craftsMgt.Database
 
 	public partial class COptionen_Csv : SqlCsvResult
 	{
-		public COptionen_Csv() : base() { Attach("RecId;OptId;OptGroup;OptName;OptDataC;OptDataD;OptDataI"); }
+		public COptionen_Csv() : base() { Attach("RecId;OptId;OptDataC;OptGroup;OptDataD;OptDataI;OptName"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_OptId { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_OptId { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_OptGroup { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_OptGroup { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_OptDataC { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_OptDataC { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_OptName { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_OptName { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_OptGroup { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_OptGroup { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_OptDataC { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_OptDataC { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public double m_OptDataD { get { return craftsMgtTools.StringToDouble(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_OptDataD { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public double m_OptDataD { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_OptDataD { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public int m_OptDataI { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_OptDataI { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public int m_OptDataI { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_OptDataI { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_OptName { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_OptName { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
 	}
 }
