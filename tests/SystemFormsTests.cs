@@ -147,6 +147,45 @@ namespace craftsTests
       Assert.Equal(new[] { 124 }, m_Bsh.m_Opened);
     }
 
+    // Form 104 (company settings): an edit in grid column 1000 + n writes the field the column shows, field n of the table.
+    [Fact]
+    public void Form104_GridEdits_WriteTheFieldOfTheirColumn()
+    {
+      CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
+      recKg.SeekTo(0);
+      recKg.m_Nr = "01";
+      recKg.Insert();
+      CNummernkreise recNk = m_Db.Nummernkreise();
+      recNk.SeekTo(0);
+      recNk.m_Nr = 1;
+      recNk.Insert();
+      CBelegarten recBa = m_Db.Belegarten();
+      recBa.SeekTo(0);
+      recBa.m_Nr = 30;
+      recBa.Insert();
+
+      Open(104, null);
+      Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page1007\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1002\",\"data\":\"12\"}");   // material surcharge, copied to the others
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1003\",\"data\":\"30\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1007\",\"data\":\"Elektro\"}");
+      Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page2015\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1006\",\"data\":\"Rechnungen\"}");
+      Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page2016\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1003\",\"data\":\"Schlussrechnung\"}");
+
+      Assert.True(recKg.FindFirst("01", 2));
+      Assert.Equal(new object[] { "VhMat", 12.0, "VhLohn", 30.0, "Name", "Elektro" },
+        new object[] { recKg.FieldName(2), recKg.m_VhMat, recKg.FieldName(3), recKg.m_VhLohn, recKg.FieldName(7), recKg.m_Name.Trim() });
+      Assert.Equal(12, recKg.m_VhSonst);
+      recNk.GoTop();
+      Assert.Equal("Rechnungen", recNk.m_Beschr.Trim());
+      Assert.Equal("Beschr", recNk.FieldName(6));
+      recBa.GoTop();
+      Assert.Equal("Schlussrechnung", recBa.m_Beschr.Trim());
+      Assert.Equal("Beschr", recBa.FieldName(3));
+    }
+
     CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz)
     {
       CBelege rec = m_Db.Belege();
