@@ -112,6 +112,11 @@ namespace craftsTests
       Assert.Equal(recLink.m_AmRefKey, recZeile.m_AmRefKey);
       Assert.Equal(1, recZeile.m_AmNr);
       Assert.Equal(6.0, recZeile.m_Wert, 3);
+      // the link grid's column 1007 shows and takes the link's date (field 7)
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1007\",\"data\":\"24.03.2026\"}");
+      Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal("Datum", recLink.FieldName(7));
+      Assert.Equal("24.03.2026", recLink.m_Datum);
       Editor.Close();
     }
 
