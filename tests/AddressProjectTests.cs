@@ -140,6 +140,49 @@ namespace craftsTests
       Assert.Empty(Shown);
     }
 
+    // The grid columns 10NN are field NN: a cell edited in the list writes the field the code names.
+    [Fact]
+    public void GridColumns_SupplierListAndOfferList_WriteTheirFields()
+    {
+      AddUser("Adr_Neu", "Ang_Neu");
+      IAdressen recLief = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+      recLief.SeekTo(0);
+      recLief.m_DESTTYP = " 3";
+      recLief.m_DESTDEBNR = "70001";
+      recLief.m_Name1 = "Rohr AG";
+      recLief.Insert();
+      FormRun Adressen = new FormRun(m_Bsh, 52, null);
+      CVbsDialogParameters Params = new CVbsDialogParameters(Adressen.Module, "Adressstamm");
+      Params.m_Type = " 3";
+      FormRun Lieferanten = new FormRun(m_Bsh, 52, Params);
+      Lieferanten.Form.DATA.SeekTo(recLief.Recno);
+      // 1055: the supplier code the list sorts by (key 5); 1012: the town beside the postcode
+      Lieferanten.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1055\",\"data\":\"RA\"}");
+      Lieferanten.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1012\",\"data\":\"Passau\"}");
+      recLief.Refresh();
+      Assert.Equal("RA", recLief.m_LkzImport);
+      Assert.Equal("Passau", recLief.m_Ort);
+
+      IBelege recAngebot = new CBelege(m_Bsh.CreateRecord("Belegverzeichnis"));
+      recAngebot.SeekTo(0);
+      recAngebot.m_PRJNR = "P100";
+      recAngebot.m_BELEGART = " 8";
+      recAngebot.m_BELEGNR = "1";
+      recAngebot.Insert();
+      CVbsDialogParameters Liste = new CVbsDialogParameters();
+      Liste.m_BelegArt = " 8";
+      FormRun Angebote = new FormRun(m_Bsh, 73, Liste);
+      Angebote.Form.DATA.SeekTo(recAngebot.Recno);
+      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1022\",\"data\":\"1\"}");
+      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1057\",\"data\":\"Dach Nordseite\"}");
+      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1097\",\"data\":\"bar\"}");
+      recAngebot.Refresh();
+      Assert.True(recAngebot.m_FERTIGJN);
+      Assert.Equal("DACH NORDSEITE", recAngebot.m_VORHABEN);   // KeyStr: a sort key text
+      Assert.Equal("bar", recAngebot.m_BEZAHLT);
+      Assert.Empty(Shown);
+    }
+
     [Fact]
     public void Ablage_FileUploadedIntoTheAddressFolder_IsListed()
     {

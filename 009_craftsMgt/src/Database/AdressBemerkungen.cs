@@ -39,23 +39,23 @@ namespace craftsMgt.Database
 		[DispId(1005)] string x_ZNr { get; set; }
 		[DispId(2004)] object o_ZNr { set; }
 		/// <summary>
-		/// Bemerkung(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1006)] string m_Bemerkung { get; set; }
-		[DispId(1007)] string x_Bemerkung { get; set; }
-		[DispId(2006)] object o_Bemerkung { set; }
-		/// <summary>
 		/// DatumAen(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1008)] string m_DatumAen { get; set; }
-		[DispId(1009)] string x_DatumAen { get; set; }
-		[DispId(2008)] object o_DatumAen { set; }
+		[DispId(1006)] string m_DatumAen { get; set; }
+		[DispId(1007)] string x_DatumAen { get; set; }
+		[DispId(2006)] object o_DatumAen { set; }
 		/// <summary>
 		/// DatumAnl(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1010)] string m_DatumAnl { get; set; }
-		[DispId(1011)] string x_DatumAnl { get; set; }
-		[DispId(2010)] object o_DatumAnl { set; }
+		[DispId(1008)] string m_DatumAnl { get; set; }
+		[DispId(1009)] string x_DatumAnl { get; set; }
+		[DispId(2008)] object o_DatumAnl { set; }
+		/// <summary>
+		/// Bemerkung(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1010)] string m_Bemerkung { get; set; }
+		[DispId(1011)] string x_Bemerkung { get; set; }
+		[DispId(2010)] object o_Bemerkung { set; }
 
 		[DispId(10001)] IAdressBemerkungen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -123,17 +123,17 @@ namespace craftsMgt.Database
 		public object o_ZNr { set { _SetI(2, value); } }
 		public string x_ZNr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Bemerkung { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Bemerkung { set { _SetI(3, value); } }
-		public string x_Bemerkung { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_DatumAen { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_DatumAen { set { _SetI(3, value); } }
+		public string x_DatumAen { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_DatumAen { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_DatumAen { set { _SetI(4, value); } }
-		public string x_DatumAen { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_DatumAnl { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_DatumAnl { set { _SetI(4, value); } }
+		public string x_DatumAnl { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_DatumAnl { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_DatumAnl { set { _SetI(5, value); } }
-		public string x_DatumAnl { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Bemerkung { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Bemerkung { set { _SetI(5, value); } }
+		public string x_Bemerkung { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 		#endregion
 
 		#region IAdressBemerkungen Funktionen
@@ -145,7 +145,7 @@ namespace craftsMgt.Database
 
 	public partial class CAdressBemerkungen_Csv : SqlCsvResult
 	{
-		public CAdressBemerkungen_Csv() : base() { Attach("RecId;AdrNr;ZNr;Bemerkung;DatumAen;DatumAnl"); }
+		public CAdressBemerkungen_Csv() : base() { Attach("RecId;AdrNr;ZNr;DatumAen;DatumAnl;Bemerkung"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_AdrNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_AdrNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -153,14 +153,14 @@ namespace craftsMgt.Database
 		public string m_ZNr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_ZNr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Bemerkung { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Bemerkung { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_DatumAen { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_DatumAen { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_DatumAen { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_DatumAen { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_DatumAnl { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_DatumAnl { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_DatumAnl { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_DatumAnl { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Bemerkung { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Bemerkung { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 	}
 }

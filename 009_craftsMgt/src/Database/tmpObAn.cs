@@ -39,23 +39,23 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_ObjIdent { get; set; }
 		[DispId(2004)] object o_ObjIdent { set; }
 		/// <summary>
+		/// ObjBez1(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1006)] string m_ObjBez1 { get; set; }
+		[DispId(1007)] string x_ObjBez1 { get; set; }
+		[DispId(2006)] object o_ObjBez1 { set; }
+		/// <summary>
+		/// ObjBez2(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1008)] string m_ObjBez2 { get; set; }
+		[DispId(1009)] string x_ObjBez2 { get; set; }
+		[DispId(2008)] object o_ObjBez2 { set; }
+		/// <summary>
 		/// AnlIdent(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1006)] int m_AnlIdent { get; set; }
-		[DispId(1007)] int x_AnlIdent { get; set; }
-		[DispId(2006)] object o_AnlIdent { set; }
-		/// <summary>
-		/// AnlBez1(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1008)] string m_AnlBez1 { get; set; }
-		[DispId(1009)] string x_AnlBez1 { get; set; }
-		[DispId(2008)] object o_AnlBez1 { set; }
-		/// <summary>
-		/// AnlBez2(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1010)] string m_AnlBez2 { get; set; }
-		[DispId(1011)] string x_AnlBez2 { get; set; }
-		[DispId(2010)] object o_AnlBez2 { set; }
+		[DispId(1010)] int m_AnlIdent { get; set; }
+		[DispId(1011)] int x_AnlIdent { get; set; }
+		[DispId(2010)] object o_AnlIdent { set; }
 		/// <summary>
 		/// AnlNr(C,20,0) SQL: varchar(20)
 		/// </summary>
@@ -63,23 +63,23 @@ namespace craftsMgt.Database
 		[DispId(1013)] string x_AnlNr { get; set; }
 		[DispId(2012)] object o_AnlNr { set; }
 		/// <summary>
+		/// AnlBez1(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_AnlBez1 { get; set; }
+		[DispId(1015)] string x_AnlBez1 { get; set; }
+		[DispId(2014)] object o_AnlBez1 { set; }
+		/// <summary>
+		/// AnlBez2(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1016)] string m_AnlBez2 { get; set; }
+		[DispId(1017)] string x_AnlBez2 { get; set; }
+		[DispId(2016)] object o_AnlBez2 { set; }
+		/// <summary>
 		/// Mieter(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1014)] string m_Mieter { get; set; }
-		[DispId(1015)] string x_Mieter { get; set; }
-		[DispId(2014)] object o_Mieter { set; }
-		/// <summary>
-		/// ObjBez1(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1016)] string m_ObjBez1 { get; set; }
-		[DispId(1017)] string x_ObjBez1 { get; set; }
-		[DispId(2016)] object o_ObjBez1 { set; }
-		/// <summary>
-		/// ObjBez2(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1018)] string m_ObjBez2 { get; set; }
-		[DispId(1019)] string x_ObjBez2 { get; set; }
-		[DispId(2018)] object o_ObjBez2 { set; }
+		[DispId(1018)] string m_Mieter { get; set; }
+		[DispId(1019)] string x_Mieter { get; set; }
+		[DispId(2018)] object o_Mieter { set; }
 		/// <summary>
 		/// ObjNr(C,20,0) SQL: varchar(20)
 		/// </summary>
@@ -171,33 +171,33 @@ namespace craftsMgt.Database
 		public object o_ObjIdent { set { _SetI(2, value); } }
 		public int x_ObjIdent { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public int m_AnlIdent { get { return (int)_GetI(3); } set { _SetI(3, value); } }
-		public object o_AnlIdent { set { _SetI(3, value); } }
-		public int x_AnlIdent { get { return (int)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_ObjBez1 { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_ObjBez1 { set { _SetI(3, value); } }
+		public string x_ObjBez1 { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_AnlBez1 { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_AnlBez1 { set { _SetI(4, value); } }
-		public string x_AnlBez1 { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_ObjBez2 { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_ObjBez2 { set { _SetI(4, value); } }
+		public string x_ObjBez2 { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_AnlBez2 { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_AnlBez2 { set { _SetI(5, value); } }
-		public string x_AnlBez2 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public int m_AnlIdent { get { return (int)_GetI(5); } set { _SetI(5, value); } }
+		public object o_AnlIdent { set { _SetI(5, value); } }
+		public int x_AnlIdent { get { return (int)_xGetI(5); } set { _xSetI(5, value); } }
 
 		public string m_AnlNr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_AnlNr { set { _SetI(6, value); } }
 		public string x_AnlNr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Mieter { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Mieter { set { _SetI(7, value); } }
-		public string x_Mieter { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_AnlBez1 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_AnlBez1 { set { _SetI(7, value); } }
+		public string x_AnlBez1 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_ObjBez1 { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_ObjBez1 { set { _SetI(8, value); } }
-		public string x_ObjBez1 { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_AnlBez2 { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_AnlBez2 { set { _SetI(8, value); } }
+		public string x_AnlBez2 { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_ObjBez2 { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_ObjBez2 { set { _SetI(9, value); } }
-		public string x_ObjBez2 { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_Mieter { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Mieter { set { _SetI(9, value); } }
+		public string x_Mieter { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_ObjNr { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_ObjNr { set { _SetI(10, value); } }
@@ -225,7 +225,7 @@ namespace craftsMgt.Database
 
 	public partial class CtmpObAn_Csv : SqlCsvResult
 	{
-		public CtmpObAn_Csv() : base() { Attach("RecId;KdNr;ObjIdent;AnlIdent;AnlBez1;AnlBez2;AnlNr;Mieter;ObjBez1;ObjBez2;ObjNr;RDatum;Standort;WDatum"); }
+		public CtmpObAn_Csv() : base() { Attach("RecId;KdNr;ObjIdent;ObjBez1;ObjBez2;AnlIdent;AnlNr;AnlBez1;AnlBez2;Mieter;ObjNr;RDatum;Standort;WDatum"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_KdNr { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_KdNr { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -233,26 +233,26 @@ namespace craftsMgt.Database
 		public int m_ObjIdent { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ObjIdent { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public int m_AnlIdent { get { return craftsMgtTools.StringToInt(getFieldValue(3)); } set { setFieldValue(3, craftsMgtTools.ObjectToString(value)); } }
-		public string core_AnlIdent { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_ObjBez1 { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_ObjBez1 { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_AnlBez1 { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_AnlBez1 { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_ObjBez2 { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_ObjBez2 { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_AnlBez2 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_AnlBez2 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public int m_AnlIdent { get { return craftsMgtTools.StringToInt(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.ObjectToString(value)); } }
+		public string core_AnlIdent { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 		public string m_AnlNr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_AnlNr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Mieter { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Mieter { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_AnlBez1 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_AnlBez1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_ObjBez1 { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_ObjBez1 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_AnlBez2 { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_AnlBez2 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_ObjBez2 { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_ObjBez2 { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_Mieter { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_Mieter { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_ObjNr { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_ObjNr { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
