@@ -39,83 +39,83 @@ namespace craftsMgt.Database
 		[DispId(1005)] string x_Konto { get; set; }
 		[DispId(2004)] object o_Konto { set; }
 		/// <summary>
-		/// Name(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1006)] string m_Name { get; set; }
-		[DispId(1007)] string x_Name { get; set; }
-		[DispId(2006)] object o_Name { set; }
-		/// <summary>
-		/// AutoKonto(C,8,0) SQL: varchar(8)
-		/// </summary>
-		[DispId(1008)] string m_AutoKonto { get; set; }
-		[DispId(1009)] string x_AutoKonto { get; set; }
-		[DispId(2008)] object o_AutoKonto { set; }
-		/// <summary>
-		/// BilZeile(C,4,0) SQL: varchar(4)
-		/// </summary>
-		[DispId(1010)] string m_BilZeile { get; set; }
-		[DispId(1011)] string x_BilZeile { get; set; }
-		[DispId(2010)] object o_BilZeile { set; }
-		/// <summary>
-		/// KzUst(C,1,0) SQL: varchar(1)
-		/// </summary>
-		[DispId(1012)] string m_KzUst { get; set; }
-		[DispId(1013)] string x_KzUst { get; set; }
-		[DispId(2012)] object o_KzUst { set; }
-		/// <summary>
 		/// Schl(C,3,0) SQL: varchar(3)
 		/// </summary>
-		[DispId(1014)] string m_Schl { get; set; }
-		[DispId(1015)] string x_Schl { get; set; }
-		[DispId(2014)] object o_Schl { set; }
-		/// <summary>
-		/// DstKonto(C,8,0) SQL: varchar(8)
-		/// </summary>
-		[DispId(1016)] string m_DstKonto { get; set; }
-		[DispId(1017)] string x_DstKonto { get; set; }
-		[DispId(2016)] object o_DstKonto { set; }
-		/// <summary>
-		/// AutoSatz(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1018)] double m_AutoSatz { get; set; }
-		[DispId(1019)] double x_AutoSatz { get; set; }
-		[DispId(2018)] object o_AutoSatz { set; }
-		/// <summary>
-		/// KzKasse(C,1,0) SQL: varchar(1)
-		/// </summary>
-		[DispId(1020)] string m_KzKasse { get; set; }
-		[DispId(1021)] string x_KzKasse { get; set; }
-		[DispId(2020)] object o_KzKasse { set; }
-		/// <summary>
-		/// KzPrj(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1022)] int m_KzPrj { get; set; }
-		[DispId(1023)] int x_KzPrj { get; set; }
-		[DispId(2022)] object o_KzPrj { set; }
+		[DispId(1006)] string m_Schl { get; set; }
+		[DispId(1007)] string x_Schl { get; set; }
+		[DispId(2006)] object o_Schl { set; }
 		/// <summary>
 		/// Passiv(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1024)] bool m_Passiv { get; set; }
-		[DispId(1025)] bool x_Passiv { get; set; }
-		[DispId(2024)] object o_Passiv { set; }
+		[DispId(1008)] bool m_Passiv { get; set; }
+		[DispId(1009)] bool x_Passiv { get; set; }
+		[DispId(2008)] object o_Passiv { set; }
 		/// <summary>
-		/// SchlDatev(C,3,0) SQL: varchar(3)
+		/// Name(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1026)] string m_SchlDatev { get; set; }
-		[DispId(1027)] string x_SchlDatev { get; set; }
-		[DispId(2026)] object o_SchlDatev { set; }
+		[DispId(1010)] string m_Name { get; set; }
+		[DispId(1011)] string x_Name { get; set; }
+		[DispId(2010)] object o_Name { set; }
+		/// <summary>
+		/// AutoKonto(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1012)] string m_AutoKonto { get; set; }
+		[DispId(1013)] string x_AutoKonto { get; set; }
+		[DispId(2012)] object o_AutoKonto { set; }
+		/// <summary>
+		/// AutoSatz(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1014)] double m_AutoSatz { get; set; }
+		[DispId(1015)] double x_AutoSatz { get; set; }
+		[DispId(2014)] object o_AutoSatz { set; }
+		/// <summary>
+		/// KzKasse(C,1,0) SQL: varchar(1)
+		/// </summary>
+		[DispId(1016)] string m_KzKasse { get; set; }
+		[DispId(1017)] string x_KzKasse { get; set; }
+		[DispId(2016)] object o_KzKasse { set; }
 		/// <summary>
 		/// UstSeite(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1028)] string m_UstSeite { get; set; }
-		[DispId(1029)] string x_UstSeite { get; set; }
-		[DispId(2028)] object o_UstSeite { set; }
+		[DispId(1018)] string m_UstSeite { get; set; }
+		[DispId(1019)] string x_UstSeite { get; set; }
+		[DispId(2018)] object o_UstSeite { set; }
 		/// <summary>
 		/// UstSpalte(C,4,0) SQL: varchar(4)
 		/// </summary>
-		[DispId(1030)] string m_UstSpalte { get; set; }
-		[DispId(1031)] string x_UstSpalte { get; set; }
-		[DispId(2030)] object o_UstSpalte { set; }
+		[DispId(1020)] string m_UstSpalte { get; set; }
+		[DispId(1021)] string x_UstSpalte { get; set; }
+		[DispId(2020)] object o_UstSpalte { set; }
+		/// <summary>
+		/// BilZeile(C,4,0) SQL: varchar(4)
+		/// </summary>
+		[DispId(1022)] string m_BilZeile { get; set; }
+		[DispId(1023)] string x_BilZeile { get; set; }
+		[DispId(2022)] object o_BilZeile { set; }
+		/// <summary>
+		/// KzUst(C,1,0) SQL: varchar(1)
+		/// </summary>
+		[DispId(1024)] string m_KzUst { get; set; }
+		[DispId(1025)] string x_KzUst { get; set; }
+		[DispId(2024)] object o_KzUst { set; }
+		/// <summary>
+		/// DstKonto(C,8,0) SQL: varchar(8)
+		/// </summary>
+		[DispId(1026)] string m_DstKonto { get; set; }
+		[DispId(1027)] string x_DstKonto { get; set; }
+		[DispId(2026)] object o_DstKonto { set; }
+		/// <summary>
+		/// SchlDatev(C,3,0) SQL: varchar(3)
+		/// </summary>
+		[DispId(1028)] string m_SchlDatev { get; set; }
+		[DispId(1029)] string x_SchlDatev { get; set; }
+		[DispId(2028)] object o_SchlDatev { set; }
+		/// <summary>
+		/// KzPrj(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1030)] int m_KzPrj { get; set; }
+		[DispId(1031)] int x_KzPrj { get; set; }
+		[DispId(2030)] object o_KzPrj { set; }
 		/// <summary>
 		/// VkzDatev(N,8,0) SQL: numeric(8,0)
 		/// </summary>
@@ -189,57 +189,57 @@ namespace craftsMgt.Database
 		public object o_Konto { set { _SetI(2, value); } }
 		public string x_Konto { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_Name { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_Name { set { _SetI(3, value); } }
-		public string x_Name { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_Schl { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Schl { set { _SetI(3, value); } }
+		public string x_Schl { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_AutoKonto { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_AutoKonto { set { _SetI(4, value); } }
-		public string x_AutoKonto { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public bool m_Passiv { get { return (bool)_GetI(4); } set { _SetI(4, value); } }
+		public object o_Passiv { set { _SetI(4, value); } }
+		public bool x_Passiv { get { return (bool)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_BilZeile { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_BilZeile { set { _SetI(5, value); } }
-		public string x_BilZeile { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Name { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Name { set { _SetI(5, value); } }
+		public string x_Name { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_KzUst { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_KzUst { set { _SetI(6, value); } }
-		public string x_KzUst { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_AutoKonto { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_AutoKonto { set { _SetI(6, value); } }
+		public string x_AutoKonto { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Schl { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Schl { set { _SetI(7, value); } }
-		public string x_Schl { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public double m_AutoSatz { get { return (double)_GetI(7); } set { _SetI(7, value); } }
+		public object o_AutoSatz { set { _SetI(7, value); } }
+		public double x_AutoSatz { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_DstKonto { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_DstKonto { set { _SetI(8, value); } }
-		public string x_DstKonto { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_KzKasse { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_KzKasse { set { _SetI(8, value); } }
+		public string x_KzKasse { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public double m_AutoSatz { get { return (double)_GetI(9); } set { _SetI(9, value); } }
-		public object o_AutoSatz { set { _SetI(9, value); } }
-		public double x_AutoSatz { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_UstSeite { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_UstSeite { set { _SetI(9, value); } }
+		public string x_UstSeite { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_KzKasse { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_KzKasse { set { _SetI(10, value); } }
-		public string x_KzKasse { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_UstSpalte { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_UstSpalte { set { _SetI(10, value); } }
+		public string x_UstSpalte { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public int m_KzPrj { get { return (int)_GetI(11); } set { _SetI(11, value); } }
-		public object o_KzPrj { set { _SetI(11, value); } }
-		public int x_KzPrj { get { return (int)_xGetI(11); } set { _xSetI(11, value); } }
+		public string m_BilZeile { get { return (string)_GetI(11); } set { _SetI(11, value); } }
+		public object o_BilZeile { set { _SetI(11, value); } }
+		public string x_BilZeile { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public bool m_Passiv { get { return (bool)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Passiv { set { _SetI(12, value); } }
-		public bool x_Passiv { get { return (bool)_xGetI(12); } set { _xSetI(12, value); } }
+		public string m_KzUst { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_KzUst { set { _SetI(12, value); } }
+		public string x_KzUst { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public string m_SchlDatev { get { return (string)_GetI(13); } set { _SetI(13, value); } }
-		public object o_SchlDatev { set { _SetI(13, value); } }
-		public string x_SchlDatev { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_DstKonto { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_DstKonto { set { _SetI(13, value); } }
+		public string x_DstKonto { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public string m_UstSeite { get { return (string)_GetI(14); } set { _SetI(14, value); } }
-		public object o_UstSeite { set { _SetI(14, value); } }
-		public string x_UstSeite { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_SchlDatev { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_SchlDatev { set { _SetI(14, value); } }
+		public string x_SchlDatev { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public string m_UstSpalte { get { return (string)_GetI(15); } set { _SetI(15, value); } }
-		public object o_UstSpalte { set { _SetI(15, value); } }
-		public string x_UstSpalte { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+		public int m_KzPrj { get { return (int)_GetI(15); } set { _SetI(15, value); } }
+		public object o_KzPrj { set { _SetI(15, value); } }
+		public int x_KzPrj { get { return (int)_xGetI(15); } set { _xSetI(15, value); } }
 
 		public int m_VkzDatev { get { return (int)_GetI(16); } set { _SetI(16, value); } }
 		public object o_VkzDatev { set { _SetI(16, value); } }
@@ -255,7 +255,7 @@ namespace craftsMgt.Database
 
 	public partial class CKontenplan_Csv : SqlCsvResult
 	{
-		public CKontenplan_Csv() : base() { Attach("RecId;Typ;Konto;Name;AutoKonto;BilZeile;KzUst;Schl;DstKonto;AutoSatz;KzKasse;KzPrj;Passiv;SchlDatev;UstSeite;UstSpalte;VkzDatev"); }
+		public CKontenplan_Csv() : base() { Attach("RecId;Typ;Konto;Schl;Passiv;Name;AutoKonto;AutoSatz;KzKasse;UstSeite;UstSpalte;BilZeile;KzUst;DstKonto;SchlDatev;KzPrj;VkzDatev"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Typ { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Typ { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -263,44 +263,44 @@ namespace craftsMgt.Database
 		public string m_Konto { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
 		public string core_Konto { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_Name { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_Name { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_Schl { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Schl { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_AutoKonto { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_AutoKonto { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public bool m_Passiv { get { return craftsMgtTools.StringToBool(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Passiv { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_BilZeile { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_BilZeile { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Name { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Name { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_KzUst { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_KzUst { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_AutoKonto { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_AutoKonto { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Schl { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Schl { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public double m_AutoSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_AutoSatz { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_DstKonto { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_DstKonto { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_KzKasse { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_KzKasse { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public double m_AutoSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_AutoSatz { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_UstSeite { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_UstSeite { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_KzKasse { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_KzKasse { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_UstSpalte { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_UstSpalte { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public int m_KzPrj { get { return craftsMgtTools.StringToInt(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.ObjectToString(value)); } }
-		public string core_KzPrj { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public string m_BilZeile { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
+		public string core_BilZeile { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public bool m_Passiv { get { return craftsMgtTools.StringToBool(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Passiv { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public string m_KzUst { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_KzUst { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public string m_SchlDatev { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
-		public string core_SchlDatev { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_DstKonto { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_DstKonto { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public string m_UstSeite { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
-		public string core_UstSeite { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_SchlDatev { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_SchlDatev { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public string m_UstSpalte { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
-		public string core_UstSpalte { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public int m_KzPrj { get { return craftsMgtTools.StringToInt(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
+		public string core_KzPrj { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
 		public int m_VkzDatev { get { return craftsMgtTools.StringToInt(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
 		public string core_VkzDatev { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
