@@ -133,6 +133,10 @@ namespace craftsTests
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      // the part's effort and active flag, edited in the columns that show them
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1013\",\"data\":\"2,5\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1015\",\"data\":\"0\"}");
+      Assert.Matches("\"C1003\":\"002\",[^}]*\"C1013\":\"2,5000\",\"C1014\":\"\",\"C1015\":\"0\"", Page(Run));
       Run.Close();
 
       CStammPakete rec = m_Db.StammPakete();
@@ -143,6 +147,8 @@ namespace craftsTests
       Assert.Equal("001 4711", rec.m_LfdNr + " " + rec.m_ArtNr);
       rec.GoNext();
       Assert.Equal("002 4712", rec.m_LfdNr + " " + rec.m_ArtNr);
+      Assert.Equal(2.5, rec.m_Aufwand);
+      Assert.False(rec.m_KzAktiv);
     }
 
     [Fact]
@@ -160,11 +166,77 @@ namespace craftsTests
       };
       FormRun Run = new FormRun(m_Bsh, 65, null);
       Run.Send(Post("OnCmdInsert"));
-      Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1004\",\"data\":\"3400\"}");   // stock account
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1006\",\"data\":\"3400\"}");   // stock account
       Run.Close();
 
       Assert.Equal("3400", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4711"));
       Assert.Equal("", new LiefWaGru(m_Bsh).GetLiefWaKonto("01", "4712"));
+    }
+
+    // a grid message of the column with the text
+    static string Column(string bsMsg, string bsControl, string bsColumn, string bsText)
+    {
+      return "{\"msg\":\"" + bsMsg + "\",\"control\":\"" + bsControl + "\",\"column\":\"" + bsColumn + "\",\"data\":\"" + bsText + "\"}";
+    }
+
+    [Fact]
+    public void Form67_DiscountGroup_TextFactorAndModeInTheColumnsThatShowThem()
+    {
+      AddUser("Stamm_Neu");
+      m_Bsh.m_User[66] = Neu =>
+      {
+        Neu.Send(Validate("SubForm_C2001", "01"));
+        Neu.Send(Validate("SubForm_C2002", "R1"));
+        Neu.Send(Post("OnCmdAccept"));
+      };
+      FormRun Run = new FormRun(m_Bsh, 67, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send(Column("onValidate", "DATA", "1004", "Kupfer"));
+      Run.Send(Column("onValidate", "DATA", "1005", "0,85"));
+      Run.Send(Column("onValidate", "DATA", "1007", "2"));     // factor: discount 15 %
+      Assert.Matches("\"C1004\":\"Kupfer\",\"C1005\":\"0,85\",[^}]*\"C1007\":\"2\"", Page(Run));
+      Run.Close();
+
+      CRabWaGruppen rec = m_Db.RabWaGruppen();
+      Assert.True(rec.FindFirst("R01R1", 5));
+      Assert.Equal("Kupfer", rec.m_TEXT);
+      Assert.Equal(15, rec.m_WERT2, 6);
+    }
+
+    [Fact]
+    public void Form68_SortColumns_ShowTheFieldsOfTheirKeys()
+    {
+      AddUser();
+      CStammpositionen rec = AddTeil("4711", "Rohr", 10);
+      rec.m_Wargru = "ROHR";
+      rec.m_Rabgru = "R1";
+      rec.m_EANcode = "4000000000017";
+      rec.Update();
+      FormRun Run = new FormRun(m_Bsh, 68, null);
+      int nVorher = Page(Run).Length;
+      Run.Send("{\"msg\":\"onHdrClick\",\"control\":\"DATA\",\"column\":\"1021\"}");   // key 3: goods group
+      string bsSeite = Page(Run).Substring(nVorher);
+      Run.Close();
+      Assert.Contains("\"number\":\"1021\"", bsSeite);
+      Assert.Matches("\"C1021\":\"ROHR\",\"C1022\":\"R1\",[^}]*\"C1055\":\"4000000000017\"", bsSeite);
+    }
+
+    [Fact]
+    public void Form1106_JournalColumns_WriteTheFieldsTheyShow()
+    {
+      AddUser("Lager");
+      m_Bsh.m_Inputs.Enqueue("LAGER1");
+      FormRun Run = new FormRun(m_Bsh, 1106, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send(Column("onValidate", "DATA", "1004", "BK1"));   // posting journal
+      Run.Send(Column("onValidate", "DATA", "1006", "01"));    // supplier
+      Run.Send(Column("onValidate", "DATA", "1007", "P1"));    // project
+      Assert.Matches("\"C1004\":\"BK1\",[^}]*\"C1006\":\"01\",\"C1007\":\"P1\"", Page(Run));
+      Run.Close();
+
+      CArtikelKladdenKopf rec = m_Db.ArtikelKladdenKopf();
+      Assert.True(rec.FindFirst("LAGER1", 6));
+      Assert.Equal("BK1 01 P1", rec.m_BuchKladde.Trim() + " " + rec.m_Lkz + " " + rec.m_PrjNr.Trim());
     }
 
     [Fact]
@@ -252,6 +324,22 @@ namespace craftsTests
       Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
       rec.GoNext();
       Assert.NotEqual("1".PadRight(15), rec.m_NRHW);
+    }
+
+    [Fact]
+    public void Form1123_ArticleNumberTypedInTheGrid_FillsThePosition()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      FormRun Run = NeueBestellung();
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send(Column("onValidate", "DATA", "1004", "014711"));
+      Assert.Matches("\"C1004\":\"014711 *\"", Page(Run));
+      Run.Close();
+
+      CBestellpositionen rec = m_Db.Bestellpositionen();
+      Assert.True(rec.FindFirst("1".PadRight(15), 15));
+      Assert.Equal("014711 Rohr", rec.m_ARTNRHWP.Trim() + " " + rec.m_TEXT1);
     }
 
     [Fact]

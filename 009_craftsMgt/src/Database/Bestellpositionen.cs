@@ -45,17 +45,17 @@ namespace craftsMgt.Database
 		[DispId(1007)] string x_PosTyp { get; set; }
 		[DispId(2006)] object o_PosTyp { set; }
 		/// <summary>
-		/// POSNRGH(C,10,0) SQL: varchar(10)
-		/// </summary>
-		[DispId(1008)] string m_POSNRGH { get; set; }
-		[DispId(1009)] string x_POSNRGH { get; set; }
-		[DispId(2008)] object o_POSNRGH { set; }
-		/// <summary>
 		/// ARTNRHWP(C,20,0) SQL: varchar(20)
 		/// </summary>
-		[DispId(1010)] string m_ARTNRHWP { get; set; }
-		[DispId(1011)] string x_ARTNRHWP { get; set; }
-		[DispId(2010)] object o_ARTNRHWP { set; }
+		[DispId(1008)] string m_ARTNRHWP { get; set; }
+		[DispId(1009)] string x_ARTNRHWP { get; set; }
+		[DispId(2008)] object o_ARTNRHWP { set; }
+		/// <summary>
+		/// POSNRGH(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1010)] string m_POSNRGH { get; set; }
+		[DispId(1011)] string x_POSNRGH { get; set; }
+		[DispId(2010)] object o_POSNRGH { set; }
 		/// <summary>
 		/// LVNR(C,20,0) SQL: varchar(20)
 		/// </summary>
@@ -223,13 +223,13 @@ namespace craftsMgt.Database
 		public object o_PosTyp { set { _SetI(3, value); } }
 		public string x_PosTyp { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_POSNRGH { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_POSNRGH { set { _SetI(4, value); } }
-		public string x_POSNRGH { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_ARTNRHWP { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_ARTNRHWP { set { _SetI(4, value); } }
+		public string x_ARTNRHWP { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_ARTNRHWP { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_ARTNRHWP { set { _SetI(5, value); } }
-		public string x_ARTNRHWP { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_POSNRGH { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_POSNRGH { set { _SetI(5, value); } }
+		public string x_POSNRGH { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
 		public string m_LVNR { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_LVNR { set { _SetI(6, value); } }
@@ -305,7 +305,7 @@ namespace craftsMgt.Database
 
 	public partial class CBestellpositionen_Csv : SqlCsvResult
 	{
-		public CBestellpositionen_Csv() : base() { Attach("RecId;NRHW;POSNRHW;PosTyp;POSNRGH;ARTNRHWP;LVNR;ARTNR;Alternativ;BRUTTO;KzLager;ME;MENGE;NETTO;PE;PreisKz;RAB1;RAB2;TEXT1;TEXT2;Vorbehalt;ZuschlTyp"); }
+		public CBestellpositionen_Csv() : base() { Attach("RecId;NRHW;POSNRHW;PosTyp;ARTNRHWP;POSNRGH;LVNR;ARTNR;Alternativ;BRUTTO;KzLager;ME;MENGE;NETTO;PE;PreisKz;RAB1;RAB2;TEXT1;TEXT2;Vorbehalt;ZuschlTyp"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_NRHW { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_NRHW { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -316,11 +316,11 @@ namespace craftsMgt.Database
 		public string m_PosTyp { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_PosTyp { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_POSNRGH { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_POSNRGH { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_ARTNRHWP { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_ARTNRHWP { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_ARTNRHWP { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_ARTNRHWP { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_POSNRGH { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_POSNRGH { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 		public string m_LVNR { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_LVNR { get { return getFieldValue(6); } set { setFieldValue(6, value); } }

@@ -45,35 +45,35 @@ namespace craftsMgt.Database
 		[DispId(1007)] string x_IDENT { get; set; }
 		[DispId(2006)] object o_IDENT { set; }
 		/// <summary>
-		/// LgKto(C,15,0) SQL: varchar(15)
-		/// </summary>
-		[DispId(1008)] string m_LgKto { get; set; }
-		[DispId(1009)] string x_LgKto { get; set; }
-		[DispId(2008)] object o_LgKto { set; }
-		/// <summary>
-		/// LgKtoNF(C,15,0) SQL: varchar(15)
-		/// </summary>
-		[DispId(1010)] string m_LgKtoNF { get; set; }
-		[DispId(1011)] string x_LgKtoNF { get; set; }
-		[DispId(2010)] object o_LgKtoNF { set; }
-		/// <summary>
-		/// OPTION1(N,8,0) SQL: numeric(8,0)
-		/// </summary>
-		[DispId(1012)] int m_OPTION1 { get; set; }
-		[DispId(1013)] int x_OPTION1 { get; set; }
-		[DispId(2012)] object o_OPTION1 { set; }
-		/// <summary>
 		/// TEXT(C,254,0) SQL: varchar(254)
 		/// </summary>
-		[DispId(1014)] string m_TEXT { get; set; }
-		[DispId(1015)] string x_TEXT { get; set; }
-		[DispId(2014)] object o_TEXT { set; }
+		[DispId(1008)] string m_TEXT { get; set; }
+		[DispId(1009)] string x_TEXT { get; set; }
+		[DispId(2008)] object o_TEXT { set; }
 		/// <summary>
 		/// WERT1(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1016)] double m_WERT1 { get; set; }
-		[DispId(1017)] double x_WERT1 { get; set; }
-		[DispId(2016)] object o_WERT1 { set; }
+		[DispId(1010)] double m_WERT1 { get; set; }
+		[DispId(1011)] double x_WERT1 { get; set; }
+		[DispId(2010)] object o_WERT1 { set; }
+		/// <summary>
+		/// LgKto(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1012)] string m_LgKto { get; set; }
+		[DispId(1013)] string x_LgKto { get; set; }
+		[DispId(2012)] object o_LgKto { set; }
+		/// <summary>
+		/// OPTION1(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1014)] int m_OPTION1 { get; set; }
+		[DispId(1015)] int x_OPTION1 { get; set; }
+		[DispId(2014)] object o_OPTION1 { set; }
+		/// <summary>
+		/// LgKtoNF(C,15,0) SQL: varchar(15)
+		/// </summary>
+		[DispId(1016)] string m_LgKtoNF { get; set; }
+		[DispId(1017)] string x_LgKtoNF { get; set; }
+		[DispId(2016)] object o_LgKtoNF { set; }
 		/// <summary>
 		/// WERT2(N,15,2) SQL: numeric(15,2)
 		/// </summary>
@@ -151,25 +151,25 @@ namespace craftsMgt.Database
 		public object o_IDENT { set { _SetI(3, value); } }
 		public string x_IDENT { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 
-		public string m_LgKto { get { return (string)_GetI(4); } set { _SetI(4, value); } }
-		public object o_LgKto { set { _SetI(4, value); } }
-		public string x_LgKto { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
+		public string m_TEXT { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_TEXT { set { _SetI(4, value); } }
+		public string x_TEXT { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_LgKtoNF { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_LgKtoNF { set { _SetI(5, value); } }
-		public string x_LgKtoNF { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public double m_WERT1 { get { return (double)_GetI(5); } set { _SetI(5, value); } }
+		public object o_WERT1 { set { _SetI(5, value); } }
+		public double x_WERT1 { get { return (double)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public int m_OPTION1 { get { return (int)_GetI(6); } set { _SetI(6, value); } }
-		public object o_OPTION1 { set { _SetI(6, value); } }
-		public int x_OPTION1 { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_LgKto { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_LgKto { set { _SetI(6, value); } }
+		public string x_LgKto { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_TEXT { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_TEXT { set { _SetI(7, value); } }
-		public string x_TEXT { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public int m_OPTION1 { get { return (int)_GetI(7); } set { _SetI(7, value); } }
+		public object o_OPTION1 { set { _SetI(7, value); } }
+		public int x_OPTION1 { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public double m_WERT1 { get { return (double)_GetI(8); } set { _SetI(8, value); } }
-		public object o_WERT1 { set { _SetI(8, value); } }
-		public double x_WERT1 { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_LgKtoNF { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_LgKtoNF { set { _SetI(8, value); } }
+		public string x_LgKtoNF { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public double m_WERT2 { get { return (double)_GetI(9); } set { _SetI(9, value); } }
 		public object o_WERT2 { set { _SetI(9, value); } }
@@ -185,7 +185,7 @@ namespace craftsMgt.Database
 
 	public partial class CRabWaGruppen_Csv : SqlCsvResult
 	{
-		public CRabWaGruppen_Csv() : base() { Attach("RecId;BEREICH;LKZ;IDENT;LgKto;LgKtoNF;OPTION1;TEXT;WERT1;WERT2"); }
+		public CRabWaGruppen_Csv() : base() { Attach("RecId;BEREICH;LKZ;IDENT;TEXT;WERT1;LgKto;OPTION1;LgKtoNF;WERT2"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_BEREICH { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_BEREICH { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -196,20 +196,20 @@ namespace craftsMgt.Database
 		public string m_IDENT { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_IDENT { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
-		public string m_LgKto { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
-		public string core_LgKto { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
+		public string m_TEXT { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_TEXT { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_LgKtoNF { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_LgKtoNF { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public double m_WERT1 { get { return craftsMgtTools.StringToDouble(getFieldValue(5)); } set { setFieldValue(5, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_WERT1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public int m_OPTION1 { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
-		public string core_OPTION1 { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_LgKto { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_LgKto { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_TEXT { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_TEXT { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public int m_OPTION1 { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
+		public string core_OPTION1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public double m_WERT1 { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_WERT1 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_LgKtoNF { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_LgKtoNF { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public double m_WERT2 { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_WERT2 { get { return getFieldValue(9); } set { setFieldValue(9, value); } }

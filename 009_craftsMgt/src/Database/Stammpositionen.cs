@@ -51,113 +51,113 @@ namespace craftsMgt.Database
 		[DispId(1009)] string x_Bez1 { get; set; }
 		[DispId(2008)] object o_Bez1 { set; }
 		/// <summary>
-		/// Wargru(C,6,0) SQL: varchar(6)
-		/// </summary>
-		[DispId(1010)] string m_Wargru { get; set; }
-		[DispId(1011)] string x_Wargru { get; set; }
-		[DispId(2010)] object o_Wargru { set; }
-		/// <summary>
-		/// EANcode(C,14,0) SQL: varchar(14)
-		/// </summary>
-		[DispId(1012)] string m_EANcode { get; set; }
-		[DispId(1013)] string x_EANcode { get; set; }
-		[DispId(2012)] object o_EANcode { set; }
-		/// <summary>
 		/// Lkzlager(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1014)] string m_Lkzlager { get; set; }
-		[DispId(1015)] string x_Lkzlager { get; set; }
-		[DispId(2014)] object o_Lkzlager { set; }
+		[DispId(1010)] string m_Lkzlager { get; set; }
+		[DispId(1011)] string x_Lkzlager { get; set; }
+		[DispId(2010)] object o_Lkzlager { set; }
 		/// <summary>
 		/// Artnrlager(C,18,0) SQL: varchar(18)
 		/// </summary>
-		[DispId(1016)] string m_Artnrlager { get; set; }
-		[DispId(1017)] string x_Artnrlager { get; set; }
-		[DispId(2016)] object o_Artnrlager { set; }
+		[DispId(1012)] string m_Artnrlager { get; set; }
+		[DispId(1013)] string x_Artnrlager { get; set; }
+		[DispId(2012)] object o_Artnrlager { set; }
 		/// <summary>
 		/// Textnr(C,18,0) SQL: varchar(18)
 		/// </summary>
-		[DispId(1018)] string m_Textnr { get; set; }
-		[DispId(1019)] string x_Textnr { get; set; }
-		[DispId(2018)] object o_Textnr { set; }
+		[DispId(1014)] string m_Textnr { get; set; }
+		[DispId(1015)] string x_Textnr { get; set; }
+		[DispId(2014)] object o_Textnr { set; }
 		/// <summary>
 		/// Lkztextnr(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1020)] string m_Lkztextnr { get; set; }
-		[DispId(1021)] string x_Lkztextnr { get; set; }
-		[DispId(2020)] object o_Lkztextnr { set; }
+		[DispId(1016)] string m_Lkztextnr { get; set; }
+		[DispId(1017)] string x_Lkztextnr { get; set; }
+		[DispId(2016)] object o_Lkztextnr { set; }
 		/// <summary>
 		/// Bez2(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1022)] string m_Bez2 { get; set; }
-		[DispId(1023)] string x_Bez2 { get; set; }
-		[DispId(2022)] object o_Bez2 { set; }
+		[DispId(1018)] string m_Bez2 { get; set; }
+		[DispId(1019)] string x_Bez2 { get; set; }
+		[DispId(2018)] object o_Bez2 { set; }
 		/// <summary>
 		/// Bildnummer(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1024)] string m_Bildnummer { get; set; }
-		[DispId(1025)] string x_Bildnummer { get; set; }
-		[DispId(2024)] object o_Bildnummer { set; }
+		[DispId(1020)] string m_Bildnummer { get; set; }
+		[DispId(1021)] string x_Bildnummer { get; set; }
+		[DispId(2020)] object o_Bildnummer { set; }
 		/// <summary>
 		/// Bruttoek(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1026)] double m_Bruttoek { get; set; }
-		[DispId(1027)] double x_Bruttoek { get; set; }
-		[DispId(2026)] object o_Bruttoek { set; }
+		[DispId(1022)] double m_Bruttoek { get; set; }
+		[DispId(1023)] double x_Bruttoek { get; set; }
+		[DispId(2022)] object o_Bruttoek { set; }
 		/// <summary>
 		/// Bstnr(C,20,0) SQL: varchar(20)
 		/// </summary>
-		[DispId(1028)] string m_Bstnr { get; set; }
-		[DispId(1029)] string x_Bstnr { get; set; }
-		[DispId(2028)] object o_Bstnr { set; }
+		[DispId(1024)] string m_Bstnr { get; set; }
+		[DispId(1025)] string x_Bstnr { get; set; }
+		[DispId(2024)] object o_Bstnr { set; }
 		/// <summary>
 		/// D6(C,5,0) SQL: varchar(5)
 		/// </summary>
-		[DispId(1030)] string m_D6 { get; set; }
-		[DispId(1031)] string x_D6 { get; set; }
-		[DispId(2030)] object o_D6 { set; }
+		[DispId(1026)] string m_D6 { get; set; }
+		[DispId(1027)] string x_D6 { get; set; }
+		[DispId(2026)] object o_D6 { set; }
 		/// <summary>
 		/// Datumlager(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1032)] string m_Datumlager { get; set; }
-		[DispId(1033)] string x_Datumlager { get; set; }
-		[DispId(2032)] object o_Datumlager { set; }
+		[DispId(1028)] string m_Datumlager { get; set; }
+		[DispId(1029)] string x_Datumlager { get; set; }
+		[DispId(2028)] object o_Datumlager { set; }
 		/// <summary>
 		/// Datumpreis(D,10,0) SQL: datetime
 		/// </summary>
-		[DispId(1034)] string m_Datumpreis { get; set; }
-		[DispId(1035)] string x_Datumpreis { get; set; }
-		[DispId(2034)] object o_Datumpreis { set; }
+		[DispId(1030)] string m_Datumpreis { get; set; }
+		[DispId(1031)] string x_Datumpreis { get; set; }
+		[DispId(2030)] object o_Datumpreis { set; }
 		/// <summary>
 		/// Durchek(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1036)] double m_Durchek { get; set; }
-		[DispId(1037)] double x_Durchek { get; set; }
-		[DispId(2036)] object o_Durchek { set; }
+		[DispId(1032)] double m_Durchek { get; set; }
+		[DispId(1033)] double x_Durchek { get; set; }
+		[DispId(2032)] object o_Durchek { set; }
 		/// <summary>
 		/// Einheit(N,4,0) SQL: numeric(4,0)
 		/// </summary>
-		[DispId(1038)] int m_Einheit { get; set; }
-		[DispId(1039)] int x_Einheit { get; set; }
-		[DispId(2038)] object o_Einheit { set; }
+		[DispId(1034)] int m_Einheit { get; set; }
+		[DispId(1035)] int x_Einheit { get; set; }
+		[DispId(2034)] object o_Einheit { set; }
 		/// <summary>
 		/// Eklohnh(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1040)] double m_Eklohnh { get; set; }
-		[DispId(1041)] double x_Eklohnh { get; set; }
-		[DispId(2040)] object o_Eklohnh { set; }
+		[DispId(1036)] double m_Eklohnh { get; set; }
+		[DispId(1037)] double x_Eklohnh { get; set; }
+		[DispId(2036)] object o_Eklohnh { set; }
 		/// <summary>
 		/// Ekmat(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1042)] double m_Ekmat { get; set; }
-		[DispId(1043)] double x_Ekmat { get; set; }
-		[DispId(2042)] object o_Ekmat { set; }
+		[DispId(1038)] double m_Ekmat { get; set; }
+		[DispId(1039)] double x_Ekmat { get; set; }
+		[DispId(2038)] object o_Ekmat { set; }
 		/// <summary>
 		/// Gebinde(N,14,3) SQL: numeric(14,3)
 		/// </summary>
-		[DispId(1044)] double m_Gebinde { get; set; }
-		[DispId(1045)] double x_Gebinde { get; set; }
-		[DispId(2044)] object o_Gebinde { set; }
+		[DispId(1040)] double m_Gebinde { get; set; }
+		[DispId(1041)] double x_Gebinde { get; set; }
+		[DispId(2040)] object o_Gebinde { set; }
+		/// <summary>
+		/// Wargru(C,6,0) SQL: varchar(6)
+		/// </summary>
+		[DispId(1042)] string m_Wargru { get; set; }
+		[DispId(1043)] string x_Wargru { get; set; }
+		[DispId(2042)] object o_Wargru { set; }
+		/// <summary>
+		/// Rabgru(C,6,0) SQL: varchar(6)
+		/// </summary>
+		[DispId(1044)] string m_Rabgru { get; set; }
+		[DispId(1045)] string x_Rabgru { get; set; }
+		[DispId(2044)] object o_Rabgru { set; }
 		/// <summary>
 		/// Gruppe(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -297,65 +297,65 @@ namespace craftsMgt.Database
 		[DispId(1091)] double x_Rabatt2 { get; set; }
 		[DispId(2090)] object o_Rabatt2 { set; }
 		/// <summary>
-		/// Rabgru(C,6,0) SQL: varchar(6)
-		/// </summary>
-		[DispId(1092)] string m_Rabgru { get; set; }
-		[DispId(1093)] string x_Rabgru { get; set; }
-		[DispId(2092)] object o_Rabgru { set; }
-		/// <summary>
 		/// Resbest(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1094)] double m_Resbest { get; set; }
-		[DispId(1095)] double x_Resbest { get; set; }
-		[DispId(2094)] object o_Resbest { set; }
+		[DispId(1092)] double m_Resbest { get; set; }
+		[DispId(1093)] double x_Resbest { get; set; }
+		[DispId(2092)] object o_Resbest { set; }
 		/// <summary>
 		/// SollEkJe1(N,14,4) SQL: numeric(14,4)
 		/// </summary>
-		[DispId(1096)] double m_SollEkJe1 { get; set; }
-		[DispId(1097)] double x_SollEkJe1 { get; set; }
-		[DispId(2096)] object o_SollEkJe1 { set; }
+		[DispId(1094)] double m_SollEkJe1 { get; set; }
+		[DispId(1095)] double x_SollEkJe1 { get; set; }
+		[DispId(2094)] object o_SollEkJe1 { set; }
 		/// <summary>
 		/// Textkz(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1098)] int m_Textkz { get; set; }
-		[DispId(1099)] int x_Textkz { get; set; }
-		[DispId(2098)] object o_Textkz { set; }
+		[DispId(1096)] int m_Textkz { get; set; }
+		[DispId(1097)] int x_Textkz { get; set; }
+		[DispId(2096)] object o_Textkz { set; }
 		/// <summary>
 		/// Vkl2(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1100)] double m_Vkl2 { get; set; }
-		[DispId(1101)] double x_Vkl2 { get; set; }
-		[DispId(2100)] object o_Vkl2 { set; }
+		[DispId(1098)] double m_Vkl2 { get; set; }
+		[DispId(1099)] double x_Vkl2 { get; set; }
+		[DispId(2098)] object o_Vkl2 { set; }
 		/// <summary>
 		/// Vkm2(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1102)] double m_Vkm2 { get; set; }
-		[DispId(1103)] double x_Vkm2 { get; set; }
-		[DispId(2102)] object o_Vkm2 { set; }
+		[DispId(1100)] double m_Vkm2 { get; set; }
+		[DispId(1101)] double x_Vkm2 { get; set; }
+		[DispId(2100)] object o_Vkm2 { set; }
 		/// <summary>
 		/// Wakum(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1104)] double m_Wakum { get; set; }
-		[DispId(1105)] double x_Wakum { get; set; }
-		[DispId(2104)] object o_Wakum { set; }
+		[DispId(1102)] double m_Wakum { get; set; }
+		[DispId(1103)] double x_Wakum { get; set; }
+		[DispId(2102)] object o_Wakum { set; }
 		/// <summary>
 		/// Wekum(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1106)] double m_Wekum { get; set; }
-		[DispId(1107)] double x_Wekum { get; set; }
-		[DispId(2106)] object o_Wekum { set; }
+		[DispId(1104)] double m_Wekum { get; set; }
+		[DispId(1105)] double x_Wekum { get; set; }
+		[DispId(2104)] object o_Wekum { set; }
 		/// <summary>
 		/// Zeit(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1108)] double m_Zeit { get; set; }
-		[DispId(1109)] double x_Zeit { get; set; }
-		[DispId(2108)] object o_Zeit { set; }
+		[DispId(1106)] double m_Zeit { get; set; }
+		[DispId(1107)] double x_Zeit { get; set; }
+		[DispId(2106)] object o_Zeit { set; }
 		/// <summary>
 		/// Zubehoerdm(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1110)] double m_Zubehoerdm { get; set; }
-		[DispId(1111)] double x_Zubehoerdm { get; set; }
-		[DispId(2110)] object o_Zubehoerdm { set; }
+		[DispId(1108)] double m_Zubehoerdm { get; set; }
+		[DispId(1109)] double x_Zubehoerdm { get; set; }
+		[DispId(2108)] object o_Zubehoerdm { set; }
+		/// <summary>
+		/// EANcode(C,14,0) SQL: varchar(14)
+		/// </summary>
+		[DispId(1110)] string m_EANcode { get; set; }
+		[DispId(1111)] string x_EANcode { get; set; }
+		[DispId(2110)] object o_EANcode { set; }
 
 		[DispId(10001)] IStammpositionen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -431,77 +431,77 @@ namespace craftsMgt.Database
 		public object o_Bez1 { set { _SetI(4, value); } }
 		public string x_Bez1 { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Wargru { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Wargru { set { _SetI(5, value); } }
-		public string x_Wargru { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Lkzlager { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Lkzlager { set { _SetI(5, value); } }
+		public string x_Lkzlager { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
-		public string m_EANcode { get { return (string)_GetI(6); } set { _SetI(6, value); } }
-		public object o_EANcode { set { _SetI(6, value); } }
-		public string x_EANcode { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
+		public string m_Artnrlager { get { return (string)_GetI(6); } set { _SetI(6, value); } }
+		public object o_Artnrlager { set { _SetI(6, value); } }
+		public string x_Artnrlager { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Lkzlager { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Lkzlager { set { _SetI(7, value); } }
-		public string x_Lkzlager { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Textnr { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Textnr { set { _SetI(7, value); } }
+		public string x_Textnr { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Artnrlager { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Artnrlager { set { _SetI(8, value); } }
-		public string x_Artnrlager { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Lkztextnr { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Lkztextnr { set { _SetI(8, value); } }
+		public string x_Lkztextnr { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public string m_Textnr { get { return (string)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Textnr { set { _SetI(9, value); } }
-		public string x_Textnr { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
+		public string m_Bez2 { get { return (string)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Bez2 { set { _SetI(9, value); } }
+		public string x_Bez2 { get { return (string)_xGetI(9); } set { _xSetI(9, value); } }
 
-		public string m_Lkztextnr { get { return (string)_GetI(10); } set { _SetI(10, value); } }
-		public object o_Lkztextnr { set { _SetI(10, value); } }
-		public string x_Lkztextnr { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
+		public string m_Bildnummer { get { return (string)_GetI(10); } set { _SetI(10, value); } }
+		public object o_Bildnummer { set { _SetI(10, value); } }
+		public string x_Bildnummer { get { return (string)_xGetI(10); } set { _xSetI(10, value); } }
 
-		public string m_Bez2 { get { return (string)_GetI(11); } set { _SetI(11, value); } }
-		public object o_Bez2 { set { _SetI(11, value); } }
-		public string x_Bez2 { get { return (string)_xGetI(11); } set { _xSetI(11, value); } }
+		public double m_Bruttoek { get { return (double)_GetI(11); } set { _SetI(11, value); } }
+		public object o_Bruttoek { set { _SetI(11, value); } }
+		public double x_Bruttoek { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public string m_Bildnummer { get { return (string)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Bildnummer { set { _SetI(12, value); } }
-		public string x_Bildnummer { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
+		public string m_Bstnr { get { return (string)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Bstnr { set { _SetI(12, value); } }
+		public string x_Bstnr { get { return (string)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public double m_Bruttoek { get { return (double)_GetI(13); } set { _SetI(13, value); } }
-		public object o_Bruttoek { set { _SetI(13, value); } }
-		public double x_Bruttoek { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
+		public string m_D6 { get { return (string)_GetI(13); } set { _SetI(13, value); } }
+		public object o_D6 { set { _SetI(13, value); } }
+		public string x_D6 { get { return (string)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public string m_Bstnr { get { return (string)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Bstnr { set { _SetI(14, value); } }
-		public string x_Bstnr { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_Datumlager { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_Datumlager { set { _SetI(14, value); } }
+		public string x_Datumlager { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public string m_D6 { get { return (string)_GetI(15); } set { _SetI(15, value); } }
-		public object o_D6 { set { _SetI(15, value); } }
-		public string x_D6 { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+		public string m_Datumpreis { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_Datumpreis { set { _SetI(15, value); } }
+		public string x_Datumpreis { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public string m_Datumlager { get { return (string)_GetI(16); } set { _SetI(16, value); } }
-		public object o_Datumlager { set { _SetI(16, value); } }
-		public string x_Datumlager { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+		public double m_Durchek { get { return (double)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Durchek { set { _SetI(16, value); } }
+		public double x_Durchek { get { return (double)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public string m_Datumpreis { get { return (string)_GetI(17); } set { _SetI(17, value); } }
-		public object o_Datumpreis { set { _SetI(17, value); } }
-		public string x_Datumpreis { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+		public int m_Einheit { get { return (int)_GetI(17); } set { _SetI(17, value); } }
+		public object o_Einheit { set { _SetI(17, value); } }
+		public int x_Einheit { get { return (int)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public double m_Durchek { get { return (double)_GetI(18); } set { _SetI(18, value); } }
-		public object o_Durchek { set { _SetI(18, value); } }
-		public double x_Durchek { get { return (double)_xGetI(18); } set { _xSetI(18, value); } }
+		public double m_Eklohnh { get { return (double)_GetI(18); } set { _SetI(18, value); } }
+		public object o_Eklohnh { set { _SetI(18, value); } }
+		public double x_Eklohnh { get { return (double)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public int m_Einheit { get { return (int)_GetI(19); } set { _SetI(19, value); } }
-		public object o_Einheit { set { _SetI(19, value); } }
-		public int x_Einheit { get { return (int)_xGetI(19); } set { _xSetI(19, value); } }
+		public double m_Ekmat { get { return (double)_GetI(19); } set { _SetI(19, value); } }
+		public object o_Ekmat { set { _SetI(19, value); } }
+		public double x_Ekmat { get { return (double)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public double m_Eklohnh { get { return (double)_GetI(20); } set { _SetI(20, value); } }
-		public object o_Eklohnh { set { _SetI(20, value); } }
-		public double x_Eklohnh { get { return (double)_xGetI(20); } set { _xSetI(20, value); } }
+		public double m_Gebinde { get { return (double)_GetI(20); } set { _SetI(20, value); } }
+		public object o_Gebinde { set { _SetI(20, value); } }
+		public double x_Gebinde { get { return (double)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public double m_Ekmat { get { return (double)_GetI(21); } set { _SetI(21, value); } }
-		public object o_Ekmat { set { _SetI(21, value); } }
-		public double x_Ekmat { get { return (double)_xGetI(21); } set { _xSetI(21, value); } }
+		public string m_Wargru { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Wargru { set { _SetI(21, value); } }
+		public string x_Wargru { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public double m_Gebinde { get { return (double)_GetI(22); } set { _SetI(22, value); } }
-		public object o_Gebinde { set { _SetI(22, value); } }
-		public double x_Gebinde { get { return (double)_xGetI(22); } set { _xSetI(22, value); } }
+		public string m_Rabgru { get { return (string)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Rabgru { set { _SetI(22, value); } }
+		public string x_Rabgru { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 
 		public string m_Gruppe { get { return (string)_GetI(23); } set { _SetI(23, value); } }
 		public object o_Gruppe { set { _SetI(23, value); } }
@@ -595,45 +595,45 @@ namespace craftsMgt.Database
 		public object o_Rabatt2 { set { _SetI(45, value); } }
 		public double x_Rabatt2 { get { return (double)_xGetI(45); } set { _xSetI(45, value); } }
 
-		public string m_Rabgru { get { return (string)_GetI(46); } set { _SetI(46, value); } }
-		public object o_Rabgru { set { _SetI(46, value); } }
-		public string x_Rabgru { get { return (string)_xGetI(46); } set { _xSetI(46, value); } }
+		public double m_Resbest { get { return (double)_GetI(46); } set { _SetI(46, value); } }
+		public object o_Resbest { set { _SetI(46, value); } }
+		public double x_Resbest { get { return (double)_xGetI(46); } set { _xSetI(46, value); } }
 
-		public double m_Resbest { get { return (double)_GetI(47); } set { _SetI(47, value); } }
-		public object o_Resbest { set { _SetI(47, value); } }
-		public double x_Resbest { get { return (double)_xGetI(47); } set { _xSetI(47, value); } }
+		public double m_SollEkJe1 { get { return (double)_GetI(47); } set { _SetI(47, value); } }
+		public object o_SollEkJe1 { set { _SetI(47, value); } }
+		public double x_SollEkJe1 { get { return (double)_xGetI(47); } set { _xSetI(47, value); } }
 
-		public double m_SollEkJe1 { get { return (double)_GetI(48); } set { _SetI(48, value); } }
-		public object o_SollEkJe1 { set { _SetI(48, value); } }
-		public double x_SollEkJe1 { get { return (double)_xGetI(48); } set { _xSetI(48, value); } }
+		public int m_Textkz { get { return (int)_GetI(48); } set { _SetI(48, value); } }
+		public object o_Textkz { set { _SetI(48, value); } }
+		public int x_Textkz { get { return (int)_xGetI(48); } set { _xSetI(48, value); } }
 
-		public int m_Textkz { get { return (int)_GetI(49); } set { _SetI(49, value); } }
-		public object o_Textkz { set { _SetI(49, value); } }
-		public int x_Textkz { get { return (int)_xGetI(49); } set { _xSetI(49, value); } }
+		public double m_Vkl2 { get { return (double)_GetI(49); } set { _SetI(49, value); } }
+		public object o_Vkl2 { set { _SetI(49, value); } }
+		public double x_Vkl2 { get { return (double)_xGetI(49); } set { _xSetI(49, value); } }
 
-		public double m_Vkl2 { get { return (double)_GetI(50); } set { _SetI(50, value); } }
-		public object o_Vkl2 { set { _SetI(50, value); } }
-		public double x_Vkl2 { get { return (double)_xGetI(50); } set { _xSetI(50, value); } }
+		public double m_Vkm2 { get { return (double)_GetI(50); } set { _SetI(50, value); } }
+		public object o_Vkm2 { set { _SetI(50, value); } }
+		public double x_Vkm2 { get { return (double)_xGetI(50); } set { _xSetI(50, value); } }
 
-		public double m_Vkm2 { get { return (double)_GetI(51); } set { _SetI(51, value); } }
-		public object o_Vkm2 { set { _SetI(51, value); } }
-		public double x_Vkm2 { get { return (double)_xGetI(51); } set { _xSetI(51, value); } }
+		public double m_Wakum { get { return (double)_GetI(51); } set { _SetI(51, value); } }
+		public object o_Wakum { set { _SetI(51, value); } }
+		public double x_Wakum { get { return (double)_xGetI(51); } set { _xSetI(51, value); } }
 
-		public double m_Wakum { get { return (double)_GetI(52); } set { _SetI(52, value); } }
-		public object o_Wakum { set { _SetI(52, value); } }
-		public double x_Wakum { get { return (double)_xGetI(52); } set { _xSetI(52, value); } }
+		public double m_Wekum { get { return (double)_GetI(52); } set { _SetI(52, value); } }
+		public object o_Wekum { set { _SetI(52, value); } }
+		public double x_Wekum { get { return (double)_xGetI(52); } set { _xSetI(52, value); } }
 
-		public double m_Wekum { get { return (double)_GetI(53); } set { _SetI(53, value); } }
-		public object o_Wekum { set { _SetI(53, value); } }
-		public double x_Wekum { get { return (double)_xGetI(53); } set { _xSetI(53, value); } }
+		public double m_Zeit { get { return (double)_GetI(53); } set { _SetI(53, value); } }
+		public object o_Zeit { set { _SetI(53, value); } }
+		public double x_Zeit { get { return (double)_xGetI(53); } set { _xSetI(53, value); } }
 
-		public double m_Zeit { get { return (double)_GetI(54); } set { _SetI(54, value); } }
-		public object o_Zeit { set { _SetI(54, value); } }
-		public double x_Zeit { get { return (double)_xGetI(54); } set { _xSetI(54, value); } }
+		public double m_Zubehoerdm { get { return (double)_GetI(54); } set { _SetI(54, value); } }
+		public object o_Zubehoerdm { set { _SetI(54, value); } }
+		public double x_Zubehoerdm { get { return (double)_xGetI(54); } set { _xSetI(54, value); } }
 
-		public double m_Zubehoerdm { get { return (double)_GetI(55); } set { _SetI(55, value); } }
-		public object o_Zubehoerdm { set { _SetI(55, value); } }
-		public double x_Zubehoerdm { get { return (double)_xGetI(55); } set { _xSetI(55, value); } }
+		public string m_EANcode { get { return (string)_GetI(55); } set { _SetI(55, value); } }
+		public object o_EANcode { set { _SetI(55, value); } }
+		public string x_EANcode { get { return (string)_xGetI(55); } set { _xSetI(55, value); } }
 		#endregion
 
 		#region IStammpositionen Funktionen
@@ -645,7 +645,7 @@ namespace craftsMgt.Database
 
 	public partial class CStammpositionen_Csv : SqlCsvResult
 	{
-		public CStammpositionen_Csv() : base() { Attach("RecId;Lkz;Artnr;Suchen;Bez1;Wargru;EANcode;Lkzlager;Artnrlager;Textnr;Lkztextnr;Bez2;Bildnummer;Bruttoek;Bstnr;D6;Datumlager;Datumpreis;Durchek;Einheit;Eklohnh;Ekmat;Gebinde;Gruppe;Invbest;Katalogseite;Kglohn;Kgmat;Kzdrk1;Kzdrk2;KzFremdJN;Kzlager;Kzmwst;Kzpos;KzVk2JN;Lagbest;Lagerort;Lagerwert;Menge;Merkmal;NeAnteil;OmdDatum;Pe;Preiskz;Rabatt1;Rabatt2;Rabgru;Resbest;SollEkJe1;Textkz;Vkl2;Vkm2;Wakum;Wekum;Zeit;Zubehoerdm"); }
+		public CStammpositionen_Csv() : base() { Attach("RecId;Lkz;Artnr;Suchen;Bez1;Lkzlager;Artnrlager;Textnr;Lkztextnr;Bez2;Bildnummer;Bruttoek;Bstnr;D6;Datumlager;Datumpreis;Durchek;Einheit;Eklohnh;Ekmat;Gebinde;Wargru;Rabgru;Gruppe;Invbest;Katalogseite;Kglohn;Kgmat;Kzdrk1;Kzdrk2;KzFremdJN;Kzlager;Kzmwst;Kzpos;KzVk2JN;Lagbest;Lagerort;Lagerwert;Menge;Merkmal;NeAnteil;OmdDatum;Pe;Preiskz;Rabatt1;Rabatt2;Resbest;SollEkJe1;Textkz;Vkl2;Vkm2;Wakum;Wekum;Zeit;Zubehoerdm;EANcode"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Lkz { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Lkz { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -659,59 +659,59 @@ namespace craftsMgt.Database
 		public string m_Bez1 { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
 		public string core_Bez1 { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Wargru { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Wargru { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Lkzlager { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Lkzlager { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
-		public string m_EANcode { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
-		public string core_EANcode { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
+		public string m_Artnrlager { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
+		public string core_Artnrlager { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Lkzlager { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Lkzlager { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Textnr { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Textnr { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Artnrlager { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Artnrlager { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Lkztextnr { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Lkztextnr { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public string m_Textnr { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
-		public string core_Textnr { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public string m_Bez2 { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
+		public string core_Bez2 { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
-		public string m_Lkztextnr { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
-		public string core_Lkztextnr { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
+		public string m_Bildnummer { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
+		public string core_Bildnummer { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
 
-		public string m_Bez2 { get { return (getFieldValue(11)); } set { setFieldValue(11, (value)); } }
-		public string core_Bez2 { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
+		public double m_Bruttoek { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Bruttoek { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public string m_Bildnummer { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
-		public string core_Bildnummer { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public string m_Bstnr { get { return (getFieldValue(12)); } set { setFieldValue(12, (value)); } }
+		public string core_Bstnr { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public double m_Bruttoek { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Bruttoek { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public string m_D6 { get { return (getFieldValue(13)); } set { setFieldValue(13, (value)); } }
+		public string core_D6 { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public string m_Bstnr { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
-		public string core_Bstnr { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_Datumlager { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_Datumlager { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public string m_D6 { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
-		public string core_D6 { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public string m_Datumpreis { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_Datumpreis { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public string m_Datumlager { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
-		public string core_Datumlager { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public double m_Durchek { get { return craftsMgtTools.StringToDouble(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Durchek { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public string m_Datumpreis { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
-		public string core_Datumpreis { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public int m_Einheit { get { return craftsMgtTools.StringToInt(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Einheit { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public double m_Durchek { get { return craftsMgtTools.StringToDouble(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Durchek { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public double m_Eklohnh { get { return craftsMgtTools.StringToDouble(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Eklohnh { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public int m_Einheit { get { return craftsMgtTools.StringToInt(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Einheit { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+		public double m_Ekmat { get { return craftsMgtTools.StringToDouble(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Ekmat { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public double m_Eklohnh { get { return craftsMgtTools.StringToDouble(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Eklohnh { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public double m_Gebinde { get { return craftsMgtTools.StringToDouble(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Gebinde { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public double m_Ekmat { get { return craftsMgtTools.StringToDouble(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Ekmat { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public string m_Wargru { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_Wargru { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public double m_Gebinde { get { return craftsMgtTools.StringToDouble(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Gebinde { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public string m_Rabgru { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
+		public string core_Rabgru { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
 		public string m_Gruppe { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
 		public string core_Gruppe { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
@@ -782,35 +782,35 @@ namespace craftsMgt.Database
 		public double m_Rabatt2 { get { return craftsMgtTools.StringToDouble(getFieldValue(45)); } set { setFieldValue(45, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Rabatt2 { get { return getFieldValue(45); } set { setFieldValue(45, value); } }
 
-		public string m_Rabgru { get { return (getFieldValue(46)); } set { setFieldValue(46, (value)); } }
-		public string core_Rabgru { get { return getFieldValue(46); } set { setFieldValue(46, value); } }
+		public double m_Resbest { get { return craftsMgtTools.StringToDouble(getFieldValue(46)); } set { setFieldValue(46, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Resbest { get { return getFieldValue(46); } set { setFieldValue(46, value); } }
 
-		public double m_Resbest { get { return craftsMgtTools.StringToDouble(getFieldValue(47)); } set { setFieldValue(47, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Resbest { get { return getFieldValue(47); } set { setFieldValue(47, value); } }
+		public double m_SollEkJe1 { get { return craftsMgtTools.StringToDouble(getFieldValue(47)); } set { setFieldValue(47, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_SollEkJe1 { get { return getFieldValue(47); } set { setFieldValue(47, value); } }
 
-		public double m_SollEkJe1 { get { return craftsMgtTools.StringToDouble(getFieldValue(48)); } set { setFieldValue(48, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_SollEkJe1 { get { return getFieldValue(48); } set { setFieldValue(48, value); } }
+		public int m_Textkz { get { return craftsMgtTools.StringToInt(getFieldValue(48)); } set { setFieldValue(48, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Textkz { get { return getFieldValue(48); } set { setFieldValue(48, value); } }
 
-		public int m_Textkz { get { return craftsMgtTools.StringToInt(getFieldValue(49)); } set { setFieldValue(49, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Textkz { get { return getFieldValue(49); } set { setFieldValue(49, value); } }
+		public double m_Vkl2 { get { return craftsMgtTools.StringToDouble(getFieldValue(49)); } set { setFieldValue(49, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Vkl2 { get { return getFieldValue(49); } set { setFieldValue(49, value); } }
 
-		public double m_Vkl2 { get { return craftsMgtTools.StringToDouble(getFieldValue(50)); } set { setFieldValue(50, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Vkl2 { get { return getFieldValue(50); } set { setFieldValue(50, value); } }
+		public double m_Vkm2 { get { return craftsMgtTools.StringToDouble(getFieldValue(50)); } set { setFieldValue(50, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Vkm2 { get { return getFieldValue(50); } set { setFieldValue(50, value); } }
 
-		public double m_Vkm2 { get { return craftsMgtTools.StringToDouble(getFieldValue(51)); } set { setFieldValue(51, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Vkm2 { get { return getFieldValue(51); } set { setFieldValue(51, value); } }
+		public double m_Wakum { get { return craftsMgtTools.StringToDouble(getFieldValue(51)); } set { setFieldValue(51, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Wakum { get { return getFieldValue(51); } set { setFieldValue(51, value); } }
 
-		public double m_Wakum { get { return craftsMgtTools.StringToDouble(getFieldValue(52)); } set { setFieldValue(52, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Wakum { get { return getFieldValue(52); } set { setFieldValue(52, value); } }
+		public double m_Wekum { get { return craftsMgtTools.StringToDouble(getFieldValue(52)); } set { setFieldValue(52, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Wekum { get { return getFieldValue(52); } set { setFieldValue(52, value); } }
 
-		public double m_Wekum { get { return craftsMgtTools.StringToDouble(getFieldValue(53)); } set { setFieldValue(53, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Wekum { get { return getFieldValue(53); } set { setFieldValue(53, value); } }
+		public double m_Zeit { get { return craftsMgtTools.StringToDouble(getFieldValue(53)); } set { setFieldValue(53, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Zeit { get { return getFieldValue(53); } set { setFieldValue(53, value); } }
 
-		public double m_Zeit { get { return craftsMgtTools.StringToDouble(getFieldValue(54)); } set { setFieldValue(54, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Zeit { get { return getFieldValue(54); } set { setFieldValue(54, value); } }
+		public double m_Zubehoerdm { get { return craftsMgtTools.StringToDouble(getFieldValue(54)); } set { setFieldValue(54, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Zubehoerdm { get { return getFieldValue(54); } set { setFieldValue(54, value); } }
 
-		public double m_Zubehoerdm { get { return craftsMgtTools.StringToDouble(getFieldValue(55)); } set { setFieldValue(55, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Zubehoerdm { get { return getFieldValue(55); } set { setFieldValue(55, value); } }
+		public string m_EANcode { get { return (getFieldValue(55)); } set { setFieldValue(55, (value)); } }
+		public string core_EANcode { get { return getFieldValue(55); } set { setFieldValue(55, value); } }
 
 	}
 }
