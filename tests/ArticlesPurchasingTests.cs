@@ -222,6 +222,21 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Form68_BasketQuantity_InTheColumnThatShowsIt()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Stammpositionen");
+      Params.m_UseMerkListe = true;
+      FormRun Run = new FormRun(m_Bsh, 68, Params);
+      Run.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1002\"}");   // into the basket
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
+      Run.Send(Column("onValidate", "SubForm_C2001", "1007", "3"));
+      Assert.Matches("\"C1004\":\"4711\",[^}]*\"C1007\":\"3,0000\"", Page(Run));
+      Run.Close();
+    }
+
+    [Fact]
     public void Form1106_JournalColumns_WriteTheFieldsTheyShow()
     {
       AddUser("Lager");

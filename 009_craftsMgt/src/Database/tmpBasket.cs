@@ -63,17 +63,17 @@ namespace craftsMgt.Database
 		[DispId(1013)] double x_Bruttoek { get; set; }
 		[DispId(2012)] object o_Bruttoek { set; }
 		/// <summary>
-		/// Ekmat(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1014)] double m_Ekmat { get; set; }
-		[DispId(1015)] double x_Ekmat { get; set; }
-		[DispId(2014)] object o_Ekmat { set; }
-		/// <summary>
 		/// Menge(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1016)] double m_Menge { get; set; }
-		[DispId(1017)] double x_Menge { get; set; }
-		[DispId(2016)] object o_Menge { set; }
+		[DispId(1014)] double m_Menge { get; set; }
+		[DispId(1015)] double x_Menge { get; set; }
+		[DispId(2014)] object o_Menge { set; }
+		/// <summary>
+		/// Ekmat(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1016)] double m_Ekmat { get; set; }
+		[DispId(1017)] double x_Ekmat { get; set; }
+		[DispId(2016)] object o_Ekmat { set; }
 		/// <summary>
 		/// Merkmal(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -181,13 +181,13 @@ namespace craftsMgt.Database
 		public object o_Bruttoek { set { _SetI(6, value); } }
 		public double x_Bruttoek { get { return (double)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public double m_Ekmat { get { return (double)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Ekmat { set { _SetI(7, value); } }
-		public double x_Ekmat { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
+		public double m_Menge { get { return (double)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Menge { set { _SetI(7, value); } }
+		public double x_Menge { get { return (double)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public double m_Menge { get { return (double)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Menge { set { _SetI(8, value); } }
-		public double x_Menge { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
+		public double m_Ekmat { get { return (double)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Ekmat { set { _SetI(8, value); } }
+		public double x_Ekmat { get { return (double)_xGetI(8); } set { _xSetI(8, value); } }
 
 		public string m_Merkmal { get { return (string)_GetI(9); } set { _SetI(9, value); } }
 		public object o_Merkmal { set { _SetI(9, value); } }
@@ -215,7 +215,7 @@ namespace craftsMgt.Database
 
 	public partial class CtmpBasket_Csv : SqlCsvResult
 	{
-		public CtmpBasket_Csv() : base() { Attach("RecId;EntryNo;Bez1;Lkz;Artnr;Bez2;Bruttoek;Ekmat;Menge;Merkmal;Rabatt1;Rabatt2;Zeit"); }
+		public CtmpBasket_Csv() : base() { Attach("RecId;EntryNo;Bez1;Lkz;Artnr;Bez2;Bruttoek;Menge;Ekmat;Merkmal;Rabatt1;Rabatt2;Zeit"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public int m_EntryNo { get { return craftsMgtTools.StringToInt(getFieldValue(1)); } set { setFieldValue(1, craftsMgtTools.ObjectToString(value)); } }
 		public string core_EntryNo { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -235,11 +235,11 @@ namespace craftsMgt.Database
 		public double m_Bruttoek { get { return craftsMgtTools.StringToDouble(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_Bruttoek { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public double m_Ekmat { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Ekmat { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Menge { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public double m_Menge { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Menge { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public double m_Ekmat { get { return craftsMgtTools.StringToDouble(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Ekmat { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
 		public string m_Merkmal { get { return (getFieldValue(9)); } set { setFieldValue(9, (value)); } }
 		public string core_Merkmal { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
