@@ -24,6 +24,7 @@ namespace craftsTests
     readonly PrintBsh m_Bsh;
     readonly string m_bsId = "sft_" + Guid.NewGuid().ToString("N");
     CraftsFormHelper m_Helper;
+    CVbsFormModule m_Module;
 
     // the host keeps the print file it was asked to show
     class PrintBsh : TestBsh
@@ -63,7 +64,7 @@ namespace craftsTests
     {
       VbsMessageStack.RegisterTarget(m_bsId);
       Site oSite = new Site();
-      m_Helper = new CraftsFormHelper(FormInstance.CreateInstance(nForm, m_Bsh), oParams, oSite, m_bsId, "Test");
+      m_Helper = new CraftsFormHelper(m_Module = FormInstance.CreateInstance(nForm, m_Bsh), oParams, oSite, m_bsId, "Test");
       oSite.AppForm = m_Helper;
       Page("{\"msg\":\"webSiteInit\"}");
       Page("{\"msg\":\"webSiteReady\"}");
@@ -184,6 +185,35 @@ namespace craftsTests
       recBa.GoTop();
       Assert.Equal("Schlussrechnung", recBa.m_Beschr.Trim());
       Assert.Equal("Beschr", recBa.FieldName(3));
+    }
+
+    // Form 47 (grid layouts, this computer's scope): a column of its grid writes the layout field of its number.
+    [Fact]
+    public void Form47_GridEdits_WriteTheLayoutFieldOfTheirColumn()
+    {
+      CGridColumn rec = m_Db.GridColumn();
+      rec.SeekTo(0);
+      rec.m_FormName = "FM000052";
+      rec.m_GridName = "Page1004::C2001";
+      rec.m_Scope = "3";
+      rec.m_ScopeName = m_Bsh.Main.ComputerName;
+      rec.m_Position = 1;
+      rec.m_ColumnId = 1003;
+      rec.m_ColumnType = 101;
+      rec.Insert();
+      int nRecno = rec.Recno;
+
+      Open(47, null);
+      m_Module.DATA.SeekTo(nRecno);
+      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1012\",\"data\":\"Name\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1016\",\"data\":\"1\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1026\",\"data\":\"1\"}");
+      rec.SeekTo(nRecno);
+      Assert.Equal("Name", rec.m_Label.Trim());
+      Assert.True(rec.m_Enabled);
+      Assert.True(rec.m_Append);
+      Assert.Equal(101, rec.m_ColumnType);
+      Assert.Equal(new[] { "Label", "ColumnType", "Enabled", "Append" }, new[] { 12, 15, 16, 26 }.Select(n => rec.FieldName(n)));
     }
 
     CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz)

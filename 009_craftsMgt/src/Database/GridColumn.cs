@@ -63,11 +63,11 @@ namespace craftsMgt.Database
 		[DispId(1013)] int x_ColumnId { get; set; }
 		[DispId(2012)] object o_ColumnId { set; }
 		/// <summary>
-		/// ColumnType(N,8,0) SQL: numeric(8,0)
+		/// Reserve1(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1014)] int m_ColumnType { get; set; }
-		[DispId(1015)] int x_ColumnType { get; set; }
-		[DispId(2014)] object o_ColumnType { set; }
+		[DispId(1014)] string m_Reserve1 { get; set; }
+		[DispId(1015)] string x_Reserve1 { get; set; }
+		[DispId(2014)] object o_Reserve1 { set; }
 		/// <summary>
 		/// Activated(L,1,0) SQL: bit
 		/// </summary>
@@ -111,71 +111,77 @@ namespace craftsMgt.Database
 		[DispId(1029)] string x_Internal { get; set; }
 		[DispId(2028)] object o_Internal { set; }
 		/// <summary>
+		/// ColumnType(N,8,0) SQL: numeric(8,0)
+		/// </summary>
+		[DispId(1030)] int m_ColumnType { get; set; }
+		[DispId(1031)] int x_ColumnType { get; set; }
+		[DispId(2030)] object o_ColumnType { set; }
+		/// <summary>
 		/// Enabled(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1030)] bool m_Enabled { get; set; }
-		[DispId(1031)] bool x_Enabled { get; set; }
-		[DispId(2030)] object o_Enabled { set; }
+		[DispId(1032)] bool m_Enabled { get; set; }
+		[DispId(1033)] bool x_Enabled { get; set; }
+		[DispId(2032)] object o_Enabled { set; }
 		/// <summary>
 		/// Combo(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1032)] bool m_Combo { get; set; }
-		[DispId(1033)] bool x_Combo { get; set; }
-		[DispId(2032)] object o_Combo { set; }
+		[DispId(1034)] bool m_Combo { get; set; }
+		[DispId(1035)] bool x_Combo { get; set; }
+		[DispId(2034)] object o_Combo { set; }
 		/// <summary>
 		/// Save(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1034)] bool m_Save { get; set; }
-		[DispId(1035)] bool x_Save { get; set; }
-		[DispId(2034)] object o_Save { set; }
+		[DispId(1036)] bool m_Save { get; set; }
+		[DispId(1037)] bool x_Save { get; set; }
+		[DispId(2036)] object o_Save { set; }
 		/// <summary>
 		/// Properties(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1036)] bool m_Properties { get; set; }
-		[DispId(1037)] bool x_Properties { get; set; }
-		[DispId(2036)] object o_Properties { set; }
+		[DispId(1038)] bool m_Properties { get; set; }
+		[DispId(1039)] bool x_Properties { get; set; }
+		[DispId(2038)] object o_Properties { set; }
 		/// <summary>
 		/// Print(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1038)] bool m_Print { get; set; }
-		[DispId(1039)] bool x_Print { get; set; }
-		[DispId(2038)] object o_Print { set; }
+		[DispId(1040)] bool m_Print { get; set; }
+		[DispId(1041)] bool x_Print { get; set; }
+		[DispId(2040)] object o_Print { set; }
 		/// <summary>
 		/// Marked(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1040)] bool m_Marked { get; set; }
-		[DispId(1041)] bool x_Marked { get; set; }
-		[DispId(2040)] object o_Marked { set; }
+		[DispId(1042)] bool m_Marked { get; set; }
+		[DispId(1043)] bool x_Marked { get; set; }
+		[DispId(2042)] object o_Marked { set; }
 		/// <summary>
 		/// Face3D(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1042)] bool m_Face3D { get; set; }
-		[DispId(1043)] bool x_Face3D { get; set; }
-		[DispId(2042)] object o_Face3D { set; }
+		[DispId(1044)] bool m_Face3D { get; set; }
+		[DispId(1045)] bool x_Face3D { get; set; }
+		[DispId(2044)] object o_Face3D { set; }
 		/// <summary>
 		/// Duplicate(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1044)] bool m_Duplicate { get; set; }
-		[DispId(1045)] bool x_Duplicate { get; set; }
-		[DispId(2044)] object o_Duplicate { set; }
+		[DispId(1046)] bool m_Duplicate { get; set; }
+		[DispId(1047)] bool x_Duplicate { get; set; }
+		[DispId(2046)] object o_Duplicate { set; }
 		/// <summary>
 		/// Search(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1046)] bool m_Search { get; set; }
-		[DispId(1047)] bool x_Search { get; set; }
-		[DispId(2046)] object o_Search { set; }
+		[DispId(1048)] bool m_Search { get; set; }
+		[DispId(1049)] bool x_Search { get; set; }
+		[DispId(2048)] object o_Search { set; }
 		/// <summary>
 		/// Remove(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1048)] bool m_Remove { get; set; }
-		[DispId(1049)] bool x_Remove { get; set; }
-		[DispId(2048)] object o_Remove { set; }
+		[DispId(1050)] bool m_Remove { get; set; }
+		[DispId(1051)] bool x_Remove { get; set; }
+		[DispId(2050)] object o_Remove { set; }
 		/// <summary>
 		/// Append(L,1,0) SQL: bit
 		/// </summary>
-		[DispId(1050)] bool m_Append { get; set; }
-		[DispId(1051)] bool x_Append { get; set; }
-		[DispId(2050)] object o_Append { set; }
+		[DispId(1052)] bool m_Append { get; set; }
+		[DispId(1053)] bool x_Append { get; set; }
+		[DispId(2052)] object o_Append { set; }
 
 		[DispId(10001)] IGridColumn CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -259,9 +265,9 @@ namespace craftsMgt.Database
 		public object o_ColumnId { set { _SetI(6, value); } }
 		public int x_ColumnId { get { return (int)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public int m_ColumnType { get { return (int)_GetI(7); } set { _SetI(7, value); } }
-		public object o_ColumnType { set { _SetI(7, value); } }
-		public int x_ColumnType { get { return (int)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Reserve1 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Reserve1 { set { _SetI(7, value); } }
+		public string x_Reserve1 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
 		public bool m_Activated { get { return (bool)_GetI(8); } set { _SetI(8, value); } }
 		public object o_Activated { set { _SetI(8, value); } }
@@ -291,49 +297,53 @@ namespace craftsMgt.Database
 		public object o_Internal { set { _SetI(14, value); } }
 		public string x_Internal { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public bool m_Enabled { get { return (bool)_GetI(15); } set { _SetI(15, value); } }
-		public object o_Enabled { set { _SetI(15, value); } }
-		public bool x_Enabled { get { return (bool)_xGetI(15); } set { _xSetI(15, value); } }
+		public int m_ColumnType { get { return (int)_GetI(15); } set { _SetI(15, value); } }
+		public object o_ColumnType { set { _SetI(15, value); } }
+		public int x_ColumnType { get { return (int)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public bool m_Combo { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
-		public object o_Combo { set { _SetI(16, value); } }
-		public bool x_Combo { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
+		public bool m_Enabled { get { return (bool)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Enabled { set { _SetI(16, value); } }
+		public bool x_Enabled { get { return (bool)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public bool m_Save { get { return (bool)_GetI(17); } set { _SetI(17, value); } }
-		public object o_Save { set { _SetI(17, value); } }
-		public bool x_Save { get { return (bool)_xGetI(17); } set { _xSetI(17, value); } }
+		public bool m_Combo { get { return (bool)_GetI(17); } set { _SetI(17, value); } }
+		public object o_Combo { set { _SetI(17, value); } }
+		public bool x_Combo { get { return (bool)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public bool m_Properties { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
-		public object o_Properties { set { _SetI(18, value); } }
-		public bool x_Properties { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
+		public bool m_Save { get { return (bool)_GetI(18); } set { _SetI(18, value); } }
+		public object o_Save { set { _SetI(18, value); } }
+		public bool x_Save { get { return (bool)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public bool m_Print { get { return (bool)_GetI(19); } set { _SetI(19, value); } }
-		public object o_Print { set { _SetI(19, value); } }
-		public bool x_Print { get { return (bool)_xGetI(19); } set { _xSetI(19, value); } }
+		public bool m_Properties { get { return (bool)_GetI(19); } set { _SetI(19, value); } }
+		public object o_Properties { set { _SetI(19, value); } }
+		public bool x_Properties { get { return (bool)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public bool m_Marked { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
-		public object o_Marked { set { _SetI(20, value); } }
-		public bool x_Marked { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
+		public bool m_Print { get { return (bool)_GetI(20); } set { _SetI(20, value); } }
+		public object o_Print { set { _SetI(20, value); } }
+		public bool x_Print { get { return (bool)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public bool m_Face3D { get { return (bool)_GetI(21); } set { _SetI(21, value); } }
-		public object o_Face3D { set { _SetI(21, value); } }
-		public bool x_Face3D { get { return (bool)_xGetI(21); } set { _xSetI(21, value); } }
+		public bool m_Marked { get { return (bool)_GetI(21); } set { _SetI(21, value); } }
+		public object o_Marked { set { _SetI(21, value); } }
+		public bool x_Marked { get { return (bool)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public bool m_Duplicate { get { return (bool)_GetI(22); } set { _SetI(22, value); } }
-		public object o_Duplicate { set { _SetI(22, value); } }
-		public bool x_Duplicate { get { return (bool)_xGetI(22); } set { _xSetI(22, value); } }
+		public bool m_Face3D { get { return (bool)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Face3D { set { _SetI(22, value); } }
+		public bool x_Face3D { get { return (bool)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public bool m_Search { get { return (bool)_GetI(23); } set { _SetI(23, value); } }
-		public object o_Search { set { _SetI(23, value); } }
-		public bool x_Search { get { return (bool)_xGetI(23); } set { _xSetI(23, value); } }
+		public bool m_Duplicate { get { return (bool)_GetI(23); } set { _SetI(23, value); } }
+		public object o_Duplicate { set { _SetI(23, value); } }
+		public bool x_Duplicate { get { return (bool)_xGetI(23); } set { _xSetI(23, value); } }
 
-		public bool m_Remove { get { return (bool)_GetI(24); } set { _SetI(24, value); } }
-		public object o_Remove { set { _SetI(24, value); } }
-		public bool x_Remove { get { return (bool)_xGetI(24); } set { _xSetI(24, value); } }
+		public bool m_Search { get { return (bool)_GetI(24); } set { _SetI(24, value); } }
+		public object o_Search { set { _SetI(24, value); } }
+		public bool x_Search { get { return (bool)_xGetI(24); } set { _xSetI(24, value); } }
 
-		public bool m_Append { get { return (bool)_GetI(25); } set { _SetI(25, value); } }
-		public object o_Append { set { _SetI(25, value); } }
-		public bool x_Append { get { return (bool)_xGetI(25); } set { _xSetI(25, value); } }
+		public bool m_Remove { get { return (bool)_GetI(25); } set { _SetI(25, value); } }
+		public object o_Remove { set { _SetI(25, value); } }
+		public bool x_Remove { get { return (bool)_xGetI(25); } set { _xSetI(25, value); } }
+
+		public bool m_Append { get { return (bool)_GetI(26); } set { _SetI(26, value); } }
+		public object o_Append { set { _SetI(26, value); } }
+		public bool x_Append { get { return (bool)_xGetI(26); } set { _xSetI(26, value); } }
 		#endregion
 
 		#region IGridColumn Funktionen
@@ -345,7 +355,7 @@ namespace craftsMgt.Database
 
 	public partial class CGridColumn_Csv : SqlCsvResult
 	{
-		public CGridColumn_Csv() : base() { Attach("RecId;FormName;GridName;Scope;ScopeName;Position;ColumnId;ColumnType;Activated;Width;TextLimit;Decimals;Label;Comment;Internal;Enabled;Combo;Save;Properties;Print;Marked;Face3D;Duplicate;Search;Remove;Append"); }
+		public CGridColumn_Csv() : base() { Attach("RecId;FormName;GridName;Scope;ScopeName;Position;ColumnId;Reserve1;Activated;Width;TextLimit;Decimals;Label;Comment;Internal;ColumnType;Enabled;Combo;Save;Properties;Print;Marked;Face3D;Duplicate;Search;Remove;Append"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_FormName { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_FormName { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -365,8 +375,8 @@ namespace craftsMgt.Database
 		public int m_ColumnId { get { return craftsMgtTools.StringToInt(getFieldValue(6)); } set { setFieldValue(6, craftsMgtTools.ObjectToString(value)); } }
 		public string core_ColumnId { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public int m_ColumnType { get { return craftsMgtTools.StringToInt(getFieldValue(7)); } set { setFieldValue(7, craftsMgtTools.ObjectToString(value)); } }
-		public string core_ColumnType { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Reserve1 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Reserve1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
 		public bool m_Activated { get { return craftsMgtTools.StringToBool(getFieldValue(8)); } set { setFieldValue(8, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Activated { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
@@ -389,38 +399,41 @@ namespace craftsMgt.Database
 		public string m_Internal { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
 		public string core_Internal { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public bool m_Enabled { get { return craftsMgtTools.StringToBool(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Enabled { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public int m_ColumnType { get { return craftsMgtTools.StringToInt(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
+		public string core_ColumnType { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public bool m_Combo { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Combo { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public bool m_Enabled { get { return craftsMgtTools.StringToBool(getFieldValue(16)); } set { setFieldValue(16, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Enabled { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public bool m_Save { get { return craftsMgtTools.StringToBool(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Save { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public bool m_Combo { get { return craftsMgtTools.StringToBool(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Combo { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public bool m_Properties { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Properties { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public bool m_Save { get { return craftsMgtTools.StringToBool(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Save { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public bool m_Print { get { return craftsMgtTools.StringToBool(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Print { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+		public bool m_Properties { get { return craftsMgtTools.StringToBool(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Properties { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public bool m_Marked { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Marked { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public bool m_Print { get { return craftsMgtTools.StringToBool(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Print { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public bool m_Face3D { get { return craftsMgtTools.StringToBool(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Face3D { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public bool m_Marked { get { return craftsMgtTools.StringToBool(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Marked { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public bool m_Duplicate { get { return craftsMgtTools.StringToBool(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Duplicate { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public bool m_Face3D { get { return craftsMgtTools.StringToBool(getFieldValue(22)); } set { setFieldValue(22, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Face3D { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public bool m_Search { get { return craftsMgtTools.StringToBool(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Search { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+		public bool m_Duplicate { get { return craftsMgtTools.StringToBool(getFieldValue(23)); } set { setFieldValue(23, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Duplicate { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
 
-		public bool m_Remove { get { return craftsMgtTools.StringToBool(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Remove { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+		public bool m_Search { get { return craftsMgtTools.StringToBool(getFieldValue(24)); } set { setFieldValue(24, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Search { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
 
-		public bool m_Append { get { return craftsMgtTools.StringToBool(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.ObjectToString(value)); } }
-		public string core_Append { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
+		public bool m_Remove { get { return craftsMgtTools.StringToBool(getFieldValue(25)); } set { setFieldValue(25, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Remove { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
+
+		public bool m_Append { get { return craftsMgtTools.StringToBool(getFieldValue(26)); } set { setFieldValue(26, craftsMgtTools.ObjectToString(value)); } }
+		public string core_Append { get { return getFieldValue(26); } set { setFieldValue(26, value); } }
 
 	}
 }
