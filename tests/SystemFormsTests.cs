@@ -164,6 +164,10 @@ namespace craftsTests
       recBa.SeekTo(0);
       recBa.m_Nr = 30;
       recBa.Insert();
+      CKostenstellen recKst = m_Db.Kostenstellen();
+      recKst.SeekTo(0);
+      recKst.m_KSTNUMMER = "K1";
+      recKst.Insert();
 
       Open(104, null);
       Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page1007\"}");
@@ -174,6 +178,8 @@ namespace craftsTests
       Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1006\",\"data\":\"Rechnungen\"}");
       Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page2016\"}");
       Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1003\",\"data\":\"Schlussrechnung\"}");
+      Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page1010\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1004\",\"data\":\"Werkstatt\"}");
 
       Assert.True(recKg.FindFirst("01", 2));
       Assert.Equal(new object[] { "VhMat", 12.0, "VhLohn", 30.0, "Name", "Elektro" },
@@ -185,6 +191,8 @@ namespace craftsTests
       recBa.GoTop();
       Assert.Equal("Schlussrechnung", recBa.m_Beschr.Trim());
       Assert.Equal("Beschr", recBa.FieldName(3));
+      recKst.GoTop();
+      Assert.Equal(new[] { "Werkstatt", "NAME" }, new[] { recKst.m_NAME.Trim(), recKst.FieldName(4) });
     }
 
     // Form 47 (grid layouts, this computer's scope): a column of its grid writes the layout field of its number.

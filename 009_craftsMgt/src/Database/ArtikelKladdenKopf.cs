@@ -33,11 +33,11 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_Code { get; set; }
 		[DispId(2002)] object o_Code { set; }
 		/// <summary>
-		/// Annr(C,4,0) SQL: varchar(4)
+		/// Reserve1(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1004)] string m_Annr { get; set; }
-		[DispId(1005)] string x_Annr { get; set; }
-		[DispId(2004)] object o_Annr { set; }
+		[DispId(1004)] string m_Reserve1 { get; set; }
+		[DispId(1005)] string x_Reserve1 { get; set; }
+		[DispId(2004)] object o_Reserve1 { set; }
 		/// <summary>
 		/// Bez(C,13,0) SQL: varchar(13)
 		/// </summary>
@@ -110,6 +110,12 @@ namespace craftsMgt.Database
 		[DispId(1028)] int m_Layout { get; set; }
 		[DispId(1029)] int x_Layout { get; set; }
 		[DispId(2028)] object o_Layout { set; }
+		/// <summary>
+		/// Annr(C,4,0) SQL: varchar(4)
+		/// </summary>
+		[DispId(1030)] string m_Annr { get; set; }
+		[DispId(1031)] string x_Annr { get; set; }
+		[DispId(2030)] object o_Annr { set; }
 
 		[DispId(10001)] IArtikelKladdenKopf CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -173,9 +179,9 @@ namespace craftsMgt.Database
 		public object o_Code { set { _SetI(1, value); } }
 		public string x_Code { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_Annr { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_Annr { set { _SetI(2, value); } }
-		public string x_Annr { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_Reserve1 { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Reserve1 { set { _SetI(2, value); } }
+		public string x_Reserve1 { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
 		public string m_Bez { get { return (string)_GetI(3); } set { _SetI(3, value); } }
 		public object o_Bez { set { _SetI(3, value); } }
@@ -224,6 +230,10 @@ namespace craftsMgt.Database
 		public int m_Layout { get { return (int)_GetI(14); } set { _SetI(14, value); } }
 		public object o_Layout { set { _SetI(14, value); } }
 		public int x_Layout { get { return (int)_xGetI(14); } set { _xSetI(14, value); } }
+
+		public string m_Annr { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_Annr { set { _SetI(15, value); } }
+		public string x_Annr { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 		#endregion
 
 		#region IArtikelKladdenKopf Funktionen
@@ -235,13 +245,13 @@ namespace craftsMgt.Database
 
 	public partial class CArtikelKladdenKopf_Csv : SqlCsvResult
 	{
-		public CArtikelKladdenKopf_Csv() : base() { Attach("RecId;Code;Annr;Bez;BuchKladde;CpyDatum;Lkz;PrjNr;BelArt;BelNr;CpyExtBelN;CpyKZZA;CpyPrjNr;KZ_ZA;Layout"); }
+		public CArtikelKladdenKopf_Csv() : base() { Attach("RecId;Code;Reserve1;Bez;BuchKladde;CpyDatum;Lkz;PrjNr;BelArt;BelNr;CpyExtBelN;CpyKZZA;CpyPrjNr;KZ_ZA;Layout;Annr"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Code { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Code { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_Annr { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_Annr { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_Reserve1 { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Reserve1 { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
 		public string m_Bez { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
 		public string core_Bez { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
@@ -278,6 +288,9 @@ namespace craftsMgt.Database
 
 		public int m_Layout { get { return craftsMgtTools.StringToInt(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Layout { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+
+		public string m_Annr { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_Annr { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
 	}
 }

@@ -33,11 +33,23 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_KSTNUMMER { get; set; }
 		[DispId(2002)] object o_KSTNUMMER { set; }
 		/// <summary>
+		/// Reserve1(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1004)] string m_Reserve1 { get; set; }
+		[DispId(1005)] string x_Reserve1 { get; set; }
+		[DispId(2004)] object o_Reserve1 { set; }
+		/// <summary>
+		/// Reserve2(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1006)] string m_Reserve2 { get; set; }
+		[DispId(1007)] string x_Reserve2 { get; set; }
+		[DispId(2006)] object o_Reserve2 { set; }
+		/// <summary>
 		/// NAME(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1004)] string m_NAME { get; set; }
-		[DispId(1005)] string x_NAME { get; set; }
-		[DispId(2004)] object o_NAME { set; }
+		[DispId(1008)] string m_NAME { get; set; }
+		[DispId(1009)] string x_NAME { get; set; }
+		[DispId(2008)] object o_NAME { set; }
 
 		[DispId(10001)] IKostenstellen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -101,9 +113,17 @@ namespace craftsMgt.Database
 		public object o_KSTNUMMER { set { _SetI(1, value); } }
 		public string x_KSTNUMMER { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_NAME { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_NAME { set { _SetI(2, value); } }
-		public string x_NAME { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_Reserve1 { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_Reserve1 { set { _SetI(2, value); } }
+		public string x_Reserve1 { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+
+		public string m_Reserve2 { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Reserve2 { set { _SetI(3, value); } }
+		public string x_Reserve2 { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_NAME { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_NAME { set { _SetI(4, value); } }
+		public string x_NAME { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 		#endregion
 
 		#region IKostenstellen Funktionen
@@ -115,13 +135,19 @@ namespace craftsMgt.Database
 
 	public partial class CKostenstellen_Csv : SqlCsvResult
 	{
-		public CKostenstellen_Csv() : base() { Attach("RecId;KSTNUMMER;NAME"); }
+		public CKostenstellen_Csv() : base() { Attach("RecId;KSTNUMMER;Reserve1;Reserve2;NAME"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_KSTNUMMER { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_KSTNUMMER { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_NAME { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_NAME { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_Reserve1 { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_Reserve1 { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+
+		public string m_Reserve2 { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Reserve2 { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_NAME { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_NAME { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 	}
 }

@@ -105,65 +105,89 @@ namespace craftsMgt.Database
 		[DispId(1027)] int x_FaelligTage { get; set; }
 		[DispId(2026)] object o_FaelligTage { set; }
 		/// <summary>
-		/// Hinweis(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1028)] string m_Hinweis { get; set; }
-		[DispId(1029)] string x_Hinweis { get; set; }
-		[DispId(2028)] object o_Hinweis { set; }
-		/// <summary>
 		/// KredKto(C,15,0) SQL: varchar(15)
 		/// </summary>
-		[DispId(1030)] string m_KredKto { get; set; }
-		[DispId(1031)] string x_KredKto { get; set; }
-		[DispId(2030)] object o_KredKto { set; }
+		[DispId(1028)] string m_KredKto { get; set; }
+		[DispId(1029)] string x_KredKto { get; set; }
+		[DispId(2028)] object o_KredKto { set; }
 		/// <summary>
 		/// LogName(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1032)] string m_LogName { get; set; }
-		[DispId(1033)] string x_LogName { get; set; }
-		[DispId(2032)] object o_LogName { set; }
+		[DispId(1030)] string m_LogName { get; set; }
+		[DispId(1031)] string x_LogName { get; set; }
+		[DispId(2030)] object o_LogName { set; }
 		/// <summary>
 		/// Name1(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1034)] string m_Name1 { get; set; }
-		[DispId(1035)] string x_Name1 { get; set; }
-		[DispId(2034)] object o_Name1 { set; }
+		[DispId(1032)] string m_Name1 { get; set; }
+		[DispId(1033)] string x_Name1 { get; set; }
+		[DispId(2032)] object o_Name1 { set; }
 		/// <summary>
 		/// SkontoSatz(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1036)] double m_SkontoSatz { get; set; }
-		[DispId(1037)] double x_SkontoSatz { get; set; }
-		[DispId(2036)] object o_SkontoSatz { set; }
+		[DispId(1034)] double m_SkontoSatz { get; set; }
+		[DispId(1035)] double x_SkontoSatz { get; set; }
+		[DispId(2034)] object o_SkontoSatz { set; }
 		/// <summary>
 		/// SkontoTage(N,8,0) SQL: numeric(8,0)
 		/// </summary>
-		[DispId(1038)] int m_SkontoTage { get; set; }
-		[DispId(1039)] int x_SkontoTage { get; set; }
-		[DispId(2038)] object o_SkontoTage { set; }
+		[DispId(1036)] int m_SkontoTage { get; set; }
+		[DispId(1037)] int x_SkontoTage { get; set; }
+		[DispId(2036)] object o_SkontoTage { set; }
 		/// <summary>
 		/// SummeExt(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1040)] double m_SummeExt { get; set; }
-		[DispId(1041)] double x_SummeExt { get; set; }
-		[DispId(2040)] object o_SummeExt { set; }
+		[DispId(1038)] double m_SummeExt { get; set; }
+		[DispId(1039)] double x_SummeExt { get; set; }
+		[DispId(2038)] object o_SummeExt { set; }
 		/// <summary>
 		/// TransNo(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1042)] string m_TransNo { get; set; }
-		[DispId(1043)] string x_TransNo { get; set; }
-		[DispId(2042)] object o_TransNo { set; }
+		[DispId(1040)] string m_TransNo { get; set; }
+		[DispId(1041)] string x_TransNo { get; set; }
+		[DispId(2040)] object o_TransNo { set; }
 		/// <summary>
 		/// UZ(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1044)] string m_UZ { get; set; }
-		[DispId(1045)] string x_UZ { get; set; }
-		[DispId(2044)] object o_UZ { set; }
+		[DispId(1042)] string m_UZ { get; set; }
+		[DispId(1043)] string x_UZ { get; set; }
+		[DispId(2042)] object o_UZ { set; }
 		/// <summary>
 		/// Waehrung(C,3,0) SQL: varchar(3)
 		/// </summary>
-		[DispId(1046)] string m_Waehrung { get; set; }
-		[DispId(1047)] string x_Waehrung { get; set; }
-		[DispId(2046)] object o_Waehrung { set; }
+		[DispId(1044)] string m_Waehrung { get; set; }
+		[DispId(1045)] string x_Waehrung { get; set; }
+		[DispId(2044)] object o_Waehrung { set; }
+		/// <summary>
+		/// Reserve1(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1046)] string m_Reserve1 { get; set; }
+		[DispId(1047)] string x_Reserve1 { get; set; }
+		[DispId(2046)] object o_Reserve1 { set; }
+		/// <summary>
+		/// Reserve2(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1048)] string m_Reserve2 { get; set; }
+		[DispId(1049)] string x_Reserve2 { get; set; }
+		[DispId(2048)] object o_Reserve2 { set; }
+		/// <summary>
+		/// Reserve3(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1050)] string m_Reserve3 { get; set; }
+		[DispId(1051)] string x_Reserve3 { get; set; }
+		[DispId(2050)] object o_Reserve3 { set; }
+		/// <summary>
+		/// Reserve4(C,10,0) SQL: varchar(10)
+		/// </summary>
+		[DispId(1052)] string m_Reserve4 { get; set; }
+		[DispId(1053)] string x_Reserve4 { get; set; }
+		[DispId(2052)] object o_Reserve4 { set; }
+		/// <summary>
+		/// Hinweis(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1054)] string m_Hinweis { get; set; }
+		[DispId(1055)] string x_Hinweis { get; set; }
+		[DispId(2054)] object o_Hinweis { set; }
 
 		[DispId(10001)] ILagerEinKopf CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -275,45 +299,61 @@ namespace craftsMgt.Database
 		public object o_FaelligTage { set { _SetI(13, value); } }
 		public int x_FaelligTage { get { return (int)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public string m_Hinweis { get { return (string)_GetI(14); } set { _SetI(14, value); } }
-		public object o_Hinweis { set { _SetI(14, value); } }
-		public string x_Hinweis { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
+		public string m_KredKto { get { return (string)_GetI(14); } set { _SetI(14, value); } }
+		public object o_KredKto { set { _SetI(14, value); } }
+		public string x_KredKto { get { return (string)_xGetI(14); } set { _xSetI(14, value); } }
 
-		public string m_KredKto { get { return (string)_GetI(15); } set { _SetI(15, value); } }
-		public object o_KredKto { set { _SetI(15, value); } }
-		public string x_KredKto { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
+		public string m_LogName { get { return (string)_GetI(15); } set { _SetI(15, value); } }
+		public object o_LogName { set { _SetI(15, value); } }
+		public string x_LogName { get { return (string)_xGetI(15); } set { _xSetI(15, value); } }
 
-		public string m_LogName { get { return (string)_GetI(16); } set { _SetI(16, value); } }
-		public object o_LogName { set { _SetI(16, value); } }
-		public string x_LogName { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
+		public string m_Name1 { get { return (string)_GetI(16); } set { _SetI(16, value); } }
+		public object o_Name1 { set { _SetI(16, value); } }
+		public string x_Name1 { get { return (string)_xGetI(16); } set { _xSetI(16, value); } }
 
-		public string m_Name1 { get { return (string)_GetI(17); } set { _SetI(17, value); } }
-		public object o_Name1 { set { _SetI(17, value); } }
-		public string x_Name1 { get { return (string)_xGetI(17); } set { _xSetI(17, value); } }
+		public double m_SkontoSatz { get { return (double)_GetI(17); } set { _SetI(17, value); } }
+		public object o_SkontoSatz { set { _SetI(17, value); } }
+		public double x_SkontoSatz { get { return (double)_xGetI(17); } set { _xSetI(17, value); } }
 
-		public double m_SkontoSatz { get { return (double)_GetI(18); } set { _SetI(18, value); } }
-		public object o_SkontoSatz { set { _SetI(18, value); } }
-		public double x_SkontoSatz { get { return (double)_xGetI(18); } set { _xSetI(18, value); } }
+		public int m_SkontoTage { get { return (int)_GetI(18); } set { _SetI(18, value); } }
+		public object o_SkontoTage { set { _SetI(18, value); } }
+		public int x_SkontoTage { get { return (int)_xGetI(18); } set { _xSetI(18, value); } }
 
-		public int m_SkontoTage { get { return (int)_GetI(19); } set { _SetI(19, value); } }
-		public object o_SkontoTage { set { _SetI(19, value); } }
-		public int x_SkontoTage { get { return (int)_xGetI(19); } set { _xSetI(19, value); } }
+		public double m_SummeExt { get { return (double)_GetI(19); } set { _SetI(19, value); } }
+		public object o_SummeExt { set { _SetI(19, value); } }
+		public double x_SummeExt { get { return (double)_xGetI(19); } set { _xSetI(19, value); } }
 
-		public double m_SummeExt { get { return (double)_GetI(20); } set { _SetI(20, value); } }
-		public object o_SummeExt { set { _SetI(20, value); } }
-		public double x_SummeExt { get { return (double)_xGetI(20); } set { _xSetI(20, value); } }
+		public string m_TransNo { get { return (string)_GetI(20); } set { _SetI(20, value); } }
+		public object o_TransNo { set { _SetI(20, value); } }
+		public string x_TransNo { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public string m_TransNo { get { return (string)_GetI(21); } set { _SetI(21, value); } }
-		public object o_TransNo { set { _SetI(21, value); } }
-		public string x_TransNo { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
+		public string m_UZ { get { return (string)_GetI(21); } set { _SetI(21, value); } }
+		public object o_UZ { set { _SetI(21, value); } }
+		public string x_UZ { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
-		public string m_UZ { get { return (string)_GetI(22); } set { _SetI(22, value); } }
-		public object o_UZ { set { _SetI(22, value); } }
-		public string x_UZ { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
+		public string m_Waehrung { get { return (string)_GetI(22); } set { _SetI(22, value); } }
+		public object o_Waehrung { set { _SetI(22, value); } }
+		public string x_Waehrung { get { return (string)_xGetI(22); } set { _xSetI(22, value); } }
 
-		public string m_Waehrung { get { return (string)_GetI(23); } set { _SetI(23, value); } }
-		public object o_Waehrung { set { _SetI(23, value); } }
-		public string x_Waehrung { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
+		public string m_Reserve1 { get { return (string)_GetI(23); } set { _SetI(23, value); } }
+		public object o_Reserve1 { set { _SetI(23, value); } }
+		public string x_Reserve1 { get { return (string)_xGetI(23); } set { _xSetI(23, value); } }
+
+		public string m_Reserve2 { get { return (string)_GetI(24); } set { _SetI(24, value); } }
+		public object o_Reserve2 { set { _SetI(24, value); } }
+		public string x_Reserve2 { get { return (string)_xGetI(24); } set { _xSetI(24, value); } }
+
+		public string m_Reserve3 { get { return (string)_GetI(25); } set { _SetI(25, value); } }
+		public object o_Reserve3 { set { _SetI(25, value); } }
+		public string x_Reserve3 { get { return (string)_xGetI(25); } set { _xSetI(25, value); } }
+
+		public string m_Reserve4 { get { return (string)_GetI(26); } set { _SetI(26, value); } }
+		public object o_Reserve4 { set { _SetI(26, value); } }
+		public string x_Reserve4 { get { return (string)_xGetI(26); } set { _xSetI(26, value); } }
+
+		public string m_Hinweis { get { return (string)_GetI(27); } set { _SetI(27, value); } }
+		public object o_Hinweis { set { _SetI(27, value); } }
+		public string x_Hinweis { get { return (string)_xGetI(27); } set { _xSetI(27, value); } }
 		#endregion
 
 		#region ILagerEinKopf Funktionen
@@ -325,7 +365,7 @@ namespace craftsMgt.Database
 
 	public partial class CLagerEinKopf_Csv : SqlCsvResult
 	{
-		public CLagerEinKopf_Csv() : base() { Attach("RecId;Typ;BelNr;AdrNr;Datum;KladCode;KladLfdNr;PrjNr;ExtBelnr;ArtPosten;BuText;ERDatum;Eurokurs;FaelligTage;Hinweis;KredKto;LogName;Name1;SkontoSatz;SkontoTage;SummeExt;TransNo;UZ;Waehrung"); }
+		public CLagerEinKopf_Csv() : base() { Attach("RecId;Typ;BelNr;AdrNr;Datum;KladCode;KladLfdNr;PrjNr;ExtBelnr;ArtPosten;BuText;ERDatum;Eurokurs;FaelligTage;KredKto;LogName;Name1;SkontoSatz;SkontoTage;SummeExt;TransNo;UZ;Waehrung;Reserve1;Reserve2;Reserve3;Reserve4;Hinweis"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Typ { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Typ { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -366,35 +406,47 @@ namespace craftsMgt.Database
 		public int m_FaelligTage { get { return craftsMgtTools.StringToInt(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.ObjectToString(value)); } }
 		public string core_FaelligTage { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public string m_Hinweis { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
-		public string core_Hinweis { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public string m_KredKto { get { return (getFieldValue(14)); } set { setFieldValue(14, (value)); } }
+		public string core_KredKto { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
-		public string m_KredKto { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
-		public string core_KredKto { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
+		public string m_LogName { get { return (getFieldValue(15)); } set { setFieldValue(15, (value)); } }
+		public string core_LogName { get { return getFieldValue(15); } set { setFieldValue(15, value); } }
 
-		public string m_LogName { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
-		public string core_LogName { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
+		public string m_Name1 { get { return (getFieldValue(16)); } set { setFieldValue(16, (value)); } }
+		public string core_Name1 { get { return getFieldValue(16); } set { setFieldValue(16, value); } }
 
-		public string m_Name1 { get { return (getFieldValue(17)); } set { setFieldValue(17, (value)); } }
-		public string core_Name1 { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
+		public double m_SkontoSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(17)); } set { setFieldValue(17, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_SkontoSatz { get { return getFieldValue(17); } set { setFieldValue(17, value); } }
 
-		public double m_SkontoSatz { get { return craftsMgtTools.StringToDouble(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_SkontoSatz { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
+		public int m_SkontoTage { get { return craftsMgtTools.StringToInt(getFieldValue(18)); } set { setFieldValue(18, craftsMgtTools.ObjectToString(value)); } }
+		public string core_SkontoTage { get { return getFieldValue(18); } set { setFieldValue(18, value); } }
 
-		public int m_SkontoTage { get { return craftsMgtTools.StringToInt(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.ObjectToString(value)); } }
-		public string core_SkontoTage { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
+		public double m_SummeExt { get { return craftsMgtTools.StringToDouble(getFieldValue(19)); } set { setFieldValue(19, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_SummeExt { get { return getFieldValue(19); } set { setFieldValue(19, value); } }
 
-		public double m_SummeExt { get { return craftsMgtTools.StringToDouble(getFieldValue(20)); } set { setFieldValue(20, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_SummeExt { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
+		public string m_TransNo { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
+		public string core_TransNo { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public string m_TransNo { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
-		public string core_TransNo { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
+		public string m_UZ { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
+		public string core_UZ { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
-		public string m_UZ { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
-		public string core_UZ { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
+		public string m_Waehrung { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
+		public string core_Waehrung { get { return getFieldValue(22); } set { setFieldValue(22, value); } }
 
-		public string m_Waehrung { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
-		public string core_Waehrung { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+		public string m_Reserve1 { get { return (getFieldValue(23)); } set { setFieldValue(23, (value)); } }
+		public string core_Reserve1 { get { return getFieldValue(23); } set { setFieldValue(23, value); } }
+
+		public string m_Reserve2 { get { return (getFieldValue(24)); } set { setFieldValue(24, (value)); } }
+		public string core_Reserve2 { get { return getFieldValue(24); } set { setFieldValue(24, value); } }
+
+		public string m_Reserve3 { get { return (getFieldValue(25)); } set { setFieldValue(25, (value)); } }
+		public string core_Reserve3 { get { return getFieldValue(25); } set { setFieldValue(25, value); } }
+
+		public string m_Reserve4 { get { return (getFieldValue(26)); } set { setFieldValue(26, (value)); } }
+		public string core_Reserve4 { get { return getFieldValue(26); } set { setFieldValue(26, value); } }
+
+		public string m_Hinweis { get { return (getFieldValue(27)); } set { setFieldValue(27, (value)); } }
+		public string core_Hinweis { get { return getFieldValue(27); } set { setFieldValue(27, value); } }
 
 	}
 }
