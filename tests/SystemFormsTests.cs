@@ -195,32 +195,28 @@ namespace craftsTests
       Assert.Equal(new[] { "Werkstatt", "NAME" }, new[] { recKst.m_NAME.Trim(), recKst.FieldName(4) });
     }
 
-    // Form 47 (grid layouts, this computer's scope): a column of its grid writes the layout field of its number.
+    // Form 47 (grid layouts): this computer's layout of form 72's list is filled from the program default (seed rows), and a
+    // column of form 47's grid writes the layout field of its number.
     [Fact]
-    public void Form47_GridEdits_WriteTheLayoutFieldOfTheirColumn()
+    public void Form47_LayoutFromTheDefault_ColumnEditsWriteTheirField()
     {
+      CVbsDialogParameters Params = new CVbsDialogParameters();
+      Params.m_FormName = "FM000072";
+      Params.m_GridName = "BELEGVERZEICHNIS::browse";
+      Params.m_TableName = "Belegverzeichnis";
+      Open(47, Params);
+      Assert.True(((dalririo.translated.fm000047_code)m_Module).InitScopeFrom("0"));
       CGridColumn rec = m_Db.GridColumn();
-      rec.SeekTo(0);
-      rec.m_FormName = "FM000052";
-      rec.m_GridName = "Page1004::C2001";
-      rec.m_Scope = "3";
-      rec.m_ScopeName = m_Bsh.Main.ComputerName;
-      rec.m_Position = 1;
-      rec.m_ColumnId = 1003;
-      rec.m_ColumnType = 101;
-      rec.Insert();
+      rec.CurrentKey = 1;
+      Assert.True(rec.FindFirst("FM000072BELEGVERZEICHNIS::BROWSE                3" + CVbsBase.KeyStr(m_Bsh.Main.ComputerName, 50) + "1001", 103));
       int nRecno = rec.Recno;
 
-      Open(47, null);
       m_Module.DATA.SeekTo(nRecno);
-      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1012\",\"data\":\"Name\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1012\",\"data\":\"Bauvorhaben\"}");
       Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1016\",\"data\":\"1\"}");
-      Page("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1026\",\"data\":\"1\"}");
       rec.SeekTo(nRecno);
-      Assert.Equal("Name", rec.m_Label.Trim());
+      Assert.Equal("Bauvorhaben", rec.m_Label.Trim());
       Assert.True(rec.m_Enabled);
-      Assert.True(rec.m_Append);
-      Assert.Equal(101, rec.m_ColumnType);
       Assert.Equal(new[] { "Label", "ColumnType", "Enabled", "Append" }, new[] { 12, 15, 16, 26 }.Select(n => rec.FieldName(n)));
     }
 
