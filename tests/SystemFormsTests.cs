@@ -195,6 +195,22 @@ namespace craftsTests
       Assert.Equal(new[] { "Werkstatt", "NAME" }, new[] { recKst.m_NAME.Trim(), recKst.FieldName(4) });
     }
 
+    // Form 104: its grids take their columns from the program default (seed rows); the columns its code writes take input.
+    [Fact]
+    public void Form104_Grids_ColumnsFromTheProgramDefault()
+    {
+      ((TestSession)m_Bsh.m_ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      Open(104, null);
+      foreach (var page in new[] { Tuple.Create("Page2015", 1002), Tuple.Create("Page2016", 1003) })
+      {
+        Page("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
+        craftsGridColumnList cols = ((craftsGrid)m_Module.GetSubFormGrid(2001)).Columns;
+        Assert.Equal(2002, cols[0].number);
+        Assert.True(cols.Find(c => c.number == page.Item2).enabled);
+        Assert.False(cols.Find(c => c.number == 1001).enabled);
+      }
+    }
+
     // Form 47 (grid layouts): this computer's layout of form 72's list is filled from the program default (seed rows), and a
     // column of form 47's grid writes the layout field of its number.
     [Fact]
