@@ -3,6 +3,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
+using craftsClientBase;
 using craftsMgt.Database;
 using dalririo.translated;
 
@@ -233,6 +234,27 @@ namespace craftsTests
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
       Run.Send(Column("onValidate", "SubForm_C2001", "1007", "3"));
       Assert.Matches("\"C1004\":\"4711\",[^}]*\"C1007\":\"3,0000\"", Page(Run));
+      Run.Close();
+    }
+
+    // with the data folder as the session's, the grids take their columns from the program defaults (seed rows)
+    [Fact]
+    public void Form68_Grids_ColumnsFromTheProgramDefault()
+    {
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Stammpositionen");
+      Params.m_UseMerkListe = true;
+      FormRun Run = new FormRun(m_Bsh, 68, Params);
+      Run.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1002\"}");
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
+      foreach (var grid in new[] { Tuple.Create((craftsGrid)Run.Form.DATA, 1004), Tuple.Create((craftsGrid)Run.Module.GetSubFormGrid(2001), 1007) })
+      {
+        Assert.Equal(2002, grid.Item1.Columns[0].number);
+        Assert.True(grid.Item1.Columns.Find(c => c.number == grid.Item2).enabled);
+        Assert.False(grid.Item1.Columns.Find(c => c.number == 1002).enabled);
+      }
       Run.Close();
     }
 
