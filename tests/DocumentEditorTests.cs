@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Text;
 using Xunit;
 
 using craftsBase.Modules;
+using craftsClientBase;
 using craftsMgt.Database;
 
 namespace craftsTests
@@ -117,6 +119,24 @@ namespace craftsTests
       Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
       Assert.Equal("Datum", recLink.FieldName(7));
       Assert.Equal("24.03.2026", recLink.m_Datum);
+      Editor.Close();
+    }
+
+    // The editor's sub-form grids (addresses, measurement links) take their columns from the program
+    // default rows; the columns their validate handlers write take input, the key columns don't.
+    [Fact]
+    public void Editor_SubFormGrids_ColumnsFromTheProgramDefault()
+    {
+      FormRun Editor = NeuesAngebot();
+      Position(Editor);
+      foreach (var page in new[] { Tuple.Create("Kunde01", 1005, 2003), Tuple.Create("Aufmass", 1007, 2003) })
+      {
+        Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
+        craftsGridColumnList cols = ((craftsGrid)Editor.Module.GetSubFormGrid(2001)).Columns;
+        Assert.Equal(2002, cols[0].number);
+        Assert.True(cols.Find(c => c.number == page.Item2).enabled);
+        Assert.False(cols.Find(c => c.number == page.Item3).enabled);
+      }
       Editor.Close();
     }
 
