@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using Xunit;
 
 using craftsBase.Modules;
+using craftsClientBase;
 using craftsMgt.Database;
 using dalririo.translated;
 using saRecordLib;
@@ -274,6 +276,23 @@ namespace craftsTests
       DateTime dtNaechste = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(6);
       Assert.Equal(dtNaechste.ToString("dd.MM.yyyy"), recAnlage.m_RechDatum);
       Assert.Equal(Heute, recAnlage.m_LRechDatum);
+    }
+
+    // Form 2700 (maintenance objects): its list and its installations grid get their columns from the program
+    // default (seed rows): the columns the code writes take input, the object number does not.
+    [Fact]
+    public void Form2700_Grids_ColumnsFromTheProgramDefault()
+    {
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      FormRun Objekte = new FormRun(m_Bsh, 2700, null);
+      craftsGridColumnList cols = ((craftsGrid)Objekte.Module.DATA).Columns;
+      Assert.Equal(2002, cols[0].number);
+      Assert.True(cols.Find(c => c.number == 1004).enabled);
+      Assert.False(cols.Find(c => c.number == 1002).enabled);
+      Objekte.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Anlagen\"}");
+      cols = ((craftsGrid)Objekte.Module.GetSubFormGrid(2001)).Columns;
+      Assert.True(cols.Find(c => c.number == 1010).enabled);
+      Assert.False(cols.Find(c => c.number == 2003).enabled);
     }
 
     // the company's print layout, which documents are printed (spooled) with
