@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
 using craftsBase.Modules;
+using craftsClientBase;
 using craftsMgt.Database;
 using dalririo.translated;
 using dalririo.translated.fm000052_code_classes;
@@ -181,6 +183,26 @@ namespace craftsTests
       Assert.Equal("DACH NORDSEITE", recAngebot.m_VORHABEN);   // KeyStr: a sort key text
       Assert.Equal("bar", recAngebot.m_BEZAHLT);
       Assert.Empty(Shown);
+    }
+
+    // The list of offers (73) and the offers of the project folder (71) take their columns from the
+    // program default (seed rows): the columns the lists' validate handler writes take input.
+    [Fact]
+    public void DocumentLists_ColumnsFromTheProgramDefault()
+    {
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      CVbsDialogParameters Liste = new CVbsDialogParameters();
+      Liste.m_BelegArt = " 8";
+      FormRun Angebote = new FormRun(m_Bsh, 73, Liste);
+      FormRun Mappe = new FormRun(m_Bsh, 71, null);
+      Mappe.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Angebote\"}");
+      foreach (craftsGrid Grid in new[] { (craftsGrid)Angebote.Form.DATA, (craftsGrid)Mappe.Module.GetSubFormGrid(2001) })
+      {
+        craftsGridColumnList cols = Grid.Columns;
+        Assert.Equal(2002, cols[0].number);
+        Assert.True(new[] { 1022, 1057, 1097, 1099 }.All(n => cols.Find(c => c.number == n).enabled));
+        Assert.False(cols.Find(c => c.number == 1003).enabled);
+      }
     }
 
     [Fact]
