@@ -33,17 +33,17 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_Plz { get; set; }
 		[DispId(2002)] object o_Plz { set; }
 		/// <summary>
-		/// Ort(C,40,0) SQL: varchar(40)
-		/// </summary>
-		[DispId(1004)] string m_Ort { get; set; }
-		[DispId(1005)] string x_Ort { get; set; }
-		[DispId(2004)] object o_Ort { set; }
-		/// <summary>
 		/// PlzSub(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1006)] string m_PlzSub { get; set; }
-		[DispId(1007)] string x_PlzSub { get; set; }
-		[DispId(2006)] object o_PlzSub { set; }
+		[DispId(1004)] string m_PlzSub { get; set; }
+		[DispId(1005)] string x_PlzSub { get; set; }
+		[DispId(2004)] object o_PlzSub { set; }
+		/// <summary>
+		/// Ort(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1006)] string m_Ort { get; set; }
+		[DispId(1007)] string x_Ort { get; set; }
+		[DispId(2006)] object o_Ort { set; }
 
 		[DispId(10001)] IPostleitzahlen CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -107,13 +107,13 @@ namespace craftsMgt.Database
 		public object o_Plz { set { _SetI(1, value); } }
 		public string x_Plz { get { return (string)_xGetI(1); } set { _xSetI(1, value); } }
 
-		public string m_Ort { get { return (string)_GetI(2); } set { _SetI(2, value); } }
-		public object o_Ort { set { _SetI(2, value); } }
-		public string x_Ort { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
+		public string m_PlzSub { get { return (string)_GetI(2); } set { _SetI(2, value); } }
+		public object o_PlzSub { set { _SetI(2, value); } }
+		public string x_PlzSub { get { return (string)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_PlzSub { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_PlzSub { set { _SetI(3, value); } }
-		public string x_PlzSub { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_Ort { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Ort { set { _SetI(3, value); } }
+		public string x_Ort { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
 		#endregion
 
 		#region IPostleitzahlen Funktionen
@@ -125,16 +125,16 @@ namespace craftsMgt.Database
 
 	public partial class CPostleitzahlen_Csv : SqlCsvResult
 	{
-		public CPostleitzahlen_Csv() : base() { Attach("RecId;Plz;Ort;PlzSub"); }
+		public CPostleitzahlen_Csv() : base() { Attach("RecId;Plz;PlzSub;Ort"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_Plz { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_Plz { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
 
-		public string m_Ort { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
-		public string core_Ort { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
+		public string m_PlzSub { get { return (getFieldValue(2)); } set { setFieldValue(2, (value)); } }
+		public string core_PlzSub { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_PlzSub { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_PlzSub { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_Ort { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Ort { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
 
 	}
 }
