@@ -17,17 +17,10 @@ namespace dalririo.translated
 			{
 				return;
 			}
-			if (rPos.m_Menge <= 0.0)
-			{
-				rPos.o_Menge = 1;
-			}
-			rPos.o_Saved = false;
 			// Reset effort, factor and discounts to neutral values so the entered total is not
 			// scaled again by them afterwards.
-			rPos.o_Aufwand = 1.0;
+			ResetForEnteredTotal(rPos);
 			rPos.o_Faktor2 = 1.0;
-			rPos.o_RabattDM = 0.0;
-			rPos.o_RabattVH = 0.0;
 			dPreisJe = SYSTEM.CastDouble(CalcFieldX(rPos, "PreisJe", false));
 			// Turn the position total into a unit price per price unit. The quantity is forced to
 			// at least 1 above, so this division has a positive divisor.

@@ -448,24 +448,20 @@ namespace dalririo.translated
             return FormLineSubTypes(cZeilenTyp, PageNoFromLineEx(recDisplay.m_ZeilenNr + 1) > 1).Count;
         }
 
+        // The texts before and after the bill of quantities.
         private void OnFillRootText(IBelPos rTree)
         {
-            int i = 0;
-            int nLineCount = 0;
-
-            // The texts before and after the bill of quantities.
-            AddLineFeedOrFormFeed(rTree);
-            nLineCount = PrtLineCount(GetPosTextO(rTree).LineCount);
-            i = 1;
-            while (i <= nLineCount)
-            {
-                AddDispLine(rTree.m_RefKey, "RootText", i - 1);
-                i = i + 1;
-            }
+            OnFillTextLines(rTree, "RootText");
         }
 
         private void OnFillTextPos(IBelPos rTree)
         {
+            OnFillTextLines(rTree, "TextPos");
+        }
+
+        // One display line of the given type per printed line of the position's text.
+        private void OnFillTextLines(IBelPos rTree, string cZeilenTyp)
+        {
             int i = 0;
             int nLineCount = 0;
 
@@ -474,7 +470,7 @@ namespace dalririo.translated
             i = 1;
             while (i <= nLineCount)
             {
-                AddDispLine(rTree.m_RefKey, "TextPos", i - 1);
+                AddDispLine(rTree.m_RefKey, cZeilenTyp, i - 1);
                 i = i + 1;
             }
         }

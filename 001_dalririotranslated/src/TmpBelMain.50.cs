@@ -344,15 +344,8 @@ namespace dalririo.translated
             }
             if (IsLohnEPAnteil(nAnteil) && rAnteilPos.m_MittelLohn != 0)
             {
-                if (rAnteilPos.m_Menge <= 0.0)
-                {
-                    rAnteilPos.o_Menge = 1;
-                }
-                rAnteilPos.o_Saved = false;
-                rAnteilPos.o_Aufwand = 1.0;
+                ResetForEnteredTotal(rAnteilPos);
                 rAnteilPos.o_Faktor1 = 1.0;
-                rAnteilPos.o_RabattDM = 0.0;
-                rAnteilPos.o_RabattVH = 0.0;
                 // The labour cost is time times the average wage (per hour when the wage is
                 // kept per hour, OldMLohn), so the time follows from the entered total.
                 rAnteilPos.o_Zeit = dWert / rAnteilPos.m_Menge / rAnteilPos.m_MittelLohn * IIF(rAnteilPos.m_OldMLohn, 60.0, 1.0);
@@ -391,15 +384,8 @@ namespace dalririo.translated
             }
             if (IsLohnEPAnteil(nAnteil))
             {
-                if (rAnteilPos.m_Menge <= 0.0)
-                {
-                    rAnteilPos.o_Menge = 1;
-                }
-                rAnteilPos.o_Saved = false;
-                rAnteilPos.o_Aufwand = 1.0;
+                ResetForEnteredTotal(rAnteilPos);
                 rAnteilPos.o_Faktor1 = 1.0;
-                rAnteilPos.o_RabattDM = 0.0;
-                rAnteilPos.o_RabattVH = 0.0;
                 ValidVkLohnLeistung(rAnteilPos, dWert / rAnteilPos.m_Menge);
                 CalcPositionWithParents(rAnteilPos);
                 return true;
@@ -419,15 +405,8 @@ namespace dalririo.translated
             {
                 return;
             }
-            if (rPos.m_Menge <= 0.0)
-            {
-                rPos.o_Menge = 1;
-            }
-            rPos.o_Saved = false;
-            rPos.o_Aufwand = 1.0;
+            ResetForEnteredTotal(rPos);
             rPos.o_Faktor2 = 1.0;
-            rPos.o_RabattDM = 0.0;
-            rPos.o_RabattVH = 0.0;
             dPreisJe = SYSTEM.CastDouble(CalcFieldX(rPos, "PreisJe", false));
             // Metal and accessory surcharges stay as they are; only the price itself changes.
             dZuschlag = SYSTEM.CastDouble(CalcFieldX(rPos, "EkMatGes", false)) - rPos.m_EkMat;
@@ -441,6 +420,20 @@ namespace dalririo.translated
             rPos.o_Vk2JN = false;
             SetEk2JN(rPos, false);
             CalcPositionWithParents(rPos);
+        }
+
+        // A position that takes an entered total: at least one unit, effort 1 and no discounts, so
+        // the total is not scaled again afterwards (the factor of the share is the caller's).
+        private void ResetForEnteredTotal(IBelPos rPos)
+        {
+            if (rPos.m_Menge <= 0.0)
+            {
+                rPos.o_Menge = 1;
+            }
+            rPos.o_Saved = false;
+            rPos.o_Aufwand = 1.0;
+            rPos.o_RabattDM = 0.0;
+            rPos.o_RabattVH = 0.0;
         }
 
         public void EinzelpreiseAufgliedern(object rData)
