@@ -18,31 +18,12 @@ namespace craftsTests
   [Collection("ClassicDatabase")]
   public class AccountingTests : FormTestBase
   {
-    class AcctSession : TestSession
-    {
-      readonly string m_bsConnect;
-      public AcctSession(string bsConnect, string bsWork) : base(bsWork) { m_bsConnect = bsConnect; }
-      public override string sqlConnectString { get { return m_bsConnect; } }
-    }
-    class AcctThreadData : TestThreadData
-    {
-      readonly AcctSession m_Session;
-      public AcctThreadData(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Session = new AcctSession(bsConnect, bsWork); }
-      public override CVbsSessionData SessionData { get { return m_Session; } }
-    }
-    class AcctBsh : FormBsh
-    {
-      readonly AcctThreadData m_Acct;
-      public AcctBsh(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Acct = new AcctThreadData(db, bsConnect, bsWork); }
-      public override CVbsThreadData ThreadData { get { return m_Acct; } }
-    }
-
-    readonly AcctBsh m_Acct;
+    readonly FormBsh m_Acct;
     readonly DateTime m_dtHeute = DateTime.Today;
 
     public AccountingTests()
     {
-      m_Acct = new AcctBsh(m_Db, "Data Source=" + Path.Combine(m_bsRoot, "daten"), Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      m_Acct = new FormBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar, "Data Source=" + Path.Combine(m_bsRoot, "daten"));
       AddUser("Kassenbuch");
       m_Acct.SetFs99OptString(6204, "1200");     // bank
       m_Acct.SetFs99OptString(6206, "8736");     // discount

@@ -67,24 +67,10 @@ namespace craftsTests
 
     // The user of the dialogs (FormBsh) who also saves files under m_SaveAs; the session names the
     // data folder, where the long texts lie.
-    class Sitzung : TestSession
-    {
-      readonly string m_bsConnect;
-      public Sitzung(string bsConnect, string bsWork) : base(bsWork) { m_bsConnect = bsConnect; }
-      public override string sqlConnectString { get { return m_bsConnect; } }
-    }
-    class Faden : TestThreadData
-    {
-      readonly Sitzung m_Sitzung;
-      public Faden(IsaDb22Env db, string bsConnect, string bsWork) : base(db, bsWork) { m_Sitzung = new Sitzung(bsConnect, bsWork); }
-      public override CVbsSessionData SessionData { get { return m_Sitzung; } }
-    }
     class AustauschBsh : FormBsh
     {
-      readonly Faden m_Faden;
       public string m_SaveAs = "";
-      public AustauschBsh(IsaDb22Env db, string bsConnect, string bsWork) : base(db, bsWork) { m_Faden = new Faden(db, bsConnect, bsWork); }
-      public override CVbsThreadData ThreadData { get { return m_Faden; } }
+      public AustauschBsh(IsaDb22Env db, string bsConnect, string bsWork) : base(db, bsWork, bsConnect) { }
       public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return m_SaveAs; }
     }
 

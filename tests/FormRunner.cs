@@ -80,7 +80,7 @@ namespace craftsTests
     public readonly List<object> m_Documents = new List<object>();
     public readonly Queue<string> m_Files = new Queue<string>();
 
-    public FormBsh(IsaDb22Env db, string bsWork) : base(db, bsWork) { }
+    public FormBsh(IsaDb22Env db, string bsWork, string bsConnect = "") : base(db, bsWork, bsConnect) { }
 
     public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters)
     {

@@ -28,24 +28,10 @@ namespace craftsTests
     readonly string m_bsHeute = DateTime.Today.ToString("dd.MM.yyyy");
 
     // The host of TestHost with the connection string of the data folder; it keeps the messages.
-    class ProcSession : TestSession
-    {
-      readonly string m_bsConnect;
-      public ProcSession(string bsConnect, string bsWork) : base(bsWork) { m_bsConnect = bsConnect; }
-      public override string sqlConnectString { get { return m_bsConnect; } }
-    }
-    class ProcThreadData : TestThreadData
-    {
-      readonly ProcSession m_Session;
-      public ProcThreadData(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Session = new ProcSession(bsConnect, bsWork); }
-      public override CVbsSessionData SessionData { get { return m_Session; } }
-    }
     class ProcBsh : TestBsh
     {
-      readonly ProcThreadData m_Proc;
       public readonly List<string> m_Messages = new List<string>();
-      public ProcBsh(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork) { m_Proc = new ProcThreadData(db, bsConnect, bsWork); }
-      public override CVbsThreadData ThreadData { get { return m_Proc; } }
+      public ProcBsh(ClassicDatabase db, string bsConnect, string bsWork) : base(db, bsWork, bsConnect) { }
       public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters)
       {
         CVbsConfirmParameters oConfirm = Parameters as CVbsConfirmParameters;

@@ -20,24 +20,7 @@ namespace craftsTests
     readonly ClassicDatabase m_Db = new ClassicDatabase();
 
     // the host of TestHost with the connection string of the data folder (user MEIER)
-    class StoreSession : TestSession
-    {
-      readonly string m_bsConnect;
-      public StoreSession(string bsConnect, string bsWork) : base(bsWork) { m_bsConnect = bsConnect; }
-      public override string sqlConnectString { get { return m_bsConnect; } }
-    }
-    class StoreThreadData : TestThreadData
-    {
-      readonly StoreSession m_Session;
-      public StoreThreadData(ClassicDatabase db, string bsConnect) : base(db, Path.GetTempPath()) { m_Session = new StoreSession(bsConnect, Path.GetTempPath()); }
-      public override CVbsSessionData SessionData { get { return m_Session; } }
-    }
-    class StoreBsh : TestBsh
-    {
-      readonly StoreThreadData m_Store;
-      public StoreBsh(ClassicDatabase db, string bsConnect) { m_Store = new StoreThreadData(db, bsConnect); }
-      public override CVbsThreadData ThreadData { get { return m_Store; } }
-    }
+    TestBsh StoreBsh() { return new TestBsh(m_Db, null, Connect); }
 
     string Connect { get { return "Data Source=" + Path.Combine(m_bsRoot, "daten"); } }
 
@@ -59,10 +42,10 @@ namespace craftsTests
     public void LongTexts_SavedReadAgainInANewSession_Deleted()
     {
       string bsText = "Zeile 1: Kabel NYM-J 3x1,5 mm², Ösen; \"verlegt\"\r\n" + new string('x', 5000) + "\r\nletzte Zeile";
-      Assert.True(new StoreBsh(m_Db, Connect).SaveTextBlob(1, "D", "4711", bsText, true));
-      Assert.True(new StoreBsh(m_Db, Connect).SaveBelegText(2, "P1", "AN", "100", "0001.0010", "Positionstext\r\nzweite Zeile"));
+      Assert.True(StoreBsh().SaveTextBlob(1, "D", "4711", bsText, true));
+      Assert.True(StoreBsh().SaveBelegText(2, "P1", "AN", "100", "0001.0010", "Positionstext\r\nzweite Zeile"));
 
-      StoreBsh bsh = new StoreBsh(m_Db, Connect);
+      TestBsh bsh = StoreBsh();
       Assert.Equal(bsText, bsh.LoadTextBlob(1, "D", "4711"));
       Assert.True(bsh.ExistsTextBlob(1, "D", "4711"));
       Assert.Equal("", bsh.LoadTextBlob(1, "D", "4712"));
@@ -97,7 +80,7 @@ namespace craftsTests
     [Fact]
     public void GridLayout_MostSpecificScopeOfTheGrid()
     {
-      StoreBsh bsh = new StoreBsh(m_Db, Connect);
+      TestBsh bsh = StoreBsh();
       craftsGridColumnList cols = new craftsGridColumnList();
       Assert.False(cols.Load(bsh, "FM000107", "Page001::C2001", "MENGENEINHEITEN", 4));
       Assert.DoesNotContain(cols, c => c.enabled && c.number < 2000);

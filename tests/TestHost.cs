@@ -12,8 +12,8 @@ namespace craftsTests
   class TestSession : CVbsSessionData
   {
     readonly string m_bsWork;
-    public TestSession(string bsWork) { m_bsWork = bsWork; }
-    public string m_bsConnect = "";
+    public TestSession(string bsWork, string bsConnect = "") { m_bsWork = bsWork; m_bsConnect = bsConnect; }
+    public string m_bsConnect;
     public override string sqlConnectString { get { return m_bsConnect; } }
     public override string userName { get { return "MEIER"; } }
     public override string clientId { get { return "PC1"; } }
@@ -27,7 +27,7 @@ namespace craftsTests
   {
     public IsaDb22Env m_Database;
     readonly TestSession m_Session;
-    public TestThreadData(IsaDb22Env db, string bsWork) { m_Database = db; m_Session = new TestSession(bsWork); }
+    public TestThreadData(IsaDb22Env db, string bsWork, string bsConnect = "") { m_Database = db; m_Session = new TestSession(bsWork, bsConnect); }
     public override CVbsSessionData SessionData { get { return m_Session; } }
     public override IsaDb22Env Database { get { return m_Database; } }
   }
@@ -58,7 +58,7 @@ namespace craftsTests
     public readonly TestThreadData m_ThreadData;
     public readonly List<int> m_Opened = new List<int>();
     readonly CVbsMain m_Main;
-    public TestBsh(IsaDb22Env db = null, string bsWork = null) { m_ThreadData = new TestThreadData(db, bsWork ?? Path.GetTempPath()); m_Main = new TestMain(this); }
+    public TestBsh(IsaDb22Env db = null, string bsWork = null, string bsConnect = "") { m_ThreadData = new TestThreadData(db, bsWork ?? Path.GetTempPath(), bsConnect); m_Main = new TestMain(this); }
     public override CVbsThreadData ThreadData { get { return m_ThreadData; } }
     public override CVbsMain Main { get { return m_Main; } }
     public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters) { m_Opened.Add(FormNumber); }
