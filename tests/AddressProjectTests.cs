@@ -197,12 +197,7 @@ namespace craftsTests
       FormRun Mappe = new FormRun(m_Bsh, 71, null);
       Mappe.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Angebote\"}");
       foreach (craftsGrid Grid in new[] { (craftsGrid)Angebote.Form.DATA, (craftsGrid)Mappe.Module.GetSubFormGrid(2001) })
-      {
-        craftsGridColumnList cols = Grid.Columns;
-        Assert.Equal(2002, cols[0].number);
-        Assert.True(new[] { 1022, 1057, 1097, 1099 }.All(n => cols.Find(c => c.number == n).enabled));
-        Assert.False(cols.Find(c => c.number == 1003).enabled);
-      }
+        GridLayout.AssertColumns(Grid, 1003, 1022, 1057, 1097, 1099);
     }
 
     [Fact]

@@ -249,12 +249,8 @@ namespace craftsTests
       FormRun Run = new FormRun(m_Bsh, 68, Params);
       Run.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1002\"}");
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
-      foreach (var grid in new[] { Tuple.Create((craftsGrid)Run.Form.DATA, 1004), Tuple.Create((craftsGrid)Run.Module.GetSubFormGrid(2001), 1007) })
-      {
-        Assert.Equal(2002, grid.Item1.Columns[0].number);
-        Assert.True(grid.Item1.Columns.Find(c => c.number == grid.Item2).enabled);
-        Assert.False(grid.Item1.Columns.Find(c => c.number == 1002).enabled);
-      }
+      GridLayout.AssertColumns((craftsGrid)Run.Form.DATA, 1002, 1004);
+      GridLayout.AssertColumns((craftsGrid)Run.Module.GetSubFormGrid(2001), 1002, 1007);
       Run.Close();
     }
 

@@ -132,10 +132,7 @@ namespace craftsTests
       foreach (var page in new[] { Tuple.Create("Kunde01", 1005, 2003), Tuple.Create("Aufmass", 1007, 2003) })
       {
         Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
-        craftsGridColumnList cols = ((craftsGrid)Editor.Module.GetSubFormGrid(2001)).Columns;
-        Assert.Equal(2002, cols[0].number);
-        Assert.True(cols.Find(c => c.number == page.Item2).enabled);
-        Assert.False(cols.Find(c => c.number == page.Item3).enabled);
+        GridLayout.AssertColumns((craftsGrid)Editor.Module.GetSubFormGrid(2001), page.Item3, page.Item2);
       }
       Editor.Close();
     }

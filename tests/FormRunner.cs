@@ -19,6 +19,18 @@ namespace craftsTests
   // A form of 001 run as the hosts run it, without a page: CraftsFormHelper on a site, the page's
   // webSiteInit and webSiteReady, then the form's own posted events. Sends messages as the page
   // would and collects what it sends to the page.
+  static class GridLayout
+  {
+    // The grid's columns come from a stored layout: the row selector first, the columns arEdit take input, nReadOnly does not.
+    public static void AssertColumns(craftsGrid Grid, int nReadOnly, params int[] arEdit)
+    {
+      craftsGridColumnList cols = Grid.Columns;
+      Xunit.Assert.Equal(2002, cols[0].number);
+      Xunit.Assert.All(arEdit, n => Xunit.Assert.True(cols.Find(c => c.number == n).enabled));
+      Xunit.Assert.False(cols.Find(c => c.number == nReadOnly).enabled);
+    }
+  }
+
   class FormRun : ICraftsFormSite
   {
     public readonly CVbsFormModule Module;

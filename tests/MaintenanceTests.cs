@@ -285,14 +285,9 @@ namespace craftsTests
     {
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
       FormRun Objekte = new FormRun(m_Bsh, 2700, null);
-      craftsGridColumnList cols = ((craftsGrid)Objekte.Module.DATA).Columns;
-      Assert.Equal(2002, cols[0].number);
-      Assert.True(cols.Find(c => c.number == 1004).enabled);
-      Assert.False(cols.Find(c => c.number == 1002).enabled);
+      GridLayout.AssertColumns((craftsGrid)Objekte.Module.DATA, 1002, 1004);
       Objekte.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Anlagen\"}");
-      cols = ((craftsGrid)Objekte.Module.GetSubFormGrid(2001)).Columns;
-      Assert.True(cols.Find(c => c.number == 1010).enabled);
-      Assert.False(cols.Find(c => c.number == 2003).enabled);
+      GridLayout.AssertColumns((craftsGrid)Objekte.Module.GetSubFormGrid(2001), 2003, 1010);
     }
 
     // the company's print layout, which documents are printed (spooled) with

@@ -204,10 +204,7 @@ namespace craftsTests
       foreach (var page in new[] { Tuple.Create("Page2015", 1002), Tuple.Create("Page2016", 1003) })
       {
         Page("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
-        craftsGridColumnList cols = ((craftsGrid)m_Module.GetSubFormGrid(2001)).Columns;
-        Assert.Equal(2002, cols[0].number);
-        Assert.True(cols.Find(c => c.number == page.Item2).enabled);
-        Assert.False(cols.Find(c => c.number == 1001).enabled);
+        GridLayout.AssertColumns((craftsGrid)m_Module.GetSubFormGrid(2001), 1001, page.Item2);
       }
     }
 
