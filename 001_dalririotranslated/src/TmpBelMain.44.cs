@@ -55,15 +55,8 @@ namespace dalririo.translated
 					IBelPos rAnteilPos = FindEpAnteilUPos(rData, i);
 					if (!SYSTEM.IsEmpty(rAnteilPos))
 					{
-						if (rAnteilPos.m_Menge <= 0.0)
-						{
-							rAnteilPos.o_Menge = 1;
-						}
-						rAnteilPos.o_Saved = false;
-						rAnteilPos.o_Aufwand = 1.0;
+						ResetForEnteredTotal(rAnteilPos);
 						rAnteilPos.o_Faktor1 = 1.0;
-						rAnteilPos.o_RabattDM = 0.0;
-						rAnteilPos.o_RabattVH = 0.0;
 						// The entered time is a position total and is divided by the quantity,
 						// which was forced to at least 1, to get the time per unit.
 						rAnteilPos.o_Zeit = SYSTEM.CastDouble(mNewText) / rAnteilPos.m_Menge;
