@@ -28,6 +28,9 @@ namespace craftsMTBase.BrireZa
     {
         // VbsMessageStack has no lock: every access of the host to it and to m_Dialogs goes through this one.
         static readonly Object m_StackLock = new Object();
+        // The host's own lines on its sessions and dialogs name their id; they stay in the log.
+        static readonly Regex m_HostLine = new Regex(@"^(Thread|Modal|Popup at|Session|Abort Session Begin|Abort Session End) \{[0-9a-f-]{36}\}");
+        [ThreadStatic] static bool m_bShowing;
 
         CService                           m_Service        = null;
         HttpListener                       m_Listener       = null;
@@ -40,6 +43,8 @@ namespace craftsMTBase.BrireZa
         Dictionary<String, CSessionThread> m_Dialogs        = new Dictionary<String, CSessionThread>();
         // session -> time of the last request of one of its pages
         Dictionary<CSession, DateTime>     m_LastRequest    = new Dictionary<CSession, DateTime>();
+        // the start dialog of each session (its StartForm, opened at login)
+        HashSet<String>                    m_StartPages     = new HashSet<String>();
 
         /// <summary>
         /// A session none of whose pages has asked for this long has lost them (the browser ended before their
@@ -206,7 +211,7 @@ namespace craftsMTBase.BrireZa
                 SendLoginRefused(Context, "Der Startdialog konnte nicht geöffnet werden.");
                 return;
             }
-            lock (m_StackLock) { m_Dialogs[Worker.ID] = Worker; m_LastRequest[Session] = DateTime.Now; }
+            lock (m_StackLock) { m_Dialogs[Worker.ID] = Worker; m_LastRequest[Session] = DateTime.Now; m_StartPages.Add(Worker.ID); }
 
             JsonStructure Answer = JsonAnswer(true);
             Answer.Add("sessionId", Session.ID);
@@ -236,6 +241,14 @@ namespace craftsMTBase.BrireZa
             {
                 CSessionThread Worker = FindDialog(bsSessionId, bsDialogId);
                 bPosted = (Worker != null) && Worker.Running && VbsMessageStack.PostMessage(ref msg);
+                // The start page closes (the browser ends; the closing messages of other pages, above all of
+                // nested modal dialogs, often get lost then): the session ends with all its dialogs, as at
+                // SessionTimeout.
+                if (bPosted && (msg.GetString("msg") == "webSiteClosing") && m_StartPages.Remove(bsDialogId))
+                {
+                    m_LastRequest.Remove(Worker.Session);
+                    lock (m_Service) Worker.Session.Close();
+                }
             }
             if (bPosted) SendJson(Context, JsonAnswer(true).AsJson());
             else         Send(Context, 404, null, null);
@@ -288,7 +301,7 @@ namespace craftsMTBase.BrireZa
             lock (m_StackLock)
             {
                 foreach (String bsId in new List<String>(m_Dialogs.Keys))
-                    if (!m_Dialogs[bsId].Running && (m_Dialogs[bsId].BSH != null)) m_Dialogs.Remove(bsId);
+                    if (!m_Dialogs[bsId].Running && (m_Dialogs[bsId].BSH != null)) { m_Dialogs.Remove(bsId); m_StartPages.Remove(bsId); }
                 foreach (CSession Session in new List<CSession>(m_LastRequest.Keys))
                     if (Session.IsInactive || (DateTime.Now - m_LastRequest[Session] > SessionTimeout))
                     {
@@ -308,6 +321,32 @@ namespace craftsMTBase.BrireZa
             if (!m_Dialogs.TryGetValue(bsDialogId, out Worker) || (Worker.Session.ID != bsSessionId)) return null;
             m_LastRequest[Worker.Session] = DateTime.Now;
             return Worker;
+        }
+
+        /// <summary>
+        /// A message of the program (ErrorDisplay) raised in a worker's thread goes to the page of that
+        /// worker (CSessionThread.MessagePageID) as "showMessage", which shows it in a message box as the
+        /// desktop client does. A message that the posting itself raises (the page ended) stays in the log.
+        /// </summary>
+        public static void ShowOnPage(String bsMsg, String bsHeadLine)
+        {
+            CSessionThread Worker = CSessionThread.Current;
+            String bsPage = (Worker == null) ? null : Worker.MessagePageID;
+            if ((bsPage == null) || m_bShowing || m_HostLine.IsMatch(bsMsg)) return;
+            JsonStructure msg = new JsonStructure();
+            msg.Add("target", "web:" + bsPage);
+            msg.Add("msg", "showMessage");
+            msg.Add("title", bsHeadLine ?? "");
+            msg.Add("text", bsMsg);
+            m_bShowing = true;
+            try
+            {
+                lock (m_StackLock) VbsMessageStack.PostMessage(ref msg);
+            }
+            finally
+            {
+                m_bShowing = false;
+            }
         }
 
         private static JsonStructure JsonAnswer(bool bOk)

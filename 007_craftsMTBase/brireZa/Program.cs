@@ -55,13 +55,15 @@ namespace craftsMTBase.BrireZa
         }
 
         /// <summary>
-        /// Messages of ErrorDisplay go to the MessageLog (once CService.Start has set it up) and to the console.
+        /// Messages of ErrorDisplay go to the MessageLog (once CService.Start has set it up) and to the console,
+        /// and those of a worker's thread to its page (CWebServer.ShowOnPage).
         /// </summary>
         public static void ShowInfo(String bsMsg, String bsHeadLine)
         {
             String bsTitle = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + (bsHeadLine ?? "Info");
             MessageLog.Append("brireZa", bsTitle, bsMsg);
             Console.WriteLine(bsTitle + ": " + bsMsg);
+            CWebServer.ShowOnPage(bsMsg, bsHeadLine);
         }
 
         private static bool Install(bool bInstall, String bsInstance)

@@ -36,7 +36,8 @@
  *
  * Host -> page: {"msg":"invoke","script":"fn('<json>');"} (JSON with doubled \ and ' as \047),
  * fn is one of the functions in H below; besides newFormCreated, formClosed, modalBegin/End,
- * popupBegin/End, openHyperLink. All truth values are "1"/"0".
+ * popupBegin/End, openHyperLink, showMessage (title, text: a message of the program, shown in a
+ * message box over the whole window). All truth values are "1"/"0".
  * updateCommands('{"commands":"Insert;Delete;..."}') names the commands the form offers (CraftsFormHelper);
  * the command bar sends each as postEvent('OnCmd<name>').
  */
@@ -117,7 +118,8 @@ function updateFormLayout(p) {
 	if (parent != window && parent.shellTitle) parent.shellTitle(DID, t);
 	$('bodySpace4grid').hidden = p.gridVisible == '0';
 	$('bodySpace4subForm').hidden = $('cr-tabs').hidden = p.subFormVisible == '0';
-	$('bodySpace4toolBar').style.height = (+p.toolSpace || 0) * UY + 'px';
+	// a negative ToolSpace (form 4000: -1) asks for the normal toolbar, 004's default height of 21
+	$('bodySpace4toolBar').style.height = (+p.toolSpace < 0 ? 21 : +p.toolSpace || 0) * UY + 'px';
 	var v = p.splitHorizontal == '1', x = +p.splitHorizontalX || 0;
 	$('cr-split').className = v ? 'v' : 'h';
 	$('bodySpace4subForm').style.flex = x > 0 ? '0 0 ' + x * (v ? UY : UX) + 'px' : '';
@@ -151,6 +153,7 @@ function updateCommands(p) {
 		b.textContent = c[1];
 		b.title = c[2] || '';
 		b.onclick = function () { postEvent('OnCmd' + c[0]); };
+		b.onmousedown = function (e) { e.preventDefault(); };   // the focus stays where it was (e.g. on the grid)
 		bar.append(b);
 	});
 	bar.hidden = !bar.children.length;
@@ -575,6 +578,19 @@ function openHyperLink(m) {
 		a.remove();
 	} else if (!window.open(href, m.inNewTab == '1' || m.isExtern == '1' ? '_blank' : 'craftsLink')) linkNote(href, m.fileName || href);
 }
+function showMessage(m) { (top.msgBox ? top : window).msgBox(m); }
+function msgBox(m) {
+	var o = mk('div', 'modal'), b = mk('div', 'msgbox'), h = mk('b'), t = mk('p'), ok = mk('button');
+	h.textContent = m.title || 'Hinweis';
+	t.textContent = m.text || '';
+	ok.type = 'button';
+	ok.textContent = 'OK';
+	ok.onclick = function () { o.remove(); };
+	b.append(h, t, ok);
+	o.append(b);
+	document.body.append(o);
+	ok.focus();
+}
 function note(text) { var n = $('cr-note'); n.textContent = text; n.hidden = false; return n; }
 function linkNote(href, text) {
 	var n = note('Bitte \u00f6ffnen: '), a = mk('a');
@@ -594,7 +610,7 @@ var H = {
 	comboBoxControl_Initialize, comboBoxControl_Update,
 	webViewControl_Initialize, webViewControl_Update, webViewControl_Navigate, webViewControl_Invoke,
 	gridControl_Initialize, gridControl_Update, gridControl_modifyRows, gridControl_setFocus, gridControl_markColumn,
-	newFormCreated, formClosed, modalBegin, modalEnd, popupBegin, popupEnd, openHyperLink
+	newFormCreated, formClosed, modalBegin, modalEnd, popupBegin, popupEnd, openHyperLink, showMessage
 };
 
 /* ---------- Start ---------- */

@@ -41,6 +41,26 @@ namespace craftsMTBase.BrireZa
         CVbsFormModule     m_VbsFormModule = null;
         ICraftsForm        m_AppForm     = null;
         List<CSessionThreadModal> m_ModalChilds = null;
+        CSessionThread       m_Opener      = null;
+        // the worker whose thread runs here (set in Main)
+        [ThreadStatic] static CSessionThread s_Current;
+
+        public static CSessionThread Current
+        {
+            get { return s_Current; }
+        }
+        /// <summary>
+        /// The page that shows a message of the program raised in this worker's thread: its newest modal
+        /// dialog or its own while its form stands, else the page of the worker that opened it.
+        /// </summary>
+        public  String MessagePageID
+        {
+            get
+            {
+                if (AppForm != null) return ((m_ModalChilds != null) && (m_ModalChilds.Count > 0)) ? m_ModalChilds[m_ModalChilds.Count - 1].ID : ID;
+                return (m_Opener != null) ? m_Opener.MessagePageID : null;
+            }
+        }
 
         public  CSession Session
         {
@@ -81,6 +101,7 @@ namespace craftsMTBase.BrireZa
         internal CSessionThread(CSession paramSession , int paramFormNumber , String paramTitle , CVbsDialogParameters paramVbsParameters)
         {
             m_Session   = paramSession;
+            m_Opener    = s_Current;
             m_ID = "{" + Guid.NewGuid().ToString() + "}";
             ErrorDisplay.ShowInfo("Thread " + ID + " is being prepared.");
             m_FormNumber = paramFormNumber;
@@ -144,6 +165,7 @@ namespace craftsMTBase.BrireZa
         public void Main()
         {
             m_Running = true;
+            s_Current = this;
             ErrorDisplay.ShowInfo("Thread " + ID + " is startig.");
             // --- regist thread ---
             VbsMessageStack.RegisterTarget(ID);
