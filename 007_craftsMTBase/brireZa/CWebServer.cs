@@ -240,7 +240,8 @@ namespace craftsMTBase.BrireZa
             lock (m_StackLock)
             {
                 CSessionThread Worker = FindDialog(bsSessionId, bsDialogId);
-                bPosted = (Worker != null) && Worker.Running && VbsMessageStack.PostMessage(ref msg);
+                // a dialog whose session ended (aborted, still running down) takes the page's last messages as done
+                bPosted = (Worker != null) && Worker.Running && (Worker.Aborted || VbsMessageStack.PostMessage(ref msg));
                 // The start page closes (the browser ends; the closing messages of other pages, above all of
                 // nested modal dialogs, often get lost then): the session ends with all its dialogs, as at
                 // SessionTimeout.
