@@ -147,10 +147,10 @@ namespace craftsMgt.Database
 		[DispId(1041)] string x_FontNameJ { get; set; }
 		[DispId(2040)] object o_FontNameJ { set; }
 		/// <summary>
-		/// FontNameK(N,15,2) SQL: numeric(15,2)
+		/// FontNameK(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1042)] double m_FontNameK { get; set; }
-		[DispId(1043)] double x_FontNameK { get; set; }
+		[DispId(1042)] string m_FontNameK { get; set; }
+		[DispId(1043)] string x_FontNameK { get; set; }
 		[DispId(2042)] object o_FontNameK { set; }
 		/// <summary>
 		/// FontNameL(C,40,0) SQL: varchar(40)
@@ -417,9 +417,9 @@ namespace craftsMgt.Database
 		public object o_FontNameJ { set { _SetI(20, value); } }
 		public string x_FontNameJ { get { return (string)_xGetI(20); } set { _xSetI(20, value); } }
 
-		public double m_FontNameK { get { return (double)_GetI(21); } set { _SetI(21, value); } }
+		public string m_FontNameK { get { return (string)_GetI(21); } set { _SetI(21, value); } }
 		public object o_FontNameK { set { _SetI(21, value); } }
-		public double x_FontNameK { get { return (double)_xGetI(21); } set { _xSetI(21, value); } }
+		public string x_FontNameK { get { return (string)_xGetI(21); } set { _xSetI(21, value); } }
 
 		public string m_FontNameL { get { return (string)_GetI(22); } set { _SetI(22, value); } }
 		public object o_FontNameL { set { _SetI(22, value); } }
@@ -577,7 +577,7 @@ namespace craftsMgt.Database
 		public string m_FontNameJ { get { return (getFieldValue(20)); } set { setFieldValue(20, (value)); } }
 		public string core_FontNameJ { get { return getFieldValue(20); } set { setFieldValue(20, value); } }
 
-		public double m_FontNameK { get { return craftsMgtTools.StringToDouble(getFieldValue(21)); } set { setFieldValue(21, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string m_FontNameK { get { return (getFieldValue(21)); } set { setFieldValue(21, (value)); } }
 		public string core_FontNameK { get { return getFieldValue(21); } set { setFieldValue(21, value); } }
 
 		public string m_FontNameL { get { return (getFieldValue(22)); } set { setFieldValue(22, (value)); } }
