@@ -160,6 +160,7 @@ namespace craftsTests
       CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
       FormRun Run = new FormRun(m_Acct, 72, null);
       Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
+      Zeile(Run, recBel.Recno);     // the day-wage project (seed row) stands above it
 
       // before the bookkeeping setup is confirmed posting is refused
       m_Acct.m_MenuChoices.Enqueue(302);

@@ -78,12 +78,11 @@ namespace craftsTests
         recPe.Insert();
       }
       CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
-      recKg.SeekTo(0);
-      recKg.m_Nr = " 1";
+      recKg.FindFirst(" 1", 2);        // seed row of the fresh data folder
       recKg.m_VhMat = 20;
       recKg.m_VhNe = 10;
       recKg.m_VhLohn = 50;
-      recKg.Insert();
+      recKg.Update();
       CNichteisen recNe = m_Db.Nichteisen();
       recNe.SeekTo(0);
       recNe.m_Art = "CU";
@@ -277,10 +276,9 @@ namespace craftsTests
     {
       AddUser();
       CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
-      recKg.SeekTo(0);
-      recKg.m_Nr = " 1";
+      recKg.FindFirst(" 1", 2);        // seed row of the fresh data folder
       recKg.m_VhMat = 25;
-      recKg.Insert();
+      recKg.Update();
       CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
       recTeil.m_Kgmat = 1;
       recTeil.m_Vkm2 = 14;

@@ -104,19 +104,19 @@ namespace craftsTests
       Assert.Contains(4002, m_Bsh.m_Opened);
 
       IBelAufmasse recBlatt = new CBelAufmasse(m_Bsh.CreateRecord("BelAufmasse"));
-      Assert.True(recBlatt.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.True(recBlatt.FindFirst(" TAGLOHN", 8));
       Assert.Equal("Aufmaß Nr. 1", recBlatt.m_Bez1);
       IBelMassPosRef recLink = new CBelMassPosRef(m_Bsh.CreateRecord("AUFMASSREFERENZ"));
-      Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.True(recLink.FindFirst(" TAGLOHN", 8));
       Assert.Equal(bsPos, recLink.m_PosRefKey);
       IBelMassRef recZeile = new CBelMassRef(m_Bsh.CreateRecord("Belegmasskettenreferenz"));
-      Assert.True(recZeile.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.True(recZeile.FindFirst(" TAGLOHN", 8));
       Assert.Equal(recLink.m_AmRefKey, recZeile.m_AmRefKey);
       Assert.Equal(1, recZeile.m_AmNr);
       Assert.Equal(6.0, recZeile.m_Wert, 3);
       // the link grid's column 1007 shows and takes the link's date (field 7)
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1007\",\"data\":\"24.03.2026\"}");
-      Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.True(recLink.FindFirst(" TAGLOHN", 8));
       Assert.Equal("Datum", recLink.FieldName(7));
       Assert.Equal("24.03.2026", recLink.m_Datum);
       Editor.Close();
@@ -146,7 +146,7 @@ namespace craftsTests
       m_Bsh.m_MenuChoices.Enqueue(101);
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdPrint\"}");
       CVbsDialogParameters Params = new CVbsDialogParameters(Editor.Module, "Belegverzeichnis");
-      Params.m_Data.SeekTo(1);
+      Params.m_Data.SeekTo(2);     // record 1 is the day-wage project (seed row)
       FormRun Anzeige = new FormRun(m_Bsh, 80, Params);
       Anzeige.Send("{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}");
       // form 80 on the document: the line of the position with its price

@@ -152,10 +152,7 @@ namespace craftsTests
     [Fact]
     public void Form104_GridEdits_WriteTheFieldOfTheirColumn()
     {
-      CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
-      recKg.SeekTo(0);
-      recKg.m_Nr = "01";
-      recKg.Insert();
+      CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();     // group " 1": seed row of the fresh data folder
       CNummernkreise recNk = m_Db.Nummernkreise();
       recNk.SeekTo(0);
       recNk.m_Nr = 1;
@@ -181,7 +178,7 @@ namespace craftsTests
       Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page1010\"}");
       Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1004\",\"data\":\"Werkstatt\"}");
 
-      Assert.True(recKg.FindFirst("01", 2));
+      Assert.True(recKg.FindFirst(" 1", 2));
       Assert.Equal(new object[] { "VhMat", 12.0, "VhLohn", 30.0, "Name", "Elektro" },
         new object[] { recKg.FieldName(2), recKg.m_VhMat, recKg.FieldName(3), recKg.m_VhLohn, recKg.FieldName(7), recKg.m_Name.Trim() });
       Assert.Equal(12, recKg.m_VhSonst);
