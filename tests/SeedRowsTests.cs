@@ -40,6 +40,7 @@ namespace craftsTests
       rec.m_Strasse = "Hauptstraße 1";
       rec.m_Plz = "12345";
       rec.m_Ort = "Musterstadt";
+      rec.m_EDocType = "XRECHNUNG";
       rec.Insert();
       // the spool folder beside the work folder takes the print files
       Directory.CreateDirectory(Path.Combine(m_bsRoot, "spool"));
@@ -73,7 +74,19 @@ namespace craftsTests
       Assert.Equal("Rechnung", oBel.mVorlauf.m_BELARTTEXT.Trim());
       Assert.Equal(1, oBel.mVorlauf.m_EGRUMAT);
 
-      // the print menu offers the electronic document; Belegdruck writes the print file
+      // a position of 4 units at 25.00 on the net total row (record type 1)
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
+      Editor.Module.Grid_OnRecordChange();
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+
+      // saved, then printed: the print menu offers the electronic document; Belegdruck writes the
+      // print file after the first layout (the seed layout 2)
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
       m_Bsh.m_MenuChoices.Enqueue(101);
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdPrint\"}");
       Assert.Contains("893 Elektronisches Dokument;", m_Bsh.m_Menus[m_Bsh.m_Menus.Count - 1]);
@@ -84,7 +97,17 @@ namespace craftsTests
       Assert.Contains("STARTPAGE", bsDruck);
       Assert.Contains("Data:Huber GmbH", bsDruck);                  // the address in the page header
       Assert.Contains("Data:Nettobetrag", bsDruck);
+      Assert.Contains("Data:119,00", bsDruck);                      // the amount of the invoice
       Assert.Contains("ENDJOB", bsDruck);
+
+      // the electronic document: the customer's format, written where the user saves it
+      Assert.Equal("XRECHNUNG", oBel.mVorlauf.m_EDocType);
+      string bsXml = Path.Combine(m_bsRoot, "rechnung.xml");
+      m_Bsh.m_Files.Enqueue(bsXml);
+      m_Bsh.SetFs99OptLong(30001, 1);    // the e-invoice disclaimer is accepted
+      m_Bsh.m_MenuChoices.Enqueue(893);
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdPrint\"}");
+      Assert.Contains("<cbc:PayableAmount currencyID=\"EUR\">119.00</cbc:PayableAmount>", File.ReadAllText(bsXml));
       Editor.Close();
     }
 
@@ -93,10 +116,32 @@ namespace craftsTests
     {
       FormRun Run = new FormRun(m_Bsh, 104, null);
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1007\"}");
+      // with groups 1-15 there, Neu adds group 16; the user gives it a material surcharge of 10 %
       Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"1002\",\"data\":\"10\"}");
       CKalkulationsgruppen recKg = m_Db.Kalkulationsgruppen();
       Assert.True(recKg.FindFirst("16", 2));
+      Assert.Equal(10.0, recKg.m_VhMat, 2);
       Run.Close();
+
+      // an article of the article form (68) takes group 16 for its material
+      CStammpositionen recTeil = m_Db.Stammpositionen();
+      recTeil.SeekTo(0);
+      recTeil.m_Lkz = "01";
+      recTeil.m_Artnr = "4711";
+      recTeil.m_Bez1 = "Rohr";
+      recTeil.m_Ekmat = 10;
+      recTeil.m_Gebinde = 1;
+      recTeil.m_Pe = 1;
+      recTeil.Insert();
+      FormRun Artikel = new FormRun(m_Bsh, 68, null);
+      Artikel.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      Artikel.PageMessages.Clear();
+      Artikel.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2029\",\"text\":\"16\"}");
+      Assert.Contains("10,00", Artikel.PageMessages.ToString());    // the group's material surcharge
+      Artikel.Close();
+      recTeil.Refresh();
+      Assert.Equal(16, recTeil.m_Kgmat);
     }
 
     [Fact]
