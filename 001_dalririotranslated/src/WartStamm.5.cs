@@ -999,7 +999,7 @@ namespace dalririo.translated
 		}
 
 		/// <summary>
-		/// New service order for a customer (no customer with option 9938): repair kind, number
+		/// New service order for a customer (no customer with option 9938) and its fault report: repair kind, number
 		/// from the service counter 9928, project of option 9927. Returns the record number, 0 for
 		/// an unknown customer.
 		/// </summary>
@@ -1018,6 +1018,20 @@ namespace dalririo.translated
 			recAuftrag.o_Art = 2;
 			recAuftrag.o_PrjNr = BSH.GetFs99OptString(9927);
 			recAuftrag.Insert();
+			// its fault report (no installation), which the WAuftrag_ methods seek by the order's Ident
+			IWartungsMeldungen recMeldungen = Create_WartungsMeldungen();
+			recMeldungen.CurrentKey = 0;
+			int nLfdNr = recMeldungen.FindLast(Left(GetMeldungsKey(0, recAuftrag.m_Datum, 0), 18), 18) ? recMeldungen.m_LfdNr + 1 : 1;
+			recMeldungen.SeekTo(0);
+			recMeldungen.o_Datum = recAuftrag.m_Datum;
+			recMeldungen.o_LfdNr = nLfdNr;
+			recMeldungen.o_KdNr = recAdresse.m_DESTDEBNR;
+			recMeldungen.o_KdName = recAdresse.m_Name1;
+			recMeldungen.o_Bearbeiter = BSH.Main.GetUnserZeichen();
+			recMeldungen.o_AuftragId = recAuftrag.m_Ident;
+			recMeldungen.o_Status = 3;
+			recMeldungen.o_KzStoerung = 1;
+			recMeldungen.Insert();
 			return recAuftrag.Recno;
 		}
 

@@ -115,7 +115,7 @@ namespace craftsClientBase
 			string bsValue = craftsMgtTools.csvEncode(bsFormName.ToUpperInvariant()) + ";"
 				+ craftsMgtTools.csvEncode(bsGridName.ToUpperInvariant()) + ";"
 				+ craftsMgtTools.csvEncode(Scope.ToString()) + ";"
-				+ craftsMgtTools.csvEncode(craftsMgtTools.MyComputer().ToUpperInvariant()) + ";"
+				+ craftsMgtTools.csvEncode(bsh.Main.ComputerName.ToUpperInvariant()) + ";"
 				+ craftsMgtTools.csvEncode(bsh.ThreadData.SessionData.userName.ToUpperInvariant());
 
 			string bsZaData = Server.ExecuteSql_AsLines_direct("[dbo].[itcproc_GridColumns_get]", bsValue);

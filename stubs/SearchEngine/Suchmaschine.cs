@@ -3,7 +3,9 @@
 // is no such server here. The pipe name is the name of an instance in the INI of the instances
 // (craftsMgtConfigData); the engine's index "<prefix>_<TABLE>" is the table TABLE of that
 // instance's data folder (the prefix, option 5205, picks nothing more here), read through the
-// database of this process that is open on it. A row is found when its text fields contain every
+// database of this process that is open on it; LIEFERANTEN (form 52's supplier list) are the
+// addresses of type 3, LAGERPOSITIONEN (form 68's stock-only list) the articles kept in stock
+// (Kzlager "J"). A row is found when its text fields contain every
 // word of the search text, case-insensitive. Built into com\ beside the program, where
 // craftsMgtTools.CreateCOMObject finds the class by its [Guid].
 using System;
@@ -22,6 +24,12 @@ namespace SearchEngine
 	{
 		private string m_bsConnect = "";
 		private readonly List<int> m_Treffer = new List<int>();
+		// indexes that are the rows of a table with one field's value: table, field, value
+		private static readonly Dictionary<string, string[]> m_Teilindizes = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "LIEFERANTEN", new[] { "Adressen", "DESTTYP", "3" } },
+			{ "LAGERPOSITIONEN", new[] { "Stammpositionen", "Kzlager", "J" } }
+		};
 
 		/// <summary>
 		/// Connects to the instance bsName; false when it names no data folder that is open in this process.
@@ -42,13 +50,19 @@ namespace SearchEngine
 		{
 			m_Treffer.Clear();
 			ClassicDatabase db = ClassicDatabase.FindOpen(m_bsConnect);
-			IsaRecord rec = db == null ? null : db.CreateRecord(ClassicDatabase.MapAlias(bsIndex.Substring(bsIndex.IndexOf('_') + 1)));
+			string bsTabelle = bsIndex.Substring(bsIndex.IndexOf('_') + 1);
+			string[] arTeil;
+			if (m_Teilindizes.TryGetValue(bsTabelle, out arTeil))
+				bsTabelle = arTeil[0];
+			IsaRecord rec = db == null ? null : db.CreateRecord(ClassicDatabase.MapAlias(bsTabelle));
 			if (rec == null)
 				return false;
 			string[] arWorte = bsText.ToUpperInvariant().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 			rec.CurrentKey = 0;
 			for (rec.GoTop(); rec.Recno != 0 && m_Treffer.Count < nMaxHits; rec.GoNext())
 			{
+				if (arTeil != null && Convert.ToString(rec.Get(arTeil[1])).Trim() != arTeil[2])
+					continue;
 				StringBuilder sbText = new StringBuilder();
 				for (int nFeld = 1; nFeld <= rec.FieldCount; nFeld++)
 				{

@@ -226,12 +226,12 @@ namespace craftsBase.Modules
 		#region Historie und XML-Archiv
 
 		/// <summary>
-		/// The document history (table BelegArchiv) keeps documents: it exists and the options
-		/// allow entries (most entries per document not 0).
+		/// The document history (table BelegArchiv) keeps documents: it exists and option 5240
+		/// ("Archiv als Blob speichern", as form 104 reads it) is 0.
 		/// </summary>
 		public bool ArchivAlsBlobSpeichern()
 		{
-			return BSH.TestTable("BelegArchiv") && BSH.GetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELHIS_MAXANZAHL) != 0;
+			return BSH.TestTable("BelegArchiv") && BSH.GetFs99OptLong(5240) == 0;
 		}
 
 		/// <summary>
