@@ -51,11 +51,11 @@ namespace craftsMgt.Database
 		[DispId(1009)] int x_LfdNr { get; set; }
 		[DispId(2008)] object o_LfdNr { set; }
 		/// <summary>
-		/// Bez1(C,40,0) SQL: varchar(40)
+		/// Lkz(C,2,0) SQL: varchar(2)
 		/// </summary>
-		[DispId(1010)] string m_Bez1 { get; set; }
-		[DispId(1011)] string x_Bez1 { get; set; }
-		[DispId(2010)] object o_Bez1 { set; }
+		[DispId(1010)] string m_Lkz { get; set; }
+		[DispId(1011)] string x_Lkz { get; set; }
+		[DispId(2010)] object o_Lkz { set; }
 		/// <summary>
 		/// Artnr(C,20,0) SQL: varchar(20)
 		/// </summary>
@@ -63,23 +63,23 @@ namespace craftsMgt.Database
 		[DispId(1013)] string x_Artnr { get; set; }
 		[DispId(2012)] object o_Artnr { set; }
 		/// <summary>
+		/// Bez1(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1014)] string m_Bez1 { get; set; }
+		[DispId(1015)] string x_Bez1 { get; set; }
+		[DispId(2014)] object o_Bez1 { set; }
+		/// <summary>
 		/// Bez2(C,40,0) SQL: varchar(40)
 		/// </summary>
-		[DispId(1014)] string m_Bez2 { get; set; }
-		[DispId(1015)] string x_Bez2 { get; set; }
-		[DispId(2014)] object o_Bez2 { set; }
+		[DispId(1016)] string m_Bez2 { get; set; }
+		[DispId(1017)] string x_Bez2 { get; set; }
+		[DispId(2016)] object o_Bez2 { set; }
 		/// <summary>
-		/// Lkz(C,2,0) SQL: varchar(2)
+		/// Qty(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1016)] string m_Lkz { get; set; }
-		[DispId(1017)] string x_Lkz { get; set; }
-		[DispId(2016)] object o_Lkz { set; }
-		/// <summary>
-		/// Price(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1018)] double m_Price { get; set; }
-		[DispId(1019)] double x_Price { get; set; }
-		[DispId(2018)] object o_Price { set; }
+		[DispId(1018)] double m_Qty { get; set; }
+		[DispId(1019)] double x_Qty { get; set; }
+		[DispId(2018)] object o_Qty { set; }
 		/// <summary>
 		/// QtyUnit(C,40,0) SQL: varchar(40)
 		/// </summary>
@@ -93,23 +93,23 @@ namespace craftsMgt.Database
 		[DispId(1023)] double x_PriceUnit { get; set; }
 		[DispId(2022)] object o_PriceUnit { set; }
 		/// <summary>
-		/// Qty(N,12,4) SQL: numeric(12,4)
+		/// Price(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1024)] double m_Qty { get; set; }
-		[DispId(1025)] double x_Qty { get; set; }
-		[DispId(2024)] object o_Qty { set; }
-		/// <summary>
-		/// RequAmount(N,15,2) SQL: numeric(15,2)
-		/// </summary>
-		[DispId(1026)] double m_RequAmount { get; set; }
-		[DispId(1027)] double x_RequAmount { get; set; }
-		[DispId(2026)] object o_RequAmount { set; }
+		[DispId(1024)] double m_Price { get; set; }
+		[DispId(1025)] double x_Price { get; set; }
+		[DispId(2024)] object o_Price { set; }
 		/// <summary>
 		/// RequQty(N,12,4) SQL: numeric(12,4)
 		/// </summary>
-		[DispId(1028)] double m_RequQty { get; set; }
-		[DispId(1029)] double x_RequQty { get; set; }
-		[DispId(2028)] object o_RequQty { set; }
+		[DispId(1026)] double m_RequQty { get; set; }
+		[DispId(1027)] double x_RequQty { get; set; }
+		[DispId(2026)] object o_RequQty { set; }
+		/// <summary>
+		/// RequAmount(N,15,2) SQL: numeric(15,2)
+		/// </summary>
+		[DispId(1028)] double m_RequAmount { get; set; }
+		[DispId(1029)] double x_RequAmount { get; set; }
+		[DispId(2028)] object o_RequAmount { set; }
 		/// <summary>
 		/// Vkz(N,8,0) SQL: numeric(8,0)
 		/// </summary>
@@ -191,25 +191,25 @@ namespace craftsMgt.Database
 		public object o_LfdNr { set { _SetI(4, value); } }
 		public int x_LfdNr { get { return (int)_xGetI(4); } set { _xSetI(4, value); } }
 
-		public string m_Bez1 { get { return (string)_GetI(5); } set { _SetI(5, value); } }
-		public object o_Bez1 { set { _SetI(5, value); } }
-		public string x_Bez1 { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
+		public string m_Lkz { get { return (string)_GetI(5); } set { _SetI(5, value); } }
+		public object o_Lkz { set { _SetI(5, value); } }
+		public string x_Lkz { get { return (string)_xGetI(5); } set { _xSetI(5, value); } }
 
 		public string m_Artnr { get { return (string)_GetI(6); } set { _SetI(6, value); } }
 		public object o_Artnr { set { _SetI(6, value); } }
 		public string x_Artnr { get { return (string)_xGetI(6); } set { _xSetI(6, value); } }
 
-		public string m_Bez2 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
-		public object o_Bez2 { set { _SetI(7, value); } }
-		public string x_Bez2 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
+		public string m_Bez1 { get { return (string)_GetI(7); } set { _SetI(7, value); } }
+		public object o_Bez1 { set { _SetI(7, value); } }
+		public string x_Bez1 { get { return (string)_xGetI(7); } set { _xSetI(7, value); } }
 
-		public string m_Lkz { get { return (string)_GetI(8); } set { _SetI(8, value); } }
-		public object o_Lkz { set { _SetI(8, value); } }
-		public string x_Lkz { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
+		public string m_Bez2 { get { return (string)_GetI(8); } set { _SetI(8, value); } }
+		public object o_Bez2 { set { _SetI(8, value); } }
+		public string x_Bez2 { get { return (string)_xGetI(8); } set { _xSetI(8, value); } }
 
-		public double m_Price { get { return (double)_GetI(9); } set { _SetI(9, value); } }
-		public object o_Price { set { _SetI(9, value); } }
-		public double x_Price { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
+		public double m_Qty { get { return (double)_GetI(9); } set { _SetI(9, value); } }
+		public object o_Qty { set { _SetI(9, value); } }
+		public double x_Qty { get { return (double)_xGetI(9); } set { _xSetI(9, value); } }
 
 		public string m_QtyUnit { get { return (string)_GetI(10); } set { _SetI(10, value); } }
 		public object o_QtyUnit { set { _SetI(10, value); } }
@@ -219,17 +219,17 @@ namespace craftsMgt.Database
 		public object o_PriceUnit { set { _SetI(11, value); } }
 		public double x_PriceUnit { get { return (double)_xGetI(11); } set { _xSetI(11, value); } }
 
-		public double m_Qty { get { return (double)_GetI(12); } set { _SetI(12, value); } }
-		public object o_Qty { set { _SetI(12, value); } }
-		public double x_Qty { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
+		public double m_Price { get { return (double)_GetI(12); } set { _SetI(12, value); } }
+		public object o_Price { set { _SetI(12, value); } }
+		public double x_Price { get { return (double)_xGetI(12); } set { _xSetI(12, value); } }
 
-		public double m_RequAmount { get { return (double)_GetI(13); } set { _SetI(13, value); } }
-		public object o_RequAmount { set { _SetI(13, value); } }
-		public double x_RequAmount { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
+		public double m_RequQty { get { return (double)_GetI(13); } set { _SetI(13, value); } }
+		public object o_RequQty { set { _SetI(13, value); } }
+		public double x_RequQty { get { return (double)_xGetI(13); } set { _xSetI(13, value); } }
 
-		public double m_RequQty { get { return (double)_GetI(14); } set { _SetI(14, value); } }
-		public object o_RequQty { set { _SetI(14, value); } }
-		public double x_RequQty { get { return (double)_xGetI(14); } set { _xSetI(14, value); } }
+		public double m_RequAmount { get { return (double)_GetI(14); } set { _SetI(14, value); } }
+		public object o_RequAmount { set { _SetI(14, value); } }
+		public double x_RequAmount { get { return (double)_xGetI(14); } set { _xSetI(14, value); } }
 
 		public int m_Vkz { get { return (int)_GetI(15); } set { _SetI(15, value); } }
 		public object o_Vkz { set { _SetI(15, value); } }
@@ -245,7 +245,7 @@ namespace craftsMgt.Database
 
 	public partial class CTenderPriceDetail_Csv : SqlCsvResult
 	{
-		public CTenderPriceDetail_Csv() : base() { Attach("RecId;TenderNo;PosRefKey;Tenderer;LfdNr;Bez1;Artnr;Bez2;Lkz;Price;QtyUnit;PriceUnit;Qty;RequAmount;RequQty;Vkz"); }
+		public CTenderPriceDetail_Csv() : base() { Attach("RecId;TenderNo;PosRefKey;Tenderer;LfdNr;Lkz;Artnr;Bez1;Bez2;Qty;QtyUnit;PriceUnit;Price;RequQty;RequAmount;Vkz"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_TenderNo { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_TenderNo { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -259,20 +259,20 @@ namespace craftsMgt.Database
 		public int m_LfdNr { get { return craftsMgtTools.StringToInt(getFieldValue(4)); } set { setFieldValue(4, craftsMgtTools.ObjectToString(value)); } }
 		public string core_LfdNr { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
-		public string m_Bez1 { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
-		public string core_Bez1 { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
+		public string m_Lkz { get { return (getFieldValue(5)); } set { setFieldValue(5, (value)); } }
+		public string core_Lkz { get { return getFieldValue(5); } set { setFieldValue(5, value); } }
 
 		public string m_Artnr { get { return (getFieldValue(6)); } set { setFieldValue(6, (value)); } }
 		public string core_Artnr { get { return getFieldValue(6); } set { setFieldValue(6, value); } }
 
-		public string m_Bez2 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
-		public string core_Bez2 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
+		public string m_Bez1 { get { return (getFieldValue(7)); } set { setFieldValue(7, (value)); } }
+		public string core_Bez1 { get { return getFieldValue(7); } set { setFieldValue(7, value); } }
 
-		public string m_Lkz { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
-		public string core_Lkz { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
+		public string m_Bez2 { get { return (getFieldValue(8)); } set { setFieldValue(8, (value)); } }
+		public string core_Bez2 { get { return getFieldValue(8); } set { setFieldValue(8, value); } }
 
-		public double m_Price { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Price { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
+		public double m_Qty { get { return craftsMgtTools.StringToDouble(getFieldValue(9)); } set { setFieldValue(9, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Qty { get { return getFieldValue(9); } set { setFieldValue(9, value); } }
 
 		public string m_QtyUnit { get { return (getFieldValue(10)); } set { setFieldValue(10, (value)); } }
 		public string core_QtyUnit { get { return getFieldValue(10); } set { setFieldValue(10, value); } }
@@ -280,14 +280,14 @@ namespace craftsMgt.Database
 		public double m_PriceUnit { get { return craftsMgtTools.StringToDouble(getFieldValue(11)); } set { setFieldValue(11, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_PriceUnit { get { return getFieldValue(11); } set { setFieldValue(11, value); } }
 
-		public double m_Qty { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_Qty { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
+		public double m_Price { get { return craftsMgtTools.StringToDouble(getFieldValue(12)); } set { setFieldValue(12, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_Price { get { return getFieldValue(12); } set { setFieldValue(12, value); } }
 
-		public double m_RequAmount { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_RequAmount { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
+		public double m_RequQty { get { return craftsMgtTools.StringToDouble(getFieldValue(13)); } set { setFieldValue(13, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_RequQty { get { return getFieldValue(13); } set { setFieldValue(13, value); } }
 
-		public double m_RequQty { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }
-		public string core_RequQty { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
+		public double m_RequAmount { get { return craftsMgtTools.StringToDouble(getFieldValue(14)); } set { setFieldValue(14, craftsMgtTools.DoubleToCoreString(value, ".")); } }
+		public string core_RequAmount { get { return getFieldValue(14); } set { setFieldValue(14, value); } }
 
 		public int m_Vkz { get { return craftsMgtTools.StringToInt(getFieldValue(15)); } set { setFieldValue(15, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Vkz { get { return getFieldValue(15); } set { setFieldValue(15, value); } }

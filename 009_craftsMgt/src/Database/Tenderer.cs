@@ -39,11 +39,17 @@ namespace craftsMgt.Database
 		[DispId(1005)] int x_Tenderer { get; set; }
 		[DispId(2004)] object o_Tenderer { set; }
 		/// <summary>
-		/// TdName(C,8,0) SQL: varchar(8)
+		/// Reserve1(C,10,0) SQL: varchar(10)
 		/// </summary>
-		[DispId(1006)] string m_TdName { get; set; }
-		[DispId(1007)] string x_TdName { get; set; }
-		[DispId(2006)] object o_TdName { set; }
+		[DispId(1006)] string m_Reserve1 { get; set; }
+		[DispId(1007)] string x_Reserve1 { get; set; }
+		[DispId(2006)] object o_Reserve1 { set; }
+		/// <summary>
+		/// TdName(C,40,0) SQL: varchar(40)
+		/// </summary>
+		[DispId(1008)] string m_TdName { get; set; }
+		[DispId(1009)] string x_TdName { get; set; }
+		[DispId(2008)] object o_TdName { set; }
 
 		[DispId(10001)] ITenderer CreateNewInstance();
 		[DispId(10002)] void Init();
@@ -111,9 +117,13 @@ namespace craftsMgt.Database
 		public object o_Tenderer { set { _SetI(2, value); } }
 		public int x_Tenderer { get { return (int)_xGetI(2); } set { _xSetI(2, value); } }
 
-		public string m_TdName { get { return (string)_GetI(3); } set { _SetI(3, value); } }
-		public object o_TdName { set { _SetI(3, value); } }
-		public string x_TdName { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+		public string m_Reserve1 { get { return (string)_GetI(3); } set { _SetI(3, value); } }
+		public object o_Reserve1 { set { _SetI(3, value); } }
+		public string x_Reserve1 { get { return (string)_xGetI(3); } set { _xSetI(3, value); } }
+
+		public string m_TdName { get { return (string)_GetI(4); } set { _SetI(4, value); } }
+		public object o_TdName { set { _SetI(4, value); } }
+		public string x_TdName { get { return (string)_xGetI(4); } set { _xSetI(4, value); } }
 		#endregion
 
 		#region ITenderer Funktionen
@@ -125,7 +135,7 @@ namespace craftsMgt.Database
 
 	public partial class CTenderer_Csv : SqlCsvResult
 	{
-		public CTenderer_Csv() : base() { Attach("RecId;TenderNo;Tenderer;TdName"); }
+		public CTenderer_Csv() : base() { Attach("RecId;TenderNo;Tenderer;Reserve1;TdName"); }
 		public int RecId { get { return craftsMgtTools.StringToInt(getFieldValue(0)); } set { setFieldValue(0, value.ToString()); } }
 		public string m_TenderNo { get { return (getFieldValue(1)); } set { setFieldValue(1, (value)); } }
 		public string core_TenderNo { get { return getFieldValue(1); } set { setFieldValue(1, value); } }
@@ -133,8 +143,11 @@ namespace craftsMgt.Database
 		public int m_Tenderer { get { return craftsMgtTools.StringToInt(getFieldValue(2)); } set { setFieldValue(2, craftsMgtTools.ObjectToString(value)); } }
 		public string core_Tenderer { get { return getFieldValue(2); } set { setFieldValue(2, value); } }
 
-		public string m_TdName { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
-		public string core_TdName { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+		public string m_Reserve1 { get { return (getFieldValue(3)); } set { setFieldValue(3, (value)); } }
+		public string core_Reserve1 { get { return getFieldValue(3); } set { setFieldValue(3, value); } }
+
+		public string m_TdName { get { return (getFieldValue(4)); } set { setFieldValue(4, (value)); } }
+		public string core_TdName { get { return getFieldValue(4); } set { setFieldValue(4, value); } }
 
 	}
 }
