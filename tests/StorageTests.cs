@@ -62,7 +62,7 @@ namespace craftsTests
     {
       CGridColumn rec = m_Db.GridColumn();
       rec.SeekTo(0);
-      rec.x_FormName = "FM000107";
+      rec.x_FormName = "FM000108";
       rec.x_GridName = "Page001::C2001";
       rec.x_Scope = bsScope;
       rec.x_ScopeName = bsScopeName;
@@ -82,7 +82,7 @@ namespace craftsTests
     {
       TestBsh bsh = StoreBsh();
       craftsGridColumnList cols = new craftsGridColumnList();
-      Assert.False(cols.Load(bsh, "FM000107", "Page001::C2001", "MENGENEINHEITEN", 4));
+      Assert.False(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 4));
       Assert.DoesNotContain(cols, c => c.enabled && c.number < 2000);
 
       AddLayoutColumn("1", "", 1003, "Standard");
@@ -91,7 +91,7 @@ namespace craftsTests
       AddLayoutColumn("4", "Meier", 1002, "Schreibweise");
       AddLayoutColumn("4", "SCHULZE", 1002, "Schulze");
 
-      Assert.True(cols.Load(bsh, "FM000107", "Page001::C2001", "MENGENEINHEITEN", 4));
+      Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 4));
       craftsGridColumn col = Assert.Single(cols);
       Assert.Equal(1002, col.number);
       Assert.Equal("Schreibweise", col.label);
@@ -99,12 +99,12 @@ namespace craftsTests
       Assert.Equal(6, col.limit);
 
       // the scope asked for is the most specific one taken: all users, then the standard layout
-      Assert.True(cols.Load(bsh, "FM000107", "Page001::C2001", "MENGENEINHEITEN", 3));
+      Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 3));
       Assert.Equal("Alle", Assert.Single(cols).label);
-      Assert.True(cols.Load(bsh, "FM000107", "Page001::C2001", "MENGENEINHEITEN", 1));
+      Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 1));
       Assert.Equal("Standard", Assert.Single(cols).label);
       // another grid of the form has no layout
-      Assert.False(cols.Load(bsh, "FM000107", "MENGENEINHEITEN::browse", "MENGENEINHEITEN", 4));
+      Assert.False(cols.Load(bsh, "FM000108", "MENGENEINHEITEN::browse", "MENGENEINHEITEN", 4));
     }
   }
 }
