@@ -147,6 +147,8 @@ namespace craftsTests
       Assert.Equal(862.5, recBel.m_BRUTTO, 2);
 
       // posted from the document list: per rate the debtor against revenue and VAT
+      craftsGridRow row = ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == recBel.Recno);
+      Run.Send(Msg("onChange", "DATA", ",\"rowId\":\"" + row.RowId + "\""));
       m_Bsh.m_MenuChoices.Enqueue(302);
       Run.Send(Msg("Properties", "DATA"));
       recBel.Refresh();
