@@ -17,10 +17,17 @@ namespace dalririo.translated
 			{
 				return;
 			}
+			if (rPos.m_Menge <= 0.0)
+			{
+				rPos.o_Menge = 1;
+			}
+			rPos.o_Saved = false;
 			// Reset effort, factor and discounts to neutral values so the entered total is not
 			// scaled again by them afterwards.
-			ResetForEnteredTotal(rPos);
+			rPos.o_Aufwand = 1.0;
 			rPos.o_Faktor2 = 1.0;
+			rPos.o_RabattDM = 0.0;
+			rPos.o_RabattVH = 0.0;
 			dPreisJe = SYSTEM.CastDouble(CalcFieldX(rPos, "PreisJe", false));
 			// Turn the position total into a unit price per price unit. The quantity is forced to
 			// at least 1 above, so this division has a positive divisor.
@@ -55,8 +62,15 @@ namespace dalririo.translated
 					IBelPos rAnteilPos = FindEpAnteilUPos(rData, i);
 					if (!SYSTEM.IsEmpty(rAnteilPos))
 					{
-						ResetForEnteredTotal(rAnteilPos);
+						if (rAnteilPos.m_Menge <= 0.0)
+						{
+							rAnteilPos.o_Menge = 1;
+						}
+						rAnteilPos.o_Saved = false;
+						rAnteilPos.o_Aufwand = 1.0;
 						rAnteilPos.o_Faktor1 = 1.0;
+						rAnteilPos.o_RabattDM = 0.0;
+						rAnteilPos.o_RabattVH = 0.0;
 						// The entered time is a position total and is divided by the quantity,
 						// which was forced to at least 1, to get the time per unit.
 						rAnteilPos.o_Zeit = SYSTEM.CastDouble(mNewText) / rAnteilPos.m_Menge;
