@@ -6,12 +6,12 @@ namespace craftsMgt
 	public static partial class craftsMgtTools
 	{
 		/// <summary>
-		/// Fragt einen Text in einem kleinen modalen Fenster ab.
+		/// Asks for a text in a small modal window.
 		/// </summary>
-		/// <param name="bsPrompt">Frage über dem Eingabefeld</param>
-		/// <param name="bsDefault">Vorgabe im Eingabefeld</param>
-		/// <param name="nMaxLen">höchste Länge; 0 = ohne Grenze</param>
-		/// <returns>der Text, bei Abbruch ""</returns>
+		/// <param name="bsPrompt">question above the input field</param>
+		/// <param name="bsDefault">default in the input field</param>
+		/// <param name="nMaxLen">greatest length; 0 = no limit</param>
+		/// <returns>the text, "" on cancel</returns>
 		public static string TextInput(string bsPrompt, string bsDefault, int nMaxLen)
 		{
 			using (Form oForm = new Form())

@@ -265,8 +265,8 @@ namespace craftsBase.Modules
 		/// <summary>
 		/// Moves the stock of the article by the journal line. Receipts, issues and counts follow
 		/// the stock rules of TeilCalc (average purchase price, stock value), which belong to the
-		/// script modules (calriDex) this library does not reference, so TeilCalc is created by
-		/// name; a reservation raises the reserved quantity.
+		/// script modules (calriDex) this library does not reference, so 009's stock procedures
+		/// create it by name; a reservation raises the reserved quantity.
 		/// </summary>
 		private void LagerZeileBuchen(IStammpositionen recTeil, ILagerbewegungen recZeile)
 		{
@@ -276,18 +276,7 @@ namespace craftsBase.Modules
 				recTeil.Update();
 				return;
 			}
-			Type tCalc = Type.GetType("dalririo.translated.TeilCalc, calriDex");
-			if (tCalc == null)
-			{
-				return;
-			}
-			object oCalc = Activator.CreateInstance(tCalc, BSH);
-			tCalc.GetMethod("AssignData").Invoke(oCalc, new object[] { recTeil });
-			if ((bool)tCalc.GetMethod("LagerBewegen").Invoke(oCalc, new object[] { recZeile.m_KZ_ZA, recZeile.m_MENGE, recZeile.m_EKPREIS, recZeile.m_GEBINDE }))
-			{
-				recTeil.o_Datumlager = recZeile.m_TAG + "." + recZeile.m_MONAT + "." + recZeile.m_JAHR;
-				recTeil.Update();
-			}
+			craftsMgt.CsvObjects.CLagerProcedures.LagerBewegen(BSH, recTeil, recZeile, recZeile.m_TAG + "." + recZeile.m_MONAT + "." + recZeile.m_JAHR);
 		}
 
 		/// <summary>

@@ -298,20 +298,25 @@ namespace craftsMgt.CsvObjects
 			recBew.m_Einheit = recPos.m_Einheit;
 			recBew.m_Bemerkung = (bsBelArt == "41" ? "Eingangsbeleg " : "Lagerschein ") + recKopf.m_BelNr + " Pos. " + recPos.m_PosNr;
 			recBew.m_VerbFibu = bFibu;
-			recBew.m_VERBUCHT = LagerBewegen(recTeil, recBew);
+			recBew.m_VERBUCHT = LagerBewegen(Host, recTeil, recBew, recBew.m_BuchDatum);
 			recBew.Insert();
 		}
 
-		private static bool LagerBewegen(CStammpositionen recTeil, CLagerbewegungen recBew)
+		/// <summary>
+		/// Moves the article's stock by the movement through the scripts' stock rule (TeilCalc, created by
+		/// name on the script host oHost) and dates the stock; false when the rule is missing or refuses.
+		/// Also the article journal's posting (craftsBase CVbsMain.ArtikelKladdeBuchen).
+		/// </summary>
+		public static bool LagerBewegen(object oHost, IStammpositionen recTeil, ILagerbewegungen recBew, string bsDatum)
 		{
 			Type tCalc = Type.GetType("dalririo.translated.TeilCalc, calriDex", false);
-			if (tCalc == null || Host == null)
+			if (tCalc == null || oHost == null)
 				return false;
-			object oCalc = Activator.CreateInstance(tCalc, Host);
+			object oCalc = Activator.CreateInstance(tCalc, oHost);
 			tCalc.GetMethod("AssignData").Invoke(oCalc, new object[] { recTeil });
 			if (!(bool)tCalc.GetMethod("LagerBewegen").Invoke(oCalc, new object[] { recBew.m_KZ_ZA, recBew.m_MENGE, recBew.m_EKPREIS, recBew.m_GEBINDE }))
 				return false;
-			recTeil.m_Datumlager = recBew.m_BuchDatum;
+			recTeil.m_Datumlager = bsDatum;
 			recTeil.Update();
 			return true;
 		}
