@@ -136,9 +136,6 @@ namespace craftsTests
       return rec.m_Lagbest;
     }
 
-    // The stock rule (TeilCalc) is in the build once its part is.
-    static bool RegelDa { get { return Type.GetType("dalririo.translated.TeilCalc, calriDex") != null; } }
-
     [Fact]
     public void LagerEin_ReceiptSlipPostedWithStockAndJournal_OnceOnly()
     {
@@ -181,7 +178,8 @@ namespace craftsTests
       Assert.Equal(new[] { "BELEGSTAPEL 3400 29,75 4,75 1576 P70001 False", "BELEGSTAPEL 3400 19,04 3,04 1576 P70001 True" },
         Kladde().Select(x => x.Replace('.', ',')));
       Assert.Equal(new[] { "GN4711 1 10 25 411", "GN4712 1 4 16 411", "GN4712 2 4 16 411" }, Bewegungen());
-      Assert.Equal(RegelDa ? 10.0 : 0.0, Bestand("4711"));
+      // the stock rule (TeilCalc) moves the stock: 10 in; 4 in and out again
+      Assert.Equal(10.0, Bestand("4711"));
       Assert.Equal(0.0, Bestand("4712"));
 
       // posted once only: the caller refuses, and so does the procedure
@@ -218,6 +216,7 @@ namespace craftsTests
       // stock only (as a document's slip posts by default): moved, the accounts stay open
       Assert.True(oAb.BelegVerbuchen(7, true));
       Assert.Equal(new[] { "GN4711 2 3 7,5 427" }, Bewegungen().Select(x => x.Replace('.', ',')));
+      Assert.Equal(-3.0, Bestand("4711"));
       Assert.False(oAb.Beleg_IsVerbucht(7));
       Assert.Empty(Kladde());
 
