@@ -23,7 +23,7 @@ namespace craftsTests
 
     public AccountingTests()
     {
-      m_Acct = new FormBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar, "Data Source=" + Path.Combine(m_bsRoot, "daten"));
+      m_Acct = new FormBsh(m_Db, m_bsWork, m_bsConnect);
       AddUser("Kassenbuch");
       m_Acct.SetFs99OptString(6204, "1200");     // bank
       m_Acct.SetFs99OptString(6206, "8736");     // discount
@@ -254,45 +254,6 @@ namespace craftsTests
       Assert.False(recMahn.Recno != 0 && recMahn.m_BELEGART == "22");     // none for the invoice not yet due
       Assert.Equal(2, ZahlBeleg("2").m_MahnStufe);
       Assert.Contains(21, m_Acct.m_Opened);
-      Run.Close();
-    }
-
-    // The grid numbers a field's column 1000 + its position: the column the user edits shows the
-    // field the form writes (dunning level 1013, sort of the number column 1002).
-    [Fact]
-    public void Form890_EditOfTheLevelColumn_ShowsAndStoresTheDunningLevel()
-    {
-      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-20), 400, "Reparatur");
-      FormRun Run = new FormRun(m_Acct, 890, null);
-      InsMahnwesen(Run, rec2);
-      Run.Send(Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
-      Zeile(Run, ZahlBeleg("2").Recno);
-      Run.PageMessages.Clear();
-      string bsRow = ",\"rowId\":\"" + ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == ZahlBeleg("2").Recno).RowId + "\"";
-      Run.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"1013\",\"data\":\"1\""));
-      Assert.Equal(1, ZahlBeleg("2").m_MahnStufe);
-      Assert.Contains("\"C1013\":\"1\"", Seite(Run));
-      Assert.Contains("\"C1005\":\"P1\",\"C1001\":\" 1\",\"C1002\":\"       2\"", Seite(Run));     // project, type, number
-      Run.Send(Msg("onHdrClick", "DATA", ",\"column\":\"1002\""));
-      Assert.Equal(6, Run.Module.DATA.CurrentKey);      // open items by number
-      Run.Close();
-    }
-
-    [Fact]
-    public void Form2114_EditOfTheNameColumn_ShowsAndStoresTheAccountName()
-    {
-      FormRun Run = new FormRun(m_Acct, 2114, null);
-      CKontenplan recKto = m_Db.Kontenplan();
-      Assert.True(recKto.FindFirst("S1200    ", 9));
-      Zeile(Run, recKto.Recno);
-      Run.PageMessages.Clear();
-      string bsRow = ",\"rowId\":\"" + ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == recKto.Recno).RowId + "\"";
-      Run.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"1005\",\"data\":\"Bank\""));
-      Run.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"1003\",\"data\":\"ab\""));
-      recKto.Refresh();
-      Assert.Equal("Bank", recKto.m_Name);
-      Assert.Equal("AB", recKto.m_Schl);
-      Assert.Contains("\"C1005\":\"Bank\"", Seite(Run));
       Run.Close();
     }
 

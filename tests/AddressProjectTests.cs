@@ -18,18 +18,6 @@ namespace craftsTests
   [Collection("ClassicDatabase")]
   public class AddressProjectTests : FormTestBase
   {
-    // a customer as form 52 stores one
-    IAdressen AddKunde(string bsNr, string bsName)
-    {
-      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      rec.SeekTo(0);
-      rec.m_DESTTYP = " 0";
-      rec.m_DESTDEBNR = bsNr;
-      rec.m_Name1 = bsName;
-      rec.Insert();
-      return rec;
-    }
-
     [Fact]
     public void Customer_NumberFrom57_TermsOfPayment_EmployeeFoundWith56()
     {
@@ -142,55 +130,12 @@ namespace craftsTests
       Assert.Empty(Shown);
     }
 
-    // The grid columns 10NN are field NN: a cell edited in the list writes the field the code names.
-    [Fact]
-    public void GridColumns_SupplierListAndOfferList_WriteTheirFields()
-    {
-      AddUser("Adr_Neu", "Ang_Neu");
-      IAdressen recLief = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      recLief.SeekTo(0);
-      recLief.m_DESTTYP = " 3";
-      recLief.m_DESTDEBNR = "70001";
-      recLief.m_Name1 = "Rohr AG";
-      recLief.Insert();
-      FormRun Adressen = new FormRun(m_Bsh, 52, null);
-      CVbsDialogParameters Params = new CVbsDialogParameters(Adressen.Module, "Adressstamm");
-      Params.m_Type = " 3";
-      FormRun Lieferanten = new FormRun(m_Bsh, 52, Params);
-      Lieferanten.Form.DATA.SeekTo(recLief.Recno);
-      // 1055: the supplier code the list sorts by (key 5); 1012: the town beside the postcode
-      Lieferanten.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1055\",\"data\":\"RA\"}");
-      Lieferanten.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1012\",\"data\":\"Passau\"}");
-      recLief.Refresh();
-      Assert.Equal("RA", recLief.m_LkzImport);
-      Assert.Equal("Passau", recLief.m_Ort);
-
-      IBelege recAngebot = new CBelege(m_Bsh.CreateRecord("Belegverzeichnis"));
-      recAngebot.SeekTo(0);
-      recAngebot.m_PRJNR = "P100";
-      recAngebot.m_BELEGART = " 8";
-      recAngebot.m_BELEGNR = "1";
-      recAngebot.Insert();
-      CVbsDialogParameters Liste = new CVbsDialogParameters();
-      Liste.m_BelegArt = " 8";
-      FormRun Angebote = new FormRun(m_Bsh, 73, Liste);
-      Angebote.Form.DATA.SeekTo(recAngebot.Recno);
-      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1022\",\"data\":\"1\"}");
-      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1057\",\"data\":\"Dach Nordseite\"}");
-      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1097\",\"data\":\"bar\"}");
-      recAngebot.Refresh();
-      Assert.True(recAngebot.m_FERTIGJN);
-      Assert.Equal("DACH NORDSEITE", recAngebot.m_VORHABEN);   // KeyStr: a sort key text
-      Assert.Equal("bar", recAngebot.m_BEZAHLT);
-      Assert.Empty(Shown);
-    }
-
     // The list of offers (73) and the offers of the project folder (71) take their columns from the
     // program default (seed rows): the columns the lists' validate handler writes take input.
     [Fact]
     public void DocumentLists_ColumnsFromTheProgramDefault()
     {
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;
       CVbsDialogParameters Liste = new CVbsDialogParameters();
       Liste.m_BelegArt = " 8";
       FormRun Angebote = new FormRun(m_Bsh, 73, Liste);

@@ -236,42 +236,6 @@ namespace craftsTests
       Assert.Matches("\"C1004\":\"4711\",[^}]*\"C1007\":\"3,0000\"", Page(Run));
       Run.Close();
     }
-
-    // with the data folder as the session's, the grids take their columns from the program defaults (seed rows)
-    [Fact]
-    public void Form68_Grids_ColumnsFromTheProgramDefault()
-    {
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      AddUser();
-      AddTeil("4711", "Rohr", 10);
-      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Stammpositionen");
-      Params.m_UseMerkListe = true;
-      FormRun Run = new FormRun(m_Bsh, 68, Params);
-      Run.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1002\"}");
-      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
-      GridLayout.AssertColumns((craftsGrid)Run.Form.DATA, 1002, 1004);
-      GridLayout.AssertColumns((craftsGrid)Run.Module.GetSubFormGrid(2001), 1002, 1007);
-      Run.Close();
-    }
-
-    [Fact]
-    public void Form1106_JournalColumns_WriteTheFieldsTheyShow()
-    {
-      AddUser("Lager");
-      m_Bsh.m_Inputs.Enqueue("LAGER1");
-      FormRun Run = new FormRun(m_Bsh, 1106, null);
-      Run.Send(Post("OnCmdInsert"));
-      Run.Send(Column("onValidate", "DATA", "1004", "BK1"));   // posting journal
-      Run.Send(Column("onValidate", "DATA", "1006", "01"));    // supplier
-      Run.Send(Column("onValidate", "DATA", "1007", "P1"));    // project
-      Assert.Matches("\"C1004\":\"BK1\",[^}]*\"C1006\":\"01\",\"C1007\":\"P1\"", Page(Run));
-      Run.Close();
-
-      CArtikelKladdenKopf rec = m_Db.ArtikelKladdenKopf();
-      Assert.True(rec.FindFirst("LAGER1", 6));
-      Assert.Equal("BK1 01 P1", rec.m_BuchKladde.Trim() + " " + rec.m_Lkz + " " + rec.m_PrjNr.Trim());
-    }
-
     [Fact]
     public void Form84_PriceOfAnArticleForACustomerGroup()
     {

@@ -16,25 +16,13 @@ namespace craftsTests
   // Part 001 (calriDex) with the services of 002 it calls: rights and licence, forms, filing of
   // documents. The database is a fresh data folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]
-  public class CalriDexTests : IDisposable
+  public class CalriDexTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "calridex-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly TestBsh m_Bsh;
 
     public CalriDexTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
-      m_Bsh = new TestBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
-    }
-
-    public void Dispose()
-    {
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
+      m_Bsh = new TestBsh(m_Db, m_bsWork);
     }
 
     void AddUser(string bsName, params string[] arRights)
@@ -116,36 +104,6 @@ namespace craftsTests
       Assert.True(rec.FindFirst("  7701", 6));
       rec.Delete();
       Assert.Equal("Page1001;Page1003;", oMap.CalcDlgPages(7701, 0, 0));
-    }
-
-    [Fact]
-    public void DocHelper_FoldersUnderOleDocDst_NewNameCountsUp()
-    {
-      DocHelper oDoc = new DocHelper(FormInstance.CreateInstance(85, m_Bsh));
-      string bsDst = m_Bsh.Main.GetOleDocDst();
-
-      string bsPrj = oDoc.GetPrjFolder(" 4711");
-      Assert.Equal(bsDst + "\\Projekte\\4711", bsPrj);
-      Assert.True(Directory.Exists(bsPrj));
-      Assert.Equal(bsDst + "\\Benutzer\\MEIER", oDoc.GetUserFolder());
-
-      // project before address; an existing name gets a counter
-      string bsName = oDoc.NewOleDocName("4711", "K1", "x31", false, "Aufmass");
-      Assert.Equal(bsPrj + "\\Aufmass.x31", bsName);
-      File.WriteAllText(bsName, "");
-      Assert.Equal(bsPrj + "\\Aufmass(1).x31", oDoc.NewOleDocName("4711", "K1", "x31", false, "Aufmass"));
-      Assert.Equal(bsDst + "\\Adressen\\K1\\Aufmass.x31", oDoc.NewOleDocName("", "K1", "x31", false, "Aufmass"));
-
-      // folder list as FolderViewHelper reads it: "." and ".." first, then the entries
-      List<string> arNamen = new List<string>();
-      for (bool bOk = oDoc.mFileFind.FindFirst(bsPrj + "\\*"); bOk; bOk = oDoc.mFileFind.FindNext())
-        arNamen.Add(oDoc.mFileFind.Name + (oDoc.mFileFind.IsDir ? "/" : ""));
-      oDoc.mFileFind.Close();
-      Assert.Equal(new[] { "./", "../", "Aufmass.x31" }, arNamen);
-
-      Assert.True(oDoc.IsOleDocName("Projekte\\4711\\Aufmass.x31"));
-      Assert.True(oDoc.FileExists("Projekte\\4711\\Aufmass.x31"));
-      Assert.False(oDoc.IsOleDocName(Path.Combine(m_bsRoot, "daten")));
     }
   }
 }

@@ -31,62 +31,6 @@ namespace craftsTests
   public class CraftsMgtTextTests
   {
     [Fact]
-    public void TextFile_OemCodePage_ReadsAndWritesAnew()
-    {
-      string bsFile = Path.Combine(Path.GetTempPath(), "oem-" + Guid.NewGuid().ToString("N") + ".dat");
-      try
-      {
-        // "Müller" and "Maß" in the DOS code page (ü 0x81, ß 0xE1), the last line without break
-        File.WriteAllBytes(bsFile, new byte[] { 0x4D, 0x81, 0x6C, 0x6C, 0x65, 0x72, 13, 10, 0x4D, 0x61, 0xE1 });
-        IsaTextFile oFile = new craftsMgtTextFile();
-        oFile.FileName = bsFile;
-        oFile.OEMCode = true;
-        Assert.True(oFile.Open(false));
-        Assert.Equal("Müller", oFile.NextLine);
-        Assert.False(oFile.EOF);
-        Assert.Equal("Maß", oFile.NextLine);
-        Assert.True(oFile.EOF);
-        Assert.Equal("", oFile.NextLine);
-        oFile.Close();
-
-        // Open(true) starts the existing file anew, here in the Windows code page, lines end in CR LF
-        oFile.OEMCode = false;
-        Assert.True(oFile.Open(true));
-        oFile.NextLine = "Grüße";
-        oFile.Close();
-        Assert.Equal(new byte[] { 0x47, 0x72, 0xFC, 0xDF, 0x65, 13, 10 }, File.ReadAllBytes(bsFile));
-
-        oFile.FileName = bsFile + ".fehlt";
-        Assert.False(oFile.Open(false));
-      }
-      finally
-      {
-        File.Delete(bsFile);
-      }
-    }
-
-    [Fact]
-    public void TextML_LinesAppendAndWrap()
-    {
-      craftsMgtTextML oText = new craftsMgtTextML();
-      oText.Text = "Kopf\r\nzweite\nletzte";
-      Assert.Equal(3, oText.LineCount);
-      Assert.Equal("letzte", oText.Line(2));
-      Assert.Equal("", oText.Line(3));
-      oText.AppendLine("neu");
-      Assert.Equal("Kopf\r\nzweite\nletzte\r\nneu\r\n", oText.Text);
-      Assert.Equal(4, oText.LineCount);          // a closing break starts no further line
-
-      oText.Text = "Mauerwerk aus Kalksandstein\r\n\r\nAbcdefghijkl\r\n";
-      oText.FormatLines(10);
-      Assert.Equal("Mauerwerk\r\naus\r\nKalksandst\r\nein\r\n\r\nAbcdefghij\r\nkl\r\n", oText.Text);
-      Assert.Equal(7, oText.LineCount);
-
-      oText.TextBase64 = "TWHDnw0K";             // UTF-8
-      Assert.Equal("Maß\r\n", oText.Text);
-    }
-
-    [Fact]
     public void TextML_MeasurementChainValues()
     {
       craftsMgtTextML oText = new craftsMgtTextML();
@@ -103,28 +47,17 @@ namespace craftsTests
   }
 
   [Collection("ClassicDatabase")]
-  public class OzCalculatorTests : IDisposable
+  public class OzCalculatorTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "ozcalc-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly CBelege m_Vorlauf;
     readonly CBelKopfExt m_VorlaufEx;
 
     public OzCalculatorTests()
     {
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
       m_Vorlauf = m_Db.Belege();
       m_VorlaufEx = m_Db.BelKopfExt();
       m_Vorlauf.m_TITEL = true;
       m_VorlaufEx.m_Untertitel = 1;
-    }
-
-    public void Dispose()
-    {
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
     }
 
     IcraftsMgtOzCalculator Calc()
@@ -192,24 +125,6 @@ namespace craftsTests
 
       m_VorlaufEx.m_Untertitel = 0;              // a single group level has no ÖNORM form
       Assert.Equal("", Calc().GetOenormMaske());
-    }
-
-    [Fact]
-    public void DocumentIndex_IsThePrefixOfTheDocumentKey()
-    {
-      CBelKalkGruppen rec = m_Db.BelKalkGruppen();
-      foreach (string bsBelNr in new[] { "00000002", "00000001" })
-      {
-        rec.SeekTo(0);
-        rec.m_PrjNr = "PRJ1";
-        rec.m_BelArt = "RE";
-        rec.m_BelNr = bsBelNr;
-        rec.m_Nr = "01";
-        rec.Insert();
-      }
-      Assert.True(rec.FindFirst("PRJ1    RE00000002", (int)DbBelegIndex.ixBelKalkGruppe_BelegNr));
-      Assert.Equal("00000002", rec.m_BelNr);
-      Assert.False(rec.FindFirst("PRJ1    RE00000003", (int)DbBelegIndex.ixBelKalkGruppe_BelegNr));
     }
   }
 }

@@ -20,23 +20,14 @@ namespace craftsTests
   // loaded, its print preview lines, its XML exchange and its history. The database is a fresh data
   // folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]
-  public class DocumentCoreTests : IDisposable
+  public class DocumentCoreTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "belegkern-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly JaBsh m_Bsh;
     readonly CVbsFormModule m_Form;
-    readonly List<string> m_Meldungen = new List<string>();
 
     public DocumentCoreTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ErrorDisplay.ShowInfoHandler += Melden;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
-      Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
-      m_Bsh = new JaBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      m_Bsh = new JaBsh(m_Db, m_bsWork);
       m_Form = FormInstance.CreateInstance(85, m_Bsh);
       VbsMessageStack.RegisterTarget("belegkern");
       new CraftsFormHelper(m_Form, null, new Site(), "belegkern", "Test");
@@ -56,11 +47,6 @@ namespace craftsTests
       }
     }
 
-    void Melden(string bsMsg, string bsHeadLine)
-    {
-      m_Meldungen.Add(bsMsg);
-    }
-
     class Site : ICraftsFormSite
     {
       public ICraftsForm AppForm { get; set; }
@@ -68,12 +54,10 @@ namespace craftsTests
       public void CloseModalPage() { }
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
       VbsMessageStack.UnregisterTarget("belegkern");
-      ErrorDisplay.ShowInfoHandler -= Melden;
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
+      base.Dispose();
     }
 
     // An offer (type 8) of project P1 with labour, a material markup of 20 %, a wage of 1.00 per

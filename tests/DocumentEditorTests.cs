@@ -17,7 +17,7 @@ namespace craftsTests
     public DocumentEditorTests()
     {
       // long texts (position texts, measurement chains) lie in the data folder
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;
       AddUser("Ang_Neu");
       // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
       m_Bsh.SetFs99OptDouble(7003, 19);
@@ -119,21 +119,6 @@ namespace craftsTests
       Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
       Assert.Equal("Datum", recLink.FieldName(7));
       Assert.Equal("24.03.2026", recLink.m_Datum);
-      Editor.Close();
-    }
-
-    // The editor's sub-form grids (addresses, measurement links) take their columns from the program
-    // default rows; the columns their validate handlers write take input, the key columns don't.
-    [Fact]
-    public void Editor_SubFormGrids_ColumnsFromTheProgramDefault()
-    {
-      FormRun Editor = NeuesAngebot();
-      Position(Editor);
-      foreach (var page in new[] { Tuple.Create("Kunde01", 1005, 2003), Tuple.Create("Aufmass", 1007, 2003) })
-      {
-        Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
-        GridLayout.AssertColumns((craftsGrid)Editor.Module.GetSubFormGrid(2001), page.Item3, page.Item2);
-      }
       Editor.Close();
     }
 

@@ -18,24 +18,14 @@ namespace craftsTests
   // GAEB file dialog, REB measurement, ÖNORM A2063/B2063, the tender with its bidders and the
   // XRechnung of an invoice. The database is a fresh data folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]
-  public class ExchangeFormatTests : IDisposable
+  public class ExchangeFormatTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "austausch-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly AustauschBsh m_Bsh;
     readonly CVbsFormModule m_Form;
-    readonly List<string> m_Shown = new List<string>();
 
     public ExchangeFormatTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ErrorDisplay.ShowInfoHandler += Zeigen;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      string bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      Assert.True(m_Db.Open(bsConnect));
-      Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
-      m_Bsh = new AustauschBsh(m_Db, bsConnect, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
+      m_Bsh = new AustauschBsh(m_Db, m_bsConnect, m_bsWork);
       m_Form = new FormRun(m_Bsh, 85, null).Module;
       Assert.True(new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false));
       // the company's VAT key 001: 19 %, standard rate (S) in e-invoices
@@ -49,20 +39,13 @@ namespace craftsTests
       recKz.Insert();
     }
 
-    void Zeigen(string bsMsg, string bsHeadLine)
-    {
-      m_Shown.Add(bsMsg);
-    }
-
-    public void Dispose()
+    public override void Dispose()
     {
       // modules save what they still hold when they are finalized (the tender): before the data
       // folder closes
       GC.Collect();
       GC.WaitForPendingFinalizers();
-      ErrorDisplay.ShowInfoHandler -= Zeigen;
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
+      base.Dispose();
     }
 
     // The user of the dialogs (FormBsh) who also saves files under m_SaveAs; the session names the

@@ -135,36 +135,16 @@ namespace craftsTests
     public override string AskSaveFileName(CVbsFormModule ParentForm, string cDefName, string cDefExt) { return m_Files.Count > 0 ? m_Files.Dequeue() : ""; }
   }
 
-  // A fresh data folder with the definitions of bin/sql and a host whose dialogs run; messages the
-  // program shows are collected.
-  public class FormTestBase : IDisposable
+  // A fresh data folder and a host whose dialogs run, with the temporary tables of a session's start.
+  public class FormTestBase : DataFolderTest
   {
-    protected readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "forms-" + Guid.NewGuid().ToString("N"));
-    protected readonly ClassicDatabase m_Db = new ClassicDatabase();
     internal readonly FormBsh m_Bsh;
-    protected readonly List<string> m_Shown = new List<string>();
-    readonly ErrorDisplay.__OnShowInfoHandler__ m_Show;
 
     public FormTestBase()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      if (!m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")))
-        throw new InvalidOperationException("data folder");
-      m_Bsh = new FormBsh(m_Db, Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar);
-      Directory.CreateDirectory(Path.Combine(m_bsRoot, "work"));
+      m_Bsh = new FormBsh(m_Db, m_bsWork);
       // the temporary tables a session opens at its start (the document tree and its sums)
       new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false);
-      m_Show = (bsMsg, bsHeadLine) => m_Shown.Add(bsMsg);
-      ErrorDisplay.ShowInfoHandler += m_Show;
-    }
-
-    public void Dispose()
-    {
-      ErrorDisplay.ShowInfoHandler -= m_Show;
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
     }
 
     // what the program showed, without the notice that no search engine is set up (none is here)
@@ -185,6 +165,18 @@ namespace craftsTests
         rec.Set(bsRight, ref o);
       }
       rec.Insert();
+    }
+
+    // a customer as form 52 stores one
+    protected IAdressen AddKunde(string bsNr, string bsName)
+    {
+      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+      rec.SeekTo(0);
+      rec.m_DESTTYP = " 0";
+      rec.m_DESTDEBNR = bsNr;
+      rec.m_Name1 = bsName;
+      rec.Insert();
+      return rec;
     }
   }
 }

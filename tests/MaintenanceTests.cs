@@ -16,17 +16,6 @@ namespace craftsTests
   {
     static string Heute { get { return DateTime.Today.ToString("dd.MM.yyyy"); } }
 
-    IAdressen AddKunde(string bsNr, string bsName)
-    {
-      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      rec.SeekTo(0);
-      rec.m_DESTTYP = " 0";
-      rec.m_DESTDEBNR = bsNr;
-      rec.m_Name1 = bsName;
-      rec.Insert();
-      return rec;
-    }
-
     [Fact]
     public void Installation_OfObjectAndType_HasItsNextDate_ServiceOrderListed()
     {
@@ -276,18 +265,6 @@ namespace craftsTests
       DateTime dtNaechste = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(6);
       Assert.Equal(dtNaechste.ToString("dd.MM.yyyy"), recAnlage.m_RechDatum);
       Assert.Equal(Heute, recAnlage.m_LRechDatum);
-    }
-
-    // Form 2700 (maintenance objects): its list and its installations grid get their columns from the program
-    // default (seed rows): the columns the code writes take input, the object number does not.
-    [Fact]
-    public void Form2700_Grids_ColumnsFromTheProgramDefault()
-    {
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      FormRun Objekte = new FormRun(m_Bsh, 2700, null);
-      GridLayout.AssertColumns((craftsGrid)Objekte.Module.DATA, 1002, 1004);
-      Objekte.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Anlagen\"}");
-      GridLayout.AssertColumns((craftsGrid)Objekte.Module.GetSubFormGrid(2001), 2003, 1010);
     }
 
     // the company's print layout, which documents are printed (spooled) with

@@ -19,10 +19,8 @@ namespace craftsTests
   // posting of stock slips (LagerEin/LagerAb) and the transaction backup of a document, each
   // through the code that calls it.
   [Collection("ClassicDatabase")]
-  public class ProcedureTests : IDisposable
+  public class ProcedureTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "proc-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly ProcBsh m_Bsh;
     readonly CVbsFormModule m_Form;
     readonly string m_bsHeute = DateTime.Today.ToString("dd.MM.yyyy");
@@ -49,22 +47,11 @@ namespace craftsTests
 
     public ProcedureTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      string bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      Assert.True(m_Db.Open(bsConnect));
-      m_Bsh = new ProcBsh(m_Db, bsConnect, Path.GetTempPath());
+      m_Bsh = new ProcBsh(m_Db, m_bsConnect, m_bsWork);
       m_Form = FormInstance.CreateInstance(85, m_Bsh);
       new CraftsFormHelper(m_Form, null, new Site(), "proc", "Test");
       Artikel("4711", 2.5);
       Artikel("4712", 4);
-    }
-
-    public void Dispose()
-    {
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
     }
 
     void Artikel(string bsNr, double nEk)

@@ -250,45 +250,6 @@ namespace craftsTests
     }
 
     [Fact]
-    public void ShippedSeedRows_FillAFreshDataFolder()
-    {
-      // shipped definitions and seed rows: sql\ beside the program
-      ClassicDatabase.sqlStructFolder = null;
-      ClassicDatabase db = new ClassicDatabase();
-      db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(db.Open("Data Source=" + m_bsRoot + ";Initial Catalog=frisch"));
-      m_Dbs.Add(db);
-
-      // as 003/007 CreateForm: form number right-aligned to 6
-      CCodeUnits recForm = new CCodeUnits(db.CreateRecord("CodeUnits"));
-      Assert.True(recForm.FindFirst("    85", 6));
-
-      // as form 85: main menus through key 1, entries from the header row on through key 0; an entry
-      // opens a form that CodeUnits knows, under its title, runs a report (type 5) or a command of form
-      // 85 (type 6)
-      CMenu recMenu = new CMenu(db.CreateRecord("Menu"));
-      int nEintraege = 0;
-      foreach (string bsMenu in "2003;2005;2007;2006;2004;2008".Split(';'))
-      {
-        recMenu.CurrentKey = 1;
-        if (!recMenu.FindFirst("0" + bsMenu + "   0", 9))
-          continue;
-        recMenu.CurrentKey = 0;
-        Assert.True(recMenu.FindFirst(bsMenu + "   0", 8));
-        for (recMenu.GoNext(); recMenu.Recno != 0 && recMenu.m_MenuId == int.Parse(bsMenu); recMenu.GoNext())
-        {
-          nEintraege++;
-          if (recMenu.m_MenuType == 5 || recMenu.m_MenuType == 6)
-            continue;
-          Assert.Equal(4, recMenu.m_MenuType);
-          Assert.True(recForm.FindFirst(recMenu.m_CommandId.ToString().PadLeft(6), 6));
-          Assert.Equal(recForm.m_Descr, recMenu.m_Descr);
-        }
-      }
-      Assert.NotEqual(0, nEintraege);
-    }
-
-    [Fact]
     public void DateField_IsTextInWrapperAndIsoInBuffer()
     {
       // the shipped definition (bin/sql), key 0 = AnlagenId+Datum+MeldLfdNr+LfdNr

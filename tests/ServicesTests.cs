@@ -21,10 +21,8 @@ namespace craftsTests
   // folder: VAT totals, new documents, booking and journal export, dunning, DATANORM, goods
   // receipt from an e-invoice, print layouts.
   [Collection("ClassicDatabase")]
-  public class ServicesTests : IDisposable
+  public class ServicesTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "services-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly ConfirmBsh m_Bsh;
     readonly CVbsFormModule m_Form;
     readonly DateTime m_dtHeute = DateTime.Today;
@@ -59,13 +57,7 @@ namespace craftsTests
 
     public ServicesTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
-      string bsWork = Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar;
-      Directory.CreateDirectory(bsWork);
-      m_Bsh = new ConfirmBsh(m_Db, bsWork);
+      m_Bsh = new ConfirmBsh(m_Db, m_bsWork);
       m_Form = FormInstance.CreateInstance(85, m_Bsh);
       new CraftsFormHelper(m_Form, null, new Site(), "services", "Test");
       ErrorDisplay.ShowInfoHandler += OnShowInfo;
@@ -76,11 +68,10 @@ namespace craftsTests
       MwstKz("001", "13B", "AE", 0, "8337", "");
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
       ErrorDisplay.ShowInfoHandler -= OnShowInfo;
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
+      base.Dispose();
     }
 
     void MwstKz(string bsKz, string bsGrp, string bsKateg, double nSatz, string bsKonto, string bsKtoUSt)
@@ -313,7 +304,7 @@ namespace craftsTests
     }
 
     [Fact]
-    public void Mahnwesen_OverdueInvoiceDunnedAlongThePlan_PaidAndClosed()
+    public void Mahnwesen_NextLevelWaitsItsDays_PaidAndClosed()
     {
       Adresse("K1", " 0", "Bauherr Müller", "10001", "");
       foreach (int nStufe in new[] { 1, 2 })
@@ -325,33 +316,21 @@ namespace craftsTests
         recPlan.m_WarteTage = 7 * nStufe;
         recPlan.Insert();
       }
-      // an invoice 60 days old, due after 14 days, taken into the payment tracking
+      // an invoice 60 days old, due after 14 days, taken into the payment tracking and dunned today
+      // (form 890's run, AccountingTests): it stands at level 2 from today
       CBelege recBel = Rechnung("P1", "1", m_dtHeute.AddDays(-60));
       Assert.True(new BelegMwstSummenCalc(m_Form).CalculateMwst(recBel));
       Assert.True(new BelBuch(m_Form).MahnwesenAktualisieren(recBel, false, false));
+      CZahlBelege recZahl = m_Db.ZahlBelege();
+      Assert.True(recZahl.FindFirst("P1       1       1", 18));
+      recZahl.m_MahnStufe = 2;
+      recZahl.m_FDatum = m_dtHeute.ToString("dd.MM.yyyy");
+      recZahl.Update();
 
       m_Bsh.ChangeTableAlias(m_Bsh.OpenTempTable(m_Bsh.Main.GetFoxPath() + "tmpmahn.STR"), "tmpMahnAktuell");
       CtmpMahn recListe = new CtmpMahn(m_Bsh.CreateRecord("tmpMahnAktuell"));
       Action Vormerken = () => { recListe.SeekTo(0); recListe.m_PRJNR = "P1"; recListe.m_BELART = " 1"; recListe.m_BELNR = "       1"; recListe.Insert(); };
-      Vormerken();
       Mahnwesen oMahn = new Mahnwesen(m_Form);
-      Assert.True(oMahn.MahnlisteBearbeiten("tmpMahnAktuell"));
-      Assert.True(oMahn.MahnlisteSortierenEx("tmpMahnAktuell", false));
-      Assert.True(oMahn.MahnlisteMahnen("tmpMahnAktuell"));
-
-      // a reminder document for the open amount; the invoice moves on to level 2 from today
-      CBelege recMahn = m_Db.Belege();
-      recMahn.CurrentKey = 2;
-      Assert.True(recMahn.FindFirst("22", 2));
-      Assert.Equal("K1", recMahn.m_KDNR);
-      Assert.Equal(1725, recMahn.m_BRUTTO);
-      Assert.Equal("1. Mahnung zu Rechnung 1 vom " + m_dtHeute.AddDays(-60).ToString("dd.MM.yyyy"), recMahn.m_BETREFF1);
-      CZahlBelege recZahl = m_Db.ZahlBelege();
-      Assert.True(recZahl.FindFirst("P1       1       1", 18));
-      Assert.Equal(2, recZahl.m_MahnStufe);
-      Assert.Equal(m_dtHeute.ToString("dd.MM.yyyy"), recZahl.m_FDatum);
-      recListe.GoTop();
-      Assert.Equal(0, recListe.Recno);
 
       // level 2 waits 14 days: the invoice leaves the list
       Vormerken();

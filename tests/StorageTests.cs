@@ -14,29 +14,10 @@ namespace craftsTests
   // functions) and the grid layouts of form 47 (rows of GridColumn, read back by the grids
   // through the procedure itcproc_GridColumns_get of the SQL stand-in).
   [Collection("ClassicDatabase")]
-  public class StorageTests : IDisposable
+  public class StorageTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "storage-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
-
     // the host of TestHost with the connection string of the data folder (user MEIER)
-    TestBsh StoreBsh() { return new TestBsh(m_Db, null, Connect); }
-
-    string Connect { get { return "Data Source=" + Path.Combine(m_bsRoot, "daten"); } }
-
-    public StorageTests()
-    {
-      craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open(Connect));
-    }
-
-    public void Dispose()
-    {
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
-    }
+    TestBsh StoreBsh() { return new TestBsh(m_Db, null, m_bsConnect); }
 
     [Fact]
     public void LongTexts_SavedReadAgainInANewSession_Deleted()

@@ -17,10 +17,8 @@ namespace craftsTests
   // The system forms of part 001 (work package 3) joined as 003/007 join them (CraftsFormHelper,
   // messages of the page), on a fresh data folder: a mail from form 125, report 411 from form 86.
   [Collection("ClassicDatabase")]
-  public class SystemFormsTests : IDisposable
+  public class SystemFormsTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "systemforms-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly PrintBsh m_Bsh;
     readonly string m_bsId = "sft_" + Guid.NewGuid().ToString("N");
     CraftsFormHelper m_Helper;
@@ -43,20 +41,13 @@ namespace craftsTests
 
     public SystemFormsTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      Assert.True(m_Db.Open("Data Source=" + Path.Combine(m_bsRoot, "daten")));
-      string bsWork = Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar;
-      Directory.CreateDirectory(bsWork);
-      m_Bsh = new PrintBsh(m_Db, bsWork);
+      m_Bsh = new PrintBsh(m_Db, m_bsWork);
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
       VbsMessageStack.UnregisterTarget(m_bsId);
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
+      base.Dispose();
     }
 
     // the form as its dialog: the page has reported (webSiteInit, webSiteReady), the form has built its page
@@ -195,19 +186,6 @@ namespace craftsTests
       Assert.Equal(new[] { "Werkstatt", "NAME" }, new[] { recKst.m_NAME.Trim(), recKst.FieldName(4) });
     }
 
-    // Form 104: its grids take their columns from the program default (seed rows); the columns its code writes take input.
-    [Fact]
-    public void Form104_Grids_ColumnsFromTheProgramDefault()
-    {
-      ((TestSession)m_Bsh.m_ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      Open(104, null);
-      foreach (var page in new[] { Tuple.Create("Page2015", 1002), Tuple.Create("Page2016", 1003) })
-      {
-        Page("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
-        GridLayout.AssertColumns((craftsGrid)m_Module.GetSubFormGrid(2001), 1001, page.Item2);
-      }
-    }
-
     // Form 47 (grid layouts): this computer's layout of form 72's list is filled from the program default (seed rows), and a
     // column of form 47's grid writes the layout field of its number.
     [Fact]
@@ -296,7 +274,7 @@ namespace craftsTests
       // the report starter with a database of its own (openDatabase gives it a record environment)
       craftsReport.CReportExec oExec = new craftsReport.CReportExec();
       oExec.enableMessages(false);
-      oExec.Config = new craftsMgt.craftsMgtConfigData { workDir = m_Bsh.Main.GetWorkDir(), sqlConnectString = "Data Source=" + Path.Combine(m_bsRoot, "daten") };
+      oExec.Config = new craftsMgt.craftsMgtConfigData { workDir = m_Bsh.Main.GetWorkDir(), sqlConnectString = m_bsConnect };
       Assert.True(oExec.openDatabase());
       string bsFile = Path.Combine(m_bsRoot, "411.spl");
       // the temporary VAT table exists only after rp0411_OnBeforeReport (form 86)

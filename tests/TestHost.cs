@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
+using craftsBase.Client;
 using craftsBase.Modules;
+using craftsMgt.Database;
 using saRecordLib;
+using zennoTro.Hybrid;
 
 namespace craftsTests
 {
@@ -78,5 +81,38 @@ namespace craftsTests
     public override bool BreakState { get { return false; } }
     public override void ViewPrtFile(CVbsFormModule ParentForm, string bsName, bool bUnlink) { }
     public override void PrintPrtFile(CVbsFormModule ParentForm, string cName, string cDeviceName) { }
+  }
+
+  // A fresh data folder with the definitions of bin/sql (m_bsConnect names it), a work folder beside it
+  // (m_bsWork); the messages the program shows are collected in m_Shown.
+  public class DataFolderTest : IDisposable
+  {
+    protected readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "crafts-" + Guid.NewGuid().ToString("N"));
+    protected readonly ClassicDatabase m_Db = new ClassicDatabase();
+    protected readonly string m_bsConnect;
+    protected readonly string m_bsWork;
+    protected readonly List<string> m_Shown = new List<string>();
+    readonly ErrorDisplay.__OnShowInfoHandler__ m_Show;
+
+    public DataFolderTest()
+    {
+      craftsMgt.craftsMgtTools.GUI_enabled = false;
+      ClassicDatabase.sqlStructFolder = null;
+      m_Db.OnCreateEnv += () => new HybridDbEnv();
+      m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      if (!m_Db.Open(m_bsConnect))
+        throw new InvalidOperationException("data folder");
+      m_bsWork = Path.Combine(m_bsRoot, "work") + Path.DirectorySeparatorChar;
+      Directory.CreateDirectory(m_bsWork);
+      m_Show = (bsMsg, bsHeadLine) => m_Shown.Add(bsMsg);
+      ErrorDisplay.ShowInfoHandler += m_Show;
+    }
+
+    public virtual void Dispose()
+    {
+      ErrorDisplay.ShowInfoHandler -= m_Show;
+      m_Db.Close();
+      Directory.Delete(m_bsRoot, true);
+    }
   }
 }
