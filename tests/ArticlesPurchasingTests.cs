@@ -411,5 +411,58 @@ namespace craftsTests
       Assert.Matches("\"C1001\":\"014711 *\",\"C1002\":\"[0-9]{4}\",\"C1003\":\"[0-9]{2}\",\"C1004\":\"[0-9]{2}\",\"C1005\":\"4\"", Page(Run));
       Run.Close();
     }
+
+    // Long texts (61; 63 and 64 list other kinds of the same table): a new number from form 62, which refuses one
+    // that exists, and its text; opened with parameters (64, remarks) the list picks a text for its caller.
+    [Fact]
+    public void LongTexts_NumberFrom62_TextStored_Form64PicksARemark()
+    {
+      AddUser("Stamm_Neu");
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;   // the texts lie in the data folder
+      m_Bsh.m_User[62] = Neu => { Neu.Send(Validate("SubForm_C2002", "rohr")); Neu.Send(Post("OnCmdAccept")); };
+      FormRun Run = new FormRun(m_Bsh, 61, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2001\",\"changed\":\"1\",\"text\":\"Kupferrohr 15 mm\"}");
+      Run.Send(Post("OnCmdInsert"));
+      Run.Close();
+      CLangtexte rec = m_Db.Langtexte();
+      Assert.True(rec.FindFirst("11  ROHR", 8));
+      Assert.Equal("Kupferrohr 15 mm", m_Bsh.LoadTextBlob(11, rec.m_Lkz, rec.m_Nr));
+      rec.GoNext();
+      Assert.Equal(0, rec.Recno);
+
+      rec.SeekTo(0);
+      rec.m_Art = "31";
+      rec.m_Nr = "BAR";
+      rec.Insert();
+      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Langtexte");
+      Run = new FormRun(m_Bsh, 64, Params);
+      Run.Form.DATA.SeekTo(rec.Recno);
+      Run.Send(Post("OnCmdAccept"));
+      Assert.True(Params.m_Success);
+      Assert.Equal(rec.Recno, Params.m_Data.Recno);
+      Assert.True(Run.Closed);
+    }
+
+    // Units (107): a base unit, a spelling of it on its page; a name that exists is refused.
+    [Fact]
+    public void Form107_BaseUnitAndItsSpelling_ExistingNameRefused()
+    {
+      m_Bsh.m_Inputs.Enqueue("Stk");
+      FormRun Run = new FormRun(m_Bsh, 107, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page001\"}");
+      m_Bsh.m_Inputs.Enqueue("Stück");
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      m_Bsh.m_Inputs.Enqueue("STK");
+      Run.Send(Post("OnCmdInsert"));
+      Run.Close();
+      Assert.Contains(m_Bsh.m_Questions, x => x.Contains("Die Einheit Stk existert bereits."));
+      CMengeneinheiten rec = m_Db.Mengeneinheiten();
+      var arZeilen = new System.Collections.Generic.List<string>();
+      for (rec.GoTop(); rec.Recno != 0; rec.GoNext())
+        arZeilen.Add(rec.m_Nr + "|" + rec.m_PrtNr.Trim() + " " + rec.m_Name.Trim());
+      Assert.Equal(new[] { "   1|1 Stk", " 100|1 Stück" }, arZeilen);
+    }
   }
 }
