@@ -464,5 +464,55 @@ namespace craftsTests
         arZeilen.Add(rec.m_Nr + "|" + rec.m_PrtNr.Trim() + " " + rec.m_Name.Trim());
       Assert.Equal(new[] { "   1|1 Stk", " 100|1 Stück" }, arZeilen);
     }
+
+    // Form 68's market data (page OMD): the supplier's Open Masterdata client (IdsFunctions.CreateOmdClient, its type
+    // from OmdClient.ini) fetches the article from the wholesaler; an article the service does not know shows a note.
+    [Fact]
+    public void Form68_MarketDataOfTheArticle_FromTheWholesaler()
+    {
+      string bsIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OmdClient.ini");
+      Wholesaler.OmdService oOmd = new Wholesaler.OmdService(m_bsRoot, 0);
+      oOmd.Start();
+      try
+      {
+        File.WriteAllText(bsIni, "[Global]\r\nClientTypes=G1\r\n[G1]\r\nName=Großhandel\r\nUrl=" + oOmd.Url + "\r\n");
+        Directory.CreateDirectory(Path.Combine(m_bsRoot, "omd"));
+        File.WriteAllText(Path.Combine(m_bsRoot, "omd", "4711.json"), "{\"supplierPid\":\"4711\",\"basic\":{\"shortDescription\":\"Kupferrohr 15\"}}");
+        ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;   // the fetched data lie in the data folder
+        AddUser();
+        IAdressen recLief = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+        recLief.SeekTo(0);
+        recLief.m_DESTTYP = " 3";
+        recLief.m_DESTDEBNR = "70001";
+        recLief.m_LkzImport = "01";
+        recLief.Insert();
+        FormRun Run = new FormRun(m_Bsh, 68, null);
+        IdsFunctions oIds = new IdsFunctions(Run.Module);
+        oIds.SetOmdClientType(recLief, "G1");
+        oIds.SetIdsUser(recLief, "meier");
+        oIds.SetIdsPwd(recLief, "geheim");
+        CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
+        AddTeil("4712", "Muffe", 2);
+
+        Run.Form.DATA.SeekTo(recTeil.Recno);
+        Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"OMD\"}");
+        Run.Notify("SubForm_C2001", "needContent");
+        Assert.Contains("Kupferrohr 15", Page(Run));
+        Assert.Contains("Kupferrohr 15", m_Bsh.LoadTextBlob(18, "01", "4711"));
+        recTeil.Refresh();
+        Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), recTeil.m_OmdDatum);
+
+        Run.Form.DATA.GoNext();
+        Run.PageMessages.Clear();
+        Run.Notify("SubForm_C2001", "needContent");
+        Assert.Contains("keine OMD Daten vorhanden.", Page(Run));
+        Run.Close();
+      }
+      finally
+      {
+        oOmd.Stop();
+        File.Delete(bsIni);
+      }
+    }
   }
 }
