@@ -162,5 +162,66 @@ namespace craftsTests
       Assert.True(Dialog.Enable_Page1001_C2003() && Dialog.Enable_Page1001_C2005());
       Run.Close();
     }
+
+    // the editor's row of record type 1 (the net total row) as the current row
+    static void Summenzeile(FormRun Editor)
+    {
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
+      Editor.Module.Grid_OnRecordChange();
+    }
+
+    // A totals memory (record type 17): its memory is made in 4005, the positions it sums are picked as a range in 4015.
+    [Fact]
+    public void Summenspeicher_MemoryFrom4005_PositionsFrom4015()
+    {
+      FormRun Editor = NeuesAngebot();
+      IBelPos recPos = Position(Editor);
+      dalririo.translated.TmpBelMain oBel = ((dalririo.translated.fm004000_code)Editor.Module).oBTree;
+      Assert.True(oBel.OnFieldValidate(recPos, "PosNr", "1"));   // its number, as typed in its column
+      string bsRefKey = recPos.m_RefKey;
+      IBelPos recSuSp = oBel.CreateNextSuSp(recPos);
+      Editor.Form.DATA.SeekTo(((saRecordLib.IsaRecord)recSuSp).Recno);
+      Editor.Module.Grid_OnRecordChange();
+      m_Bsh.m_User[4005] = Run => { Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}"); Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}"); };
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"SuSp\"}");
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2015\"}");
+      Assert.Equal("#000001", new CBelPos(Editor.Form.DATA).m_ArtNr.Trim());
+
+      m_Bsh.m_User[4015] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"1\"}");
+        Run.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2011\"}");
+      };
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"SuSpMembers\"}");
+      Editor.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      // the position counts into the memory (the document's memory references; saving them needs the key filter of
+      // tmpBelSuSp's status key, which the record engine does not apply yet)
+      Assert.False(oBel.SYSTEM.IsEmpty(oBel.GetSupRefFromPos(bsRefKey, "#000001")));
+      Assert.Equal(new[] { 4005, 4015 }, m_Bsh.m_Opened.FindAll(n => n == 4005 || n == 4015));
+      Editor.Close();
+    }
+
+    // Batch edits of the positions (toolbar menu 101, form 4006): a blank line before each position, applied after the
+    // user confirms.
+    [Fact]
+    public void Stapelverarbeitung_4006_BlankLineBeforeThePositions()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsRefKey = Position(Editor).m_RefKey;
+      Summenzeile(Editor);
+      m_Bsh.m_MenuChoices.Enqueue(101);
+      m_Bsh.m_User[4006] = Run =>
+      {
+        Run.Send("{\"msg\":\"onChange\",\"control\":\"SubForm_C2017\",\"text\":\"Leerzeile vor der Position aktivieren\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2021\"}");
+      Assert.Contains("Wollen Sie die ausgewählen Änderungen ausführen? ", m_Bsh.m_Questions);
+      IBelPos recPos = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); Editor.Form.DATA.Recno != 0 && recPos.m_RefKey != bsRefKey; Editor.Form.DATA.GoNext()) { }
+      Assert.True(recPos.m_DrkLF);
+      Editor.Close();
+    }
   }
 }
