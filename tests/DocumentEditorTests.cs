@@ -90,7 +90,7 @@ namespace craftsTests
     }
 
     [Fact]
-    public void Aufmass_New4002Sheet_MeasurementLineOnPosition()
+    public void Aufmass_New4002Sheet_MeasurementLineOnPosition_PhaseFrom4003()
     {
       FormRun Editor = NeuesAngebot();
       string bsPos = Position(Editor).m_RefKey;
@@ -119,6 +119,15 @@ namespace craftsTests
       Assert.True(recLink.FindFirst(CVbsBase.KeyStr("", 8), 8));
       Assert.Equal("Datum", recLink.FieldName(7));
       Assert.Equal("24.03.2026", recLink.m_Datum);
+
+      // a construction phase that does not exist yet: 4003 opens on a new one, which the user takes
+      m_Bsh.m_Inputs.Enqueue("BA1");
+      m_Bsh.m_User[4003] = Run => Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"ba1\"}");
+      IBelBauabschnitte recBa = new CBelBauabschnitte(m_Bsh.CreateRecord("BelBauabschnitte"));
+      Assert.True(recBa.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal("BA1", recBa.m_Bez1);
+      Assert.Contains(4003, m_Bsh.m_Opened);
       Editor.Close();
     }
 
