@@ -267,6 +267,50 @@ namespace craftsTests
       Assert.Equal(Heute, recAnlage.m_LRechDatum);
     }
 
+    // Maintenance planning (2709): the filter dialog 2712 takes a latest next date; the list then shows only the
+    // installations due by then.
+    [Fact]
+    public void Form2709_FilterFrom2712_InstallationsDueByTheDate()
+    {
+      int[] arRecno = new int[2];
+      for (int i = 0; i < 2; i++)
+      {
+        IWartungsAnlagen rec = Create<CWartungsAnlagen>("WartungsAnlagen");
+        rec.SeekTo(0);
+        rec.m_Ident = i + 1;
+        rec.m_Nr = "A" + (i + 1);
+        rec.m_Naechste = DateTime.Today.AddMonths(i == 0 ? 2 : 24).ToString("dd.MM.yyyy");
+        rec.Insert();
+        arRecno[i] = rec.Recno;
+      }
+      m_Bsh.m_User[2712] = Filter =>
+      {
+        ItmpFilt recFilt = new CtmpFilt(Filter.Form.DATA);
+        for (Filter.Form.DATA.GoTop(); Filter.Form.DATA.Recno != 0 && recFilt.m_Ident != 2; Filter.Form.DATA.GoNext()) { }
+        Filter.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1003\",\"data\":\"" + DateTime.Today.AddYears(1).ToString("dd.MM.yyyy") + "\"}");
+        Filter.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      FormRun Run = new FormRun(m_Bsh, 2709, null);
+      Run.Send("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2003\"}");
+      Assert.True(Run.Module.DATA.MarkedOnly);
+      craftsMgt.saScriptLib.IsaLongList Marked = (craftsMgt.saScriptLib.IsaLongList)Run.Module.DATA.MarkedList;
+      Assert.Equal(1, Marked.Count);
+      Marked.CurrPos = 0;
+      Assert.Equal(arRecno[0], Marked.Value);
+      Run.Close();
+    }
+
+    // Maintenance options (2711): the project of the maintenance documents, as typed.
+    [Fact]
+    public void Form2711_ProjectOfTheMaintenanceDocuments()
+    {
+      FormRun Run = new FormRun(m_Bsh, 2711, null);
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Eigenschaften\"}");
+      Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"WARTUNG\"}");
+      Run.Close();
+      Assert.Equal("WARTUNG", m_Bsh.GetFs99OptString(9900));
+    }
+
     // the company's print layout, which documents are printed (spooled) with
     void AddLayout()
     {
