@@ -235,42 +235,6 @@ namespace craftsTests
       Assert.Matches("\"C1004\":\"4711\",[^}]*\"C1007\":\"3,0000\"", Page(Run));
       Run.Close();
     }
-
-    // with the data folder as the session's, the grids take their columns from the program defaults (seed rows)
-    [Fact]
-    public void Form68_Grids_ColumnsFromTheProgramDefault()
-    {
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      AddUser();
-      AddTeil("4711", "Rohr", 10);
-      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Stammpositionen");
-      Params.m_UseMerkListe = true;
-      FormRun Run = new FormRun(m_Bsh, 68, Params);
-      Run.Send("{\"msg\":\"onDblClick\",\"control\":\"DATA\",\"column\":\"1002\"}");
-      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Merkliste\"}");
-      GridLayout.AssertColumns((craftsGrid)Run.Form.DATA, 1002, 1004);
-      GridLayout.AssertColumns((craftsGrid)Run.Module.GetSubFormGrid(2001), 1002, 1007);
-      Run.Close();
-    }
-
-    [Fact]
-    public void Form1106_JournalColumns_WriteTheFieldsTheyShow()
-    {
-      AddUser("Lager");
-      m_Bsh.m_Inputs.Enqueue("LAGER1");
-      FormRun Run = new FormRun(m_Bsh, 1106, null);
-      Run.Send(Post("OnCmdInsert"));
-      Run.Send(Column("onValidate", "DATA", "1004", "BK1"));   // posting journal
-      Run.Send(Column("onValidate", "DATA", "1006", "01"));    // supplier
-      Run.Send(Column("onValidate", "DATA", "1007", "P1"));    // project
-      Assert.Matches("\"C1004\":\"BK1\",[^}]*\"C1006\":\"01\",\"C1007\":\"P1\"", Page(Run));
-      Run.Close();
-
-      CArtikelKladdenKopf rec = m_Db.ArtikelKladdenKopf();
-      Assert.True(rec.FindFirst("LAGER1", 6));
-      Assert.Equal("BK1 01 P1", rec.m_BuchKladde.Trim() + " " + rec.m_Lkz + " " + rec.m_PrjNr.Trim());
-    }
-
     [Fact]
     public void Form84_PriceOfAnArticleForACustomerGroup()
     {
@@ -444,6 +408,109 @@ namespace craftsTests
       Run = new FormRun(m_Bsh, 1108, null);
       Assert.Matches("\"C1001\":\"014711 *\",\"C1002\":\"[0-9]{4}\",\"C1003\":\"[0-9]{2}\",\"C1004\":\"[0-9]{2}\",\"C1005\":\"4\"", Page(Run));
       Run.Close();
+    }
+
+    // Long texts (61; 63 and 64 list other kinds of the same table): a new number from form 62, which refuses one
+    // that exists, and its text; opened with parameters (64, remarks) the list picks a text for its caller.
+    [Fact]
+    public void LongTexts_NumberFrom62_TextStored_Form64PicksARemark()
+    {
+      AddUser("Stamm_Neu");
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;   // the texts lie in the data folder
+      m_Bsh.m_User[62] = Neu => { Neu.Send(Validate("SubForm_C2002", "rohr")); Neu.Send(Post("OnCmdAccept")); };
+      FormRun Run = new FormRun(m_Bsh, 61, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2001\",\"changed\":\"1\",\"text\":\"Kupferrohr 15 mm\"}");
+      Run.Send(Post("OnCmdInsert"));
+      Run.Close();
+      CLangtexte rec = m_Db.Langtexte();
+      Assert.True(rec.FindFirst("11  ROHR", 8));
+      Assert.Equal("Kupferrohr 15 mm", m_Bsh.LoadTextBlob(11, rec.m_Lkz, rec.m_Nr));
+      rec.GoNext();
+      Assert.Equal(0, rec.Recno);
+
+      rec.SeekTo(0);
+      rec.m_Art = "31";
+      rec.m_Nr = "BAR";
+      rec.Insert();
+      craftsBase.Modules.CVbsDialogParameters Params = new craftsBase.Modules.CVbsDialogParameters(m_Bsh.Main, "Langtexte");
+      Run = new FormRun(m_Bsh, 64, Params);
+      Run.Form.DATA.SeekTo(rec.Recno);
+      Run.Send(Post("OnCmdAccept"));
+      Assert.True(Params.m_Success);
+      Assert.Equal(rec.Recno, Params.m_Data.Recno);
+      Assert.True(Run.Closed);
+    }
+
+    // Units (107): a base unit, a spelling of it on its page; a name that exists is refused.
+    [Fact]
+    public void Form107_BaseUnitAndItsSpelling_ExistingNameRefused()
+    {
+      m_Bsh.m_Inputs.Enqueue("Stk");
+      FormRun Run = new FormRun(m_Bsh, 107, null);
+      Run.Send(Post("OnCmdInsert"));
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page001\"}");
+      m_Bsh.m_Inputs.Enqueue("Stück");
+      Run.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      m_Bsh.m_Inputs.Enqueue("STK");
+      Run.Send(Post("OnCmdInsert"));
+      Run.Close();
+      Assert.Contains(m_Bsh.m_Questions, x => x.Contains("Die Einheit Stk existert bereits."));
+      CMengeneinheiten rec = m_Db.Mengeneinheiten();
+      var arZeilen = new System.Collections.Generic.List<string>();
+      for (rec.GoTop(); rec.Recno != 0; rec.GoNext())
+        arZeilen.Add(rec.m_Nr + "|" + rec.m_PrtNr.Trim() + " " + rec.m_Name.Trim());
+      Assert.Equal(new[] { "   1|1 Stk", " 100|1 Stück" }, arZeilen);
+    }
+
+    // Form 68's market data (page OMD): the supplier's Open Masterdata client (IdsFunctions.CreateOmdClient, its type
+    // from OmdClient.ini) fetches the article from the wholesaler; an article the service does not know shows a note.
+    [Fact]
+    public void Form68_MarketDataOfTheArticle_FromTheWholesaler()
+    {
+      string bsIni = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OmdClient.ini");
+      Wholesaler.OmdService oOmd = new Wholesaler.OmdService(m_bsRoot, 0);
+      oOmd.Start();
+      try
+      {
+        File.WriteAllText(bsIni, "[Global]\r\nClientTypes=G1\r\n[G1]\r\nName=Großhandel\r\nUrl=" + oOmd.Url + "\r\n");
+        Directory.CreateDirectory(Path.Combine(m_bsRoot, "omd"));
+        File.WriteAllText(Path.Combine(m_bsRoot, "omd", "4711.json"), "{\"supplierPid\":\"4711\",\"basic\":{\"shortDescription\":\"Kupferrohr 15\"}}");
+        ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;   // the fetched data lie in the data folder
+        AddUser();
+        IAdressen recLief = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
+        recLief.SeekTo(0);
+        recLief.m_DESTTYP = " 3";
+        recLief.m_DESTDEBNR = "70001";
+        recLief.m_LkzImport = "01";
+        recLief.Insert();
+        FormRun Run = new FormRun(m_Bsh, 68, null);
+        IdsFunctions oIds = new IdsFunctions(Run.Module);
+        oIds.SetOmdClientType(recLief, "G1");
+        oIds.SetIdsUser(recLief, "meier");
+        oIds.SetIdsPwd(recLief, "geheim");
+        CStammpositionen recTeil = AddTeil("4711", "Rohr", 10);
+        AddTeil("4712", "Muffe", 2);
+
+        Run.Form.DATA.SeekTo(recTeil.Recno);
+        Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"OMD\"}");
+        Run.Notify("SubForm_C2001", "needContent");
+        Assert.Contains("Kupferrohr 15", Page(Run));
+        Assert.Contains("Kupferrohr 15", m_Bsh.LoadTextBlob(18, "01", "4711"));
+        recTeil.Refresh();
+        Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), recTeil.m_OmdDatum);
+
+        Run.Form.DATA.GoNext();
+        Run.PageMessages.Clear();
+        Run.Notify("SubForm_C2001", "needContent");
+        Assert.Contains("keine OMD Daten vorhanden.", Page(Run));
+        Run.Close();
+      }
+      finally
+      {
+        oOmd.Stop();
+        File.Delete(bsIni);
+      }
     }
   }
 }

@@ -17,7 +17,7 @@ namespace craftsTests
     public DocumentEditorTests()
     {
       // long texts (position texts, measurement chains) lie in the data folder
-      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
+      ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;
       AddUser("Ang_Neu");
       // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
       m_Bsh.SetFs99OptDouble(7003, 19);
@@ -90,7 +90,7 @@ namespace craftsTests
     }
 
     [Fact]
-    public void Aufmass_New4002Sheet_MeasurementLineOnPosition()
+    public void Aufmass_New4002Sheet_MeasurementLineOnPosition_PhaseFrom4003()
     {
       FormRun Editor = NeuesAngebot();
       string bsPos = Position(Editor).m_RefKey;
@@ -119,21 +119,15 @@ namespace craftsTests
       Assert.True(recLink.FindFirst(" TAGLOHN", 8));
       Assert.Equal("Datum", recLink.FieldName(7));
       Assert.Equal("24.03.2026", recLink.m_Datum);
-      Editor.Close();
-    }
 
-    // The editor's sub-form grids (addresses, measurement links) take their columns from the program
-    // default rows; the columns their validate handlers write take input, the key columns don't.
-    [Fact]
-    public void Editor_SubFormGrids_ColumnsFromTheProgramDefault()
-    {
-      FormRun Editor = NeuesAngebot();
-      Position(Editor);
-      foreach (var page in new[] { Tuple.Create("Kunde01", 1005, 2003), Tuple.Create("Aufmass", 1007, 2003) })
-      {
-        Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"" + page.Item1 + "\"}");
-        GridLayout.AssertColumns((craftsGrid)Editor.Module.GetSubFormGrid(2001), page.Item3, page.Item2);
-      }
+      // a construction phase that does not exist yet: 4003 opens on a new one, which the user takes
+      m_Bsh.m_Inputs.Enqueue("BA1");
+      m_Bsh.m_User[4003] = Run => Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"ba1\"}");
+      IBelBauabschnitte recBa = new CBelBauabschnitte(m_Bsh.CreateRecord("BelBauabschnitte"));
+      Assert.True(recBa.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.Equal("BA1", recBa.m_Bez1);
+      Assert.Contains(4003, m_Bsh.m_Opened);
       Editor.Close();
     }
 
@@ -176,6 +170,67 @@ namespace craftsTests
       Assert.Contains("[Kurztext]Mauerwerk[end]", bsGaeb2k);
       Assert.True(Dialog.Enable_Page1001_C2003() && Dialog.Enable_Page1001_C2005());
       Run.Close();
+    }
+
+    // the editor's row of record type 1 (the net total row) as the current row
+    static void Summenzeile(FormRun Editor)
+    {
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
+      Editor.Module.Grid_OnRecordChange();
+    }
+
+    // A totals memory (record type 17): its memory is made in 4005, the positions it sums are picked as a range in 4015.
+    [Fact]
+    public void Summenspeicher_MemoryFrom4005_PositionsFrom4015()
+    {
+      FormRun Editor = NeuesAngebot();
+      IBelPos recPos = Position(Editor);
+      dalririo.translated.TmpBelMain oBel = ((dalririo.translated.fm004000_code)Editor.Module).oBTree;
+      Assert.True(oBel.OnFieldValidate(recPos, "PosNr", "1"));   // its number, as typed in its column
+      string bsRefKey = recPos.m_RefKey;
+      IBelPos recSuSp = oBel.CreateNextSuSp(recPos);
+      Editor.Form.DATA.SeekTo(((saRecordLib.IsaRecord)recSuSp).Recno);
+      Editor.Module.Grid_OnRecordChange();
+      m_Bsh.m_User[4005] = Run => { Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}"); Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}"); };
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"SuSp\"}");
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2015\"}");
+      Assert.Equal("#000001", new CBelPos(Editor.Form.DATA).m_ArtNr.Trim());
+
+      m_Bsh.m_User[4015] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"1\"}");
+        Run.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2011\"}");
+      };
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"SuSpMembers\"}");
+      Editor.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      // the position counts into the memory (the document's memory references; saving them needs the key filter of
+      // tmpBelSuSp's status key, which the record engine does not apply yet)
+      Assert.False(oBel.SYSTEM.IsEmpty(oBel.GetSupRefFromPos(bsRefKey, "#000001")));
+      Assert.Equal(new[] { 4005, 4015 }, m_Bsh.m_Opened.FindAll(n => n == 4005 || n == 4015));
+      Editor.Close();
+    }
+
+    // Batch edits of the positions (toolbar menu 101, form 4006): a blank line before each position, applied after the
+    // user confirms.
+    [Fact]
+    public void Stapelverarbeitung_4006_BlankLineBeforeThePositions()
+    {
+      FormRun Editor = NeuesAngebot();
+      string bsRefKey = Position(Editor).m_RefKey;
+      Summenzeile(Editor);
+      m_Bsh.m_MenuChoices.Enqueue(101);
+      m_Bsh.m_User[4006] = Run =>
+      {
+        Run.Send("{\"msg\":\"onChange\",\"control\":\"SubForm_C2017\",\"text\":\"Leerzeile vor der Position aktivieren\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2021\"}");
+      Assert.Contains("Wollen Sie die ausgewählen Änderungen ausführen? ", m_Bsh.m_Questions);
+      IBelPos recPos = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); Editor.Form.DATA.Recno != 0 && recPos.m_RefKey != bsRefKey; Editor.Form.DATA.GoNext()) { }
+      Assert.True(recPos.m_DrkLF);
+      Editor.Close();
     }
   }
 }

@@ -19,10 +19,8 @@ namespace craftsTests
   // posting of stock slips (LagerEin/LagerAb) and the transaction backup of a document, each
   // through the code that calls it.
   [Collection("ClassicDatabase")]
-  public class ProcedureTests : IDisposable
+  public class ProcedureTests : DataFolderTest
   {
-    readonly string m_bsRoot = Path.Combine(Path.GetTempPath(), "proc-" + Guid.NewGuid().ToString("N"));
-    readonly ClassicDatabase m_Db = new ClassicDatabase();
     readonly ProcBsh m_Bsh;
     readonly CVbsFormModule m_Form;
     readonly string m_bsHeute = DateTime.Today.ToString("dd.MM.yyyy");
@@ -49,22 +47,11 @@ namespace craftsTests
 
     public ProcedureTests()
     {
-      craftsMgt.craftsMgtTools.GUI_enabled = false;
-      ClassicDatabase.sqlStructFolder = null;
-      m_Db.OnCreateEnv += () => new HybridDbEnv();
-      string bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
-      Assert.True(m_Db.Open(bsConnect));
-      m_Bsh = new ProcBsh(m_Db, bsConnect, Path.GetTempPath());
+      m_Bsh = new ProcBsh(m_Db, m_bsConnect, m_bsWork);
       m_Form = FormInstance.CreateInstance(85, m_Bsh);
       new CraftsFormHelper(m_Form, null, new Site(), "proc", "Test");
       Artikel("4711", 2.5);
       Artikel("4712", 4);
-    }
-
-    public void Dispose()
-    {
-      m_Db.Close();
-      Directory.Delete(m_bsRoot, true);
     }
 
     void Artikel(string bsNr, double nEk)
@@ -136,9 +123,6 @@ namespace craftsTests
       return rec.m_Lagbest;
     }
 
-    // The stock rule (TeilCalc) is in the build once its part is.
-    static bool RegelDa { get { return Type.GetType("dalririo.translated.TeilCalc, calriDex") != null; } }
-
     [Fact]
     public void LagerEin_ReceiptSlipPostedWithStockAndJournal_OnceOnly()
     {
@@ -181,7 +165,8 @@ namespace craftsTests
       Assert.Equal(new[] { "BELEGSTAPEL 3400 29,75 4,75 1576 P70001 False", "BELEGSTAPEL 3400 19,04 3,04 1576 P70001 True" },
         Kladde().Select(x => x.Replace('.', ',')));
       Assert.Equal(new[] { "GN4711 1 10 25 411", "GN4712 1 4 16 411", "GN4712 2 4 16 411" }, Bewegungen());
-      Assert.Equal(RegelDa ? 10.0 : 0.0, Bestand("4711"));
+      // the stock rule (TeilCalc) moves the stock: 10 in; 4 in and out again
+      Assert.Equal(10.0, Bestand("4711"));
       Assert.Equal(0.0, Bestand("4712"));
 
       // posted once only: the caller refuses, and so does the procedure
@@ -218,6 +203,7 @@ namespace craftsTests
       // stock only (as a document's slip posts by default): moved, the accounts stay open
       Assert.True(oAb.BelegVerbuchen(7, true));
       Assert.Equal(new[] { "GN4711 2 3 7,5 427" }, Bewegungen().Select(x => x.Replace('.', ',')));
+      Assert.Equal(-3.0, Bestand("4711"));
       Assert.False(oAb.Beleg_IsVerbucht(7));
       Assert.Empty(Kladde());
 
