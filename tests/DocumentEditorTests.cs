@@ -125,7 +125,7 @@ namespace craftsTests
       m_Bsh.m_User[4003] = Run => Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"ba1\"}");
       IBelBauabschnitte recBa = new CBelBauabschnitte(m_Bsh.CreateRecord("BelBauabschnitte"));
-      Assert.True(recBa.FindFirst(CVbsBase.KeyStr("", 8), 8));
+      Assert.True(recBa.FindFirst(" TAGLOHN", 8));
       Assert.Equal("BA1", recBa.m_Bez1);
       Assert.Contains(4003, m_Bsh.m_Opened);
       Editor.Close();
