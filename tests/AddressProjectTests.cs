@@ -177,11 +177,11 @@ namespace craftsTests
       Angebote.Form.DATA.SeekTo(recAngebot.Recno);
       Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1022\",\"data\":\"1\"}");
       Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1057\",\"data\":\"Dach Nordseite\"}");
-      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1097\",\"data\":\"bar\"}");
+      Angebote.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1097\",\"data\":\"118,05\"}");
       recAngebot.Refresh();
       Assert.True(recAngebot.m_FERTIGJN);
       Assert.Equal("DACH NORDSEITE", recAngebot.m_VORHABEN);   // KeyStr: a sort key text
-      Assert.Equal("bar", recAngebot.m_BEZAHLT);
+      Assert.Equal(118.05, recAngebot.m_BEZAHLT);
       Assert.Empty(Shown);
     }
 

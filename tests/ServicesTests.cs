@@ -365,7 +365,7 @@ namespace craftsTests
       Assert.NotEqual(0, oMahn.SkontoEinzahlen("P1", "1", "1", null, 25));
       Assert.True(oMahn.BezahlteSummeBerechnen("P1", "1", "1"));
       recBel.Refresh();
-      Assert.Equal("1725", recBel.m_BEZAHLT);
+      Assert.Equal(1725, recBel.m_BEZAHLT);
       Assert.True(oMahn.Bereinigen(m_dtHeute.ToString("dd.MM.yyyy")));
       recZahl.Refresh();
       Assert.Equal("G", recZahl.m_Status);

@@ -169,6 +169,18 @@ namespace HybridFileStore
 			}
 		}
 
+		/// <summary>Removes all records (a view that is built anew).</summary>
+		public void Clear()
+		{
+			lock (this)
+			{
+				PruefeOffen();
+				m_Stream.SetLength(KopfLaenge);
+				m_Stream.Flush();
+				m_nRowCount = 0;
+			}
+		}
+
 		/// <summary>Sets the delete mark; false when the record does not exist (any more).</summary>
 		public bool DeleteRow(int nRecno)
 		{

@@ -127,6 +127,9 @@ namespace zennoTro.Hybrid
         tab = Oeffnen(new TableDefinition(bsDefinition), Path.Combine(m_bsDataFolder, bsPhysisch + ".dat"), bsPhysisch,
           Path.ChangeExtension(bsDefinition, ".tsv"));
         m_Tables.Add(bsName, tab);
+        lock (tab.Store)
+          if (tab.View == null)
+            tab.View = HybridView.Fuer(tab, Tabelle);
         return tab;
       }
     }

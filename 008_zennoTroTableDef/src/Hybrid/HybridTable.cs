@@ -25,9 +25,21 @@ namespace zennoTro.Hybrid
     public TableDefinition_Field[] Felder { get; private set; }
     public TableDefinition_Key[] Keys { get; private set; }
 
+    /// <summary>
+    /// Counts the writes, so that a view (HybridView) sees when its rows are out of date
+    /// </summary>
+    public int Stand { get; private set; }
+
+    /// <summary>
+    /// The engine gives the rows of this table from other tables (HybridView), else null
+    /// </summary>
+    public HybridView View { get; set; }
+
     private readonly Dictionary<string, int> m_FeldIndex = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
     // per key, last (index Keys.Length) the record order for tables without keys
     private readonly List<string>[] m_Index;
+    // per key its filter, null without one
+    private readonly HybridKeyFilter[] m_Filter;
     private static readonly Encoding m_Ansi = Encoding.GetEncoding(1252);
 
     public HybridTable(TableDefinition def, HybridFileTable store, string bsTableName)
@@ -40,6 +52,7 @@ namespace zennoTro.Hybrid
       for (int i = 0; i < Felder.Length; i++)
         m_FeldIndex[Felder[i].FieldName] = i + 1;
       m_Index = new List<string>[Keys.Length + 1];
+      m_Filter = Keys.Select(k => string.IsNullOrWhiteSpace(k.KeyFilter) ? null : new HybridKeyFilter(def, k.KeyFilter)).ToArray();
     }
 
     /// <summary>
@@ -107,27 +120,12 @@ namespace zennoTro.Hybrid
 
     /// <summary>
     /// A key with a filter (KEY=Name,Fields,Filter) holds only the records the filter lets
-    /// through; the filter is a logical field, negated by "!" or ".NOT." ("!Saved": the records
-    /// not saved yet).
+    /// through (HybridKeyFilter: a logical field such as "!Saved", or comparisons of fields
+    /// with constants such as "Status<>0"); it is evaluated whenever a record is written.
     /// </summary>
     private bool InKey(int nSlot, byte[] buffer)
     {
-      if (nSlot >= Keys.Length || string.IsNullOrWhiteSpace(Keys[nSlot].KeyFilter))
-        return true;
-      string bsFilter = Keys[nSlot].KeyFilter.Trim();
-      bool bNot = false;
-      if (bsFilter.StartsWith("!"))
-      {
-        bNot = true;
-        bsFilter = bsFilter.Substring(1).Trim();
-      }
-      else if (bsFilter.StartsWith(".NOT.", StringComparison.OrdinalIgnoreCase))
-      {
-        bNot = true;
-        bsFilter = bsFilter.Substring(5).Trim();
-      }
-      object oWert = Def.GetFieldByName(bsFilter, buffer);
-      return (oWert is bool && (bool)oWert) != bNot;
+      return nSlot >= Keys.Length || m_Filter[nSlot] == null || m_Filter[nSlot].Passt(buffer);
     }
 
     private static int RecnoOf(string bsEintrag)
@@ -137,6 +135,8 @@ namespace zennoTro.Hybrid
 
     private List<string> Index(int nKey)
     {
+      if (View != null)
+        View.Auffrischen();
       int nSlot = Slot(nKey);
       if (m_Index[nSlot] == null)
       {
@@ -195,8 +195,35 @@ namespace zennoTro.Hybrid
 
     // ============== Writing (caller locks the store)
 
+    /// <summary>
+    /// The valid records in record order
+    /// </summary>
+    public IEnumerable<byte[]> Zeilen()
+    {
+      int nCount = Store.RowCount;
+      for (int nRecno = 1; nRecno <= nCount; nRecno++)
+      {
+        byte[] buffer = Def.CreateDataBuffer();
+        if (Store.ReadRow(nRecno, buffer))
+          yield return buffer;
+      }
+    }
+
+    /// <summary>
+    /// All records replaced by lstZeilen (the rows of a view)
+    /// </summary>
+    public void Ersetzen(List<byte[]> lstZeilen)
+    {
+      Store.Clear();
+      foreach (byte[] buffer in lstZeilen)
+        Store.AppendRow(buffer);
+      for (int nSlot = 0; nSlot < m_Index.Length; nSlot++)
+        m_Index[nSlot] = null;
+    }
+
     public int Insert(byte[] buffer)
     {
+      Stand++;
       int nRecno = Store.AppendRow(buffer);
       Eintragen(buffer, nRecno);
       return nRecno;
@@ -204,6 +231,7 @@ namespace zennoTro.Hybrid
 
     public bool Update(int nRecno, byte[] buffer)
     {
+      Stand++;
       byte[] alt = Def.CreateDataBuffer();
       if (!Store.ReadRow(nRecno, alt))
         return false;
@@ -215,6 +243,7 @@ namespace zennoTro.Hybrid
 
     public bool Delete(int nRecno)
     {
+      Stand++;
       byte[] alt = Def.CreateDataBuffer();
       if (!Store.ReadRow(nRecno, alt))
         return false;

@@ -33,7 +33,7 @@ namespace craftsMgt.Database
 		[DispId(1003)] string x_AdrNr { get; set; }
 		[DispId(2002)] object o_AdrNr { set; }
 		/// <summary>
-		/// ZNr(C,4,0) SQL: varchar(4)
+		/// ZNr(C,8,0) SQL: varchar(8)
 		/// </summary>
 		[DispId(1004)] string m_ZNr { get; set; }
 		[DispId(1005)] string x_ZNr { get; set; }

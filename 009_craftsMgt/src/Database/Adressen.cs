@@ -315,7 +315,7 @@ namespace craftsMgt.Database
 		[DispId(1097)] string x_PsfPlz { get; set; }
 		[DispId(2096)] object o_PsfPlz { set; }
 		/// <summary>
-		/// RefTo(C,40,0) SQL: varchar(40)
+		/// RefTo(C,15,0) SQL: varchar(15)
 		/// </summary>
 		[DispId(1098)] string m_RefTo { get; set; }
 		[DispId(1099)] string x_RefTo { get; set; }

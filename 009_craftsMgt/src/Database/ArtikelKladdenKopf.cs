@@ -39,7 +39,7 @@ namespace craftsMgt.Database
 		[DispId(1005)] string x_Reserve1 { get; set; }
 		[DispId(2004)] object o_Reserve1 { set; }
 		/// <summary>
-		/// Bez(C,13,0) SQL: varchar(13)
+		/// Bez(C,40,0) SQL: varchar(40)
 		/// </summary>
 		[DispId(1006)] string m_Bez { get; set; }
 		[DispId(1007)] string x_Bez { get; set; }

@@ -603,10 +603,10 @@ namespace craftsMgt.Database
 		[DispId(1193)] string x_SICHBEHALT { get; set; }
 		[DispId(2192)] object o_SICHBEHALT { set; }
 		/// <summary>
-		/// BEZAHLT(C,40,0) SQL: varchar(40)
+		/// BEZAHLT(N,15,2) SQL: numeric(15,2)
 		/// </summary>
-		[DispId(1194)] string m_BEZAHLT { get; set; }
-		[DispId(1195)] string x_BEZAHLT { get; set; }
+		[DispId(1194)] double m_BEZAHLT { get; set; }
+		[DispId(1195)] double x_BEZAHLT { get; set; }
 		[DispId(2194)] object o_BEZAHLT { set; }
 		/// <summary>
 		/// SKONTOSATZ(N,15,2) SQL: numeric(15,2)
@@ -1213,9 +1213,9 @@ namespace craftsMgt.Database
 		public object o_SICHBEHALT { set { _SetI(96, value); } }
 		public string x_SICHBEHALT { get { return (string)_xGetI(96); } set { _xSetI(96, value); } }
 
-		public string m_BEZAHLT { get { return (string)_GetI(97); } set { _SetI(97, value); } }
+		public double m_BEZAHLT { get { return (double)_GetI(97); } set { _SetI(97, value); } }
 		public object o_BEZAHLT { set { _SetI(97, value); } }
-		public string x_BEZAHLT { get { return (string)_xGetI(97); } set { _xSetI(97, value); } }
+		public double x_BEZAHLT { get { return (double)_xGetI(97); } set { _xSetI(97, value); } }
 
 		public double m_SKONTOSATZ { get { return (double)_GetI(98); } set { _SetI(98, value); } }
 		public object o_SKONTOSATZ { set { _SetI(98, value); } }
@@ -1625,7 +1625,7 @@ namespace craftsMgt.Database
 		public string m_SICHBEHALT { get { return (getFieldValue(96)); } set { setFieldValue(96, (value)); } }
 		public string core_SICHBEHALT { get { return getFieldValue(96); } set { setFieldValue(96, value); } }
 
-		public string m_BEZAHLT { get { return (getFieldValue(97)); } set { setFieldValue(97, (value)); } }
+		public double m_BEZAHLT { get { return craftsMgtTools.StringToDouble(getFieldValue(97)); } set { setFieldValue(97, craftsMgtTools.DoubleToCoreString(value, ".")); } }
 		public string core_BEZAHLT { get { return getFieldValue(97); } set { setFieldValue(97, value); } }
 
 		public double m_SKONTOSATZ { get { return craftsMgtTools.StringToDouble(getFieldValue(98)); } set { setFieldValue(98, craftsMgtTools.DoubleToCoreString(value, ".")); } }

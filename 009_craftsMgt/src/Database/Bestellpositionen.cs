@@ -129,7 +129,7 @@ namespace craftsMgt.Database
 		[DispId(1035)] double x_RAB2 { get; set; }
 		[DispId(2034)] object o_RAB2 { set; }
 		/// <summary>
-		/// TEXT1(C,20,0) SQL: varchar(20)
+		/// TEXT1(C,40,0) SQL: varchar(40)
 		/// </summary>
 		[DispId(1036)] string m_TEXT1 { get; set; }
 		[DispId(1037)] string x_TEXT1 { get; set; }

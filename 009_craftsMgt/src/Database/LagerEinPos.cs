@@ -81,7 +81,7 @@ namespace craftsMgt.Database
 		[DispId(1019)] string x_BelegNr { get; set; }
 		[DispId(2018)] object o_BelegNr { set; }
 		/// <summary>
-		/// Bez1(C,13,0) SQL: varchar(13)
+		/// Bez1(C,40,0) SQL: varchar(40)
 		/// </summary>
 		[DispId(1020)] string m_Bez1 { get; set; }
 		[DispId(1021)] string x_Bez1 { get; set; }

@@ -81,7 +81,7 @@ namespace craftsMgt.Database
 		[DispId(1019)] string x_Suchen { get; set; }
 		[DispId(2018)] object o_Suchen { set; }
 		/// <summary>
-		/// Txt1(C,11,0) SQL: varchar(11)
+		/// Txt1(C,40,0) SQL: varchar(40)
 		/// </summary>
 		[DispId(1020)] string m_Txt1 { get; set; }
 		[DispId(1021)] string x_Txt1 { get; set; }
