@@ -15,6 +15,8 @@
 // Blanks around the parts are removed. Example: FIELD=Menge,N,12,3
 //
 // Key lines (see TableDefinition_Key): PKEY=<Name>,<Field1>+<Field2>+...[,<Filter>], KEY=/SKEY=/SQLKEY= the same.
+// The filter is a condition on the record (e.g. !Saved, Status<>0, DESTTYP=" 0" .AND. .NOT.Dropped); the record engine
+// keeps only the records it lets through in the key (zennoTro.Hybrid.HybridKeyFilter).
 
 using System;
 using System.Globalization;
