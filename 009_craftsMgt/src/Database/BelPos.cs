@@ -339,13 +339,13 @@ namespace craftsMgt.Database
 		[DispId(1105)] bool x_Dropped { get; set; }
 		[DispId(2104)] object o_Dropped { set; }
 		/// <summary>
-		/// EGruLohn(C,1,0) SQL: varchar(1)
+		/// EGruLohn(C,3,0) SQL: varchar(3)
 		/// </summary>
 		[DispId(1106)] string m_EGruLohn { get; set; }
 		[DispId(1107)] string x_EGruLohn { get; set; }
 		[DispId(2106)] object o_EGruLohn { set; }
 		/// <summary>
-		/// EGruMat(C,1,0) SQL: varchar(1)
+		/// EGruMat(C,3,0) SQL: varchar(3)
 		/// </summary>
 		[DispId(1108)] string m_EGruMat { get; set; }
 		[DispId(1109)] string x_EGruMat { get; set; }
