@@ -45,15 +45,6 @@ namespace craftsTests
         recKto.m_Konto = bsKonto.Substring(1);
         recKto.Insert();
       }
-      foreach (int nStufe in new[] { 1, 2 })
-      {
-        CMahnplan recPlan = m_Db.Mahnplan();
-        recPlan.SeekTo(0);
-        recPlan.m_Plan = "00";
-        recPlan.m_Stufe = nStufe;
-        recPlan.m_WarteTage = 7 * nStufe;
-        recPlan.Insert();
-      }
     }
 
     // An invoice of customer 10001 at 19 % as the document editor saves it (positions, VAT split,

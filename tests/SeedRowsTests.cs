@@ -143,45 +143,5 @@ namespace craftsTests
       recTeil.Refresh();
       Assert.Equal(16, recTeil.m_Kgmat);
     }
-
-    [Fact]
-    public void Mahnwesen_UeberfaelligeRechnung_Mahnung()
-    {
-      // an invoice of the day-wage project, 60 days old, due after 14 days, in the payment tracking
-      FormRun Start = new FormRun(m_Bsh, 85, null);
-      IBelege recBel = new BelegInit(Start.Module).CreateRechnung(0, "", "10001");
-      DateTime dt = m_dtHeute.AddDays(-60);
-      recBel.o_TAG = dt.ToString("dd");
-      recBel.o_MONAT = dt.ToString("MM");
-      recBel.o_JAHR = dt.ToString("yyyy");
-      recBel.o_FAELLTAGE = 14;
-      recBel.o_NETTO = 100.0;
-      recBel.o_MWST = 19.0;
-      recBel.o_BRUTTO = 119.0;
-      ((IsaRecord)recBel).Update();
-      Assert.True(new BelBuch(Start.Module).MahnwesenAktualisieren(recBel, false, false));
-
-      // the dunning run along plan "00": a reminder of the project, the invoice on level 2
-      m_Bsh.ChangeTableAlias(m_Bsh.OpenTempTable(m_Bsh.Main.GetFoxPath() + "tmpmahn.STR"), "tmpMahnAktuell");
-      CtmpMahn recListe = new CtmpMahn(m_Bsh.CreateRecord("tmpMahnAktuell"));
-      recListe.SeekTo(0);
-      recListe.m_PRJNR = recBel.m_PRJNR;
-      recListe.m_BELART = recBel.m_BELEGART;
-      recListe.m_BELNR = recBel.m_BELEGNR;
-      recListe.Insert();
-      Mahnwesen oMahn = new Mahnwesen(Start.Module);
-      Assert.True(oMahn.MahnlisteBearbeiten("tmpMahnAktuell"));
-      Assert.True(oMahn.MahnlisteMahnen("tmpMahnAktuell"));
-      CBelege recMahn = m_Db.Belege();
-      recMahn.CurrentKey = 2;
-      Assert.True(recMahn.FindFirst("22", 2));
-      Assert.Equal(" TAGLOHN", recMahn.m_PRJNR);
-      Assert.Equal("Mahnung", recMahn.m_BELARTTEXT.Trim());
-      Assert.Equal(119.0, recMahn.m_BRUTTO, 2);
-      CZahlBelege recZahl = m_Db.ZahlBelege();
-      Assert.True(recZahl.FindFirst(recBel.m_PRJNR + recBel.m_BELEGART + recBel.m_BELEGNR, 18));
-      Assert.Equal(2, recZahl.m_MahnStufe);
-      Start.Close();
-    }
   }
 }

@@ -307,15 +307,6 @@ namespace craftsTests
     public void Mahnwesen_NextLevelWaitsItsDays_PaidAndClosed()
     {
       Adresse("K1", " 0", "Bauherr Müller", "10001", "");
-      foreach (int nStufe in new[] { 1, 2 })
-      {
-        CMahnplan recPlan = m_Db.Mahnplan();
-        recPlan.SeekTo(0);
-        recPlan.m_Plan = "00";
-        recPlan.m_Stufe = nStufe;
-        recPlan.m_WarteTage = 7 * nStufe;
-        recPlan.Insert();
-      }
       // an invoice 60 days old, due after 14 days, taken into the payment tracking and dunned today
       // (form 890's run, AccountingTests): it stands at level 2 from today
       CBelege recBel = Rechnung("P1", "1", m_dtHeute.AddDays(-60));
