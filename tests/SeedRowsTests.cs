@@ -17,7 +17,6 @@ namespace craftsTests
   [Collection("ClassicDatabase")]
   public class SeedRowsTests : FormTestBase
   {
-    readonly DateTime m_dtHeute = DateTime.Today;
 
     public SeedRowsTests()
     {
