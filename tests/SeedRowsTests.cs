@@ -12,12 +12,11 @@ using saRecordLib;
 namespace craftsTests
 {
   // The jobs that the seed rows of a fresh data folder make run (sql/<Table>.tsv): the standard
-  // document types (Belegarten), the day-wage project " TAGLOHN", the print layout (BelForm*), the
-  // calculation groups and the dunning plan "00". No test inserts rows of these tables itself.
+  // document types (Belegarten), the day-wage project " TAGLOHN", the print layout (BelForm*) and the
+  // calculation groups (the dunning plan "00": AccountingTests). No test inserts rows of these tables itself.
   [Collection("ClassicDatabase")]
   public class SeedRowsTests : FormTestBase
   {
-
     public SeedRowsTests()
     {
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
