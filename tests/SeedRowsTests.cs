@@ -78,7 +78,7 @@ namespace craftsTests
       Editor.Module.Grid_OnRecordChange();
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
       Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
 
@@ -94,6 +94,7 @@ namespace craftsTests
       Assert.StartsWith("STARTJOB Rechnung Nr. ", bsDruck);
       Assert.Contains("STARTPAGE", bsDruck);
       Assert.Contains("Data:Huber GmbH", bsDruck);                  // the address in the page header
+      Assert.Contains("Data:Mauerwerk", bsDruck);                   // the position's short text
       Assert.Contains("Data:Nettobetrag", bsDruck);
       Assert.Contains("Data:119,00", bsDruck);                      // the amount of the invoice
       Assert.Contains("ENDJOB", bsDruck);
