@@ -62,7 +62,7 @@ namespace craftsTests
       Editor.Module.Grid_OnRecordChange();
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
       Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
       return new CBelPos(Editor.Form.DATA);

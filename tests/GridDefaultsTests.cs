@@ -105,7 +105,7 @@ namespace craftsTests
       Editor.Module.Grid_OnRecordChange();
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
       Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
 
       // the options button's "Vorlaufdaten" shows the header pages; "Mehr" shows all of them
