@@ -85,16 +85,9 @@ namespace DemoCompany
 					recUser.Insert();
 
 				// prefix of the search engine's index names (option 5205, as CVbsBsh.GetFs99 keeps options)
-				COptionen recOption = db.Optionen();
-				if (!recOption.FindFirst(" 5205", 5))
-				{
-					recOption.SeekTo(0);
-					recOption.m_OptId = " 5205";
-					recOption.Insert();
-				}
-				recOption.m_OptDataC = "DEMO";
-				recOption.Update();
+				Zeile(db.Optionen(), " 5205", "OptId", " 5205", "OptDataC", "DEMO");
 				// the company's accounting setup is confirmed (option 6170, which every posting asks for)
+				COptionen recOption = db.Optionen();
 				if (!recOption.FindFirst(" 6170", 5))
 				{
 					recOption.SeekTo(0);
@@ -111,14 +104,7 @@ namespace DemoCompany
 				foreach (var Mwst in new[] { new { Opt = " 7003", Kz = "001", Satz = 19.0, Kateg = "S", Erloes = "8400", USt = "1776" },
 					new { Opt = " 7004", Kz = "002", Satz = 7.0, Kateg = "AA", Erloes = "8300", USt = "1771" } })
 				{
-					if (!recOption.FindFirst(Mwst.Opt, 5))
-					{
-						recOption.SeekTo(0);
-						recOption.m_OptId = Mwst.Opt;
-						recOption.Insert();
-					}
-					recOption.m_OptDataD = Mwst.Satz;
-					recOption.Update();
+					Zeile(db.Optionen(), Mwst.Opt, "OptId", Mwst.Opt, "OptDataD", Mwst.Satz);
 					Zeile(db.MwstKennzeichen(), Mwst.Kz, "KzMwst", Mwst.Kz, "AbYMD", "20070101", "MWStKateg", Mwst.Kateg, "Satz", Mwst.Satz,
 						"KtoSonst", Mwst.Erloes, "KtoUSt", Mwst.USt);
 				}
