@@ -108,11 +108,6 @@ namespace craftsTests
       return rec;
     }
 
-    static string Msg(string bsMsg, string bsControl, string bsMore = "")
-    {
-      return "{\"msg\":\"" + bsMsg + "\",\"control\":\"" + bsControl + "\"" + bsMore + "}";
-    }
-
     // what the form sent to the page, the scripts' JSON unescaped
     static string Seite(FormRun Run)
     {
@@ -122,13 +117,6 @@ namespace craftsTests
     static string Cmd(string bsEvent)
     {
       return "{\"msg\":\"PostMessage\",\"EventName\":\"" + bsEvent + "\"}";
-    }
-
-    // the page selects the grid row of record nRecno
-    static void Zeile(FormRun Run, int nRecno)
-    {
-      craftsGridRow row = ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == nRecno);
-      Run.Send(Msg("onChange", "DATA", ",\"rowId\":\"" + row.RowId + "\""));
     }
 
     // the invoices taken into the payment tracking, as posting does
@@ -151,15 +139,15 @@ namespace craftsTests
       CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
       FormRun Run = new FormRun(m_Acct, 72, null);
       Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
-      Zeile(Run, recBel.Recno);     // the day-wage project (seed row) stands above it
+      Run.SelectRow(recBel.Recno);     // the day-wage project (seed row) stands above it
 
       // before the bookkeeping setup is confirmed posting is refused
       m_Acct.m_MenuChoices.Enqueue(302);
-      Run.Send(Msg("Properties", "DATA"));
+      Run.Send(FormRun.Msg("Properties", "DATA"));
       Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Bitte erst die Fibu-Einrichtungsdaten"));
       m_Acct.SetFs99OptLong(6170, 1);
       m_Acct.m_MenuChoices.Enqueue(302);
-      Run.Send(Msg("Properties", "DATA"));
+      Run.Send(FormRun.Msg("Properties", "DATA"));
       Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Beleg verbuchen"));
       recBel.Refresh();
       Assert.True(recBel.m_VERBUCHT);
@@ -189,7 +177,7 @@ namespace craftsTests
       CBelege rec3 = Rechnung("3", m_dtHeute.AddDays(-10), 200, "Anfahrt");
       FormRun Run = new FormRun(m_Acct, 890, null);
       InsMahnwesen(Run, rec2, rec3);
-      Run.Send(Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+      Run.Send(FormRun.Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
       Assert.Contains("\"C2011\":\"476,00\"", Seite(Run));      // open amounts
       Assert.Contains("\"C2011\":\"238,00\"", Seite(Run));
 
@@ -199,15 +187,15 @@ namespace craftsTests
         Assert.Equal(2, ((craftsGrid)Vert.Module.DATA).Rows.Count);
         foreach (var Anteil in new[] { Tuple.Create(ZahlBeleg("2").Recno, "466,48", "9,52"), Tuple.Create(ZahlBeleg("3").Recno, "233,24", "4,76") })
         {
-          Zeile(Vert, Anteil.Item1);
-          string bsRow = ",\"rowId\":\"" + ((craftsGrid)Vert.Module.DATA).Rows.First(r => r.RecId == Anteil.Item1).RowId + "\"";
-          Vert.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"2004\",\"data\":\"" + Anteil.Item2 + "\""));
-          Vert.Send(Msg("onValidate", "DATA", bsRow + ",\"column\":\"2011\",\"data\":\"" + Anteil.Item3 + "\""));
+          Vert.SelectRow(Anteil.Item1);
+          string bsRow = Vert.Row(Anteil.Item1);
+          Vert.Send(FormRun.Msg("onValidate", "DATA", bsRow + ",\"column\":\"2004\",\"data\":\"" + Anteil.Item2 + "\""));
+          Vert.Send(FormRun.Msg("onValidate", "DATA", bsRow + ",\"column\":\"2011\",\"data\":\"" + Anteil.Item3 + "\""));
         }
         Vert.Send(Cmd("OnCmdAccept"));
       };
-      Zeile(Run, ZahlBeleg("3").Recno);
-      Run.Send(Msg("onValidate", "SubForm_C2003", ",\"text\":\"699,72\""));
+      Run.SelectRow(ZahlBeleg("3").Recno);
+      Run.Send(FormRun.Msg("onValidate", "SubForm_C2003", ",\"text\":\"699,72\""));
       Run.Send(Cmd("OnCmdSave"));
       Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Betrag verteilen ?"));
       Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Verteilen ausführen ?"));
@@ -234,7 +222,7 @@ namespace craftsTests
       InsMahnwesen(Run, rec2, rec3);
 
       // the header of the first column lists the due items, the export menu dunns them
-      Run.Send(Msg("onHdrClick", "DATA", ",\"column\":\"2002\""));
+      Run.Send(FormRun.Msg("onHdrClick", "DATA", ",\"column\":\"2002\""));
       m_Acct.m_MenuChoices.Enqueue(1001);
       Run.Send(Cmd("OnCmdExport"));
       Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Mahnliste Bauherr Müller: 2 ") && x.Contains("476,00"));

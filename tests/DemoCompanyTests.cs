@@ -63,15 +63,10 @@ namespace craftsTests
       return rec;
     }
 
-    static string Msg(string bsMsg, string bsControl, string bsMore = "")
-    {
-      return "{\"msg\":\"" + bsMsg + "\",\"control\":\"" + bsControl + "\"" + bsMore + "}";
-    }
-
     // typing in a search box: the form's timer posts the search, the host hands it on
     static void Tippen(FormRun Run, string bsControl, string bsText)
     {
-      Run.Send(Msg("onChange", bsControl, ",\"text\":\"" + bsText + "\""));
+      Run.Send(FormRun.Msg("onChange", bsControl, ",\"text\":\"" + bsText + "\""));
       JsonStructure msg = null;
       for (int i = 0; i < 200 && (msg = VbsMessageStack.GetAppMessage(Run.Id)) == null; i++)
         Thread.Sleep(10);
@@ -147,10 +142,9 @@ namespace craftsTests
       Assert.Equal(862.5, recBel.m_BRUTTO, 2);
 
       // posted from the document list: per rate the debtor against revenue and VAT
-      craftsGridRow row = ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == recBel.Recno);
-      Run.Send(Msg("onChange", "DATA", ",\"rowId\":\"" + row.RowId + "\""));
+      Run.SelectRow(recBel.Recno);
       m_Bsh.m_MenuChoices.Enqueue(302);
-      Run.Send(Msg("Properties", "DATA"));
+      Run.Send(FormRun.Msg("Properties", "DATA"));
       recBel.Refresh();
       Assert.True(recBel.m_VERBUCHT, string.Join(" | ", m_Bsh.m_Questions));
       CBuchungszeilen recBuch = m_Db.Buchungszeilen();
@@ -174,10 +168,9 @@ namespace craftsTests
       Assert.True(new BelBuch(Run.Module).MahnwesenAktualisieren(recBel, false, false));
       CZahlBelege recZahl = m_Db.ZahlBelege();
       Assert.True(recZahl.FindFirst("P1       1       1", 18));
-      Run.Send(Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
-      string bsRow = ",\"rowId\":\"" + ((craftsGrid)Run.Module.DATA).Rows.First(r => r.RecId == recZahl.Recno).RowId + "\"";
-      Run.Send(Msg("onChange", "DATA", bsRow));
-      Run.Send(Msg("onValidate", "SubForm_C2003", ",\"text\":\"862,50\""));
+      Run.Send(FormRun.Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+      Run.SelectRow(recZahl.Recno);
+      Run.Send(FormRun.Msg("onValidate", "SubForm_C2003", ",\"text\":\"862,50\""));
       Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
       Assert.DoesNotContain(m_Bsh.m_Questions, x => x.Contains("existiert nicht"));
       recZahl.Refresh();

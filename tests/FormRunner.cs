@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 using calriDex;
@@ -61,6 +62,24 @@ namespace craftsTests
         Form.HandleMessage(msg);
       while ((msg = VbsMessageStack.GetWebMessage(Id)) != null)
         PageMessages.Append(msg.AsJson()).Append('\n');
+    }
+
+    // a message of the page to a control; bsMore: further properties, beginning with a comma
+    public static string Msg(string bsMsg, string bsControl, string bsMore = "")
+    {
+      return "{\"msg\":\"" + bsMsg + "\",\"control\":\"" + bsControl + "\"" + bsMore + "}";
+    }
+
+    // the property "rowId" of the grid row of record nRecno
+    public string Row(int nRecno)
+    {
+      return ",\"rowId\":\"" + ((craftsGrid)Module.DATA).Rows.First(r => r.RecId == nRecno).RowId + "\"";
+    }
+
+    // the page selects the grid row of record nRecno
+    public void SelectRow(int nRecno)
+    {
+      Send(Msg("onChange", "DATA", Row(nRecno)));
     }
 
     public void Notify(string bsControl, string bsMessage)
