@@ -165,15 +165,9 @@ namespace craftsTests
     [Fact]
     public void KeyFilter_ComparisonsAndLogicalField_RecordEntersAndLeavesOnWrite()
     {
-      string bsStruct = Path.Combine(m_bsRoot, "struct");
-      Directory.CreateDirectory(bsStruct);
-      File.WriteAllText(Path.Combine(bsStruct, "Filter.str"), "ALIAS=Filter\nFIELD=Nr,C,4\nFIELD=Typ,C,2\nFIELD=Status,N,4\nFIELD=Saved,L,1\n"
-        + "KEY=Nr,Nr\nKEY=Offen,Nr,Status<>0 .AND. (Typ=\" 0\" .OR. Typ='21')\nKEY=Neu,Nr,!Saved\n");
-      HybridDbEnv env = new HybridDbEnv();
-      ClassicDatabase.sqlStructFolder = bsStruct;
-      try
+      MitTabelle("Filter", "ALIAS=Filter\nFIELD=Nr,C,4\nFIELD=Typ,C,2\nFIELD=Status,N,4\nFIELD=Saved,L,1\n"
+        + "KEY=Nr,Nr\nKEY=Offen,Nr,Status<>0 .AND. (Typ=\" 0\" .OR. Typ='21')\nKEY=Neu,Nr,!Saved\n", env =>
       {
-        Assert.True(env.OpenDataFolder(Path.Combine(m_bsRoot, "daten")));
         IsaRecord rec = env.CreateRecord("Filter");
         rec.SeekTo(0);
         rec.Set("Nr", "A1");
@@ -198,27 +192,29 @@ namespace craftsTests
         rec.Update();
         rec.CurrentKey = 1;
         Assert.False(rec.FindFirst("A1", 2));
-      }
-      finally
-      {
-        env.Close();
-        ClassicDatabase.sqlStructFolder = null;
-      }
+      });
     }
 
     // a filter naming a field the table lacks is refused when the table opens
     [Fact]
     public void KeyFilter_UnknownField_RefusedWhenTheTableOpens()
     {
+      MitTabelle("Falsch", "ALIAS=Falsch\nFIELD=Nr,C,4\nKEY=Nr,Nr,Statuz<>0\n",
+        env => Assert.Contains("Statuz", Assert.Throws<FormatException>(() => env.CreateRecord("Falsch")).Message));
+    }
+
+    // oTest on a data folder whose only definition is the table bsName (bsDefinition)
+    void MitTabelle(string bsName, string bsDefinition, Action<HybridDbEnv> oTest)
+    {
       string bsStruct = Path.Combine(m_bsRoot, "struct");
       Directory.CreateDirectory(bsStruct);
-      File.WriteAllText(Path.Combine(bsStruct, "Falsch.str"), "ALIAS=Falsch\nFIELD=Nr,C,4\nKEY=Nr,Nr,Statuz<>0\n");
+      File.WriteAllText(Path.Combine(bsStruct, bsName + ".str"), bsDefinition);
       HybridDbEnv env = new HybridDbEnv();
       ClassicDatabase.sqlStructFolder = bsStruct;
       try
       {
         Assert.True(env.OpenDataFolder(Path.Combine(m_bsRoot, "daten")));
-        Assert.Contains("Statuz", Assert.Throws<FormatException>(() => env.CreateRecord("Falsch")).Message);
+        oTest(env);
       }
       finally
       {
