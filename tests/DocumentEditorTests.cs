@@ -20,58 +20,14 @@ namespace craftsTests
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = m_bsConnect;
       AddUser("Ang_Neu");
       // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
-      m_Bsh.SetFs99OptDouble(7003, 19);
-      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
-      recKz.SeekTo(0);
-      recKz.m_KzMwst = "001";
-      recKz.m_AbYMD = "20070101";
-      recKz.m_MWStKateg = "S";
-      recKz.m_Satz = 19;
-      recKz.Insert();
-      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      rec.SeekTo(0);
-      rec.m_DESTTYP = " 0";
-      rec.m_DESTDEBNR = "10001";
-      rec.m_Name1 = "Huber GmbH";
-      rec.Insert();
-    }
-
-    // An offer for customer 10001 as the list of offers (73) makes it with form 23; the editor
-    // the list opens on it.
-    FormRun NeuesAngebot()
-    {
-      m_Bsh.m_User[23] = Run =>
-      {
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
-        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
-      };
-      CVbsDialogParameters Liste = new CVbsDialogParameters();
-      Liste.m_BelegArt = " 8";
-      FormRun Angebote = new FormRun(m_Bsh, 73, Liste);
-      Angebote.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Assert.Equal(4000, m_Bsh.m_Opened[m_Bsh.m_Opened.Count - 1]);
-      return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
-    }
-
-    // On the net total row (record type 1) a position inserted with the command bar, its text, 4
-    // units at 25.00 on its page; the new position stays the current row.
-    static IBelPos Position(FormRun Editor)
-    {
-      IBelPos rec = new CBelPos(Editor.Form.DATA);
-      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
-      Editor.Module.Grid_OnRecordChange();
-      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
-      return new CBelPos(Editor.Form.DATA);
+      AddMwst();
+      AddKunde("10001", "Huber GmbH");
     }
 
     [Fact]
     public void Angebot_From23_PositionWithPrice_SavedWithTotals()
     {
-      FormRun Editor = NeuesAngebot();
+      FormRun Editor = NeuerBeleg(" 8");
       IBelege recBeleg = new CBelege(m_Bsh.CreateRecord("Belegverzeichnis"));
       recBeleg.CurrentKey = 0;
       CVbsDialogParameters Params = (CVbsDialogParameters)m_Bsh.m_Documents[0];
@@ -92,7 +48,7 @@ namespace craftsTests
     [Fact]
     public void Aufmass_New4002Sheet_MeasurementLineOnPosition_PhaseFrom4003()
     {
-      FormRun Editor = NeuesAngebot();
+      FormRun Editor = NeuerBeleg(" 8");
       string bsPos = Position(Editor).m_RefKey;
       // measurement sheet 1 does not exist yet: 4002 opens, asks its number, the user takes it
       m_Bsh.m_Inputs.Enqueue("1");
@@ -134,7 +90,7 @@ namespace craftsTests
     [Fact]
     public void Anzeige80_PrintedDocument_LineOfItsPosition()
     {
-      FormRun Editor = NeuesAngebot();
+      FormRun Editor = NeuerBeleg(" 8");
       string bsPos = Position(Editor).m_RefKey;
       // printing the document lays out its display lines
       m_Bsh.m_MenuChoices.Enqueue(101);
@@ -184,7 +140,7 @@ namespace craftsTests
     [Fact]
     public void Summenspeicher_MemoryFrom4005_PositionsFrom4015()
     {
-      FormRun Editor = NeuesAngebot();
+      FormRun Editor = NeuerBeleg(" 8");
       IBelPos recPos = Position(Editor);
       dalririo.translated.TmpBelMain oBel = ((dalririo.translated.fm004000_code)Editor.Module).oBTree;
       Assert.True(oBel.OnFieldValidate(recPos, "PosNr", "1"));   // its number, as typed in its column
@@ -216,7 +172,7 @@ namespace craftsTests
     [Fact]
     public void Stapelverarbeitung_4006_BlankLineBeforeThePositions()
     {
-      FormRun Editor = NeuesAngebot();
+      FormRun Editor = NeuerBeleg(" 8");
       string bsRefKey = Position(Editor).m_RefKey;
       Summenzeile(Editor);
       m_Bsh.m_MenuChoices.Enqueue(101);

@@ -14,6 +14,7 @@ using craftsMgt.Database;
 using saRecordLib;
 using saXmlHtmlParser.Json;
 using zennoTro.Hybrid;
+using Xunit;
 
 namespace craftsTests
 {
@@ -196,6 +197,52 @@ namespace craftsTests
       rec.m_Name1 = bsName;
       rec.Insert();
       return rec;
+    }
+
+    // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
+    protected void AddMwst()
+    {
+      m_Bsh.SetFs99OptDouble(7003, 19);
+      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
+      recKz.SeekTo(0);
+      recKz.m_KzMwst = "001";
+      recKz.m_AbYMD = "20070101";
+      recKz.m_MWStKateg = "S";
+      recKz.m_Satz = 19;
+      recKz.Insert();
+    }
+
+    // A document of type bsBelegArt for customer 10001 as the list of its type (73) makes it with
+    // form 23; the editor the list opens on it.
+    internal FormRun NeuerBeleg(string bsBelegArt)
+    {
+      m_Bsh.m_User[23] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      CVbsDialogParameters Liste = new CVbsDialogParameters();
+      Liste.m_BelegArt = bsBelegArt;
+      FormRun Belege = new FormRun(m_Bsh, 73, Liste);
+      Belege.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Assert.Equal(4000, m_Bsh.m_Opened[m_Bsh.m_Opened.Count - 1]);
+      Belege.Close();
+      return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+    }
+
+    // On the net total row (record type 1) a position inserted with the command bar, its text, 4
+    // units at 25.00 on its page; the new position stays the current row.
+    internal static IBelPos Position(FormRun Editor)
+    {
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
+      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
+      Editor.Module.Grid_OnRecordChange();
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
+      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
+      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+      return new CBelPos(Editor.Form.DATA);
     }
   }
 }

@@ -73,40 +73,14 @@ namespace craftsTests
     {
       AddUser("Ang_Neu");
       // the company's VAT (rate 1, its code of the default booking group) and customer 10001
-      m_Bsh.SetFs99OptDouble(7003, 19);
-      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
-      recKz.SeekTo(0);
-      recKz.m_KzMwst = "001";
-      recKz.m_AbYMD = "20070101";
-      recKz.m_MWStKateg = "S";
-      recKz.m_Satz = 19;
-      recKz.Insert();
-      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      rec.SeekTo(0);
-      rec.m_DESTTYP = " 0";
-      rec.m_DESTDEBNR = "10001";
-      rec.m_Name1 = "Huber GmbH";
-      rec.Insert();
+      AddMwst();
+      AddKunde("10001", "Huber GmbH");
       // the tender number's start value, which form 104 writes when its page Schnittstellen is shown
       m_Bsh.SetFs99OptString(5070, "AV-0000-0000");
       // an offer for customer 10001 made with form 23 from the list of offers (73), opened in 4000
-      m_Bsh.m_User[23] = Run =>
-      {
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
-        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
-      };
-      CVbsDialogParameters Liste = new CVbsDialogParameters();
-      Liste.m_BelegArt = " 8";
-      new FormRun(m_Bsh, 73, Liste).Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      FormRun Editor = new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
-      // a position inserted on the net total row: its text and 4 units
-      IBelPos recPos = new CBelPos(Editor.Form.DATA);
-      for (Editor.Form.DATA.GoTop(); recPos.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
-      Editor.Module.Grid_OnRecordChange();
-      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
+      FormRun Editor = NeuerBeleg(" 8");
+      // a position of 4 units on the net total row
+      Position(Editor);
 
       // the options button's "Vorlaufdaten" shows the header pages; "Mehr" shows all of them
       m_Bsh.m_MenuChoices.Enqueue(104);

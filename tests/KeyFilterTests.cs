@@ -33,15 +33,7 @@ namespace craftsTests
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
       AddUser("Ang_Neu");
       AddAdresse(" 0", "10001", "Huber GmbH");
-      m_Bsh.m_User[23] = Run =>
-      {
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
-        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
-      };
-      CVbsDialogParameters Liste = new CVbsDialogParameters();
-      Liste.m_BelegArt = " 8";
-      new FormRun(m_Bsh, 73, Liste).Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      return NeuerBeleg(" 8");
     }
 
     [Fact]

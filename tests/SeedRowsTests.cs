@@ -22,14 +22,7 @@ namespace craftsTests
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
       AddUser("Rng_Neu");
       // the company's VAT: rate 1 (form 104) and its VAT code of the default booking group
-      m_Bsh.SetFs99OptDouble(7003, 19);
-      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
-      recKz.SeekTo(0);
-      recKz.m_KzMwst = "001";
-      recKz.m_AbYMD = "20070101";
-      recKz.m_MWStKateg = "S";
-      recKz.m_Satz = 19;
-      recKz.Insert();
+      AddMwst();
       IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
       rec.SeekTo(0);
       rec.m_DESTTYP = " 0";
@@ -44,28 +37,10 @@ namespace craftsTests
       Directory.CreateDirectory(Path.Combine(m_bsRoot, "spool"));
     }
 
-    // An invoice for customer 10001 as the list of invoices (73, type 1) makes it with form 23; the
-    // editor the list opens on it.
-    FormRun NeueRechnung()
-    {
-      m_Bsh.m_User[23] = Run =>
-      {
-        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2013\",\"text\":\"10001\"}");
-        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
-      };
-      CVbsDialogParameters Liste = new CVbsDialogParameters();
-      Liste.m_BelegArt = " 1";
-      FormRun Rechnungen = new FormRun(m_Bsh, 73, Liste);
-      Rechnungen.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Assert.Equal(4000, m_Bsh.m_Opened[m_Bsh.m_Opened.Count - 1]);
-      Rechnungen.Close();
-      return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
-    }
-
     [Fact]
     public void Rechnung_TaglohnProjekt_ElektronischesDokumentUndDruckdatei()
     {
-      FormRun Editor = NeueRechnung();
+      FormRun Editor = NeuerBeleg(" 1");
       TmpBelMain oBel = (TmpBelMain)((dynamic)Editor.Module).oBTree;
       // the new document belongs to the day-wage project and its type is an invoice
       Assert.Equal(" TAGLOHN", oBel.mVorlauf.m_PRJNR);
