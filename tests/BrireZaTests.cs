@@ -161,14 +161,29 @@ namespace craftsTests
       Assert.Contains("about.html", await PollUntil(d, "about.html"));
     }
 
-    [Fact]
-    public async Task WindowClosedWithModalOpen_SessionEnds()
+    // oTest with the host's log, as brireZa's Program.ShowInfo writes it; bPages: ErrorDisplay also as
+    // brireZa's Main joins it (Program.ShowInfo, which shows the messages of a dialog's thread on its page)
+    static async Task MitLog(bool bPages, Func<List<string>, Task> oTest)
     {
-      // the host's log, as brireZa's Program.ShowInfo writes it
       List<string> arLog = new List<string>();
       ErrorDisplay.__OnShowInfoHandler__ Log = (bsMsg, bsHeadLine) => { lock (arLog) arLog.Add(bsMsg); };
       ErrorDisplay.ShowInfoHandler += Log;
+      if (bPages) ErrorDisplay.ShowInfoHandler += Program.ShowInfo;
       try
+      {
+        await oTest(arLog);
+      }
+      finally
+      {
+        ErrorDisplay.ShowInfoHandler -= Log;
+        if (bPages) ErrorDisplay.ShowInfoHandler -= Program.ShowInfo;
+      }
+    }
+
+    [Fact]
+    public Task WindowClosedWithModalOpen_SessionEnds()
+    {
+      return MitLog(false, async arLog =>
       {
         JsonStructure a = await Login(DemoFirma.Kennwort);
         await Start(a);
@@ -185,11 +200,52 @@ namespace craftsTests
         Assert.Equal(HttpStatusCode.NotFound, nStatus);
         lock (arLog) Assert.Contains(arLog, l => l.Contains("Session " + a.GetString("sessionId")) && l.Contains("entfernt"));
         Assert.Equal(HttpStatusCode.NotFound, await Post(m, "{\"msg\":\"onClick\"}"));
-      }
-      finally
+      });
+    }
+
+    [Fact]
+    public Task StartPageClosing_EndsSessionWithItsModalDialog()
+    {
+      return MitLog(false, async arLog =>
       {
-        ErrorDisplay.ShowInfoHandler -= Log;
-      }
+        JsonStructure a = await Login(DemoFirma.Kennwort);
+        await Start(a);
+        // the header entry of a menu: form 85 asks with Confirm2 (form 82, modal in the start page's thread)
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-0\"}"));
+        DialogIdOf(await PollUntil(a, "modalBegin"), "modalBegin");
+
+        // the browser ends: only the start page's webSiteClosing arrives, the modal page's closeRequested is lost
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"webSiteClosing\"}"));
+        bool bEnded = false;
+        for (int i = 0; i < 100 && !bEnded; i++)
+        {
+          await Task.Delay(100);
+          lock (arLog) bEnded = arLog.Exists(l => l.Contains("Session " + a.GetString("sessionId")) && l.Contains("entfernt"));
+        }
+        Assert.True(bEnded);
+        lock (arLog) Assert.Contains(arLog, l => Regex.IsMatch(l, "^Modal .* end of message loop"));
+      });
+    }
+
+    [Fact]
+    public Task LicenceRefusal_ShownOnThePageOfItsDialog()
+    {
+      return MitLog(true, async arLog =>
+      {
+        JsonStructure a = await Login(DemoFirma.Kennwort);
+        await Start(a);
+        // menu Adressen und Projekte, entry 4: form 71 in a new dialog, started as its page starts it
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-4\"}"));
+        JsonStructure d = await OpenDialog(a, await PollUntil(a, "newFormCreated"));
+
+        // "Neu" of the command bar: a new project needs the licensed module HWP500, which the licence refuses
+        Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}"));
+        string bsMsgs = await PollUntil(d, "showMessage");
+        Assert.Matches("\"msg\"\\s*:\\s*\"showMessage\".*Lizenz nicht freigeschaltet.*HWP500", bsMsgs);
+        // the host's own lines on its dialogs stay in the log
+        Assert.DoesNotContain("start of message loop", bsMsgs);
+        lock (arLog) Assert.Contains(arLog, l => l.Contains("(HWP500)"));
+      });
     }
 
     [Fact]
