@@ -375,11 +375,6 @@ namespace craftsMgt
 			return bsPath.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 		}
 
-		public static string MyComputer()
-		{
-			return Environment.MachineName;
-		}
-
 		/// <summary>
 		/// Call stack of the caller (without this function), one line per call.
 		/// </summary>

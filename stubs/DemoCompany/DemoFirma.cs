@@ -87,14 +87,7 @@ namespace DemoCompany
 				// prefix of the search engine's index names (option 5205, as CVbsBsh.GetFs99 keeps options)
 				Zeile(db.Optionen(), " 5205", "OptId", " 5205", "OptDataC", "DEMO");
 				// the company's accounting setup is confirmed (option 6170, which every posting asks for)
-				COptionen recOption = db.Optionen();
-				if (!recOption.FindFirst(" 6170", 5))
-				{
-					recOption.SeekTo(0);
-					recOption.m_OptId = " 6170";
-					recOption.m_OptDataI = 1;
-					recOption.Insert();
-				}
+				Zeile(db.Optionen(), " 6170", "OptId", " 6170", "OptDataI", 1);
 
 				// VAT rates 1 and 2 (options 7003 and 7004, as the default values of form 104 set them) and
 				// their VAT codes 001 and 002 of the default booking group, which the documents look up
