@@ -289,6 +289,14 @@ namespace craftsTests
     [Fact]
     public void XRechnung_EinerRechnung()
     {
+      // customer K1 with a salutation: the document's address takes it from the master record
+      IAdressen recKd = new CAdressen(m_Db.CreateRecord("Adressstamm"));
+      recKd.SeekTo(0);
+      recKd.m_DESTTYP = " 0";
+      recKd.m_DESTDEBNR = "K1";
+      recKd.m_Anrede = "Firma";
+      recKd.m_Name1 = "Bäckerei Sonnenschein GmbH";
+      recKd.Insert();
       TmpBelMain oBel = LV(" 1", "4711");
       oBel.mVorlauf.o_EDocType = "XRECHNUNG";
       oBel.UpdateVorlauf();
@@ -305,6 +313,7 @@ namespace craftsTests
       Func<string, string> Wert = bsPfad => oDoc.SelectSingleNode(bsPfad, ns).InnerText;
       Assert.Equal("4711", Wert("/u:Invoice/cbc:ID"));
       Assert.Equal("2025-03-01", Wert("/u:Invoice/cbc:IssueDate"));
+      Assert.Equal("Firma Bäckerei Sonnenschein GmbH", Wert("//cac:AccountingCustomerParty//cac:PartyName/cbc:Name"));
       Assert.Equal("225.00", Wert("//cac:LegalMonetaryTotal/cbc:LineExtensionAmount"));
       Assert.Equal("267.75", Wert("//cac:LegalMonetaryTotal/cbc:TaxInclusiveAmount"));
       Assert.Equal("267.75", Wert("//cac:LegalMonetaryTotal/cbc:PayableAmount"));

@@ -181,7 +181,7 @@
 					<cbc:EndpointID schemeID="EM"><xsl:value-of select="$adr/g:Email"/></cbc:EndpointID>
 				</xsl:when>
 			</xsl:choose>
-			<cac:PartyName><cbc:Name><xsl:value-of select="$adr/g:Name1"/></cbc:Name></cac:PartyName>
+			<cac:PartyName><cbc:Name><xsl:value-of select="normalize-space(concat($adr/g:Name1, ' ', $adr/g:Name2))"/></cbc:Name></cac:PartyName>
 			<cac:PostalAddress>
 				<cbc:StreetName><xsl:value-of select="$adr/g:Street"/></cbc:StreetName>
 				<cbc:CityName><xsl:value-of select="$adr/g:City"/></cbc:CityName>
