@@ -130,6 +130,24 @@ namespace craftsTests
       Assert.Contains(m_Bsh.m_Questions, q => q.StartsWith("Die Zeile ist gesperrt."));
     }
 
+    // "Neu" of form 2713: a repair order of the customer chosen in form 52; form 2710 shows the customer in its
+    // toolbar and on its page Kunde
+    [Fact]
+    public void Form2713_NewRepairOrder_Form2710ShowsItsCustomer()
+    {
+      int nKunde = AddKunde("10001", "Huber GmbH").Recno;
+      m_Bsh.m_User[52] = Suche => { Suche.Form.DATA.SeekTo(nKunde); Suche.Module.OnCmdAccept(); };
+      FormRun Liste = new FormRun(m_Bsh, 2713, null);
+      Liste.Send("{\"msg\":\"Insert\",\"control\":\"DATA\"}");
+      FormRun Auftrag = new FormRun(m_Bsh, 2710, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      Assert.Contains("10001 Huber GmbH", Auftrag.PageMessages.ToString());
+      Auftrag.PageMessages.Clear();
+      Auftrag.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Kunde\"}");
+      Assert.Contains("Huber GmbH", Auftrag.PageMessages.ToString());
+      Auftrag.Close();
+      Liste.Close();
+    }
+
     [Fact]
     public void ContractBillingRun_DueContract_GetsItsInvoice()
     {

@@ -1013,7 +1013,17 @@ namespace dalririo.translated
 				Confirm("", "Adresse " + cDESTDEBNR + " nicht gefunden.");
 				return 0;
 			}
+			// the order's own object without number, through which form 2710 reads and changes its customer
+			IWartungsObjekte recObjekte = Create_WartungsObjekte();
+			recObjekte.CurrentKey = 0;
+			recObjekte.GoBottom();
+			int nIdent = recObjekte.m_Ident + 1;
+			recObjekte.SeekTo(0);
+			recObjekte.o_Ident = nIdent;
+			recObjekte.o_KdNr = recAdresse.m_DESTDEBNR;
+			recObjekte.Insert();
 			InitNewAuftrag(recAuftrag, 9928);
+			recAuftrag.o_ObjektId = recObjekte.m_Ident;
 			recAuftrag.o_KdNr = recAdresse.m_DESTDEBNR;
 			recAuftrag.o_Art = 2;
 			recAuftrag.o_PrjNr = BSH.GetFs99OptString(9927);
