@@ -249,6 +249,31 @@ namespace craftsTests
     }
 
     [Fact]
+    public Task FilterRun_EndsWithItsCountInTheMessageBox()
+    {
+      return MitLog(true, async arLog =>
+      {
+        JsonStructure a = await Login(DemoFirma.Kennwort);
+        await Start(a);
+        // menu Wartung, entry 2: form 2709; its filter button opens form 2712 (modal), whose OK runs the filter on its values
+        Assert.Equal(HttpStatusCode.OK, await Post(a, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2008-2\"}"));
+        JsonStructure d = await OpenDialog(a, await PollUntil(a, "newFormCreated"));
+        Assert.Equal(HttpStatusCode.OK, await Post(d, "{\"msg\":\"onClick\",\"control\":\"Toolbar_C2003\"}"));
+        JsonStructure m = Dialog(a, DialogIdOf(await PollUntil(d, "modalBegin"), "modalBegin"));
+        Assert.Equal(HttpStatusCode.OK, await Post(m, "{\"msg\":\"webSiteInit\"}"));
+        Assert.Equal(HttpStatusCode.OK, await Post(m, "{\"msg\":\"webSiteReady\"}"));
+        // its first row: Nächste Wartung (von)
+        Assert.Equal(HttpStatusCode.OK, await Post(m, "{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1003\",\"data\":\"01.01.2026\"}"));
+        Assert.Equal(HttpStatusCode.OK, await Post(m, "{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}"));
+
+        // the run's own text (BreakText) in the message box of form 2709's page
+        string bsMsgs = await PollUntil(d, "showMessage");
+        Assert.Matches("\"msg\"\\s*:\\s*\"showMessage\".*0 von 0 Datensätzen wurden markiert\\.", bsMsgs);
+        Assert.DoesNotContain("nicht implementiert", bsMsgs);
+      });
+    }
+
+    [Fact]
     public async Task PagesGoneWithoutClosing_SessionTimesOut_FormsExit()
     {
       // an order of the maintenance list: form 2710 locks it in OnInit and unlocks it in OnExit

@@ -305,7 +305,8 @@ namespace craftsMTBase.CraftsBase
         {
             if (bWait4Confirm)
             {
-                ShowNotImplemetedMessage("BreakExit(true)");
+                // the page's message box, as ErrorDisplay shows the program's messages (CWebServer.ShowOnPage)
+                ErrorDisplay.ShowInfo(BreakText);
             }
         }
 
