@@ -51,60 +51,13 @@ namespace craftsTests
     // totals), due in 14 days with 2 % discount.
     CBelege Rechnung(string bsNr, DateTime dtDatum, double nNetto, string bsBetreff)
     {
-      CBelege rec = m_Db.Belege();
-      rec.SeekTo(0);
-      rec.m_PRJNR = "P1";
-      rec.m_BELEGART = " 1";
-      rec.m_BELEGNR = bsNr.PadLeft(8);
-      rec.m_KDNR = "10001";
-      rec.m_NAME1 = "Bauherr Müller";
+      CBelege rec = Rechnung(m_Db, "P1", bsNr, dtDatum, nNetto, 0, 19, Tuple.Create("001", "STD", nNetto));
       rec.m_BETREFF1 = bsBetreff;
-      rec.m_BELARTTEXT = "Rechnung";
-      rec.m_PHASE = "0";
-      rec.m_ZUVERBUCH = true;
-      rec.m_MAHNENJN = true;
-      rec.m_DEBKONTO = "10001";
-      rec.m_FAELLTAGE = 14;
       rec.m_SKONTOSATZ = 2;
-      rec.m_TAG = dtDatum.ToString("dd");
-      rec.m_MONAT = dtDatum.ToString("MM");
-      rec.m_JAHR = dtDatum.ToString("yyyy");
       rec.m_NETTO = nNetto;
       rec.m_MWST = Math.Round(nNetto * 0.19, 2);
       rec.m_BRUTTO = nNetto + rec.m_MWST;
-      rec.Insert();
-      CBelKopfExt recExt = m_Db.BelKopfExt();
-      recExt.SeekTo(0);
-      recExt.m_PrjNr = rec.m_PRJNR;
-      recExt.m_BelArt = rec.m_BELEGART;
-      recExt.m_BelNr = rec.m_BELEGNR;
-      recExt.m_RWegRoot = 2;
-      recExt.Insert();
-      foreach (int nSatzArt in new[] { 1, 12 })     // the root position and the VAT position after it
-      {
-        CBelPos recPos = m_Db.BelPos();
-        recPos.SeekTo(0);
-        recPos.m_PrjNr = rec.m_PRJNR;
-        recPos.m_BelArt = rec.m_BELEGART;
-        recPos.m_BelNr = rec.m_BELEGNR;
-        recPos.m_RefKey = recPos.m_LfdNr = nSatzArt == 1 ? "000001" : "000002";
-        recPos.m_ParentRef = "000000";
-        recPos.m_SatzArt = nSatzArt;
-        recPos.m_VkMat = nSatzArt == 1 ? nNetto : 0;
-        recPos.m_AufMat = nSatzArt == 1 ? 0 : 19;
-        recPos.Insert();
-      }
-      CBelPosMwstSplit recSplit = m_Db.BelPosMwstSplit();
-      recSplit.SeekTo(0);
-      recSplit.m_PrjNr = rec.m_PRJNR;
-      recSplit.m_BelArt = rec.m_BELEGART;
-      recSplit.m_BelNr = rec.m_BELEGNR;
-      recSplit.m_RefKey = "000001";
-      recSplit.m_Bereich = "C";
-      recSplit.m_KzMwst = "001";
-      recSplit.m_BuchGrp = "STD";
-      recSplit.m_Betrag = nNetto;
-      recSplit.Insert();
+      rec.Update();
       return rec;
     }
 

@@ -160,11 +160,20 @@ namespace craftsTests
       };
       Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"SuSpMembers\"}");
       Editor.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
-      // the position counts into the memory (the document's memory references; saving them needs the key filter of
-      // tmpBelSuSp's status key, which the record engine does not apply yet)
+      // the position counts into the memory (the document's memory references)
       Assert.False(oBel.SYSTEM.IsEmpty(oBel.GetSupRefFromPos(bsRefKey, "#000001")));
       Assert.Equal(new[] { 4005, 4015 }, m_Bsh.m_Opened.FindAll(n => n == 4005 || n == 4015));
+
+      // saved (the status keys of the memories and references end the save) and opened again: memory and reference stay
+      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
       Editor.Close();
+      FormRun Wieder = new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      oBel = ((dalririo.translated.fm004000_code)Wieder.Module).oBTree;
+      saRecordLib.IsaRecord recMemory = m_Bsh.CreateRecord("tmpBelSuSp");
+      recMemory.CurrentKey = 0;
+      Assert.True(recMemory.FindFirst(oBel.mBelegKey + "#000001", 25));
+      Assert.False(oBel.SYSTEM.IsEmpty(oBel.GetSupRefFromPos(bsRefKey, "#000001")));
+      Wieder.Close();
     }
 
     // Batch edits of the positions (toolbar menu 101, form 4006): a blank line before each position, applied after the

@@ -187,12 +187,12 @@ namespace craftsTests
       rec.Insert();
     }
 
-    // a customer as form 52 stores one
-    protected IAdressen AddKunde(string bsNr, string bsName)
+    // a customer (or an address of type bsTyp) as form 52 stores one
+    protected IAdressen AddKunde(string bsNr, string bsName, string bsTyp = " 0")
     {
       IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
       rec.SeekTo(0);
-      rec.m_DESTTYP = " 0";
+      rec.m_DESTTYP = bsTyp;
       rec.m_DESTDEBNR = bsNr;
       rec.m_Name1 = bsName;
       rec.Insert();
@@ -243,6 +243,68 @@ namespace craftsTests
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
       Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
       return new CBelPos(Editor.Form.DATA);
+    }
+
+    // An invoice of customer 10001 (debtor account 10001) dated dtDatum as the document editor saves it,
+    // due in 14 days: the root position with nMat material and nLohn labour, the VAT position after it
+    // (nAufMat: its rate) and the root's net amounts per VAT code (code, booking group, amount).
+    internal static CBelege Rechnung(ClassicDatabase db, string bsPrjNr, string bsNr, DateTime dtDatum,
+      double nMat, double nLohn, double nAufMat, params Tuple<string, string, double>[] arSplits)
+    {
+      CBelege rec = db.Belege();
+      rec.SeekTo(0);
+      rec.m_PRJNR = bsPrjNr;
+      rec.m_BELEGART = " 1";
+      rec.m_BELEGNR = bsNr.PadLeft(8);
+      rec.m_KDNR = "10001";
+      rec.m_NAME1 = "Bauherr Müller";
+      rec.m_BELARTTEXT = "Rechnung";
+      rec.m_PHASE = "0 ";
+      rec.m_ZUVERBUCH = true;
+      rec.m_MAHNENJN = true;
+      rec.m_DEBKONTO = "10001";
+      rec.m_FAELLTAGE = 14;
+      rec.m_TAG = dtDatum.ToString("dd");
+      rec.m_MONAT = dtDatum.ToString("MM");
+      rec.m_JAHR = dtDatum.ToString("yyyy");
+      rec.Insert();
+      CBelKopfExt recExt = db.BelKopfExt();
+      recExt.SeekTo(0);
+      recExt.m_PrjNr = rec.m_PRJNR;
+      recExt.m_BelArt = rec.m_BELEGART;
+      recExt.m_BelNr = rec.m_BELEGNR;
+      recExt.m_RWegRoot = 2;
+      recExt.Insert();
+      foreach (int nSatzArt in new[] { 1, 12 })
+      {
+        CBelPos recPos = db.BelPos();
+        recPos.SeekTo(0);
+        recPos.m_PrjNr = rec.m_PRJNR;
+        recPos.m_BelArt = rec.m_BELEGART;
+        recPos.m_BelNr = rec.m_BELEGNR;
+        recPos.m_RefKey = recPos.m_LfdNr = nSatzArt == 1 ? "000001" : "000002";
+        recPos.m_ParentRef = "000000";
+        recPos.m_SatzArt = nSatzArt;
+        recPos.m_VkMat = nSatzArt == 1 ? nMat : 0;
+        recPos.m_VkLohn = nSatzArt == 1 ? nLohn : 0;
+        recPos.m_AufMat = nSatzArt == 1 ? 0 : nAufMat;
+        recPos.Insert();
+      }
+      foreach (Tuple<string, string, double> Anteil in arSplits)
+      {
+        CBelPosMwstSplit recSplit = db.BelPosMwstSplit();
+        recSplit.SeekTo(0);
+        recSplit.m_PrjNr = rec.m_PRJNR;
+        recSplit.m_BelArt = rec.m_BELEGART;
+        recSplit.m_BelNr = rec.m_BELEGNR;
+        recSplit.m_RefKey = "000001";
+        recSplit.m_Bereich = "C";
+        recSplit.m_KzMwst = Anteil.Item1;
+        recSplit.m_BuchGrp = Anteil.Item2;
+        recSplit.m_Betrag = Anteil.Item3;
+        recSplit.Insert();
+      }
+      return rec;
     }
   }
 }

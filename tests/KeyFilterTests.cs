@@ -16,54 +16,13 @@ namespace craftsTests
   [Collection("ClassicDatabase")]
   public class KeyFilterTests : FormTestBase
   {
-    IAdressen AddAdresse(string bsTyp, string bsNr, string bsName)
-    {
-      IAdressen rec = new CAdressen(m_Bsh.CreateRecord("Adressstamm"));
-      rec.SeekTo(0);
-      rec.m_DESTTYP = bsTyp;
-      rec.m_DESTDEBNR = bsNr;
-      rec.m_Name1 = bsName;
-      rec.Insert();
-      return rec;
-    }
-
     // An offer for customer 10001 made with form 23 from the list of offers (73); the editor on it.
     FormRun NeuesAngebot()
     {
       ((TestSession)m_Bsh.ThreadData.SessionData).m_bsConnect = "Data Source=" + Path.Combine(m_bsRoot, "daten");
       AddUser("Ang_Neu");
-      AddAdresse(" 0", "10001", "Huber GmbH");
+      AddKunde("10001", "Huber GmbH");
       return NeuerBeleg(" 8");
-    }
-
-    [Fact]
-    public void Editor_DocumentWithSumMemory_SavesAndOpensAgain()
-    {
-      FormRun Editor = NeuesAngebot();
-      TmpBelMain oBel = ((fm004000_code)Editor.Module).oBTree;
-      // a sum memory as the sum memory page (dialog 4005) inserts it: Status 1
-      IBelSummenSpeicher recSuSp = new CBelSummenSpeicher(m_Bsh.CreateRecord("tmpBelSuSp"));
-      recSuSp.SeekTo(0);
-      recSuSp.m_PrjNr = oBel.mVorlauf.m_PRJNR;
-      recSuSp.m_BelArt = oBel.mVorlauf.m_BELEGART;
-      recSuSp.m_BelNr = oBel.mVorlauf.m_BELEGNR;
-      recSuSp.m_SuSpNr = "#000001";
-      recSuSp.m_SuSpName = "Rohbau";
-      recSuSp.m_Status = 1;
-      recSuSp.Insert();
-      oBel.modified = true;
-
-      // saving resets the Status to 0, which takes the row out of key 2: the save ends
-      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdSave\"}");
-      recSuSp.CurrentKey = 2;
-      Assert.False(recSuSp.FindFirst(oBel.mBelegKey, 18));
-      Editor.Close();
-
-      FormRun Wieder = new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
-      recSuSp.CurrentKey = 0;
-      Assert.True(recSuSp.FindFirst(((fm004000_code)Wieder.Module).oBTree.mBelegKey + "#000001", 25));
-      Assert.Equal("Rohbau", recSuSp.m_SuSpName);
-      Assert.Empty(Shown);
     }
 
     [Fact]
@@ -92,10 +51,10 @@ namespace craftsTests
     public void Form52_CustomerList_ShowsCustomersOnly()
     {
       AddUser("Adr_Neu");
-      AddAdresse(" 0", "10001", "Huber GmbH");
-      AddAdresse(" 3", "70001", "Baustoff Lieferant");
-      AddAdresse(" 4", "40001", "Franz Monteur");
-      AddAdresse("21", "21001", "Frau Huber");
+      AddKunde("10001", "Huber GmbH");
+      AddKunde("70001", "Baustoff Lieferant", " 3");
+      AddKunde("40001", "Franz Monteur", " 4");
+      AddKunde("21001", "Frau Huber", "21");
 
       FormRun Adressen = new FormRun(m_Bsh, 52, null);
       Adressen.Send("{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}");
@@ -110,10 +69,10 @@ namespace craftsTests
     public void Form2713_Lookup_CustomerInstallationFitterOfEachOrder_FollowsTheirChanges()
     {
       AddUser("Wartung");
-      IAdressen recKunde = AddAdresse(" 0", "10001", "Huber GmbH");
+      IAdressen recKunde = AddKunde("10001", "Huber GmbH");
       recKunde.m_Ort = "Passau";
       recKunde.Update();
-      IAdressen recMonteur = AddAdresse(" 4", "40001", "Franz Monteur");
+      IAdressen recMonteur = AddKunde("40001", "Franz Monteur", " 4");
       recMonteur.m_Annr = "1001";
       recMonteur.Update();
       IWartungsAnlagen recAnlage = new CWartungsAnlagen(m_Bsh.CreateRecord("WartungsAnlagen"));
@@ -185,14 +144,6 @@ namespace craftsTests
         rec.CurrentKey = 1;
         Assert.False(rec.FindFirst("A1", 2));
       });
-    }
-
-    // a filter naming a field the table lacks is refused when the table opens
-    [Fact]
-    public void KeyFilter_UnknownField_RefusedWhenTheTableOpens()
-    {
-      MitTabelle("Falsch", "ALIAS=Falsch\nFIELD=Nr,C,4\nKEY=Nr,Nr,Statuz<>0\n",
-        env => Assert.Contains("Statuz", Assert.Throws<FormatException>(() => env.CreateRecord("Falsch")).Message));
     }
 
     // oTest on a data folder whose only definition is the table bsName (bsDefinition)

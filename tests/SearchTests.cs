@@ -17,7 +17,7 @@ namespace craftsTests
   public class SearchTests
   {
     // typing in the search box: the form's timer (50 ms) posts the search, the host hands it on
-    static void Tippen(FormRun Run, string bsText)
+    internal static void Tippen(FormRun Run, string bsText)
     {
       Run.Send("{\"msg\":\"onChange\",\"control\":\"Toolbar_C2001\",\"text\":\"" + bsText + "\"}");
       JsonStructure msg = null;

@@ -48,14 +48,7 @@ namespace craftsTests
       Assert.Equal(1, oBel.mVorlauf.m_EGRUMAT);
 
       // a position of 4 units at 25.00 on the net total row (record type 1)
-      IBelPos rec = new CBelPos(Editor.Form.DATA);
-      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
-      Editor.Module.Grid_OnRecordChange();
-      Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
-      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
-      Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2004\",\"text\":\"4\"}");
-      Editor.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2008\",\"text\":\"25\"}");
+      Position(Editor);
 
       // saved, then printed: the print menu offers the electronic document; Belegdruck writes the
       // print file after the first layout (the seed layout 2)

@@ -102,73 +102,17 @@ namespace craftsTests
       rec.Insert();
     }
 
-    void Position(CBelege recBel, string bsRefKey, string bsLfdNr, int nSatzArt, double nMat, double nLohn, double nAufMat)
-    {
-      CBelPos rec = m_Db.BelPos();
-      rec.SeekTo(0);
-      rec.m_PrjNr = recBel.m_PRJNR;
-      rec.m_BelArt = recBel.m_BELEGART;
-      rec.m_BelNr = recBel.m_BELEGNR;
-      rec.m_RefKey = bsRefKey;
-      rec.m_ParentRef = "000000";
-      rec.m_LfdNr = bsLfdNr;
-      rec.m_SatzArt = nSatzArt;
-      rec.m_VkMat = nMat;
-      rec.m_VkLohn = nLohn;
-      rec.m_AufMat = nAufMat;
-      rec.Insert();
-    }
-
-    void Split(CBelege recBel, string bsKz, string bsGrp, double nBetrag)
-    {
-      CBelPosMwstSplit rec = m_Db.BelPosMwstSplit();
-      rec.SeekTo(0);
-      rec.m_PrjNr = recBel.m_PRJNR;
-      rec.m_BelArt = recBel.m_BELEGART;
-      rec.m_BelNr = recBel.m_BELEGNR;
-      rec.m_RefKey = "000001";
-      rec.m_Bereich = "C";
-      rec.m_KzMwst = bsKz;
-      rec.m_BuchGrp = bsGrp;
-      rec.m_Betrag = nBetrag;
-      rec.Insert();
-    }
-
     // An invoice of customer K1 dated dtDatum: root position with material 1000 and labour 500,
     // of which 1000 at 19 % and 500 at 7 %, and the VAT position after it; with b13b the customer
     // is liable for the tax and the amounts carry no booking group.
     CBelege Rechnung(string bsPrjNr, string bsNr, DateTime dtDatum, bool b13b = false)
     {
-      CBelege rec = m_Db.Belege();
-      rec.SeekTo(0);
-      rec.m_PRJNR = bsPrjNr;
-      rec.m_BELEGART = " 1";
-      rec.m_BELEGNR = bsNr.PadLeft(8);
-      rec.m_KDNR = "K1";
-      rec.m_NAME1 = "Bauherr Müller";
-      rec.m_BELARTTEXT = "Rechnung";
-      rec.m_PHASE = "0 ";
-      rec.m_ZUVERBUCH = true;
-      rec.m_MAHNENJN = true;
-      rec.m_DEBKONTO = "10001";
-      rec.m_FAELLTAGE = 14;
-      rec.m_RES4NG2 = b13b ? "§13b UStG." : "";
-      rec.m_TAG = dtDatum.ToString("dd");
-      rec.m_MONAT = dtDatum.ToString("MM");
-      rec.m_JAHR = dtDatum.ToString("yyyy");
-      rec.Insert();
-      CBelKopfExt recExt = m_Db.BelKopfExt();
-      recExt.SeekTo(0);
-      recExt.m_PrjNr = rec.m_PRJNR;
-      recExt.m_BelArt = rec.m_BELEGART;
-      recExt.m_BelNr = rec.m_BELEGNR;
-      recExt.m_RWegRoot = 2;
-      recExt.Insert();
-      Position(rec, "000001", "000001", 1, 1000, 500, 0);
-      Position(rec, "000002", "000002", 12, 0, 0, b13b ? 0 : 19);
       string bsGrp = b13b ? "" : "STD";
-      Split(rec, "001", bsGrp, 1000);
-      Split(rec, b13b ? "001" : "002", bsGrp, 500);
+      CBelege rec = FormTestBase.Rechnung(m_Db, bsPrjNr, bsNr, dtDatum, 1000, 500, b13b ? 0 : 19,
+        Tuple.Create("001", bsGrp, 1000.0), Tuple.Create(b13b ? "001" : "002", bsGrp, 500.0));
+      rec.m_KDNR = "K1";
+      rec.m_RES4NG2 = b13b ? "§13b UStG." : "";
+      rec.Update();
       return rec;
     }
 

@@ -69,6 +69,7 @@ namespace craftsTests
       AddLayoutColumn("1", "", 1003, "Standard");
       AddLayoutColumn("2", "", 1002, "Alle");
       AddLayoutColumn("3", "ANDERER-PC", 1002, "Fremder PC");
+      AddLayoutColumn("3", bsh.Main.ComputerName, 1002, "Dieser PC");
       AddLayoutColumn("4", "Meier", 1002, "Schreibweise");
       AddLayoutColumn("4", "SCHULZE", 1002, "Schulze");
 
@@ -79,8 +80,11 @@ namespace craftsTests
       Assert.True(col.enabled);
       Assert.Equal(6, col.limit);
 
-      // the scope asked for is the most specific one taken: all users, then the standard layout
+      // the scope asked for is the most specific one taken: this computer (under the session's computer
+      // name, as form 47 keys it), all users, then the standard layout
       Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 3));
+      Assert.Equal("Dieser PC", Assert.Single(cols).label);
+      Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 2));
       Assert.Equal("Alle", Assert.Single(cols).label);
       Assert.True(cols.Load(bsh, "FM000108", "Page001::C2001", "MENGENEINHEITEN", 1));
       Assert.Equal("Standard", Assert.Single(cols).label);
