@@ -79,8 +79,7 @@ namespace craftsTests
     {
       AddUser("Wartung");
       AddKunde("10001", "Huber GmbH");
-      IAdressen recMonteur = AddKunde("40001", "Franz Monteur");
-      recMonteur.m_DESTTYP = " 4";
+      IAdressen recMonteur = AddKunde("40001", "Franz Monteur", " 4");
       recMonteur.m_Annr = "1001";
       recMonteur.m_BruttoLohn = 30;
       recMonteur.Update();
