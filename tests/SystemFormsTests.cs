@@ -25,7 +25,7 @@ namespace craftsTests
     CVbsFormModule m_Module;
 
     // the host keeps the print file it was asked to show
-    class PrintBsh : TestBsh
+    internal class PrintBsh : TestBsh
     {
       public string m_bsPrtFile;
       public PrintBsh(ClassicDatabase db, string bsWork) : base(db, bsWork) { }
