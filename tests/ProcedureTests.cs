@@ -67,13 +67,13 @@ namespace craftsTests
       rec.Insert();
     }
 
-    void Konto(string bsTyp, string bsKonto, string bsKzUst, string bsSchl, double nSatz)
+    void Konto(string bsTyp, string bsKonto, string bsKzKasse, string bsSchl, double nSatz)
     {
       CKontenplan rec = m_Db.Kontenplan();
       rec.SeekTo(0);
       rec.m_Typ = bsTyp;
       rec.m_Konto = bsKonto;
-      rec.m_KzUst = bsKzUst;
+      rec.m_KzKasse = bsKzKasse;
       rec.m_Schl = bsSchl;
       rec.m_AutoSatz = nSatz;
       rec.Insert();
