@@ -92,7 +92,7 @@ namespace craftsTests
       CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
       FormRun Run = new FormRun(m_Acct, 72, null);
       Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
-      Run.SelectRow(recBel.Recno);     // the day-wage project (seed row) stands above it
+      Run.SelectRow(recBel.Recno);
 
       // before the bookkeeping setup is confirmed posting is refused
       m_Acct.m_MenuChoices.Enqueue(302);
@@ -120,6 +120,36 @@ namespace craftsTests
       Run.PageMessages.Clear();
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Kladdenzeilen\"}");
       Assert.Contains("BELEGSTAPEL", Run.PageMessages.ToString());
+      Run.Close();
+    }
+
+    [Fact]
+    public void InvoiceLists_Form72AndPageRechnungenOf71_LeaveOutTheOffer()
+    {
+      Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
+      int nProjekt = 0;
+      foreach (var Beleg in new[] { Tuple.Create(" 0", "Projekt Huber"), Tuple.Create(" 8", "Angebot Dach") })
+      {
+        CBelege rec = m_Db.Belege();
+        rec.SeekTo(0);
+        rec.m_PRJNR = "P1";
+        rec.m_BELEGART = Beleg.Item1;
+        rec.m_BELEGNR = "       1";
+        rec.m_BETREFF1 = Beleg.Item2;
+        rec.Insert();
+        nProjekt = nProjekt == 0 ? rec.Recno : nProjekt;
+      }
+      FormRun Run = new FormRun(m_Acct, 72, null);
+      Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
+      Assert.DoesNotContain("Angebot Dach", Run.PageMessages.ToString());
+      Run.Close();
+
+      Run = new FormRun(m_Acct, 71, null);
+      Run.SelectRow(nProjekt);
+      Run.PageMessages.Clear();
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Rechnungen\"}");
+      Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
+      Assert.DoesNotContain("Angebot Dach", Run.PageMessages.ToString());
       Run.Close();
     }
 
