@@ -221,6 +221,50 @@ namespace craftsTests
       Assert.Equal(24, ar.Count);
     }
 
+    // The texts of the print file (its Data lines), printed with the document's layout.
+    string Druck(TmpBelMain oBel, string bsName)
+    {
+      oBel.InvalidatePreview();
+      oBel.FormularLaden();
+      string[] arZeilen = File.ReadAllLines(oBel.MakePrtFileEx(Path.Combine(m_bsRoot, "work", bsName)));
+      return string.Join("|", Array.ConvertAll(Array.FindAll(arZeilen, bs => bs.StartsWith("Data:")), bs => bs.Substring(5)));
+    }
+
+    // The VAT lines of the print with the seeded layout 2 ("Standard"): at one rate the VAT and the gross
+    // amount; with the VAT split (as form 4000 turns it on) and a position at 7 % beside the one at 19 %, one
+    // line per rate (rate, base, VAT) and the gross amount.
+    [Fact]
+    public void Druck_MwstEinSatzUndMwstSplit()
+    {
+      foreach (var Kz in new[] { new { Kz = "001", Kateg = "S", Satz = 19.0 }, new { Kz = "002", Kateg = "AA", Satz = 7.0 } })
+      {
+        IMwstKennzeichen rec = new CMwstKennzeichen(m_Db.CreateRecord("MwstKennzeichen"));
+        rec.SeekTo(0);
+        rec.o_KzMwst = Kz.Kz;
+        rec.o_AbYMD = "20070101";
+        rec.o_MWStKateg = Kz.Kateg;
+        rec.o_Satz = Kz.Satz;
+        rec.Insert();
+      }
+      TmpBelMain oBel = Laden(NeuerBeleg("8"));
+      IBelPos rPos = Aufbauen(oBel);
+      Assert.Contains("Mehrwertsteuer|20,52|Gesamtbetrag|128,52", Druck(oBel, "ein.spl"));
+
+      // 2 units of material at 10.00 + 20 % at 7 %
+      IBelPos rPos7 = oBel.CreateNextPosition(rPos);
+      rPos7.o_Menge = 2.0;
+      rPos7.o_Brutto = 10.0;
+      rPos7.o_EkMat = 10.0;
+      ((IsaRecord)rPos7).Update();
+      Assert.True(oBel.OnFieldValidate(rPos7, "KzMwst", "2"));
+      oBel.mVorlaufEx.o_ProgVers = 5230;
+      oBel.mVorlaufEx.o_RWegRoot = 2;
+      oBel.UpdateVorlaufEx();
+      oBel.InitMwstSplit(true, true, "");
+      oBel.AllesNeuSummieren();
+      Assert.Contains("Mehrwertsteuer||7|%|24,00|1,68||19|%|108,00|20,52|Gesamtbetrag|154,20", Druck(oBel, "split.spl"));
+    }
+
     [Fact]
     public void EpAnteile_NachEfb223UndEigeneProzente()
     {

@@ -167,6 +167,79 @@ namespace craftsTests
       Editor.Close();
     }
 
+    // On the current row, the type the user picks from the insert menu; the new row becomes the current row
+    // (returned on a cursor of its own).
+    IBelPos Einfuegen(FormRun Editor, int nWahl)
+    {
+      m_Bsh.m_MenuChoices.Enqueue(nWahl);
+      Editor.Send(FormRun.Msg("Insert", "DATA"));
+      IBelPos rec = new CBelPos(Editor.Form.DATA).CreateNewInstance();
+      rec.SeekTo(Editor.Form.DATA.Recno);
+      return rec;
+    }
+
+    // Titles switched on (header view, page Beleg) and a title inserted on the net total row.
+    IBelPos Titel(FormRun Editor)
+    {
+      Editor.Send(FormRun.Msg("onClick", "Toolbar_C2002"));
+      Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"VorlaufSimple\"}");
+      Editor.Send(FormRun.Msg("onClick", "SubForm_C2034"));
+      Summenzeile(Editor);
+      return Einfuegen(Editor, 5001);
+    }
+
+    // The document takes the number mask of its project (the day-wage project, "01.001.01.01"): a title and its
+    // two positions are numbered by it; 4015 marks the two by their numbers and the print shows the numbers.
+    [Fact]
+    public void PosNr_TitelUndPositionenNachMaske_4015Markiert_Druck()
+    {
+      FormRun Editor = NeuerBeleg(" 8");
+      Assert.Equal("01", Titel(Editor).m_PosNr.Trim());
+      IBelPos recPos1 = Einfuegen(Editor, 4001);
+      IBelPos recPos2 = Einfuegen(Editor, 4001);
+      Assert.Equal(new[] { "01.001", "01.002" }, new[] { recPos1.m_PosNr.Trim(), recPos2.m_PosNr.Trim() });
+
+      m_Bsh.m_MenuChoices.Enqueue(121);
+      m_Bsh.m_User[4015] = Run =>
+      {
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"01.001\"}");
+        Run.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"01.002\"}");
+        Run.Send(FormRun.Msg("onClick", "SubForm_C2011"));
+      };
+      Editor.Send(FormRun.Msg("onClick", "Toolbar_C2021"));
+      recPos1.Refresh();
+      recPos2.Refresh();
+      Assert.True(recPos1.m_Marked && recPos2.m_Marked);
+      Assert.Empty(Shown);
+
+      // the print file of the document (what the print command hands to the viewer)
+      string[] arDruck = File.ReadAllLines(((dalririo.translated.fm004000_code)Editor.Module).oBTree.MakePrtFileEx(Path.Combine(m_bsWork, "beleg.spl")));
+      Assert.Contains("Data:01.001", arDruck);
+      Assert.Contains("Data:01.002", arDruck);
+      Editor.Close();
+    }
+
+    // A sum memory inserted on a title collapses the title; a double click on its tree cell (column 2003 of the
+    // grid's default layout) shows its positions again.
+    [Fact]
+    public void Baumspalte_DoppelklickZeigtPositionenDesZugeklapptenTitels()
+    {
+      FormRun Editor = NeuerBeleg(" 8");
+      IBelPos recTitel = Titel(Editor);
+      Einfuegen(Editor, 4001);
+      Editor.Form.DATA.SeekTo(recTitel.Recno);
+      Einfuegen(Editor, 4005);
+      recTitel.Refresh();
+      Assert.False(recTitel.m_Expanded);
+
+      Assert.NotNull(((craftsGrid)Editor.Module.DATA).Columns.Find(c => c.number == 2003));
+      Editor.Form.DATA.SeekTo(recTitel.Recno);
+      Editor.Send(FormRun.Msg("onDblClick", "DATA", ",\"column\":\"2003\""));
+      recTitel.Refresh();
+      Assert.True(recTitel.m_Expanded);
+      Editor.Close();
+    }
+
     // Batch edits of the positions (toolbar menu 101, form 4006): a blank line before each position, applied after the
     // user confirms.
     [Fact]
