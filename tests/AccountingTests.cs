@@ -27,16 +27,7 @@ namespace craftsTests
       AddUser("Kassenbuch");
       m_Acct.SetFs99OptString(6204, "1200");     // bank
       m_Acct.SetFs99OptString(6206, "8736");     // discount
-      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
-      recKz.SeekTo(0);
-      recKz.m_KzMwst = "001";
-      recKz.m_BuchGrp = "STD";
-      recKz.m_AbYMD = "20000101";
-      recKz.m_MWStKateg = "S";
-      recKz.m_Satz = 19;
-      recKz.m_KtoSonst = "8400";
-      recKz.m_KtoUSt = "1776";
-      recKz.Insert();
+      MwstKz("001", "STD", "S", 19, "8400", "1776");
       foreach (string bsKonto in new[] { "S1200", "S8400", "P10001" })
       {
         CKontenplan recKto = m_Db.Kontenplan();

@@ -236,16 +236,8 @@ namespace craftsTests
     [Fact]
     public void Druck_MwstEinSatzUndMwstSplit()
     {
-      foreach (var Kz in new[] { new { Kz = "001", Kateg = "S", Satz = 19.0 }, new { Kz = "002", Kateg = "AA", Satz = 7.0 } })
-      {
-        IMwstKennzeichen rec = new CMwstKennzeichen(m_Db.CreateRecord("MwstKennzeichen"));
-        rec.SeekTo(0);
-        rec.o_KzMwst = Kz.Kz;
-        rec.o_AbYMD = "20070101";
-        rec.o_MWStKateg = Kz.Kateg;
-        rec.o_Satz = Kz.Satz;
-        rec.Insert();
-      }
+      MwstKz("001", "", "S", 19);
+      MwstKz("002", "", "AA", 7);
       TmpBelMain oBel = Laden(NeuerBeleg("8"));
       IBelPos rPos = Aufbauen(oBel);
       Assert.Contains("Mehrwertsteuer|20,52|Gesamtbetrag|128,52", Druck(oBel, "ein.spl"));

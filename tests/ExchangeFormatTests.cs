@@ -29,14 +29,9 @@ namespace craftsTests
       m_Form = new FormRun(m_Bsh, 85, null).Module;
       Assert.True(new calriDex.Revised.telvoViaStartup(m_Bsh).OnStartMandant(false));
       // the company's VAT key 001: 19 %, standard rate (S) in e-invoices
-      IMwstKennzeichen recKz = new CMwstKennzeichen(m_Db.CreateRecord("MwstKennzeichen"));
-      recKz.SeekTo(0);
-      recKz.o_KzMwst = "001";
-      recKz.o_AbYMD = "20000101";
-      recKz.o_MWStKateg = "1";
-      recKz.o_CodeXRng = "S";
-      recKz.o_Satz = 19.0;
-      recKz.Insert();
+      CMwstKennzeichen recKz = MwstKz("001", "", "1", 19);
+      recKz.m_CodeXRng = "S";
+      recKz.Update();
     }
 
     public override void Dispose()

@@ -203,13 +203,7 @@ namespace craftsTests
     protected void AddMwst()
     {
       m_Bsh.SetFs99OptDouble(7003, 19);
-      CMwstKennzeichen recKz = m_Db.MwstKennzeichen();
-      recKz.SeekTo(0);
-      recKz.m_KzMwst = "001";
-      recKz.m_AbYMD = "20070101";
-      recKz.m_MWStKateg = "S";
-      recKz.m_Satz = 19;
-      recKz.Insert();
+      MwstKz("001", "", "S", 19);
     }
 
     // A document of type bsBelegArt for customer 10001 as the list of its type (73) makes it with

@@ -74,20 +74,6 @@ namespace craftsTests
       base.Dispose();
     }
 
-    void MwstKz(string bsKz, string bsGrp, string bsKateg, double nSatz, string bsKonto, string bsKtoUSt)
-    {
-      CMwstKennzeichen rec = m_Db.MwstKennzeichen();
-      rec.SeekTo(0);
-      rec.m_KzMwst = bsKz;
-      rec.m_BuchGrp = bsGrp;
-      rec.m_AbYMD = "20000101";
-      rec.m_MWStKateg = bsKateg;
-      rec.m_Satz = nSatz;
-      rec.m_KtoSonst = bsKonto;
-      rec.m_KtoUSt = bsKtoUSt;
-      rec.Insert();
-    }
-
     void Adresse(string bsNr, string bsTyp, string bsName, string bsKonto, string bsSkontoTole, string bsLkz = "", string bsUstId = "")
     {
       CAdressen rec = m_Db.Adressen();

@@ -108,6 +108,22 @@ namespace craftsTests
       ErrorDisplay.ShowInfoHandler += m_Show;
     }
 
+    // a VAT code of booking group bsGrp (category, rate, revenue and VAT account), valid from 2000
+    protected CMwstKennzeichen MwstKz(string bsKz, string bsGrp, string bsKateg, double nSatz, string bsKonto = "", string bsKtoUSt = "")
+    {
+      CMwstKennzeichen rec = m_Db.MwstKennzeichen();
+      rec.SeekTo(0);
+      rec.m_KzMwst = bsKz;
+      rec.m_BuchGrp = bsGrp;
+      rec.m_AbYMD = "20000101";
+      rec.m_MWStKateg = bsKateg;
+      rec.m_Satz = nSatz;
+      rec.m_KtoSonst = bsKonto;
+      rec.m_KtoUSt = bsKtoUSt;
+      rec.Insert();
+      return rec;
+    }
+
     public virtual void Dispose()
     {
       ErrorDisplay.ShowInfoHandler -= m_Show;
