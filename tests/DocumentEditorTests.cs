@@ -128,14 +128,6 @@ namespace craftsTests
       Run.Close();
     }
 
-    // the editor's row of record type 1 (the net total row) as the current row
-    static void Summenzeile(FormRun Editor)
-    {
-      IBelPos rec = new CBelPos(Editor.Form.DATA);
-      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
-      Editor.Module.Grid_OnRecordChange();
-    }
-
     // A totals memory (record type 17): its memory is made in 4005, the positions it sums are picked as a range in 4015.
     [Fact]
     public void Summenspeicher_MemoryFrom4005_PositionsFrom4015()

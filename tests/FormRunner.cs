@@ -224,13 +224,19 @@ namespace craftsTests
       return new FormRun(m_Bsh, 4000, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
     }
 
-    // On the net total row (record type 1) a position inserted with the command bar, its text, 4
-    // units at 25.00 on its page; the new position stays the current row.
-    internal static IBelPos Position(FormRun Editor)
+    // the editor's row of record type 1 (the net total row) as the current row
+    internal static void Summenzeile(FormRun Editor)
     {
       IBelPos rec = new CBelPos(Editor.Form.DATA);
       for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
       Editor.Module.Grid_OnRecordChange();
+    }
+
+    // On the net total row (record type 1) a position inserted with the command bar, its text, 4
+    // units at 25.00 on its page; the new position stays the current row.
+    internal static IBelPos Position(FormRun Editor)
+    {
+      Summenzeile(Editor);
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
       Editor.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Position\"}");
       Editor.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2015\",\"changed\":\"1\",\"text\":\"Mauerwerk\"}");

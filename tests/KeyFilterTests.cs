@@ -29,10 +29,9 @@ namespace craftsTests
     public void Editor_DroppedPosition_LeavesTheGridAtOnce()
     {
       FormRun Editor = NeuesAngebot();
-      IBelPos rec = new CBelPos(Editor.Form.DATA);
-      for (Editor.Form.DATA.GoTop(); rec.m_SatzArt != 1; Editor.Form.DATA.GoNext()) { }
-      Editor.Module.Grid_OnRecordChange();
+      Summenzeile(Editor);
       Editor.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdInsert\"}");
+      IBelPos rec = new CBelPos(Editor.Form.DATA);
       int nRecno = rec.Recno;
       Assert.Equal(7, rec.m_SatzArt);
 
