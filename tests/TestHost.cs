@@ -8,6 +8,10 @@ using craftsMgt.Database;
 using saRecordLib;
 using zennoTro.Hybrid;
 
+// One test at a time: Mono 6.8 on arm64 crashed now and then inside the runtime, while invoking a
+// test method, when test collections ran side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace craftsTests
 {
   // The host of the forms without a window, for all tests that run form code: it opens no dialog but
