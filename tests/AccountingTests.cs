@@ -117,29 +117,56 @@ namespace craftsTests
     [Fact]
     public void InvoiceLists_Form72AndPageRechnungenOf71_LeaveOutTheOffer()
     {
-      Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
-      int nProjekt = 0;
-      foreach (var Beleg in new[] { Tuple.Create(" 0", "Projekt Huber"), Tuple.Create(" 8", "Angebot Dach") })
+      // the day-wage project (form 72's project filter) holds an offer, invoice 1 of today, invoice 2 of two days
+      // ago and credit note 3 of yesterday; project P1 holds invoice 4 of three days ago
+      Rechnung("4", m_dtHeute.AddDays(-3), 1500, "Heizungswartung");
+      Rechnung(m_Db, " TAGLOHN", "1", m_dtHeute, 100, 0, 19);
+      Rechnung(m_Db, " TAGLOHN", "2", m_dtHeute.AddDays(-2), 100, 0, 19);
+      foreach (var Beleg in new[] { Tuple.Create(" 8", "Angebot Dach"), Tuple.Create(" 2", "Gutschrift Dach") })
       {
         CBelege rec = m_Db.Belege();
         rec.SeekTo(0);
-        rec.m_PRJNR = "P1";
+        rec.m_PRJNR = " TAGLOHN";
         rec.m_BELEGART = Beleg.Item1;
-        rec.m_BELEGNR = "       1";
+        rec.m_BELEGNR = "       3";
         rec.m_BETREFF1 = Beleg.Item2;
+        rec.m_TAG = m_dtHeute.AddDays(-1).ToString("dd");
+        rec.m_MONAT = m_dtHeute.AddDays(-1).ToString("MM");
+        rec.m_JAHR = m_dtHeute.AddDays(-1).ToString("yyyy");
         rec.Insert();
-        nProjekt = nProjekt == 0 ? rec.Recno : nProjekt;
       }
+
+      // the filter menu's choices (3001 nur Projekt, 1002 nur Gutschriften, 1001 nur Rechnungen), then the rows
+      // sorted by number (column 1003) and by date (2003) from the top; the check box clears the filters
       FormRun Run = new FormRun(m_Acct, 72, null);
-      Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
-      Assert.DoesNotContain("Angebot Dach", Run.PageMessages.ToString());
+      CBelege recZeile = m_Db.Belege();
+      foreach (var Filter in new[] {
+        Tuple.Create(new int[0], "TAGLOHN 1/1,TAGLOHN 1/2,P1 1/4,TAGLOHN 2/3", "P1 1/4,TAGLOHN 1/2,TAGLOHN 2/3,TAGLOHN 1/1"),
+        Tuple.Create(new[] { 3001 }, "TAGLOHN 1/1,TAGLOHN 1/2,TAGLOHN 2/3", "TAGLOHN 1/2,TAGLOHN 1/1,TAGLOHN 2/3"),
+        Tuple.Create(new[] { 1002 }, "TAGLOHN 2/3", "TAGLOHN 2/3"),
+        Tuple.Create(new[] { 3001, 1001 }, "TAGLOHN 1/1,TAGLOHN 1/2", "TAGLOHN 1/2,TAGLOHN 1/1") })
+      {
+        foreach (int nWahl in Filter.Item1)
+        {
+          m_Acct.m_MenuChoices.Enqueue(nWahl);
+          Run.Send(Cmd("OnCmdFilter"));
+        }
+        foreach (var Sortierung in new[] { Tuple.Create("1003", Filter.Item2), Tuple.Create("2003", Filter.Item3) })
+        {
+          Run.Send(FormRun.Msg("onHdrClick", "DATA", ",\"column\":\"" + Sortierung.Item1 + "\""));
+          Run.Send(FormRun.Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+          Assert.Equal(Sortierung.Item2, string.Join(",", ((craftsGrid)Run.Module.DATA).Rows.Select(r => { recZeile.SeekTo(r.RecId); return recZeile.m_PRJNR.Trim() + recZeile.m_BELEGART + "/" + recZeile.m_BELEGNR.Trim(); })));
+        }
+        Run.Send(FormRun.Msg("onClick", "Toolbar_C2004"));
+      }
       Run.Close();
 
       Run = new FormRun(m_Acct, 71, null);
-      Run.SelectRow(nProjekt);
+      Assert.True(recZeile.FindFirst(" TAGLOHN 0", 10));
+      Run.SelectRow(recZeile.Recno);
       Run.PageMessages.Clear();
       Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Rechnungen\"}");
-      Assert.Contains("Heizungswartung", Run.PageMessages.ToString());
+      Assert.Contains("Gutschrift Dach", Run.PageMessages.ToString());
       Assert.DoesNotContain("Angebot Dach", Run.PageMessages.ToString());
       Run.Close();
     }

@@ -1337,9 +1337,9 @@ namespace dalririo.translated
         }
         
         public override string Grid_GenKeyPrefix() {
-            // The project part is empty exactly when the project filter is on; this prefix also
+            // The project part is there exactly when the project filter is on; this prefix also
             // builds the search key in OnSearchData.
-            return ((string)((mFilterPrj? "": CVbsBase.KeyStr(mProjekt, 8)) + mFilterBA));
+            return ((string)((mFilterPrj? CVbsBase.KeyStr(mProjekt, 8): "") + mFilterBA));
         }
         
         public override bool Grid_OnValidate() {
