@@ -189,12 +189,13 @@ namespace craftsTests
       return Einfuegen(Editor, 5001);
     }
 
-    // The document takes the number mask of its project (the day-wage project, "01.001.01.01"): a title and its
-    // two positions are numbered by it; 4015 marks the two by their numbers and the print shows the numbers.
+    // The document takes the number mask of its project (the day-wage project, "01.001.01.01", whole): a title and
+    // its two positions are numbered by it; 4015 marks the two by their numbers and the print shows the numbers.
     [Fact]
     public void PosNr_TitelUndPositionenNachMaske_4015Markiert_Druck()
     {
       FormRun Editor = NeuerBeleg(" 8");
+      Assert.Equal("01.001.01.01", ((dalririo.translated.fm004000_code)Editor.Module).oBTree.oOzCalc.GetOzMaske());
       Assert.Equal("01", Titel(Editor).m_PosNr.Trim());
       IBelPos recPos1 = Einfuegen(Editor, 4001);
       IBelPos recPos2 = Einfuegen(Editor, 4001);

@@ -585,7 +585,7 @@ namespace craftsMgt.Database
 		[DispId(1187)] string x_NUMRECS { get; set; }
 		[DispId(2186)] object o_NUMRECS { set; }
 		/// <summary>
-		/// OZMASKE(C,9,0) SQL: varchar(9)
+		/// OZMASKE(C,18,0) SQL: varchar(18)
 		/// </summary>
 		[DispId(1188)] string m_OZMASKE { get; set; }
 		[DispId(1189)] string x_OZMASKE { get; set; }
