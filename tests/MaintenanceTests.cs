@@ -130,9 +130,10 @@ namespace craftsTests
     }
 
     // "Neu" of form 2713: a repair order of the customer chosen in form 52; form 2710 shows the customer in its
-    // toolbar and on its page Kunde
+    // toolbar and on its page Kunde; form 2700 lists, in each of its sorts, the numbered object only, not the order's
+    // object without number
     [Fact]
-    public void Form2713_NewRepairOrder_Form2710ShowsItsCustomer()
+    public void Form2713_NewRepairOrder_Form2710ShowsItsCustomer_Form2700ListsNumberedObjectsOnly()
     {
       int nKunde = AddKunde("10001", "Huber GmbH").Recno;
       m_Bsh.m_User[52] = Suche => { Suche.Form.DATA.SeekTo(nKunde); Suche.Module.OnCmdAccept(); };
@@ -145,6 +146,15 @@ namespace craftsTests
       Assert.Contains("Huber GmbH", Auftrag.PageMessages.ToString());
       Auftrag.Close();
       Liste.Close();
+      FormRun Objekte = new FormRun(m_Bsh, 2700, null);
+      m_Bsh.m_Inputs.Enqueue("OBJ-1");
+      Objekte.Send("{\"msg\":\"Insert\",\"control\":\"DATA\"}");
+      foreach (string bsSpalte in new[] { "1002", "1006", "1008" })
+      {
+        Objekte.Send("{\"msg\":\"onHdrClick\",\"control\":\"DATA\",\"column\":\"" + bsSpalte + "\"}");
+        Objekte.Send("{\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\"}");
+        Assert.Single(((craftsGrid)Objekte.Module.DATA).Rows);
+      }
     }
 
     [Fact]
