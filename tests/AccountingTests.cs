@@ -254,43 +254,5 @@ namespace craftsTests
       }
       Run.Close();
     }
-
-    [Fact]
-    public void Report411_CountsTheInvoicesAndCreditNotes_NotOffersOrReminders()
-    {
-      // an offer, an invoice, a credit note and a reminder of one day, each with its totals
-      foreach (var Beleg in new[] { Tuple.Create(" 8", 300.0), Tuple.Create(" 1", 1000.0), Tuple.Create(" 2", 200.0), Tuple.Create("22", 1190.0) })
-      {
-        CBelege rec = m_Db.Belege();
-        rec.SeekTo(0);
-        rec.m_PRJNR = "P1";
-        rec.m_BELEGART = Beleg.Item1;
-        rec.m_BELEGNR = "       1";
-        rec.m_JAHR = "2026";
-        rec.m_MONAT = "03";
-        rec.m_TAG = "15";
-        rec.m_MWSTSATZ = 19;
-        rec.m_NETTO = Beleg.Item2;
-        rec.m_MWST = Beleg.Item2 * 0.19;
-        rec.m_BRUTTO = rec.m_NETTO + rec.m_MWST;
-        rec.Insert();
-      }
-      CVbsDialogParameters oParams = new CVbsDialogParameters();
-      oParams.m_Nr = "0411";
-      oParams.m_Params = "VonDatum=01.03.2026;BisDatum=31.03.2026;";
-      SystemFormsTests.PrintBsh Bsh = new SystemFormsTests.PrintBsh(m_Db, m_bsWork);
-      FormRun Run = new FormRun(Bsh, 86, oParams);
-      Run.Notify("SubForm_C2001", "updateAll");
-      Run.Send(FormRun.Msg("onClick", "SubForm_C2002"));
-      string[] arZeilen = File.ReadAllLines(Bsh.m_bsPrtFile);
-      File.Delete(Bsh.m_bsPrtFile);
-      Assert.Equal(new[] { "P1/1/1", "P1/2/1" }, arZeilen.Where(z => z.StartsWith("P1/")).Select(z => z.Split(' ')[0]));
-      Assert.Contains(arZeilen, z => z.StartsWith("P1/2/1 ") && z.Contains("-200,00") && z.Contains("-38,00"));
-      // the credit note counts against the invoice: 800 net, 152 VAT
-      string bsSumme = arZeilen.SkipWhile(z => z != "Summen").Skip(1).Single();
-      Assert.Contains("800,00", bsSumme);
-      Assert.Contains("152,00", bsSumme);
-      Run.Close();
-    }
   }
 }

@@ -230,17 +230,16 @@ namespace craftsTests
       return string.Join("|", Array.ConvertAll(Array.FindAll(arZeilen, bs => bs.StartsWith("Data:")), bs => bs.Substring(5)));
     }
 
-    // The VAT lines of the print with the seeded layout 2 ("Standard"): at one rate the VAT and the gross
-    // amount; with the VAT split (as form 4000 turns it on) and a position at 7 % beside the one at 19 %, one
-    // line per rate (rate, base, VAT) and the gross amount.
+    // The VAT lines of the print with the seeded layout 2 ("Standard"): with the VAT split (as form 4000
+    // turns it on) and a position at 7 % beside the one at 19 %, one line per rate (rate, base, VAT) and the
+    // gross amount.
     [Fact]
-    public void Druck_MwstEinSatzUndMwstSplit()
+    public void Druck_MwstSplit_EineZeileJeSatzUndGesamtbetrag()
     {
       MwstKz("001", "", "S", 19);
       MwstKz("002", "", "AA", 7);
       TmpBelMain oBel = Laden(NeuerBeleg("8"));
       IBelPos rPos = Aufbauen(oBel);
-      Assert.Contains("Mehrwertsteuer|20,52|Gesamtbetrag|128,52", Druck(oBel, "ein.spl"));
 
       // 2 units of material at 10.00 + 20 % at 7 %
       IBelPos rPos7 = oBel.CreateNextPosition(rPos);

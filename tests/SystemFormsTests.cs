@@ -208,12 +208,12 @@ namespace craftsTests
       Assert.Equal(new[] { "Label", "ColumnType", "Enabled", "Append" }, new[] { 12, 15, 16, 26 }.Select(n => rec.FieldName(n)));
     }
 
-    CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz)
+    CBelege Rechnung(string bsNr, string bsDatum, double nNetto, double nSatz, string bsArt = " 1")
     {
       CBelege rec = m_Db.Belege();
       rec.SeekTo(0);
       rec.m_PRJNR = "P1";
-      rec.m_BELEGART = " 1";
+      rec.m_BELEGART = bsArt;
       rec.m_BELEGNR = bsNr.PadLeft(8);
       rec.m_TAG = bsDatum.Substring(0, 2);
       rec.m_MONAT = bsDatum.Substring(3, 2);
@@ -222,7 +222,7 @@ namespace craftsTests
       CBelegMwstSummen recSumme = m_Db.BelegMwstSummen();
       recSumme.SeekTo(0);
       recSumme.m_PrjNr = "P1";
-      recSumme.m_BelArt = " 1";
+      recSumme.m_BelArt = bsArt;
       recSumme.m_BelNr = rec.m_BELEGNR;
       recSumme.m_Bereich = "G";
       recSumme.m_MWStKateg = "S";
@@ -241,6 +241,9 @@ namespace craftsTests
       CBerichte recBericht = m_Db.Berichte();        // seed rows of bin/sql/Berichte.tsv
       Assert.True(recBericht.FindFirst("0411", 4));
       Rechnung("1", "15.03.2026", 1000, 19);
+      Rechnung("1", "15.03.2026", 300, 19, " 8");    // an offer
+      Rechnung("1", "15.03.2026", 200, 19, " 2");    // a credit note
+      Rechnung("1", "15.03.2026", 1190, 19, "22");   // a reminder
       Rechnung("2", "20.04.2026", 500, 19);
       Rechnung("3", "02.01.2027", 800, 19);          // after the range
 
@@ -256,13 +259,15 @@ namespace craftsTests
       string[] arZeilen = File.ReadAllLines(m_Bsh.m_bsPrtFile);
       File.Delete(m_Bsh.m_bsPrtFile);
       Assert.Equal("Umsatzsteuerliste 01.01.2026 bis 31.12.2026", arZeilen[0]);
+      // the invoices and the credit note of the range, no offer, no reminder
+      Assert.Equal(new[] { "P1/1/1", "P1/1/2", "P1/2/1" }, arZeilen.Where(z => z.StartsWith("P1/")).Select(z => z.Split(' ')[0]));
       Assert.Contains(arZeilen, z => z.StartsWith("P1/1/1 ") && z.Contains("1.000,00") && z.Contains("190,00"));
       Assert.Contains(arZeilen, z => z.StartsWith("P1/1/2 ") && z.Contains("595,00"));
-      Assert.DoesNotContain(arZeilen, z => z.StartsWith("P1/1/3 "));
-      // one total per area and category: 1500 net, 285 VAT
+      Assert.Contains(arZeilen, z => z.StartsWith("P1/2/1 ") && z.Contains("-200,00") && z.Contains("-38,00"));
+      // one total per area and category, the credit note counted against the invoices: 1300 net, 247 VAT
       string bsSumme = arZeilen.SkipWhile(z => z != "Summen").Skip(1).Single();
-      Assert.Contains("1.500,00", bsSumme);
-      Assert.Contains("285,00", bsSumme);
+      Assert.Contains("1.300,00", bsSumme);
+      Assert.Contains("247,00", bsSumme);
     }
 
     [Fact]
