@@ -64,6 +64,7 @@ namespace craftsTests
       Assert.Contains("Data:Huber GmbH", bsDruck);                  // the address in the page header
       Assert.Contains("Data:Mauerwerk", bsDruck);                   // the position's short text
       Assert.Contains("Data:Nettobetrag", bsDruck);
+      Assert.Contains("Data:Mehrwertsteuer", bsDruck);
       Assert.Contains("Data:119,00", bsDruck);                      // the amount of the invoice
       Assert.Contains("ENDJOB", bsDruck);
 
