@@ -312,6 +312,43 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Historie_VolleHistorie_BehaeltAchtAutomatischeEintraege()
+    {
+      // a limit of 10 entries thins the automatic ones down to 8
+      m_Bsh.SetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELHIS_MAXANZAHL, 10);
+      string bsKey = NeuerBeleg("6");
+      IBelegArchiv rec = new CBelegArchiv(m_Db.CreateRecord("BelegArchiv"));
+      for (int n = 1; n <= 10; n++)
+      {
+        rec.SeekTo(0);
+        rec.o_PrjNr = "P1";
+        rec.o_BelArt = " 8";
+        rec.o_BelNr = "6";
+        rec.o_LfdNr = n;
+        rec.o_Type = (int)BelegArType.BELEGART_INVOICE;
+        rec.o_Netto = 100.0 + n;
+        rec.o_FileStamp = "Stand " + n;
+        rec.Insert();
+      }
+      TmpBelMain oBel = Laden(bsKey);
+      Aufbauen(oBel);
+      oBel.BelegSpeichernEx(null, true, false);
+
+      // 8 kept (the first and the newest 7, numbered anew) and the entry of this save
+      List<string> aStand = new List<string>();
+      rec.CurrentKey = 0;
+      rec.FindFirst(bsKey, 18);
+      while (rec.Recno != 0 && rec.m_BelNr.Trim() == "6")
+      {
+        aStand.Add(rec.m_LfdNr + " " + rec.m_FileStamp);
+        rec.GoNext();
+      }
+      Assert.Equal(9, aStand.Count);
+      Assert.Equal("1 Stand 1;2 Stand 4;3 Stand 5;4 Stand 6;5 Stand 7;6 Stand 8;7 Stand 9;8 Stand 10",
+        string.Join(";", aStand.GetRange(0, 8)));
+    }
+
+    [Fact]
     public void Historie_SpeichernSchreibtEintrag()
     {
       m_Bsh.SetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELHIS_MAXANZAHL, 20);

@@ -369,14 +369,14 @@ namespace dalririo.translated
             {
                 if (l_zuerstenichtNullNetto != l_Zuersterecord)
                 {
-                    l_Savecount = 2;
+                    l_Savecount++;
                 }
             }
             if (l_LetztenichtNullNetto != 0)
             {
                 if (l_LetztenichtNullNetto != l_zuerstenichtNullNetto)
                 {
-                    l_Savecount = 3;
+                    l_Savecount++;
                 }
             }
             if (l_Letzterecord != 0)
@@ -385,7 +385,7 @@ namespace dalririo.translated
                 {
                     if (l_Zuersterecord != l_Letzterecord)
                     {
-                        l_Savecount = 4;
+                        l_Savecount++;
                     }
                 }
             }
