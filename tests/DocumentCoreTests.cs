@@ -349,6 +349,31 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Xml_OhneVorlauf_ImportInVorhandenenBeleg()
+    {
+      string bsKey = NeuerBeleg("4");
+      TmpBelMain oBel = Laden(bsKey);
+      Aufbauen(oBel);
+      oBel.BelegSpeichern(null);
+      string bsDatei = Path.Combine(m_bsRoot, "work", "beleg4.xml");
+      Assert.Equal(bsDatei, new BelegImpEx(m_Form).Export_XML3(oBel.mVorlauf, bsDatei));
+      oBel.BelegSchliessen(null);
+      // a file with the positions only: the head of the document it goes into stays
+      System.Xml.XmlDocument oDoc = new System.Xml.XmlDocument();
+      oDoc.Load(bsDatei);
+      System.Xml.XmlNode xVorlauf = oDoc.GetElementsByTagName("Vorlauf")[0];
+      xVorlauf.ParentNode.RemoveChild(xVorlauf);
+      oDoc.Save(bsDatei);
+
+      string bsNeu = NeuerBeleg("5");
+      Assert.True(new BelegImpEx(m_Form).Import_XML("P1", " 8", "5", bsDatei));
+      TmpBelMain oNeu = Laden(bsNeu);
+      IBelPos rPos = oNeu.GetFirstChild(oNeu.GetFirstChild(oNeu.LVRoot()));
+      Assert.Equal(7, rPos.m_SatzArt);
+      Assert.Equal(4.0, rPos.m_Menge, 3);
+    }
+
+    [Fact]
     public void Historie_SpeichernSchreibtEintrag()
     {
       m_Bsh.SetFs99OptLong((int)CraftsBshOptions.CRAFTSOPT_BELHIS_MAXANZAHL, 20);

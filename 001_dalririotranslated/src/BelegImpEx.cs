@@ -382,7 +382,7 @@ namespace dalririo.translated
         bool private_Export_XML_Beleg(ITmpBelMain oBTree, bool fAsk, bool fFullText)
         {
             // These exports read positions and totals from the TMPBEL tables. The table names are
-            // left switched after this call, while the two flags are reset below.
+            // restored below, together with the two flags.
             SetBelegTableNames();
             gb_FullText = fFullText;
             gb_Beleg = oBTree;
@@ -390,6 +390,7 @@ namespace dalririo.translated
             rsltExport_XML = Export_XML(oBTree.IVorlauf, fAsk);
             gb_FullText = false;
             gb_Beleg = null;
+            SetDefaultTableNames();
             return rsltExport_XML;
         }
 
@@ -407,6 +408,7 @@ namespace dalririo.translated
             rsltExport_XML2 = Export_XML2(oBTree.IVorlauf, fAsk);
             gb_FullText = false;
             gb_Beleg = null;
+            SetDefaultTableNames();
             return rsltExport_XML2;
         }
 
@@ -1654,11 +1656,14 @@ namespace dalririo.translated
                 recVorlauf.o_PHASE = "0";
                 recVorlauf.Update();
             }
-            m_bsLastPrjNr = recVorlauf.m_PRJNR;
-            m_bsLastBelArt = recVorlauf.m_BELEGART;
-            m_bsLastBelNr = recVorlauf.m_BELEGNR;
-            // The history entry is written with the imported head record.
-            BSH.Main.BelegInHistorySpeichern(recVorlauf, "Aus XML importiert");
+            if (!SYSTEM.IsEmpty(recVorlauf))
+            {
+                m_bsLastPrjNr = recVorlauf.m_PRJNR;
+                m_bsLastBelArt = recVorlauf.m_BELEGART;
+                m_bsLastBelNr = recVorlauf.m_BELEGNR;
+                // The history entry is written with the imported head record.
+                BSH.Main.BelegInHistorySpeichern(recVorlauf, "Aus XML importiert");
+            }
             recVorlauf = null;
             BSH.BreakText = "XML Import OK";
             BSH.BreakPercent = 100;
