@@ -785,8 +785,10 @@ namespace dalririo.translated
             // The search starts at the last entry for the code and group and walks backwards to
             // the first one whose valid-from date is on or before the document date. That entry is
             // copied into the document's own table.
-            recMwStKz.FindLast( ( KzMwst + KeyStr( BuchGrp, 10 ) ), 13 );
-            while ( recMwStKz.Recno != 0 )
+            recMwStKz.FindLast( ( KeyStr( KzMwst, 3 ) + KeyStr( BuchGrp, 10 ) ), 13 );
+            while ( ( recMwStKz.Recno != 0 )
+                        && ( KeyStr( recMwStKz.m_KzMwst, 3 ) == KeyStr( KzMwst, 3 ) )
+                        && ( KeyStr( recMwStKz.m_BuchGrp, 10 ) == KeyStr( BuchGrp, 10 ) ) )
             {
                 // The date is compared as a string, which assumes year, month and day are stored
                 // with fixed widths so they sort in date order.
