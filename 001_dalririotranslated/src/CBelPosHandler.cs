@@ -610,7 +610,7 @@ namespace dalririo.translated
         {
             if (m_lpData.m_SatzArt == 13)
             {
-                if (dblcmp(m_lpData.m_AufMat, 0.0, DEC_2) == 0)
+                if (dblcmp(m_lpData.m_AufLohn, 0.0, DEC_2) == 0)
                 {
                     return "";
                 }
