@@ -434,7 +434,7 @@ namespace dalririo.translated
                     + "@" + BSH.Main.ClientType + "\r\n"
                     + BSH.Main.GetWorkDir() + "\r\n"
                     + BSH.ThreadData.SessionData.userName + "\r\n"
-                    + BSH.ThreadData.SessionData.sqlConnectString + "\r\n"
+                    + ClassicDatabase.DataFolderFromConnectString(BSH.ThreadData.SessionData.sqlConnectString) + "\r\n"
                     + BSH.Main.GetLicenceExpirationDate() + "\r\n"
                     + bsSpoolFile + "\r\n" + bsPreCode + "\r\n";
                 Confirm2("", "Fehler bei execute.", sTmp);
