@@ -495,7 +495,7 @@ namespace dalririo.translated
             // The next existing type must lie above lfdStart + i. For example, inserting 3 types
             // after 200 into a form whose next type is 300 fits, but one whose next type is 203 is
             // rejected.
-            if (BelFormLineTypes.Recno != 0 && BelFormLineTypes.m_LfdNr <= lfdStart + i)
+            if (BelFormLineTypes.Recno != 0 && BelFormLineTypes.m_FormNr == paramFormNo && BelFormLineTypes.m_LfdNr <= lfdStart + i)
             {
                 Confirm("", "An der Einfügeposition " + InsertAfter + " ist nicht genügend Platz vorhanden.");
                 xRoot.RemoveChilds();
