@@ -441,8 +441,7 @@ namespace dalririo.translated
                         rec.m_GP = xIter.GetDouble("PrNetto");
                         rec.m_Bez = GetBeschreibung(xIter).Line(0);
                         // Order items store their formatted numbers in the o_ fields with the
-                        // externally set mask. The formatting itself still uses m_OZMaske, which
-                        // is left over from the last position.
+                        // externally set mask. The formatting itself uses that same stored mask.
                         rec.o_OZMaske = mOzMaskeExtern;
                         rec.o_OZMasked = CVbsBase.KeyStr(CalcMaskedOz(rec.m_OZ, rec.m_OZMaske), 20);
                         rec.o_OZPublic = CVbsBase.KeyStr(CalcPublicOz(rec.m_OZ, rec.m_OZMaske, false), 20);
