@@ -156,6 +156,26 @@ namespace craftsTests
     }
 
     [Fact]
+    public void GaebXml_OhneAwardInfo_ImportInNeuenBeleg()
+    {
+      TmpBelMain oBel = LV(" 8", "1");
+      List<string> aOrg = Baum(oBel, oBel.LVRoot());
+      string bsX83 = "";
+      m_Bsh.m_User[231] = Run => bsX83 = (string)((fm000231_code)Run.Module).Source_Page1001_C2004();
+      Assert.True(oBel.ExportGaebEx(null, 83, true));
+      // a file of another program whose award has no AwardInfo
+      XmlDocument oDoc = new XmlDocument();
+      oDoc.Load(bsX83);
+      XmlNode xAwardInfo = oDoc.GetElementsByTagName("AwardInfo")[0];
+      xAwardInfo.ParentNode.RemoveChild(xAwardInfo);
+      oDoc.Save(bsX83);
+
+      TmpBelMain oNeu = Laden(NeuerBeleg(" 8", "2"));
+      Assert.True(oNeu.ReplaceFromGaeb(bsX83));
+      Assert.Equal(aOrg, Baum(oNeu, oNeu.LVRoot()));
+    }
+
+    [Fact]
     public void Gaeb2000_AusDemGaebDialogUndZurueck()
     {
       TmpBelMain oBel = LV(" 8", "1");

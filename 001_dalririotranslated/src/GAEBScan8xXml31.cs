@@ -158,7 +158,8 @@ namespace dalririo.translated
             }
 
             /* AwardInfo: Submissionsdatum */
-            mBel.mVorlauf.m_SUBMISSION = GetDateVal(CStr(oAwardInfo.Get("OpenDate")));
+            if (!SYSTEM.IsEmpty(oAwardInfo))
+                mBel.mVorlauf.m_SUBMISSION = GetDateVal(CStr(oAwardInfo.Get("OpenDate")));
 
             /* GAEB-Scan: Feldtypen im Beleg-Datenmodell setzen */
             ScanLVInfo(oBoQInfo, oBoQ);
