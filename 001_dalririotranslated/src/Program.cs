@@ -1617,8 +1617,8 @@ public class GaebExportXml : craftsBase.Modules.CDalriRio, IGaebExportXml
                 nEP = base.SYSTEM.CastDouble(m_Beleg.CalcFieldX(rPos, "PosPreis", false)) / rPos.m_Menge;
             }
             // The price breakdown is used only when the position asks for it and the document has
-            // more than one price component.
-            if (rPos.m_EPAufgl && m_Beleg.mVorlaufEx.m_AnzEPAnt > 1 && (rPos.m_SatzArt == (int)craftsMgt.Database.SaetzeArten.satzNTe || rPos.m_SatzArt == (int)craftsMgt.Database.SaetzeArten.satzVB))
+            // more than one price component. A flat invoice (890) writes none (NoUPComps 0).
+            if (rPos.m_EPAufgl && m_Beleg.mVorlaufEx.m_AnzEPAnt > 1 && !m_Flat && (rPos.m_SatzArt == (int)craftsMgt.Database.SaetzeArten.satzNTe || rPos.m_SatzArt == (int)craftsMgt.Database.SaetzeArten.satzVB))
             {
                 bEPAufg = true;
                 nZeit = m_Beleg.CalcEFBZeitGaeb(rPos);
