@@ -302,6 +302,90 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Bietervergleich_ZweimalGespeichert_EinPreisJeBieter()
+    {
+      TmpBelMain oBel = LV(" 8", "1");
+      IBelPos rPos = oBel.GetFirstChild(oBel.GetFirstChild(oBel.GetFirstChild(oBel.LVRoot())));
+      m_Bsh.SetFs99OptString(5070, "A000");
+      Tender_vbs oTender = new Tender_vbs(m_Form);
+      Assert.True(oTender.OpenByBeleg(oBel, true));
+      Assert.True(oTender.ValidateField(rPos, "BtrEP_A", 24.0));
+      oTender.Save();
+      // the user corrects the price of the same bidder and saves again
+      Assert.True(oTender.ValidateField(rPos, "BtrEP_A", 23.0));
+      oTender.Save();
+
+      ITenderPrice rec = new CTenderPrice(m_Db.CreateRecord("TenderPrice"));
+      rec.CurrentKey = 1;
+      Assert.True(rec.FindFirst(CVbsBase.KeyStr("A001", 20) + CVbsBase.KeyStr(rPos.m_RefKey, 6), 26));
+      Assert.Equal(23.0, rec.m_UP, 2);
+      rec.GoNext();
+      Assert.False(rec.Recno != 0 && rec.m_PosRefKey == rPos.m_RefKey && rec.m_Tenderer == 1);
+    }
+
+    [Fact]
+    public void Bietervergleich_GaebPreiseAufGespeichertenBieter()
+    {
+      TmpBelMain oBel = LV(" 8", "1");
+      IBelPos rPos = oBel.GetFirstChild(oBel.GetFirstChild(oBel.GetFirstChild(oBel.LVRoot())));
+      m_Bsh.SetFs99OptString(5070, "A000");
+      Tender_vbs oTender = new Tender_vbs(m_Form);
+      Assert.True(oTender.OpenByBeleg(oBel, true));
+      Assert.True(oTender.ValidateField(rPos, "BtrEP_A", 24.0));
+      oTender.Save();
+
+      // the bidder's GAEB file, read into the import table, gives 21.00 for the position
+      IsaRecord rGaeb = m_Bsh.CreateRecord(m_Bsh.OpenTempTable(m_Bsh.Main.GetFoxPath() + "TMPGP8X.STR"));
+      ItmpGAEBImport recGaeb = new CtmpGAEBImport(rGaeb);
+      recGaeb.SeekTo(0);
+      recGaeb.m_Menge = 4;
+      recGaeb.m_EP = 21;
+      recGaeb.Insert();
+      Tender_vbs oWieder = new Tender_vbs(m_Form);
+      Assert.True(oWieder.OpenByBeleg(oBel, false));
+      oWieder.SetGaebPriceData(rPos, rGaeb, 1);
+      Assert.True(oWieder.NeedToSave());
+      oWieder.Save();
+
+      ITenderPrice rec = new CTenderPrice(m_Db.CreateRecord("TenderPrice"));
+      rec.CurrentKey = 1;
+      Assert.True(rec.FindFirst(CVbsBase.KeyStr("A001", 20) + CVbsBase.KeyStr(rPos.m_RefKey, 6), 26));
+      Assert.Equal(21.0, rec.m_UP, 2);
+    }
+
+    [Fact]
+    public void Bietervergleich_PreisdetailMitArtikelJe100()
+    {
+      // an article bought at 250.00 per 100 pieces
+      CStammpositionen recArt = m_Db.Stammpositionen();
+      recArt.SeekTo(0);
+      recArt.m_Lkz = "01";
+      recArt.m_Artnr = "4711";
+      recArt.m_Bez1 = "Schraube";
+      recArt.m_Ekmat = 250;
+      recArt.m_Gebinde = 1;
+      recArt.m_Pe = 3;
+      recArt.Insert();
+
+      TmpBelMain oBel = LV(" 8", "1");
+      IBelPos rPos = oBel.GetFirstChild(oBel.GetFirstChild(oBel.GetFirstChild(oBel.LVRoot())));
+      m_Bsh.SetFs99OptString(5070, "A000");
+      Tender_vbs oTender = new Tender_vbs(m_Form);
+      Assert.True(oTender.OpenByBeleg(oBel, true));
+      // the bidder prices page: a detail line of bidder 1 with 40 pieces of the article
+      IsaRecord rDetail = m_Bsh.CreateRecord("TempTenderPriceDetail");
+      rDetail.SeekTo(((IsaRecord)oTender.AddPriceDetail(rPos, 1)).Recno);
+      Assert.Equal(2, oTender.ValidatePriceDetailField(rPos, rDetail, "RequQty", 40.0));
+      Assert.Equal(1, oTender.ValidatePriceDetailField(rPos, rDetail, "Lkz", "01"));
+      Assert.Equal(2, oTender.ValidatePriceDetailField(rPos, rDetail, "Artnr", "4711"));
+
+      ITenderPriceDetail recDetail = new CTenderPriceDetail(rDetail);
+      Assert.Equal(100.0, recDetail.m_PriceUnit, 3);
+      Assert.Equal(250.0, recDetail.m_Price, 2);
+      Assert.Equal(100.0, recDetail.m_RequAmount, 2);
+    }
+
+    [Fact]
     public void XRechnung_EinerRechnung()
     {
       // customer K1 with a salutation: the document's address takes it from the master record

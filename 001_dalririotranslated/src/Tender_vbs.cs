@@ -441,6 +441,8 @@ namespace dalririo.translated
                         recTenderPrice.CopyBufferFrom(this.recTenderPrice);
                         recTenderPrice.o_Vkz = 0;
                         recTenderPrice.Insert();
+                        this.recTenderPrice.o_Vkz = 0;
+                        this.recTenderPrice.Update();
                         break;
 
                     case 3:
@@ -485,6 +487,8 @@ namespace dalririo.translated
                         recTenderPriceDetail.CopyBufferFrom(this.recTenderPriceDetail);
                         recTenderPriceDetail.o_Vkz = 0;
                         recTenderPriceDetail.Insert();
+                        this.recTenderPriceDetail.o_Vkz = 0;
+                        this.recTenderPriceDetail.Update();
                         break;
 
                     case 3:
@@ -1419,7 +1423,13 @@ namespace dalririo.translated
                 recPosPrice.o_UP = rGaebPrice.m_EP;
                 recPosPrice.o_DscntPcnt = rGaebPrice.m_RabVH;
                 recPosPrice.o_IT = 0d;
+                if (recPosPrice.m_Vkz != 2)
+                {
+                    recPosPrice.o_Vkz = 1;
+                } // of if
                 recPosPrice.Update();
+
+                bModified = true;
             }
         }
 
@@ -1781,7 +1791,7 @@ namespace dalririo.translated
 
                             calc.AssignData(recStamm);
                             recDetail.o_PriceUnit = calc.CalcEinheit();
-                            recDetail.o_Price = calc.CalcEkAsZubehoer() + recDetail.m_PriceUnit;
+                            recDetail.o_Price = calc.CalcEkAsZubehoer() * recDetail.m_PriceUnit;
                         }
 
                         nResult = 2;
