@@ -708,9 +708,9 @@ namespace dalririo.translated
 			--WaitCount;
 			if (bAsk4FileName)
 			{
-				// The return value is discarded, so cPdfFile keeps the proposed name and the empty
-				// check below only catches an empty proposal.
-				this.AskSaveFileNameWithCheck(cPdfFile, "pdf");
+				// The chosen name replaces the proposed one; an empty result means the user
+				// cancelled.
+				cPdfFile = this.AskSaveFileNameWithCheck(cPdfFile, "pdf");
 				if (cPdfFile == "")
 				{
 					return "";
