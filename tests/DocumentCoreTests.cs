@@ -139,6 +139,23 @@ namespace craftsTests
       Assert.Equal(0, oNeu.GetNextSibling(rGeladen).m_SatzArt);
     }
 
+    // Unique references switched on for project P1 (form 71 keeps the setting per project): the
+    // reference keys of a document continue the project's counter.
+    [Fact]
+    public void Beleg_EindeutigeReferenzenDesProjekts()
+    {
+      CStatusfelder recStatus = m_Db.Statusfelder();
+      recStatus.SeekTo(0);
+      recStatus.m_StatId = "UNIQUEREFS";
+      recStatus.m_PrjNr = "P1";
+      recStatus.m_StText = "000500";
+      recStatus.m_StWertI = 1;
+      recStatus.Insert();
+      TmpBelMain oBel = Laden(NeuerBeleg("9"));
+      IBelPos rPos = Aufbauen(oBel);
+      Assert.True(string.CompareOrdinal(rPos.m_RefKey, "000500") > 0);
+    }
+
     // Print layout 1: pages of nPageLen lines; two header lines, one footer line, and one line
     // for each of the types given (on first and following pages).
     void Formular(int nPageLen, params string[] arTypen)

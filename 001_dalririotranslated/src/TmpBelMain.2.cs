@@ -172,8 +172,9 @@ namespace dalririo.translated
             TestHasBelKalkGruppen();
 
             ((IsaRecord)recStatus).CurrentKey = 1;
-            ((IsaRecord)recStatus).FindFirst("UNIQUEREFS" + mBelegKey, 18);
-            mUniqueRefs = (recStatus.m_StWertI != 0) ? true : false;
+            // The setting is kept per project (form 71): 18 characters are the status id and the
+            // project number.
+            mUniqueRefs = (((IsaRecord)recStatus).FindFirst("UNIQUEREFS" + mBelegKey, 18) && recStatus.m_StWertI != 0) ? true : false;
 
             CalcPosEbene();
             AdressenTesten();
