@@ -156,6 +156,29 @@ namespace craftsTests
       Assert.True(string.CompareOrdinal(rPos.m_RefKey, "000500") > 0);
     }
 
+    // An order from a document with two titles of one position each: the order lines are numbered
+    // 1 and 2.
+    [Fact]
+    public void Bestellung_ZweiTitel_PositionsnummernFortlaufend()
+    {
+      TmpBelMain oBel = Laden(NeuerBeleg("11"));
+      Aufbauen(oBel);
+      IBelPos rTitel2 = oBel.CreateChildTitel(oBel.LVRoot());
+      oBel.CreateChildPosition(rTitel2);
+      IBestellungen recKopf = new CBestellungen(m_Db.CreateRecord("Bestellungen"));
+      recKopf.SeekTo(0);
+      recKopf.o_NRHW = "B1";
+      recKopf.Insert();
+      oBel.VA2Bestellung_Verdichten(recKopf, new CVbsBelegVAStruct(m_Bsh));
+
+      List<string> ar = new List<string>();
+      CBestellpositionen rec = m_Db.Bestellpositionen();
+      rec.CurrentKey = 0;
+      for (rec.FindFirst(CVbsBase.KeyStr("B1", 15), 15); rec.Recno > 0 && rec.m_NRHW == "B1"; rec.GoNext())
+        ar.Add(rec.m_POSNRHW.Trim());
+      Assert.Equal(new[] { "1", "2" }, ar.ToArray());
+    }
+
     // Print layout 1: pages of nPageLen lines; two header lines, one footer line, and one line
     // for each of the types given (on first and following pages).
     void Formular(int nPageLen, params string[] arTypen)

@@ -16,8 +16,11 @@ namespace dalririo.translated
 	/// </summary>
 	public partial class TmpBelMain : CDalriRio, ITmpBelMain
 	{
+        private int m_nTreeVerdichtenPosNr;
+
         private void private_TreeVerdichten_Best(IBestellungen Kopf, dynamic VAStruct, IBestellpositionen pDst, IBelPos pParent, int nPosNr, int nLfdNrFirst, int nLfdNrLast)
         {
+            m_nTreeVerdichtenPosNr = nPosNr;
             string nStr = "";
             string nArtNr = "";
             string strPosText = "";
@@ -162,6 +165,7 @@ namespace dalririo.translated
 
 
                             nPosNr += 1;
+                            m_nTreeVerdichtenPosNr = nPosNr;
                         }
 
                         // Fremde, stornierte und alternative Positionen müssen ausgeklammert werden ....
@@ -184,6 +188,8 @@ namespace dalririo.translated
                 // unmarked positions skips this call, so with m_bMarkedOnly set a whole unmarked
                 // subtree is left out.
                 TreeVerdichten_Best(Kopf, VAStruct, pDst, pPos, nPosNr, nLfdNrFirst, nLfdNrLast);
+                nPosNr = m_nTreeVerdichtenPosNr;
+                m_nTreeVerdichtenPosNr = nPosNr;
             }
         }
     }
