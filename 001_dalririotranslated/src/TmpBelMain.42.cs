@@ -285,8 +285,8 @@ namespace dalririo.translated
                         recLager.o_BelNr = recTemp.m_BelNr;
                         recLager.o_PosRefKey = recTemp.m_RefKey;
                         // The value is quantity times price per pack. For example, 4 × 50 / 100 =
-                        // 2.
-                        recLager.o_Wert = recLager.m_MENGE * recLager.m_EKPREIS / recLager.m_GEBINDE;
+                        // 2. A basis of 0 treats the price as per unit.
+                        recLager.o_Wert = recLager.m_GEBINDE != 0d ? recLager.m_MENGE * recLager.m_EKPREIS / recLager.m_GEBINDE : recLager.m_MENGE * recLager.m_EKPREIS;
                         recLager.o_ZuBuchen = true;
                         recLager.o_UrsprMenge = CalcAbsolutMenge(recTemp);
                         recLager.o_Bemerkung = "Pos. " + recTemp.m_PosNr;
@@ -803,9 +803,9 @@ namespace dalririo.translated
             // The sequence number is kept on the shared record, so numbering goes on across the
             // recursion.
             recPos.o_LfdNr = recPos.m_LfdNr + 1;
-            // The prefix field gets the full article number, while the article field gets only the
-            // last 18 characters.
-            recPos.o_Lkz = recAm00.m_ArtNr;
+            // The prefix field gets the first 2 characters of the article number, while the article
+            // field gets only the last 18 characters.
+            recPos.o_Lkz = CVbsBase.RTrim(CVbsBase.KeyStr(recAm00.m_ArtNr, 2));
             recPos.o_ArtNr = CVbsBase.RTrim(CVbsBase.Right(CVbsBase.KeyStr(recAm00.m_ArtNr, 20), 18));
             recPos.o_Bez1 = recAm00.m_Ktxt1;
             recPos.o_Bez2 = recAm00.m_Ktxt2;
