@@ -351,6 +351,22 @@ namespace craftsTests
       Assert.Equal(0, oNeu.GetNextSibling(rPos).m_SatzArt);
     }
 
+    // A line of an IDS basket whose raw-material share has no base value: the line takes its net
+    // price without a surcharge (10 units at 10.00, net 90.00, so 10 % discount).
+    [Fact]
+    public void Ids_RohstoffanteilOhneBasiswert_RabattAusNettopreis()
+    {
+      TmpBelMain oBel = Laden(NeuerBeleg("13"));
+      IBelPos rPos = Aufbauen(oBel);
+      saXmlHtmlParser.Xml.CsaXmlItem xKorb = new saXmlHtmlParser.Xml.CsaXmlItem();
+      Assert.True(xKorb.Load("<Korb><Order><OrderItem><ArtNo>4711</ArtNo><Qty>10</Qty><OfferPrice>10</OfferPrice>"
+        + "<NetPrice>90</NetPrice><PriceBasis>1</PriceBasis><Rohstoffanteil><Rohstoff>CU</Rohstoff><Gewichtsanteilswert>2"
+        + "</Gewichtsanteilswert><Basisnotierung>700</Basisnotierung><NotierungAktuell>800</NotierungAktuell></Rohstoffanteil>"
+        + "</OrderItem></Order></Korb>", saXmlHtmlParser.Xml.XmlStorageType.Text));
+      IBelPos rNeu = oBel.InsPosFromIDS(rPos, xKorb, null);
+      Assert.Equal(10.0, rNeu.m_Rab1, 2);
+    }
+
     [Fact]
     public void Historie_VolleHistorie_BehaeltAchtAutomatischeEintraege()
     {

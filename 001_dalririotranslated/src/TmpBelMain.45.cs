@@ -478,7 +478,10 @@ namespace dalririo.translated
                     // (today's quote − base quote). Example: 10/1 × (2/100) × (800 − 700) = 20.00
                     // is deducted from the net total. A quote below the base raises the net
                     // instead.
-                    nPreisN = nPreisN - SYSTEM.RoundKfm(nMenge / nNeBasis * (nNePreis / nNeBasisNr) * (nNeTagesPreis - nNeBasisPreis), 2);
+                    if (nNeBasisNr != 0)
+                    {
+                        nPreisN = nPreisN - SYSTEM.RoundKfm(nMenge / nNeBasis * (nNePreis / nNeBasisNr) * (nNeTagesPreis - nNeBasisPreis), 2);
+                    }
 
                     mRecNe.o_Gewicht = nNePreis;
                     mRecNe.o_Gebinde = nNeBasis;
