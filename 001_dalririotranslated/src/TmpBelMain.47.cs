@@ -411,7 +411,7 @@ namespace dalririo.translated
 			IBelPos iHere = GetRootPos();
 			// This walks back from the root over all earlier siblings to reach the first top-level
 			// item. If the root is missing, it starts from null.
-			for (; !SYSTEM.IsEmpty(GetPrevSibling(iHere)); iHere = GetPrevSibling(iHere))
+			for (; !SYSTEM.IsEmpty(iHere) && !SYSTEM.IsEmpty(GetPrevSibling(iHere)); iHere = GetPrevSibling(iHere))
 			{
 			}
 			result = iHere;
