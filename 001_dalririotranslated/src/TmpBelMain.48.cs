@@ -186,9 +186,11 @@ namespace dalririo.translated
         public string GetInvoiceMailAddress()
         {
             recStatus.CurrentKey = 0;
-            // Looks up the status entry "EMAIL-RNG" for the customer number. A miss is not
-            // checked, so the value returned is whatever m_StText holds after the failed search.
-            recStatus.FindFirst(CVbsBase.KeyStr(mVorlauf.m_KDNR, 23) + CVbsBase.KeyStr("EMAIL-RNG", 10), 33);
+            // Looks up the status entry "EMAIL-RNG" for the customer number. A miss returns an
+            // empty string.
+            if (recStatus.FindFirst(CVbsBase.KeyStr(mVorlauf.m_KDNR, 23) + CVbsBase.KeyStr("EMAIL-RNG", 10), 33) == false) {
+                return "";
+            }
             return recStatus.m_StText;
         }
 
@@ -506,10 +508,10 @@ namespace dalririo.translated
                     }
 
                 default: {
-                        // The conversion result only gates the load; the load itself still reads
-                        // cName.
-                        if (!string.IsNullOrEmpty(gaebFile.KonvertToTempGAEB2K(cName))) {
-                            if (xmlScanned.Load(cName, XmlStorageType.File)) {
+                        // The converted temporary file is loaded in place of cName.
+                        string cTempGaeb = gaebFile.KonvertToTempGAEB2K(cName);
+                        if (!string.IsNullOrEmpty(cTempGaeb)) {
+                            if (xmlScanned.Load(cTempGaeb, XmlStorageType.File)) {
                                 gaebLVScanner = new GAEBScan8x(FormModule);
                                 gaebPhase = GetGaebDatenPhase(xmlScanned);
                             }
