@@ -1327,15 +1327,18 @@ namespace dalririo.translated
 
         /// <summary>
         /// Looks up a text of the document's "our sign" entry; the 18-character key is "SYS", the
-        /// property name, "4" and the sign code. If no record matches, the text of whatever record
-        /// the cursor sits on is returned.
+        /// property name, "4" and the sign code. If no record matches, an empty string is
+        /// returned.
         /// </summary>
         public string GetUZProperty(string cPropName)
         {
             // The search key index must be reset before FindFirst, since the shared record may
             // have been left on another key.
             recZTxt.CurrentKey = 0;
-            recZTxt.FindFirst(CVbsBase.KeyStr("SYS" + cPropName + "4" + mVorlauf.m_UNSERZEI, 18), 18);
+            if (!recZTxt.FindFirst(CVbsBase.KeyStr("SYS" + cPropName + "4" + mVorlauf.m_UNSERZEI, 18), 18))
+            {
+                return "";
+            }
             return recZTxt.m_Text42;
         }
 
