@@ -156,6 +156,19 @@ namespace craftsTests
       Assert.True(string.CompareOrdinal(rPos.m_RefKey, "000500") > 0);
     }
 
+    // An amount discount of 10.00 on the position: the net price typed in (98.00) stays, the gross
+    // price is the net plus the discount.
+    [Fact]
+    public void Beleg_NettopreisMitBetragsrabatt()
+    {
+      TmpBelMain oBel = Laden(NeuerBeleg("10"));
+      IBelPos rPos = Aufbauen(oBel);
+      Assert.True(oBel.OnFieldValidate(rPos, "RabattDM", 10.0));
+      Assert.True(oBel.OnFieldValidate(rPos, "PosPreis", 98.0));
+      Assert.Equal(108.0, oBel.CalcFieldD(rPos, "PosGP"), 2);
+      Assert.Equal(98.0, oBel.CalcFieldD(rPos, "PosPreis"), 2);
+    }
+
     // An order from a document with two titles of one position each: the order lines are numbered
     // 1 and 2.
     [Fact]

@@ -894,12 +894,12 @@ namespace dalririo.translated
 				{
 					// The discount is added back. For example, a net price of 90 at 10 percent
 					// gives 100. Otherwise the amount discount is added on. Note that the
-					// subtraction used here leaves the discount sign as stored.
+					// addition used here leaves the discount sign as stored.
 					vNeuWert = SYSTEM.Round(SYSTEM.CastDouble(mNewText) / (1.0 - rData.m_RabattVH / 100.0), 2);
 				}
 				else
 				{
-					vNeuWert = SYSTEM.Round(SYSTEM.CastDouble(mNewText) - rData.m_RabattDM, 2);
+					vNeuWert = SYSTEM.Round(SYSTEM.CastDouble(mNewText) + rData.m_RabattDM, 2);
 				}
 
 				OnFieldValidate(rData, "PosGP", vNeuWert);
