@@ -38,12 +38,16 @@ namespace craftsTests
     class JaBsh : TestBsh
     {
       public JaBsh(IsaDb22Env db, string bsWork) : base(db, bsWork) { }
+      public readonly List<string> m_Meldungen = new List<string>();
       public override void RunModalPage(CVbsFormModule ParentForm, int FormNumber, object Parameters)
       {
         base.RunModalPage(ParentForm, FormNumber, Parameters);
         CVbsConfirmParameters Confirm = Parameters as CVbsConfirmParameters;
         if (Confirm != null)
+        {
+          m_Meldungen.Add(Confirm.m_Message);
           Confirm.m_Result = "Yes";
+        }
       }
     }
 
@@ -307,6 +311,26 @@ namespace craftsTests
       oBel.InitMwstSplit(true, true, "");
       oBel.AllesNeuSummieren();
       Assert.Contains("Mehrwertsteuer||7|%|24,00|1,68||19|%|108,00|20,52|Gesamtbetrag|154,20", Druck(oBel, "split.spl"));
+    }
+
+    // A position at VAT code 2, which starts only after the document date: the user is told, and the
+    // code's entry is not taken from code 1.
+    [Fact]
+    public void MwstKz_NochNichtGueltig_KeinFremderSchluessel()
+    {
+      MwstKz("001", "", "S", 19);
+      CMwstKennzeichen rec002 = MwstKz("002", "", "AA", 7);
+      rec002.m_AbYMD = "20300101";
+      rec002.Update();
+      TmpBelMain oBel = Laden(NeuerBeleg("12"));
+      IBelPos rPos = Aufbauen(oBel);
+      Assert.True(oBel.OnFieldValidate(rPos, "KzMwst", "2"));
+      oBel.mVorlaufEx.o_ProgVers = 5230;
+      oBel.mVorlaufEx.o_RWegRoot = 2;
+      oBel.UpdateVorlaufEx();
+      oBel.InitMwstSplit(true, true, "");
+      oBel.AllesNeuSummieren();
+      Assert.Contains("Kein Mehrwertsteuerkennzeichen für KzMwst=002 und BuchGrp= definiert.", ((JaBsh)m_Bsh).m_Meldungen);
     }
 
     [Fact]

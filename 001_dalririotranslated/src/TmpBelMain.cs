@@ -338,7 +338,7 @@ namespace dalririo.translated
             recLuBelegMwstKennzeichen = Create_BelegMwstKennzeichen(bTempTables);
             IBelPos recMwst;
             IBelPos mRootRecord = GetRootPos();
-            if (!SYSTEM.IsEmpty(mRootRecord))
+            if (!SYSTEM.IsEmpty(mRootRecord) && mRootRecord.m_BuchGrp != "")
                 g_DefBuchGrp = mRootRecord.m_BuchGrp;
             else
                 g_DefBuchGrp = bsDefBuchGrp;
@@ -399,8 +399,8 @@ namespace dalririo.translated
             string cMssg = "";
             rcMwst = Create_MwstKennzeichen();
             ((IsaRecord)rcMwst).CurrentKey = 0;
-            ((IsaRecord)rcMwst).FindLast(KzMwst + KeyStr(BuchGrp, 10), 13);
-            while (((IsaRecord)rcMwst).Recno != 0)
+            ((IsaRecord)rcMwst).FindLast(KeyStr(KzMwst, 3) + KeyStr(BuchGrp, 10), 13);
+            while (((IsaRecord)rcMwst).Recno != 0 && KeyStr(rcMwst.m_KzMwst, 3) + KeyStr(rcMwst.m_BuchGrp, 10) == KeyStr(KzMwst, 3) + KeyStr(BuchGrp, 10))
             {
                 if (StringCompare(rcMwst.m_AbYMD, mVorlauf.m_JAHR + mVorlauf.m_MONAT + mVorlauf.m_TAG) <= 0)
                 {
