@@ -322,6 +322,29 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Form1123_GaebOrder_KeepsTheNetLineTotals()
+    {
+      AddUser("Gaeb");
+      AddTeil("4711", "Rohr", 10);
+      FormRun Run = NeueBestellung();
+      Run.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1002\"}");
+      NeuePosition(Run, "014711", "5");
+      Run.Send(Validate("SubForm_C2005", "12"));
+      CBestellpositionen rec = m_Db.Bestellpositionen();
+      Assert.True(rec.FindFirst("1".PadRight(15), 15));
+      Assert.Equal(60, rec.m_NETTO);        // 12.00 x 5
+      m_Bsh.m_MenuChoices.Enqueue(204);     // GAEB order (DP 96)
+      string bsDatei = Path.Combine(m_bsRoot, "work", "bestellung.d96");
+      m_Bsh.m_Files.Enqueue(bsDatei);
+      Run.Send(Post("OnCmdExport"));
+      Run.Close();
+      Assert.Contains("Summe Netto 60,00", File.ReadAllText(bsDatei));
+
+      Assert.True(rec.FindFirst("1".PadRight(15), 15));
+      Assert.Equal(60, rec.m_NETTO);
+    }
+
+    [Fact]
     public void Form1123_ArticleNumberTypedInTheGrid_FillsThePosition()
     {
       AddUser();
@@ -363,6 +386,56 @@ namespace craftsTests
       Assert.Equal("014711 5", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
       rec.GoNext();
       Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
+    }
+
+    [Fact]
+    public void Form1123_IdsBasketIntoACallOff_ItemLeftOutGetsNoQuantity()
+    {
+      AddUser();
+      AddTeil("4711", "Rohr", 10);
+      AddTeil("4712", "Muffe", 2);
+      FormRun Run = NeueBestellung();
+      object Params = m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1];
+      NeuePosition(Run, "014711", "5");
+      NeuePosition(Run, "014712", "10");
+      Run.Close();
+      // call-off 1 of the order takes 2 pipes and 4 sleeves
+      CBestellAbruf recAbruf = m_Db.BestellAbruf();
+      recAbruf.SeekTo(0);
+      recAbruf.m_NRHW = "1";
+      recAbruf.m_LfdNr = 1;
+      recAbruf.Insert();
+      CBestellAbrufMengen recMenge = m_Db.BestellAbrufMengen();
+      CBestellpositionen recPos = m_Db.Bestellpositionen();
+      recPos.FindFirst("1".PadRight(15), 15);
+      foreach (double nMenge in new[] { 2.0, 4.0 })
+      {
+        recMenge.SeekTo(0);
+        recMenge.m_NRHW = "1";
+        recMenge.m_LfdNr = 1;
+        recMenge.m_POSNRHW = recPos.m_POSNRHW;
+        recMenge.m_MENGE = nMenge;
+        recMenge.Insert();
+        recPos.GoNext();
+      }
+
+      // the basket of the call-off comes back from the shop without the sleeves
+      Run = new FormRun(m_Bsh, 1123, Params);
+      string bsKorb = Path.Combine(m_bsRoot, "work", "warenkorb.xml");
+      m_Bsh.m_MenuChoices.Enqueue(104);     // IDS basket (file)
+      m_Bsh.m_Files.Enqueue(bsKorb);
+      Run.Send(Post("OnCmdExport"));
+      string bsText = File.ReadAllText(bsKorb);
+      int nSchnitt = bsText.LastIndexOf("<OrderItem>");
+      File.WriteAllText(bsKorb, bsText.Remove(nSchnitt, bsText.IndexOf("</Order>") - nSchnitt));
+      m_Bsh.m_Files.Enqueue(bsKorb);
+      Run.Send(Post("OnCmdImport"));
+      Run.Close();
+
+      Assert.True(recMenge.FindFirst("1".PadRight(15) + "       1", 23));
+      Assert.Equal(2, recMenge.m_MENGE);
+      recMenge.GoNext();
+      Assert.Equal(0, recMenge.m_MENGE);
     }
 
     // a line of journal 1107: kind, supplier, article, quantity (and a receipt's price)

@@ -655,8 +655,7 @@ namespace dalririo.translated
 
                         // The total uses the call-off quantity, whereas the stored NETTO below
                         // uses the position's own quantity.
-                        dNetto = this.SYSTEM.Round(dNetto * dPEi / dFaktor, 2);
-                        dSum = this.SYSTEM.Round(dSum + dNetto, 2);
+                        dSum = this.SYSTEM.Round(dSum + this.SYSTEM.Round(dNetto * dPEi / dFaktor, 2), 2);
 
                         dNetto = this.SYSTEM.Round(dNetto * recPos.m_MENGE / dFaktor, 2);
 
@@ -1743,6 +1742,7 @@ namespace dalririo.translated
                 while (recMenge.Recno != 0 && (recMenge.m_NRHW == Vorlauf.m_NRHW) && (recMenge.m_LfdNr == nAbrufNr))
                 {
                     recMenge.o_MENGE = 0;
+                    recMenge.Update();
                     recMenge.GoNext();
                 }
             }
