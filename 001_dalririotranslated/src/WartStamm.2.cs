@@ -599,9 +599,9 @@ namespace dalririo.translated
                 recTodo.GoNext();
             }
             // The sum is turned into half-units of 30, and a remainder bumps the quotient by one
-            // before halving. Because this is double division, 90 gives 90/30/2 = 1.5, while 45
-            // gives (1.5 + 1)/2 = 1.25.
-            if (mZeit2 % 30 != 0) { mZeit1 = (mZeit2 / 30 + 1) / 2; }
+            // before halving. The quotient is floored first, so 90 gives 90/30/2 = 1.5, while 45
+            // gives (1 + 1)/2 = 1.
+            if (mZeit2 % 30 != 0) { mZeit1 = (Math.Floor(mZeit2 / 30) + 1) / 2; }
             else { mZeit1 = (mZeit2 / 30) / 2; }
             return mZeit1;
         }
