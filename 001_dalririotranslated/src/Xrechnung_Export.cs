@@ -202,9 +202,9 @@ public class Xrechnung_Export : CDalriRio, IXrechnung_Export
             // For kind 0 with extra documents, "*" replaces the list, so the disclaimer refers to
             // attachments in general. A list left over from an earlier export is never used for
             // kind 0.
-            if ((rec.m_AddDocs) && (SYSTEM.CastLong(rec.m_Kind) == 0))
+            if (SYSTEM.CastLong(rec.m_Kind) == 0)
             {
-                this.bsAttachmentList = "*";
+                this.bsAttachmentList = (rec.m_AddDocs) ? "*" : "";
             }
 
             oBeleg.SetDisclaimer(oBeleg.GetDisclaimerText(true, this.bsAttachmentList));
