@@ -425,6 +425,17 @@ namespace dalririo.translated
 			m_Ktr = rec.m_Ktr;
 			m_Betrag = nBetrag;
 			m_Text = rec.m_BuText;
+			if (!rec.m_Joined)
+			{
+				m_BelArt = rec.m_BelArt;
+				m_BelNr = rec.m_BelNr;
+				if (rec.m_Typ == "P")
+				{
+					m_FaelligTage = rec.m_Faellig;
+					m_SkontoTage = rec.m_SkoFrist;
+					m_SkontoSatz = SYSTEM.CastDouble(rec.m_SkoSatz);
+				}
+			}
 			if (!(rec.m_Typ == "P"))
 			{
 				return;
