@@ -70,12 +70,12 @@ namespace dalririo.translated
 	{
 			// Toggling line items resets all dependent quantity flags, so turning it back on
 			// always starts with quantities taken over, the zero filter off and remainder
-			// calculation on.
+			// calculation on unless condensing.
 			Param.m_ExtData.m_bPositionen = !Param.m_ExtData.m_bPositionen;
 		if (Param.m_ExtData.m_bPositionen){
 			Param.m_ExtData.m_bMengen = true;
 			Param.m_ExtData.m_bNotNull = false;
-			Param.m_ExtData.m_bRestBerechnen = true;
+			Param.m_ExtData.m_bRestBerechnen = !Param.m_ExtData.m_bVerdichten;
 		}
 		else{
 			Param.m_ExtData.m_bMengen = false;
