@@ -298,7 +298,7 @@ namespace dalririo.translated {
             if ((GetFS_Bool(5302) == false)) {
                 FORM.SubForm.ShowItem(1005, false, false);
                 FORM.SubForm.ShowItem(2016, false, false);
-                FORM.SubForm.ShowItem(2017, false, false);
+                FORM.SubForm.ShowItem(2017, true, false);
             }
             UpdateSubform();
         }
