@@ -103,6 +103,7 @@ namespace dalririo.translated
             FORM.PrintEnabled = false;
             if (FORM.SetupGrid())
             {
+                mRecSearch = Data.CreateNewInstance();
                 // The grid always opens on key 0. A record number of 0 or less goes to the top.
                 DATA.CurrentKey = 0;
                 if (iniRecno > 0)
