@@ -196,10 +196,13 @@ namespace dalririo.translated
                     }
                     break;
                 case 2003:
-                    Data.m_ColumnType = SelectGridFieldType(FORM, Data.m_ColumnType);
-                    // The chosen type is written at once, because the menu bypasses grid input
-                    // validation.
-                    DATA.Update();
+                    if ((SYSTEM.CastLong(m_Scope) >= 2) || BSH.Main.TestRight("Provider"))
+                    {
+                        Data.m_ColumnType = SelectGridFieldType(FORM, Data.m_ColumnType);
+                        // The chosen type is written at once, because the menu bypasses grid input
+                        // validation.
+                        DATA.Update();
+                    }
                     break;
             }
         }
@@ -330,7 +333,7 @@ namespace dalririo.translated
             bsExec = "";
             // Menu ids are 1000 + type number, which keeps them apart from 100 (Cancel). Only
             // types with a name are offered.
-            for (i = 0; i <= 40; i++)
+            for (i = 0; i <= 41; i++)
             {
                 bsToken = GetGridFieldType(i, false);
                 if (bsToken != "")
@@ -362,7 +365,7 @@ namespace dalririo.translated
             // The input matches case-insensitively as a prefix of a type name, and the lowest type
             // number wins. "D" therefore gives Decimal, not Date. Empty input matches type 0
             // ("Text"). With no match the old type stays.
-            for (i = 0; i <= 40; i++)
+            for (i = 0; i <= 41; i++)
             {
                 bsToken = GetGridFieldType(i, false);
                 if (Len(paramInput) <= Len(bsToken))
