@@ -145,8 +145,8 @@ namespace dalririo.translated
             {
                 bool result = false;
 
-                // Unlike the grid's insert, deleting is allowed here after the user confirms.
-                result = AskDelete("");
+                // Like the grid's insert, deleting is not allowed here; the screen only serves to select.
+                result = false;
 
                 return result;
             }
