@@ -158,6 +158,7 @@ namespace dalririo.translated {
 				mDestType = " 0";
 				mInsertType = mDestType;
 			}
+			bAlleAdressen = ((mDestType == " 0") && GetPrivate_Bool("Dlg52_AlleAnzeigen"));
 			// Each kind picks its own grid, toolbar and key filter. Only the default branch opens
 			// temp tables, and each enabling flag tells OnExit which of them to close.
 			switch (mDestType) {
