@@ -73,7 +73,7 @@ namespace dalririo.translated
 	FORM.PageTitles = "";
 	
 	oInit = new BelegInit(this);
-	CQfwHelper.CreateInstance(BSH, "Belege");
+	oQfwHelper = CQfwHelper.CreateInstance(BSH, "Belege");
 }
 
 private fm000058_code ThisObject()
