@@ -295,7 +295,7 @@ namespace dalririo.translated
             {
                 return false;
             }
-            strSuchen = LTrim(TextInput("neue Paketnummer", "", 17));
+            strSuchen = UCase(LTrim(TextInput("neue Paketnummer", "", 17)));
             if (strSuchen == "")
             {
                 return false;
