@@ -458,7 +458,7 @@ namespace dalririo.translated
                 case 2003:
                     // Uses the x_ fields of Data instead of m_ so the lookup follows the row being
                     // drawn; the first text line of variant "11" fills column 2003, and if nothing
-                    // is found the value left in lookupZeile is shown.
+                    // is found the column stays empty.
                     lookupZeile.FindFirst("11" + KeyStr(Data.x_Lkz, 2) + KeyStr(Data.x_Nr, 18), 22);
                     bsRet = lookupZeile.m_Daten;
                     break;
