@@ -469,6 +469,7 @@ namespace dalririo.translated
                 DATA.SeekTo(R.Recno);
                 Toolbar.UpdateControls();
                 Toolbar.SetControlText(2002, "Alle");
+                result = true;
             };
             return result;
         }

@@ -213,6 +213,7 @@ namespace dalririo.translated
                 DATA.SeekTo(rec.Recno);
                 Toolbar.UpdateControls();
                 Toolbar.SetControlText(2002, "Alle");
+                result = true;
             }
             
             return result;
