@@ -183,6 +183,16 @@ namespace craftsTests
       Assert.Equal(new[] { "Werkstatt", "NAME" }, new[] { recKst.m_NAME.Trim(), recKst.FieldName(4) });
     }
 
+    // Form 104, page 1001: the home currency typed into its field is the option 7008
+    [Fact]
+    public void Form104_HomeCurrencyTyped_StoredInItsOption()
+    {
+      Open(104, null);
+      Page("{\"msg\":\"onTabClick\",\"pageName\":\"Page1001\"}");
+      Page("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"text\":\"CHF\"}");
+      Assert.Equal("CHF", m_Bsh.GetFs99OptString(7008));
+    }
+
     // Form 47 (grid layouts): this computer's layout of form 72's list is filled from the program default (seed rows), and a
     // column of form 47's grid writes the layout field of its number.
     [Fact]

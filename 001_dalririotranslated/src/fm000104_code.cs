@@ -477,7 +477,7 @@ namespace dalririo.translated
         {
             int i = 0;
             i = 2001;
-            FORM.SubForm.GetControlData(i);
+            this.BSH.SetFs99OptString(7008, Modules.CVbsBase.CStr(FORM.SubForm.GetControlData(i)));
             // Currency and VAT changes set bRestart. The reverse-charge fields below do not.
             bRestart = true;
         }
