@@ -128,6 +128,21 @@ namespace craftsTests
       Run.Close();
     }
 
+    // the XML copy of dialog 231 saved over its own source file, replacing it confirmed: the file stays as it was
+    [Fact]
+    public void Gaeb231_XmlCopyOntoItsSource_FileKept()
+    {
+      string bsFile = Path.Combine(m_bsRoot, "work", "lv.x83");
+      string bsXml = "<GAEB xmlns=\"http://www.gaeb.de/GAEB_DA_XML/200407\"><GAEBInfo><Version>3.2</Version></GAEBInfo><Award><DP>83</DP></Award></GAEB>";
+      File.WriteAllText(bsFile, bsXml);
+      FormRun Run = new FormRun(m_Bsh, 231, new CVbsGaebSaveParameters { m_SrcFile = bsFile, m_Name = "LV" });
+      m_Bsh.m_Files.Enqueue(bsFile);
+      ((dalririo.translated.fm000231_code)Run.Module).OnClick_Page1001_C2005();
+      Run.Close();
+      Assert.Equal(bsXml, File.ReadAllText(bsFile));
+      Assert.DoesNotContain(m_Bsh.m_Questions, q => q.StartsWith("Fehler beim Kopieren"));
+    }
+
     // A totals memory (record type 17): its memory is made in 4005, the positions it sums are picked as a range in 4015.
     [Fact]
     public void Summenspeicher_MemoryFrom4005_PositionsFrom4015()

@@ -309,19 +309,26 @@ namespace dalririo.translated
             // copied.
             if (CVbsBase.Len(bsTarget) != 0)
             {
+                bool bSameFile = string.Equals(Path.GetFullPath(bsSrcFile), Path.GetFullPath(bsTarget), StringComparison.OrdinalIgnoreCase);
                 if (System.IO.File.Exists(bsTarget))
                 {
                     // Declining to overwrite cancels the whole copy. The existing file is deleted
-                    // before the copy takes place, not overwritten by it.
+                    // before the copy takes place, not overwritten by it, unless it is the source.
                     if (Confirm2("YesNo", "Die bereits existierende Zieldatei ersetzen?", bsTarget) != "Yes")
                     {
                         return false;
                     }
-                    craftsMgt.craftsMgtTools.DeleteFile(bsTarget);
+                    if (!bSameFile)
+                    {
+                        craftsMgt.craftsMgtTools.DeleteFile(bsTarget);
+                    }
                 }
                 try
                 {
-                    System.IO.File.Copy(bsSrcFile, bsTarget, true);
+                    if (!bSameFile)
+                    {
+                        System.IO.File.Copy(bsSrcFile, bsTarget, true);
+                    }
                     // The mail is sent only after the copy has succeeded. A failure in either step
                     // shows the same copy error.
                     BSH.Main.SendMailWithProfile((CVbsFormModule)this, "", "", bsTarget, "", (IsaRecord)recAmvz);
