@@ -388,6 +388,28 @@ namespace craftsTests
       Assert.Equal("014712 10", rec.m_ARTNRHWP.Trim() + " " + rec.m_MENGE);
     }
 
+    // a journal head of form 1106 with its document: the menu of document types, opened on it and cancelled,
+    // leaves the document
+    [Fact]
+    public void Form1106_DocumentTypeMenuCancelled_DocumentKept()
+    {
+      AddUser("Lager");
+      m_Bsh.m_Inputs.Enqueue("LAGER1");
+      FormRun Liste = new FormRun(m_Bsh, 1106, null);
+      Liste.Send(Post("OnCmdInsert"));
+      IArtikelKladdenKopf recKopf = new CArtikelKladdenKopf(Liste.Form.DATA);
+      recKopf.m_BelArt = " 1";
+      recKopf.m_BelNr = "4711";
+      Liste.Form.DATA.Update();
+      Liste.Send("{\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"1008\"}");
+      Liste.Send(FormRun.Msg("Properties", "DATA"));
+      Liste.Close();
+      Assert.Single(m_Bsh.m_Menus);
+      IArtikelKladdenKopf rec = new CArtikelKladdenKopf(m_Bsh.CreateRecord("ArtikelKladdenKopf"));
+      Assert.True(rec.FindFirst("LAGER1", 6));
+      Assert.Equal(" 1 4711", rec.m_BelArt + " " + rec.m_BelNr.Trim());
+    }
+
     [Fact]
     public void Form1123_IdsBasketIntoACallOff_ItemLeftOutGetsNoQuantity()
     {

@@ -221,7 +221,7 @@ namespace dalririo.translated
 					}
 					break;
 				case 1008:	//Belegart
-					nBelegart = this.SelectBelegart(this, (int)(SYSTEM.CastLong(Data.m_BelArt)));
+					nBelegart = this.SelectBelegart(this, 0);
 					if (nBelegart > 0)
 					{
 						Data.m_BelArt = CVbsBase.KeyStrR(CVbsBase.CStr(nBelegart), 2);
