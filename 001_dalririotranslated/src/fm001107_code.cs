@@ -217,7 +217,7 @@ namespace dalririo.translated
                     }
                 case 1014:
                     {
-                        ArtId = this.SelectBelegart(this, this.SYSTEM.CastLong(this.Data.m_BelArt));
+                        ArtId = this.SelectBelegart(this, 0);
                         if (ArtId > 0)
                         {
                             if (this.Validate_BelArt(CStr(ArtId)))
