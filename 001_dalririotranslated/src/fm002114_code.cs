@@ -1006,7 +1006,7 @@ private IKontenplan m_DataProxy;
                 Menu += "-;";
             }
             Menu += "101 Konto errichte&n;102 Konto lös&chen;";
-            if (SkrTyp == "3" && KeyStr(cKeyFilter, 1) == "S")
+            if (SkrTyp == "3" && KeyStr(cKeyFilter, 1) == "S" && SkrMap != null)
             {
                 if( ShowSkrMap )
                 {
