@@ -1567,13 +1567,14 @@ namespace dalririo.translated
                 if (recAnlagen.FindFirst(SYSTEM.FormatLong(Data.m_Ident, 8) + KeyStr(oGrid.InputText, 20), 28))
                 {
                     string cOut = "Objekt : " + Data.m_Nr + Chr(13) + Chr(10) + "Anlage : " + recAnlagen.m_Nr + " " + recAnlagen.m_Bez1 + Chr(13) + Chr(10) + "Übernehmen ?";
-                    if ("Yes" == Confirm("YesNo", cOut))
+                    bool bUebernommen = "Yes" == Confirm("YesNo", cOut);
+                    if (bUebernommen)
                     {
                         recAuftrag.o_AnlagenId = recAnlagen.m_Ident;
                         recAuftrag.Update();
                     }
 
-                    if (recAuftrag.m_Status == 1 || recAuftrag.m_Status == 2)
+                    if (bUebernommen && (recAuftrag.m_Status == 1 || recAuftrag.m_Status == 2))
                     {
                         oWartung.MeldungenErrichten(recAnlagen.m_Ident, BSH.DateStr("H"), "");
 
