@@ -74,6 +74,24 @@ namespace craftsTests
       Assert.Empty(Shown);
     }
 
+    // form 2706, page Wartung, with option 9907: the yearly service moved to next month is due on the first of it
+    [Fact]
+    public void Form2706_ServiceMovedToNextMonth_DueOnItsFirst()
+    {
+      AddKunde("10001", "Huber GmbH");
+      FormRun Liste = new FormRun(m_Bsh, 2713, null);
+      WartStamm oWartung = new WartStamm(Liste.Module);
+      IWartungsAnlagen recAnlage = AddAnlage(oWartung);
+      Assert.True(oWartung.ObjektBearbeitenEx(recAnlage.m_ObjektId, recAnlage.m_Ident));
+      FormRun Anlage = new FormRun(m_Bsh, 2706, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      m_Bsh.SetFs99OptLong(9907, 1);
+      Anlage.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Wartung\"}");
+      Anlage.Module.GetSubFormGrid(2001).GoTop();
+      DateTime dtNaechste = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
+      Anlage.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2001\",\"column\":\"2003\",\"data\":\"" + dtNaechste.Month + "\"}");
+      Assert.Equal(dtNaechste.ToString("dd.MM.yyyy"), new CWartungsAnlagen(Anlage.Form.DATA).m_Naechste);
+    }
+
     [Fact]
     public void TimePage_LineOfTheFitter_GetsItsWageAmount()
     {

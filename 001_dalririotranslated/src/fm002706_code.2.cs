@@ -273,11 +273,11 @@ namespace dalririo.translated
                     return;
                 case 2003:
                     // Month input outside 1 to 12 is dropped without a message. An in-range month
-                    // is assigned but Update is never called in this branch, although it still
-                    // falls through to the date recalculation below.
+                    // is assigned and saved, then falls through to the date recalculation below.
                     if ((SYSTEM.CastLong(oGrid.InputText) < 1) || (SYSTEM.CastLong(oGrid.InputText) > 12))
                     { return; }
                     recWT.o_Monat = SYSTEM.CastLong(oGrid.InputText);
+                    recWT.Update();
                     break;
                 default:
                     return;
@@ -917,7 +917,7 @@ namespace dalririo.translated
             // m_Mieter unchanged, and the lookup below restores the display to the stored tenant.
             if ((strValue == "") || recMieter.FindFirst(KeyStr(strValue, 15), 15))
             {
-                Data.m_Mieter = recMieter.m_DESTDEBNR;
+                Data.m_Mieter = (strValue == "") ? "" : recMieter.m_DESTDEBNR;
                 DATA.Update();
             }
             recMieter.FindFirst(KeyStr(Data.m_Mieter, 15), 15);
