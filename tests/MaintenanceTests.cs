@@ -92,6 +92,23 @@ namespace craftsTests
       Assert.Equal(dtNaechste.ToString("dd.MM.yyyy"), new CWartungsAnlagen(Anlage.Form.DATA).m_Naechste);
     }
 
+    // form 2706, page Meldungen: the text of a new report, typed in two lines, is kept line by line
+    [Fact]
+    public void Form2706_ReportTextOfTwoLines_BothLinesKept()
+    {
+      AddKunde("10001", "Huber GmbH");
+      FormRun Liste = new FormRun(m_Bsh, 2713, null);
+      WartStamm oWartung = new WartStamm(Liste.Module);
+      IWartungsAnlagen recAnlage = AddAnlage(oWartung);
+      Assert.True(oWartung.ObjektBearbeitenEx(recAnlage.m_ObjektId, recAnlage.m_Ident));
+      FormRun Anlage = new FormRun(m_Bsh, 2706, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      Anlage.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Meldungen\"}");
+      Anlage.Send("{\"msg\":\"Insert\",\"control\":\"SubForm_C2001\"}");
+      Anlage.Send("{\"msg\":\"onKillFocus\",\"control\":\"SubForm_C2003\",\"changed\":\"1\",\"text\":\"Brenner verrußt\\r\\nDüse getauscht\"}");
+      IWartungsMeldungen recMeldung = new CWartungsMeldungen(Anlage.Module.GetSubFormGrid(2001));
+      Assert.Equal("Brenner verrußt\r\nDüse getauscht", oWartung.GetMeldungsZeilen(recMeldung));
+    }
+
     [Fact]
     public void TimePage_LineOfTheFitter_GetsItsWageAmount()
     {

@@ -1028,9 +1028,9 @@ namespace dalririo.translated
 			// Pro vorhandener Zeile im Memofeld 
 			while (lineCounter < memoLineCount & lineCounter < 101)
 			{
-				// The lookup key is the 26-character report prefix plus a 4-digit line number, but
-				// only the first 22 characters are compared.
-				if (!recZeilen.FindFirst(CVbsBase.KeyStr(keyStr, 26) + SYSTEM.FormatLong(lineCounter + 1, 4), 22))
+				// The lookup key is the 26-character report prefix plus a 4-digit line number, and
+				// all 30 characters are compared.
+				if (!recZeilen.FindFirst(CVbsBase.KeyStr(keyStr, 26) + SYSTEM.FormatLong(lineCounter + 1, 4), 30))
 				{
 					// Key-Value vorbelegen
 					recZeilen.o_AnlagenId = recMeld.m_AnlagenId;
@@ -1090,7 +1090,7 @@ namespace dalririo.translated
 			// positiv oder negativ
 			if (SYSTEM.CastLong(Termin.m_EM) - SYSTEM.CastLong(Termin.m_SM) < 0)
 			{
-				mTmp = (60 - (SYSTEM.CastLong(Termin.m_SM) - SYSTEM.CastLong(Termin.m_EM))) * 1d / 60d;
+				mTmp = (SYSTEM.CastLong(Termin.m_SM) - SYSTEM.CastLong(Termin.m_EM)) * 1d / 60d;
 				mDauer = mDauer - mTmp;
 			}
 			else
