@@ -339,6 +339,10 @@ namespace dalririo.translated
 	
 		public void OnProperties_Toolbar_C2009()
 		{
+			if (recAuftrag.m_Status == 3)
+			{
+				return;
+			}
 			OnSearchKunde(true);
 		}
 	
