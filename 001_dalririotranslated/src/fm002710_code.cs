@@ -806,11 +806,12 @@ namespace dalririo.translated
                     break;
                 case 2004:
                     nEinheit = BSH.Main.ValidateMeText(DATA.InputText);
-                    // A negative result means unknown unit text, and the old unit is kept. Unlike
-                    // the other cases, nothing is written here.
+                    // A negative result means unknown unit text, and the old unit is kept. A valid
+                    // unit is written like the other columns.
                     if (nEinheit >= 0)
                     {
                         Data.m_Einheit = nEinheit;
+                        DATA.Update();
                     }
                     break;
                     //---- Keine Daten
