@@ -194,7 +194,7 @@ namespace dalririo.translated
 
         public object Source_Vorlauf02_C2047()
         {
-            return IIF(SYSTEM.bTstBit(oBTree.mVorlaufEx.m_DrkFlags2, 1), 1, 0);
+            return IIF(SYSTEM.bTstBit(oBTree.mVorlaufEx.m_DrkFlags2, 1), 0, 1);
         }
 
         public bool Enable_Vorlauf02_C2047()
