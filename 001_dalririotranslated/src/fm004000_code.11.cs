@@ -733,9 +733,10 @@ namespace dalririo.translated
 
             n = 2033;
             s = FORM.SubForm.GetControlData(n);
-            // Takes any value CastLong returns, with no range check. Unlike the column positions,
-            // no UpdateVorlaufEx call follows here.
+            // Takes any value CastLong returns, with no range check. Like the column positions,
+            // the extended options record is persisted afterwards.
             oBTree.mVorlaufEx.m_DictPlane = SYSTEM.CastLong((object)s);
+            oBTree.UpdateVorlaufEx();
         }
 
         public object Source_Vorlauf03_C2031()
