@@ -809,7 +809,7 @@ namespace dalririo.translated
       iData = FORM.SubForm.GetControlData(iFld);
 
       oBTree.mVorlauf.m_GAEBNAME = iData;
-      oBTree.UpdateVorlaufEx();
+      oBTree.UpdateVorlauf();
     }
 
 
