@@ -113,6 +113,7 @@ namespace dalririo.translated
             // The position text cache is cleared before the write so later reads don't return the
             // old text.
             oBTree.ClearPosTextCache();
+            oBTree.InvalidatePreviewRefs(recData);
             recData.o_Ktxt1 = sValue;
             recData.o_Saved = false;
             recData.Update();
