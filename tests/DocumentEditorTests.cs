@@ -204,6 +204,20 @@ namespace craftsTests
       return Einfuegen(Editor, 5001);
     }
 
+    // "Kalk.Grp. markieren" (menu 110) with the group input left empty marks no position.
+    [Fact]
+    public void KalkGruppeMarkieren_EmptyInput_MarksNoPosition()
+    {
+      FormRun Editor = NeuerBeleg(" 8");
+      IBelPos recPos = Position(Editor).CreateNewInstance();
+      recPos.SeekTo(Editor.Form.DATA.Recno);
+      m_Bsh.m_MenuChoices.Enqueue(110);
+      Editor.Send(FormRun.Msg("onClick", "Toolbar_C2021"));
+      recPos.Refresh();
+      Assert.False(recPos.m_Marked);
+      Editor.Close();
+    }
+
     // The document takes the number mask of its project (the day-wage project, "01.001.01.01", whole): a title and
     // its two positions are numbered by it; 4015 marks the two by their numbers and the print shows the numbers.
     [Fact]

@@ -938,9 +938,9 @@ namespace dalririo.translated
         {
             int iKAGruppe = 0;
             iKAGruppe = this.SYSTEM.CastLong(this.TextInput("Kalkulationsgruppe", "", 2));
-            // The check lets 0 to 99 through. 0 still returns without marking, so only 1 to 99
+            // The check lets 1 to 99 through. 0 still returns without marking, so only 1 to 99
             // mark a group.
-            if (iKAGruppe < 0 || iKAGruppe > 99)
+            if (iKAGruppe < 1 || iKAGruppe > 99)
             {
                 if (iKAGruppe != 0) this.FORM.Beep();
                 return;
