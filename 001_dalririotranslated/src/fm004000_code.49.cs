@@ -621,8 +621,8 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
     }
     
     /// <summary>
-    /// It uses the same position as C2005 (x 140, y 25), not the row of the cost unit edit C2002 at
-    /// y 37.
+    /// It sits at x 140 in the row of the cost unit edit C2002 at y 37, one unit above it like the
+    /// other search buttons.
     /// </summary>
     private IVbsIconButton Create_Buchen_IVbsIconButton_2008()
     {
@@ -634,7 +634,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // {craftsBase.Interfaces.ICraftsControl}
         o.x = 140;
         // {craftsBase.Interfaces.ICraftsControl}
-        o.y = 25;
+        o.y = 36;
         // {craftsBase.Interfaces.ICraftsControl}
         o.cx = 12;
         // {craftsBase.Interfaces.ICraftsControl}
