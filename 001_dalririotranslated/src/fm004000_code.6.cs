@@ -587,6 +587,7 @@ namespace dalririo.translated {
             IBelPos recPos = LuData(Data.m_RefKey);
             if (oBTree.OnFieldValidate(recPos, cName, vValue)) {
                 DATA.RefreshEx(bRfshUp, bRfshDown);
+                aValue = true;
             }
             return aValue;
         }
