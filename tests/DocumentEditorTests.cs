@@ -87,6 +87,29 @@ namespace craftsTests
       Editor.Close();
     }
 
+    // Form 4004 opened for a room and component that do not exist yet: the user changes the proposed room number, so
+    // no component is created under the room that is still missing.
+    [Fact]
+    public void Raum4004_RoomNumberChanged_NoComponentUnderTheMissingRoom()
+    {
+      FormRun Editor = NeuerBeleg(" 8");
+      dalririo.translated.fm004000_code Modul = (dalririo.translated.fm004000_code)Editor.Module;
+      var Raum = new dalririo.translated.fm004000_code_classes.FM004004(Modul);
+      Raum.PutVorlauf(Modul.oBTree.mVorlauf);
+      Raum.m_RaumNr = CVbsBase.KeyStr("1", 6);
+      Raum.m_Bauteil = CVbsBase.KeyStr("1", 6);
+      m_Bsh.m_Inputs.Enqueue("2");     // room number
+      m_Bsh.m_Inputs.Enqueue("1");     // component number
+      new FormRun(m_Bsh, 4004, Raum).Close();
+      IBelRaum recRaum = new CBelRaum(m_Bsh.CreateRecord("BELRAUM"));
+      recRaum.CurrentKey = 0;
+      var arRaeume = new System.Collections.Generic.List<string>();
+      for (bool b = recRaum.FindFirst(Modul.oBTree.mBelegKey, 18); b && recRaum.Recno != 0 && Modul.oBTree.GehoertZuBeleg(recRaum); recRaum.GoNext())
+        arRaeume.Add(recRaum.m_RaumNr.Trim() + "/" + recRaum.m_Bauteil.Trim());
+      Assert.Equal(new[] { "2/" }, arRaeume);
+      Editor.Close();
+    }
+
     [Fact]
     public void Anzeige80_PrintedDocument_LineOfItsPosition()
     {

@@ -135,6 +135,10 @@ namespace dalririo.translated //ORIGINAL_CODE: CS_70
 					if(BoolNot(recBR.FindFirst(mBelegKey + CVbsBase.KeyStr(Param.m_RaumNr, 6), 24)))
 					{//ORIGINAL_CODE: CS_124 
 						ErrichteRaum(Param.m_RaumNr);
+						if(BoolNot(recBR.FindFirst(mBelegKey + CVbsBase.KeyStr(Param.m_RaumNr, 6), 24)))
+						{
+							return;
+						}
 
 					}//ORIGINAL_CODE: CS_125 
 					// Length 30 adds the 6-character component number, so this matches exactly one
