@@ -315,5 +315,23 @@ namespace craftsTests
       Assert.True(recPos.m_DrkLF);
       Editor.Close();
     }
+
+    // Batch edits (form 4006) with only "VK1 Material neu berechnen" ticked: the user can confirm them.
+    [Fact]
+    public void Stapelverarbeitung_4006_OnlyVk1MaterialRecalculation_Confirmable()
+    {
+      FormRun Editor = NeuerBeleg(" 8");
+      Position(Editor);
+      Summenzeile(Editor);
+      m_Bsh.m_MenuChoices.Enqueue(101);
+      m_Bsh.m_User[4006] = Run =>
+      {
+        Run.Send("{\"msg\":\"onClick\",\"control\":\"SubForm_C2009\"}");
+        Run.Send("{\"msg\":\"PostMessage\",\"EventName\":\"OnCmdAccept\"}");
+      };
+      Editor.Send("{\"msg\":\"onClick\",\"control\":\"Toolbar_C2021\"}");
+      Assert.Contains("Wollen Sie die ausgewählen Änderungen ausführen? ", m_Bsh.m_Questions);
+      Editor.Close();
+    }
   }
 }

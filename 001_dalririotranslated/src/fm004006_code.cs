@@ -173,6 +173,7 @@ namespace dalririo.translated
             if (mEingabe.m_Option6 == true) return true;	// Lohn einschalten oder ausschalten 
 
             if (mEingabe.m_Option8 == true) return true;   // Leerzeile vor der Position ausgeben 
+            if (mEingabe.m_Option7 == true) return true;   // VK1 Material neu berechnen
             if (mEingabe.m_Option9 == true) return true;
             if (mEingabe.m_Option9T == true) return true;
             if (mEingabe.m_Option17 == true) return true;  //  Positionstexte mit Ursprungs-TX drucken      
