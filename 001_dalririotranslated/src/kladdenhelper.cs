@@ -769,10 +769,10 @@ namespace dalririo.translated {
 					return;
 				}
 			}
-			// The paid sum includes the discount; the item is marked "G" only when it equals the
-			// gross amount exactly, so a rounding difference leaves it open.
+			// The paid sum includes the discount; the item is marked "G" when it equals the
+			// gross amount at two decimal places.
 			recDeb.o_BezahltSum = recDeb.m_BezahltSum + frm.m_Betrag + frm.m_Skonto;
-			if (recDeb.m_BezahltSum == recDeb.m_Brutto) {
+			if (LTrim(SYSTEM.FormatDouble(recDeb.m_Brutto - recDeb.m_BezahltSum, 12, 2)) == "0,00") {
 				recDeb.o_Status = "G";
 			}
 			recDeb.Update();
@@ -900,7 +900,7 @@ namespace dalririo.translated {
 			recABl.o_AusglFuer = recKred.m_TransNo;
 			recABl.o_AusglBetr = frm.m_Betrag;
 			recABl.o_AusglSkon = frm.m_Skonto;
-			recABl.o_AusglKto = recData.m_Kto;
+			recABl.o_AusglKto = sKGKto;
 			recABl.o_AusglSKto = BSH.GetFs99OptString(6205);
 			ValidateField(recKopf, recABl, "BelegDatum", frm.m_DatumBetrag);
 			if (recABl.m_BuchDatum == "00.00.0000") {
