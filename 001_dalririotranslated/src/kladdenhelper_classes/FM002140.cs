@@ -63,7 +63,7 @@ namespace dalririo.translated.kladdenhelper_classes
             if (bCalcKonto == true)
             {
                 nSkonto = SYSTEM.RoundKfm(m_Ursprung * m_SkontoSatz / 100d, 2);
-                if (m_Rest - nSkonto <= 0d && __m_DalriRio.DateCompare(m_DatumBetrag, m_DatumSkonto) <= 0)
+                if (m_Rest > 0d && m_Rest - nSkonto <= 0d && __m_DalriRio.DateCompare(m_DatumBetrag, m_DatumSkonto) <= 0)
                 {
                     // The remainder, not the computed rate amount, is taken as discount, so the
                     // rest never goes below zero by discount.
