@@ -262,6 +262,34 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Oenorm_A2063Abrechnung_FormelnAllerBlaetterEinerPosition()
+    {
+      TmpBelMain oBel = LV(" 8", "1");
+      IBelAufmasse recAm = new CBelAufmasse(m_Db.CreateRecord("BelAufmasse"));
+      recAm.SeekTo(0);
+      recAm.o_PrjNr = "P1";
+      recAm.o_BelArt = " 8";
+      recAm.o_BelNr = "1";
+      recAm.o_AmNr = 1;
+      recAm.Insert();
+      oBel.InitMassInput();
+      // the first position is measured on sheet 1 and on sheet 2
+      IBelPos rPos = oBel.GetFirstChild(oBel.GetFirstChild(oBel.GetFirstChild(oBel.LVRoot())));
+      oBel.mMassInput.m_Blatt = "1";
+      Assert.True(oBel.MengeInAufmassSpeichern(rPos, 1.5));
+      oBel.mMassInput.m_Blatt = "2";
+      Assert.True(oBel.MengeInAufmassSpeichern(rPos, 2.5));
+
+      // the quantity calculation of the invoice carries the formula of each sheet
+      string bsOnre = Datei("lv.onre");
+      new on2011out(m_Form).Ausgabe(null, oBel, true, true, "onre", "abrechnungs-lv");
+      XmlDocument oDoc = new XmlDocument();
+      oDoc.Load(bsOnre);
+      XmlNode xPos = oDoc.SelectSingleNode("//*[local-name()='mengenberechnung']//*[local-name()='p']");
+      Assert.Equal(2, xPos.SelectNodes("*[local-name()='berechnung']/*[local-name()='a']").Count);
+    }
+
+    [Fact]
     public void Bietervergleich_ZweiBieterZuschlagUndEinkauf()
     {
       TmpBelMain oBel = LV(" 8", "1");

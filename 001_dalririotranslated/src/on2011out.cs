@@ -184,9 +184,9 @@ namespace dalririo.translated
                 {
                     cText.Text = this.BSH.LoadBelegText(9, recBelMassKopf.m_PrjNr, recBelMassKopf.m_BelArt, recBelMassKopf.m_BelNr, recBelMassKopf.m_AmRefKey);
 
-                    // Once an earlier sheet has added entries, the || skips Rechenansaetze for all
-                    // later sheets of the same position.
-                    bMebeAdded = bMebeAdded || Rechenansaetze(cText, oBereichnung);
+                    // Rechenansaetze runs for every sheet of the position, and any added entry
+                    // sets bMebeAdded.
+                    bMebeAdded = Rechenansaetze(cText, oBereichnung) || bMebeAdded;
                 }
 
                 ((saRecordLib.IsaRecord)recBelMass).GoNext();
