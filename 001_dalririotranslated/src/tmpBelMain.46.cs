@@ -478,7 +478,7 @@ namespace dalririo.translated
         {
             bool flag = false;
             string cStr = "";
-            if (cFieldName == "")
+            if ((cFieldName == "") || (cFieldValue == ""))
             {
                 flag = true;
                 return flag;
@@ -857,9 +857,9 @@ namespace dalririo.translated
                     {
                         str2 = CStr(this.recTree.Get(str));
                         // Field values seen so far are kept tab-separated in one string; the
-                        // substring check can also drop a value that is contained within an
-                        // earlier one.
-                        if ((str2 != "") && (InStr(str3, str2) < 1))
+                        // lookup includes the surrounding tabs so only exact repeats are
+                        // skipped.
+                        if ((str2 != "") && (InStr(CHR(9) + str3, CHR(9) + str2 + CHR(9)) < 1))
                         {
                             str3 = str3 + str2 + CHR(9);
                             oCombo.CbAppendString(CStr(str2));
