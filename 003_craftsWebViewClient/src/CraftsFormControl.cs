@@ -311,15 +311,21 @@ private bool m_CloseRequested;
         // if successful - return the mapped URL
         // if unsuccessful - return the unmappable name - with fingers crossed :-) that it might work...
 
+        if (null == m_MappedFolders)
+        {
+            // lazy init
+            m_MappedFolders = new Dictionary<string, string>();
+        }
+
         string bsLocalNameLower = bsLocalName.ToLowerInvariant();
         // Only keys strictly shorter than the name can match, so a folder never maps to itself.
         int local_length = bsLocalNameLower.Length;
         foreach (string key in m_MappedFolders.Keys)
         {
             int key_length = key.Length;
-            // This is a plain prefix test, so "c:\app" also matches "c:\apple\x"; the first match
-            // in dictionary order wins.
-            if (key_length < local_length)
+            // The key must be followed by a backslash in the name, so "c:\app" does not match
+            // "c:\apple\x"; the first match in dictionary order wins.
+            if (key_length < local_length && bsLocalNameLower[key_length] == '\\')
             {
                 // the folder name is a substring of the local name
                 if (bsLocalNameLower.Substring(0, key_length) == key)
