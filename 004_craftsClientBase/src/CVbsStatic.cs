@@ -145,11 +145,12 @@ namespace craftsClientBase
             if (withDescription)
             {
                 var descr = new JsonStructure();
-                // The view knows only left, centre and right: Label_LeftCenter maps to centre,
-                // both right variants to right, and every other value, Label_Center included, to
+                // The view knows only left, centre and right: Label_Center and Label_LeftCenter map
+                // to centre, both right variants to right, and every other value to
                 // left.
                 switch (m_InputType)
                 {
+                    case craftsInputType.Label_Center:
                     case craftsInputType.Label_LeftCenter:
                         descr.Add("inputType", "Label_Center");
                         break;
