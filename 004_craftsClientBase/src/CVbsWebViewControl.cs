@@ -195,7 +195,7 @@ namespace craftsClientBase
 
         /// <summary>
         /// "src" and "innerMessage" are added only for non-empty values, e.g. GetJson(false,
-        /// "page.html") yields fullControlName, text, visible and src.
+        /// "page.html") yields fullControlName, text, visible, enabled, tabStop and src.
         /// </summary>
         private JsonStructure GetJson(bool withDescription, string bsSrcAttribute=null, string bsFunction=null, string bsParams=null)
         {
@@ -204,6 +204,8 @@ namespace craftsClientBase
             json.Add("fullControlName", GetFullControlName());
             json.Add("text", Text);
             json.Add("visible", Visible ? "1" : "0");
+            json.Add("enabled", Enabled ? "1" : "0");
+            json.Add("tabStop", TabStop ? "1" : "0");
 
             if(!string.IsNullOrEmpty(bsSrcAttribute))
                 json.Add("src", bsSrcAttribute);
