@@ -426,6 +426,15 @@ namespace craftsTests
         PumpApp(helper, "cbt_grid");
         Assert.Equal("a5", form.m_ChangedTo);
         Assert.Equal(1, form.m_ColumnChanges);
+        // a row id the grid no longer holds selects no record
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onChange\",\"control\":\"DATA\",\"rowId\":\"" + Guid.NewGuid() + "\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a5", form.m_ChangedTo);
+
+        // further up: the record before the top row goes on top, as on the page
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"up\",\"count\":\"1\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a2 a4 a5 a6", texte());
       }
       finally
       {

@@ -322,7 +322,7 @@ namespace craftsClientBase
 		public craftsGridRow GetByRowId(string id)
 		{
 			int row = GetIndexByRowId(id);
-			return (row >= this.Count) ? null : this[row];
+			return (row < this.Count && this[row].RowId == id) ? this[row] : null;
 		}
 
 		public craftsGridRow GetByRecId(int id)
