@@ -358,6 +358,7 @@ namespace craftsTests
       public override bool Grid_RecordFilter() { return (string)DATA.xGet("Text") != "skip"; }
       public override void Grid_OnRecordChange() { m_ChangedTo = (string)DATA.Get("Text"); }
       public override void Grid_OnColumnChange() { m_ColumnChanges++; }
+      public override bool Grid_OnDeleteRecord() { return true; }
     }
 
     [Fact]
@@ -435,6 +436,16 @@ namespace craftsTests
         Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"up\",\"count\":\"1\"}");
         PumpApp(helper, "cbt_grid");
         Assert.Equal("a2 a4 a5 a6", texte());
+
+        // deleting the last shown row deletes its record, not the next one that passes the record filter
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\",\"count\":\"0\"}");
+        PumpApp(helper, "cbt_grid");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"onChange\",\"control\":\"DATA\",\"rowId\":\"" + grid.Rows[2].RowId + "\"}");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"Delete\",\"control\":\"DATA\",\"rowId\":\"" + grid.Rows[2].RowId + "\"}");
+        PumpApp(helper, "cbt_grid");
+        Post("{\"target\":\"app:cbt_grid\",\"msg\":\"NeedRows\",\"control\":\"DATA\",\"direction\":\"top\",\"count\":\"0\"}");
+        PumpApp(helper, "cbt_grid");
+        Assert.Equal("a1 a2 a5", texte());
       }
       finally
       {

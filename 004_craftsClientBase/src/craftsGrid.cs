@@ -946,6 +946,7 @@ namespace craftsClientBase
           nextRow = Rows.GetByRecId(Recno);
       }
       //-- Wir müssen sicherstellen, dass xRec auf jeden Fall auf dem gelöschten Datensatz steht!
+      xRec.SeekTo(delRecId);
 
       xRec.Delete();
 
