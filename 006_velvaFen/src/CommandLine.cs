@@ -32,6 +32,10 @@ namespace velvaFen
 
 				// Process-Object erstellen
 				Process oProzess = Process.Start(psi);
+				if (bRedirectStdOut)
+				{
+					oProzess.BeginOutputReadLine();
+				}
 
 				// warten, bis der Prozess beendet ist
 				while (bWait && !oProzess.HasExited)
