@@ -1379,7 +1379,7 @@ namespace zennoTro.TableDef
       switch (fld.FieldType[0])
       {
         case 'L':
-          return StringToBool(bs);
+          return ((bs.Length > 0) && (bs[0] == 'T')) || StringToBool(bs);
         case 'D':
           return StringToDate(bs.TrimEnd());
         case 'N':
@@ -1415,8 +1415,8 @@ namespace zennoTro.TableDef
       switch (fld.FieldType[0])
       {
         case 'L':
-          // Logical values are written as "1"/"0" and read back through StringToInt. Because of
-          // that, a field holding 'T'/'F' from the C++ accessors reads as false.
+          // Logical values are stored as "1"/"0" (also in keys and exports); reading also takes a
+          // leading 'T' as true, as the C++ accessors write it.
           bsValue = ObjectToBool(oValue) ? "1" : "0";
           break;
         case 'D':
