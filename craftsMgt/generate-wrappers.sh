@@ -2,13 +2,13 @@
 # Regenerates the record wrappers craftsMgt.Database.I<Alias>/C<Alias> (src/Database/<Alias>.cs) from the
 # table definitions sql/*.str and fox/* with the example program of 008 (TableDefinition.csCode()).
 # The generated files are not changed by hand: a change goes into the definition, then this script.
-# Call (from the repository): sh 009_craftsMgt/generate-wrappers.sh   (builds TableDefTool when needed)
+# Call (from the repository): sh craftsMgt/generate-wrappers.sh   (builds TableDefTool when needed)
 set -e
 cd "$(dirname "$0")"
 ROOT=$(cd .. && pwd)
 TOOL="$ROOT/bin/TableDefTool.exe"
 if [ ! -f "$TOOL" ]; then
-  dotnet build "$ROOT/008_zennoTroTableDef/example/TableDefTool.csproj" -nologo -v q
+  dotnet build "$ROOT/zennoTro.TableDef/example/TableDefTool.csproj" -nologo -v q
 fi
 TMP=$(mktemp -d)
 trap 'rm -rf "$TMP"' EXIT
@@ -39,4 +39,4 @@ for OLD in src/Database/*.cs; do
   fi
 done
 cp "$TMP"/*.cs src/Database/
-echo "$(ls "$TMP"/*.cs | wc -l) Wrapper in 009_craftsMgt/src/Database erzeugt"
+echo "$(ls "$TMP"/*.cs | wc -l) Wrapper in craftsMgt/src/Database erzeugt"
