@@ -13,20 +13,20 @@ namespace dalririo.translated
             // The id string passed to Create_IVbsIconButton must match the "C2001" part of the
             // click handler's name, so the two are kept in step by hand.
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2001");
-            ((ICraftsControl)k).Text = "..\\icons\\32bview.ico";
-            ((ICraftsControl)k).Tooltip = "Eigenschaften der Ansicht";
+            k.Text = "..\\icons\\32bview.ico";
+            k.Tooltip = "Eigenschaften der Ansicht";
 
-            ((ICraftsControl)k).x = (53);
+            k.x = (53);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             // Toolbar icon buttons are kept out of the tab order. In this toolbar only the subject
             // edit and the six filter checkboxes take focus by tab.
@@ -46,24 +46,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2016()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2016");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbt.ico";
-            ((ICraftsControl)k).Tooltip = "neuen Titel einfügen";
+            k.Text = "..\\icons\\32insbt.ico";
+            k.Tooltip = "neuen Titel einfügen";
 
-            ((ICraftsControl)k).x = (75);
+            k.x = (75);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2016);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2016);
             // OnGetEnabled is attached before OnClick. The Enabled = true set above is only the
             // starting value, and Enable_Toolbar_C2016 decides it from then on.
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2016);
@@ -77,24 +77,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2017()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2017");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbj.ico";
-            ((ICraftsControl)k).Tooltip = "Leistungspaket einfügen";
+            k.Text = "..\\icons\\32insbj.ico";
+            k.Tooltip = "Leistungspaket einfügen";
 
-            ((ICraftsControl)k).x = (92);
+            k.x = (92);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2017);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2017);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2017);
             return k;
         }
@@ -106,24 +106,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2018()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2018");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbp.ico";
-            ((ICraftsControl)k).Tooltip = "Position einfügen";
+            k.Text = "..\\icons\\32insbp.ico";
+            k.Tooltip = "Position einfügen";
 
-            ((ICraftsControl)k).x = (109);
+            k.x = (109);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2018);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2018);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2018);
             return k;
         }
@@ -135,24 +135,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2020()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2020");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbu.ico";
-            ((ICraftsControl)k).Tooltip = "Unterposition einfügen";
+            k.Text = "..\\icons\\32insbu.ico";
+            k.Tooltip = "Unterposition einfügen";
 
-            ((ICraftsControl)k).x = (126);
+            k.x = (126);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2020);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2020);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2020);
             return k;
         }
@@ -164,24 +164,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2019()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2019");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbz.ico";
-            ((ICraftsControl)k).Tooltip = "Zubehör einfügen";
+            k.Text = "..\\icons\\32insbz.ico";
+            k.Tooltip = "Zubehör einfügen";
 
-            ((ICraftsControl)k).x = (143);
+            k.x = (143);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2019);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2019);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2019);
             return k;
         }
@@ -195,23 +195,23 @@ namespace dalririo.translated
             // Only source and click handlers are attached here. Unlike C2013, this checkbox never
             // gets an enable callback, so it stays enabled.
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2012");
-            ((ICraftsControl)k).Text = "EK Kalk. ändert VK";
+            k.Text = "EK Kalk. ändert VK";
 
-            ((ICraftsControl)k).x = (164);
+            k.x = (164);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (70);
+            k.cx = (70);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2012);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2012);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2012);
             return k;
         }
@@ -223,24 +223,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2013()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2013");
-            ((ICraftsControl)k).Text = "Sollaufschl. ändert Pos.";
+            k.Text = "Sollaufschl. ändert Pos.";
 
-            ((ICraftsControl)k).x = (164);
+            k.x = (164);
 
-            ((ICraftsControl)k).y = (10);
+            k.y = (10);
 
-            ((ICraftsControl)k).cx = (70);
+            k.cx = (70);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2013);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2013);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2013);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2013);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2013);
             return k;
         }
@@ -252,24 +252,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2010()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2010");
-            ((ICraftsControl)k).Text = "manuelle Positionen";
+            k.Text = "manuelle Positionen";
 
-            ((ICraftsControl)k).x = (237);
+            k.x = (237);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (70);
+            k.cx = (70);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2010);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2010);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2010);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2010);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2010);
             return k;
         }
@@ -281,24 +281,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2006()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2006");
-            ((ICraftsControl)k).Text = "Vorschau verbinden";
+            k.Text = "Vorschau verbinden";
 
-            ((ICraftsControl)k).x = (237);
+            k.x = (237);
 
-            ((ICraftsControl)k).y = (10);
+            k.y = (10);
 
-            ((ICraftsControl)k).cx = (70);
+            k.cx = (70);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2006);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2006);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2006);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2006);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2006);
             return k;
         }
@@ -310,19 +310,19 @@ namespace dalririo.translated
         IVbsEdit Create_Toolbar_IVbsEdit_2040()
         {
             IVbsEdit k = FORM.Create_IVbsEdit("C2040");
-            ((ICraftsControl)k).Text = "Betreff";
+            k.Text = "Betreff";
 
-            ((ICraftsControl)k).x = (-174);
+            k.x = (-174);
 
-            ((ICraftsControl)k).y = (4);
+            k.y = (4);
 
-            ((ICraftsControl)k).cx = (80);
+            k.cx = (80);
 
-            ((ICraftsControl)k).cy = (12);
+            k.cy = (12);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
@@ -330,8 +330,8 @@ namespace dalririo.translated
             // shortened before it can be entered.
             k.TextLimit = (42);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2040);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2040);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2040);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2040);
             // Changes are checked through OnValidate2 rather than a click handler.
             // Source_Toolbar_C2040 supplies the shown value.
             k.OnValidate2 += new __OnValidate2Handler__(OnValidate_Toolbar_C2040);
@@ -345,20 +345,20 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2021()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2021");
-            ((ICraftsControl)k).Text = "..\\icons\\32btools.ico";
-            ((ICraftsControl)k).Tooltip = "Tools";
+            k.Text = "..\\icons\\32btools.ico";
+            k.Tooltip = "Tools";
 
-            ((ICraftsControl)k).x = (-18);
+            k.x = (-18);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
@@ -374,19 +374,19 @@ namespace dalririo.translated
         IVbsEdit Create_Toolbar_IVbsEdit_2022()
         {
             IVbsEdit k = FORM.Create_IVbsEdit("C2022");
-            ((ICraftsControl)k).Text = "RootVk";
+            k.Text = "RootVk";
 
-            ((ICraftsControl)k).x = (-90);
+            k.x = (-90);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (42);
+            k.cx = (42);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
@@ -394,7 +394,7 @@ namespace dalririo.translated
             // one, so the three fields stay alike.
             k.BackColor = (14869204);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2022);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2022);
 
             k.OnValidate2 += new __OnValidate2Handler__(OnValidate_Toolbar_C2022);
             return k;
@@ -407,25 +407,25 @@ namespace dalririo.translated
         IVbsEdit Create_Toolbar_IVbsEdit_2023()
         {
             IVbsEdit k = FORM.Create_IVbsEdit("C2023");
-            ((ICraftsControl)k).Text = "RootDB1h";
+            k.Text = "RootDB1h";
 
-            ((ICraftsControl)k).x = (-48);
+            k.x = (-48);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (26);
+            k.cx = (26);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
             k.BackColor = (14869204);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2023);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2023);
 
             k.OnValidate2 += new __OnValidate2Handler__(OnValidate_Toolbar_C2023);
             k.OnProperties += new __OnPropertiesHandler__(OnProperties_Toolbar_C2023);
@@ -439,25 +439,25 @@ namespace dalririo.translated
         IVbsEdit Create_Toolbar_IVbsEdit_2024()
         {
             IVbsEdit k = FORM.Create_IVbsEdit("C2024");
-            ((ICraftsControl)k).Text = "Kunden Name";
+            k.Text = "Kunden Name";
 
-            ((ICraftsControl)k).x = (-90);
+            k.x = (-90);
 
-            ((ICraftsControl)k).y = (10);
+            k.y = (10);
 
-            ((ICraftsControl)k).cx = (68);
+            k.cx = (68);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
             k.BackColor = (14869204);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2024);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2024);
 
             k.OnValidate2 += new __OnValidate2Handler__(OnValidate_Toolbar_C2024);
             return k;
@@ -470,20 +470,20 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2004()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2004");
-            ((ICraftsControl)k).Text = "..\\ICONS\\32Verarb.ico";
-            ((ICraftsControl)k).Tooltip = "Beleg verarbeiten";
+            k.Text = "..\\ICONS\\32Verarb.ico";
+            k.Tooltip = "Beleg verarbeiten";
 
-            ((ICraftsControl)k).x = (-18);
+            k.x = (-18);
 
-            ((ICraftsControl)k).y = (2);
+            k.y = (2);
 
-            ((ICraftsControl)k).cx = (16);
+            k.cx = (16);
 
-            ((ICraftsControl)k).cy = (16);
+            k.cy = (16);
 
-            ((ICraftsControl)k).Visible = (false);
+            k.Visible = (false);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
@@ -498,24 +498,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2015()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2015");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbtd.ico";
-            ((ICraftsControl)k).Tooltip = "Untertitel einfügen";
+            k.Text = "..\\icons\\32insbtd.ico";
+            k.Tooltip = "Untertitel einfügen";
 
-            ((ICraftsControl)k).x = (114);
+            k.x = (114);
 
-            ((ICraftsControl)k).y = (1);
+            k.y = (1);
 
-            ((ICraftsControl)k).cx = (18);
+            k.cx = (18);
 
-            ((ICraftsControl)k).cy = (18);
+            k.cy = (18);
 
-            ((ICraftsControl)k).Visible = (false);
+            k.Visible = (false);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2015);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2015);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2015);
             return k;
         }
@@ -527,24 +527,24 @@ namespace dalririo.translated
         IVbsIconButton Create_Toolbar_IVbsIconButton_2014()
         {
             IVbsIconButton k = FORM.Create_IVbsIconButton("C2014");
-            ((ICraftsControl)k).Text = "..\\icons\\32insbtu.ico";
-            ((ICraftsControl)k).Tooltip = "Übergeordneten Titel einfügen";
+            k.Text = "..\\icons\\32insbtu.ico";
+            k.Tooltip = "Übergeordneten Titel einfügen";
 
-            ((ICraftsControl)k).x = (150);
+            k.x = (150);
 
-            ((ICraftsControl)k).y = (1);
+            k.y = (1);
 
-            ((ICraftsControl)k).cx = (18);
+            k.cx = (18);
 
-            ((ICraftsControl)k).cy = (18);
+            k.cy = (18);
 
-            ((ICraftsControl)k).Visible = (false);
+            k.Visible = (false);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2014);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2014);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2014);
             return k;
         }
@@ -556,26 +556,26 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2011()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2011");
-            ((ICraftsControl)k).Text = "Formular individuell";
+            k.Text = "Formular individuell";
 
-            ((ICraftsControl)k).x = (-62);
+            k.x = (-62);
 
-            ((ICraftsControl)k).y = (1);
+            k.y = (1);
 
-            ((ICraftsControl)k).cx = (-2);
+            k.cx = (-2);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (false);
+            k.Visible = (false);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
             // The caption is drawn on the left of the box.
             k.TextAtLeft = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2011);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2011);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2011);
             return k;
         }
@@ -587,25 +587,25 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2005()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2005");
-            ((ICraftsControl)k).Text = "Steuerung anzeigen";
+            k.Text = "Steuerung anzeigen";
 
-            ((ICraftsControl)k).x = (-80);
+            k.x = (-80);
 
-            ((ICraftsControl)k).y = (9);
+            k.y = (9);
 
-            ((ICraftsControl)k).cx = (-2);
+            k.cx = (-2);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (false);
+            k.Visible = (false);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (false);
 
             k.TextAtLeft = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2005);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2005);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2005);
             return k;
         }
@@ -617,23 +617,23 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2026()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2026");
-            ((ICraftsControl)k).Text = "Nur Markierte";
+            k.Text = "Nur Markierte";
 
-            ((ICraftsControl)k).x = (2);
+            k.x = (2);
 
-            ((ICraftsControl)k).y = (24);
+            k.y = (24);
 
-            ((ICraftsControl)k).cx = (50);
+            k.cx = (50);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2026);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2026);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2026);
             return k;
         }
@@ -645,23 +645,23 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2027()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2027");
-            ((ICraftsControl)k).Text = "Nur Pos.Ebene";
+            k.Text = "Nur Pos.Ebene";
 
-            ((ICraftsControl)k).x = (2);
+            k.x = (2);
 
-            ((ICraftsControl)k).y = (32);
+            k.y = (32);
 
-            ((ICraftsControl)k).cx = (50);
+            k.cx = (50);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2027);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2027);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2027);
             return k;
         }
@@ -672,23 +672,23 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2028()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2028");
-            ((ICraftsControl)k).Text = "Alle Satzarten";
+            k.Text = "Alle Satzarten";
 
-            ((ICraftsControl)k).x = (52);
+            k.x = (52);
 
-            ((ICraftsControl)k).y = (24);
+            k.y = (24);
 
-            ((ICraftsControl)k).cx = (50);
+            k.cx = (50);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2028);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2028);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2028);
             return k;
         }
@@ -700,24 +700,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2029()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2029");
-            ((ICraftsControl)k).Text = "Pakete";
+            k.Text = "Pakete";
 
-            ((ICraftsControl)k).x = (52);
+            k.x = (52);
 
-            ((ICraftsControl)k).y = (32);
+            k.y = (32);
 
-            ((ICraftsControl)k).cx = (50);
+            k.cx = (50);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2029);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2029);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2029);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2029);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2029);
             return k;
         }
@@ -728,24 +728,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2030()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2030");
-            ((ICraftsControl)k).Text = "Positionen";
+            k.Text = "Positionen";
 
-            ((ICraftsControl)k).x = (102);
+            k.x = (102);
 
-            ((ICraftsControl)k).y = (24);
+            k.y = (24);
 
-            ((ICraftsControl)k).cx = (44);
+            k.cx = (44);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2030);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2030);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2030);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2030);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2030);
             return k;
         }
@@ -756,24 +756,24 @@ namespace dalririo.translated
         IVbsCheckbox Create_Toolbar_IVbsCheckbox_2031()
         {
             IVbsCheckbox k = FORM.Create_IVbsCheckbox("C2031");
-            ((ICraftsControl)k).Text = "Zubehör";
+            k.Text = "Zubehör";
 
-            ((ICraftsControl)k).x = (102);
+            k.x = (102);
 
-            ((ICraftsControl)k).y = (32);
+            k.y = (32);
 
-            ((ICraftsControl)k).cx = (44);
+            k.cx = (44);
 
-            ((ICraftsControl)k).cy = (8);
+            k.cy = (8);
 
-            ((ICraftsControl)k).Visible = (true);
+            k.Visible = (true);
 
-            ((ICraftsControl)k).Enabled = (true);
+            k.Enabled = (true);
 
             k.TabStop = (true);
 
-            ((ICraftsControl)k).OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2031);
-            ((ICraftsControl)k).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2031);
+            k.OnGetSource += new __OnGetSourceHandler__(Source_Toolbar_C2031);
+            k.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Toolbar_C2031);
             k.OnClick += new __OnClickHandler__(OnClick_Toolbar_C2031);
             return k;
         }
