@@ -1232,7 +1232,7 @@ namespace dalririo.translated
             // rebuilds.
             if (txbText.Modify)
             {
-                oBTree.SetPosText(recCurrPos, ((ICraftsControl)txbText).Text);
+                oBTree.SetPosText(recCurrPos, txbText.Text);
                 DATA.Refresh();
                 RefreshAndLinkPreview(DATA);
             }

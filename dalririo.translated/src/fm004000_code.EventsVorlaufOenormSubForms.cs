@@ -339,7 +339,7 @@ namespace dalririo.translated
                     {
                         oCtl.SetFixedLimits(32000, oBTree.mVorlaufEx.m_CxLstgPos);
                     }
-                    ((ICraftsControl)oCtl).Enabled = oBTree.IsEditable();
+                    oCtl.Enabled = oBTree.IsEditable();
                     return BSH.LoadBelegText(mDebugTextArt, recCurrPos.m_PrjNr, recCurrPos.m_BelArt, recCurrPos.m_BelNr, recCurrPos.m_RefKey);
             }
         }

@@ -193,7 +193,7 @@ namespace dalririo.translated
 
             if (oTxtBox.Modify)
             {
-                oBTree.SetPosText(recCurrPos, ((ICraftsControl)oTxtBox).Text);
+                oBTree.SetPosText(recCurrPos, oTxtBox.Text);
 
                 DATA.Refresh();
             }
@@ -351,7 +351,7 @@ namespace dalririo.translated
 
             if (oTxtBox.Modify)
             {
-                oBTree.SetPosText(recCurrPos, ((ICraftsControl)oTxtBox).Text);
+                oBTree.SetPosText(recCurrPos, oTxtBox.Text);
 
                 DATA.Refresh();
             }
@@ -1185,7 +1185,7 @@ namespace dalririo.translated
 
             if (oTxtBox.Modify)
             {
-                cInput = ((ICraftsControl)oTxtBox).Text;
+                cInput = oTxtBox.Text;
                 oGrid = GetSubFormGrid(2001);
 
                 if (!(SYSTEM.IsEmpty(oGrid)))
