@@ -1466,7 +1466,7 @@ namespace dalririo.translated
                 FORM.SubForm.UpdateItem(2035);
                 FORM.StatusText = theTmp.m_Bez1;
 
-                // #20 Focus nur bei OK
+                // Focus nur bei OK
                 FORM.SubForm.FocusControl = 2035;
             }
         }
@@ -1548,7 +1548,7 @@ namespace dalririo.translated
                 // Only control 2036 is redrawn; the other controls keep their displayed values.
                 FORM.SubForm.UpdateItem(2036);
 
-                // #20 Focus nur bei OK
+                // Focus nur bei OK
                 FORM.SubForm.FocusControl = 2036;
             }
         }
