@@ -231,7 +231,7 @@ namespace dalririo.translated {
             string cSuSpFilter = "";
             // The wait counter is raised here and lowered at the end, so the two changes must stay
             // paired.
-            WaitCount = (int)((double)WaitCount + 1);
+            WaitCount = WaitCount + 1;
             rUebnWerte = Create_KGrpSummenWerte();
             rWork = Create_tmpKGSummen();
             rSumTypen = Create_KGrpSummenTypen();
@@ -333,7 +333,7 @@ namespace dalririo.translated {
                 }
                 rSumTypen.GoNext();
             }
-            WaitCount = (int)((double)WaitCount - 1);
+            WaitCount = WaitCount - 1;
             return true;
         }
 
