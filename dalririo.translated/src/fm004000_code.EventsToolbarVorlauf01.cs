@@ -149,7 +149,7 @@ namespace dalririo.translated
           vdm.m_Gefilterte= true;
           temp = oBTree.LVRoot();
         } else {
-          temp = (IBelPos)Data.CreateNewInstance();
+          temp = Data.CreateNewInstance();
           ((IsaRecord)temp).SeekTo(((IsaRecord)Data).Recno);
         }
         // Nothing is applied if the options dialog is cancelled or returns an empty mask.
