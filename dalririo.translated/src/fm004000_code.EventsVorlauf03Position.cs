@@ -735,7 +735,7 @@ namespace dalririo.translated
             s = FORM.SubForm.GetControlData(n);
             // Takes any value CastLong returns, with no range check. Like the column positions,
             // the extended options record is persisted afterwards.
-            oBTree.mVorlaufEx.m_DictPlane = SYSTEM.CastLong((object)s);
+            oBTree.mVorlaufEx.m_DictPlane = SYSTEM.CastLong(s);
             oBTree.UpdateVorlaufEx();
         }
 
@@ -786,7 +786,7 @@ namespace dalririo.translated
         public bool RecFilter_Page1002_C2001() // BelPos Raumbezug aggregierter Schluessel
         {
             // Only rows whose x_SatzArt is 8 pass the filter.
-            return ((IBelPos)new CBelPos((saRecordLib.IsaRecord)GetSubFormGrid(2001))).x_SatzArt == 8;
+            return new CBelPos((saRecordLib.IsaRecord)GetSubFormGrid(2001)).x_SatzArt == 8;
         }
 
         public void OnSelect_Position() // Position 
