@@ -921,7 +921,7 @@ namespace dalririo.translated
             sStamp = BSH.Main.GetFileRefStamp(sFile, true, true);
             // The variable sOrgName holds the file extension and goes into x_Extension. The full
             // chosen path goes into x_OrgName.
-            sOrgName = ((IDocHelper)new DocHelper(this)).FileExtension(sFile);
+            sOrgName = new DocHelper(this).FileExtension(sFile);
             craftsMgt.Database.IBelegAnhang recGrid = new craftsMgt.Database.CBelegAnhang(GetSubFormGrid(2001));
             recData = recGrid.CreateNewInstance();
             // Key 0 is selected before FindLast, so the 18-character document key prefix is
