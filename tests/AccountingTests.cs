@@ -12,7 +12,7 @@ using dalririo.translated;
 
 namespace craftsTests
 {
-  // The accounting forms of 001 (work package 8) run as the hosts run them: invoice register 72,
+  // The accounting forms of 001 run as the hosts run them: invoice register 72,
   // open items 890 with the distribution 891, chart of accounts 2114. The session names the data
   // folder, so the grids get the program's default layouts (GridColumn.tsv).
   [Collection("ClassicDatabase")]

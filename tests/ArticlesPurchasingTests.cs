@@ -9,7 +9,7 @@ using dalririo.translated;
 
 namespace craftsTests
 {
-  // Articles, purchasing and stock (work package 7), run as the hosts run the forms.
+  // Articles, purchasing and stock, run as the hosts run the forms.
   [Collection("ClassicDatabase")]
   public class ArticlesPurchasingTests : FormTestBase
   {

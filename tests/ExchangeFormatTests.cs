@@ -14,7 +14,7 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // The exchange formats of a document (WP5): GAEB DA XML out and back in, GAEB 2000 through the
+  // The exchange formats of a document: GAEB DA XML out and back in, GAEB 2000 through the
   // GAEB file dialog, REB measurement, ÖNORM A2063/B2063, the tender with its bidders and the
   // XRechnung of an invoice. The database is a fresh data folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]

@@ -17,7 +17,7 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // The service modules of part 001 (work package 2) through their own classes, on a fresh data
+  // The service modules of part 001 through their own classes, on a fresh data
   // folder: VAT totals, new documents, booking and journal export, dunning, DATANORM, goods
   // receipt from an e-invoice, print layouts.
   [Collection("ClassicDatabase")]

@@ -14,7 +14,7 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // The system forms of part 001 (work package 3) joined as 003/007 join them (CraftsFormHelper,
+  // The system forms of part 001 joined as 003/007 join them (CraftsFormHelper,
   // messages of the page), on a fresh data folder: a mail from form 125, report 411 from form 86.
   [Collection("ClassicDatabase")]
   public class SystemFormsTests : DataFolderTest
