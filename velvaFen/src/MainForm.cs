@@ -1,4 +1,4 @@
-using tortaViaTools = craftsMgt.craftsMgtTools;
+using craftsMgt;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -117,7 +117,7 @@ namespace velvaFen
 
 		private void buttonInstanceAdd_Click (object sender, EventArgs e)
 		{
-			string sName = tortaViaTools.TextInput("Instanzname", "", 30);
+			string sName = craftsMgtTools.TextInput("Instanzname", "", 30);
 
 			// strip out all invalid chars
 			string sInstance = "";
