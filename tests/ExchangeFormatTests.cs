@@ -125,7 +125,7 @@ namespace craftsTests
       aZeilen = aZeilen ?? new List<string>();
       for (IBelPos r = oBel.GetFirstChild(rParent); !oBel.SYSTEM.IsEmpty(r); r = oBel.GetNextSibling(r))
       {
-        if (r.m_SatzArt != 4 && r.m_SatzArt != 7)
+        if (r.m_SatzArt != (int)SaetzeArten.satzUTitel && r.m_SatzArt != (int)SaetzeArten.satzNTe)
           continue;
         aZeilen.Add(r.m_PosNr.Trim() + " " + r.m_Ktxt1 + " " + r.m_Menge.ToString("0.00") + " " + r.m_Me);
         Baum(oBel, r, aZeilen);

@@ -310,7 +310,7 @@ namespace craftsMgt
 		public string CalcGaebOzR(IsaRecord recPos)
 		{
 			IBelPos rPos = new CBelPos(recPos);
-			return CalcGaebOzEx(rPos.m_PosNr, rPos.m_Ebene, rPos.m_SatzArt != 4);
+			return CalcGaebOzEx(rPos.m_PosNr, rPos.m_Ebene, rPos.m_SatzArt != (int)SaetzeArten.satzUTitel);
 		}
 
 		/// <summary>
@@ -323,7 +323,7 @@ namespace craftsMgt
 			IBelPos rPos = new CBelPos(recPos);
 			if (rPos.m_PosNr == "")
 				return "";
-			return OzAufbauen(rPos.m_PosNr, rPos.m_Ebene, rPos.m_SatzArt != 4, true).TrimEnd();
+			return OzAufbauen(rPos.m_PosNr, rPos.m_Ebene, rPos.m_SatzArt != (int)SaetzeArten.satzUTitel, true).TrimEnd();
 		}
 
 		private string OzAufbauen(string bsPosNr, int nEbene, bool bPosition, bool bOenorm)
