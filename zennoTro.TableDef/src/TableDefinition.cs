@@ -1365,8 +1365,7 @@ namespace zennoTro.TableDef
     {
       // Code page 1252 is single-byte, so the byte offset and length map one-to-one onto
       // characters.
-      string bs = GetEncoding().GetString(buffer, fld.Offset, fld.FieldLen);
-      return bs;
+      return GetEncoding().GetString(buffer, fld.Offset, fld.FieldLen);
     }
 
     private object GetFieldValue(TableDefinition_Field fld, byte[] buffer)

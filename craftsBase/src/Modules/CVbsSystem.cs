@@ -54,7 +54,7 @@ namespace craftsBase.Modules
 
     public string FormatDouble( int i, int len, int dec )
     {
-      return craftsMgtTools.DoubleToString( (double)i, len, dec, false );
+      return craftsMgtTools.DoubleToString( i, len, dec, false );
     }
 
     public string FormatDouble( object o, int len, int dec )

@@ -151,7 +151,7 @@ namespace zennoTro.Hybrid
         return d;
       if (bsWort.Length == 0 || !m_Def.Fields.ContainsKey(bsWort))
         throw new FormatException("Schlüsselfilter '" + m_bs + "': kein Feld '" + bsWort + "'");
-      return m_Buffer != null ? m_Def.GetFieldByName(bsWort, m_Buffer) : (object)"";
+      return m_Buffer != null ? m_Def.GetFieldByName(bsWort, m_Buffer) : "";
     }
   }
 }
