@@ -14,7 +14,7 @@ using zennoTro.Hybrid;
 
 namespace craftsTests
 {
-  // The exchange formats of a document (WP5): GAEB DA XML out and back in, GAEB 2000 through the
+  // The exchange formats of a document: GAEB DA XML out and back in, GAEB 2000 through the
   // GAEB file dialog, REB measurement, ÖNORM A2063/B2063, the tender with its bidders and the
   // XRechnung of an invoice. The database is a fresh data folder with the definitions of bin/sql.
   [Collection("ClassicDatabase")]
@@ -125,7 +125,7 @@ namespace craftsTests
       aZeilen = aZeilen ?? new List<string>();
       for (IBelPos r = oBel.GetFirstChild(rParent); !oBel.SYSTEM.IsEmpty(r); r = oBel.GetNextSibling(r))
       {
-        if (r.m_SatzArt != 4 && r.m_SatzArt != 7)
+        if (r.m_SatzArt != (int)SaetzeArten.satzUTitel && r.m_SatzArt != (int)SaetzeArten.satzNTe)
           continue;
         aZeilen.Add(r.m_PosNr.Trim() + " " + r.m_Ktxt1 + " " + r.m_Menge.ToString("0.00") + " " + r.m_Me);
         Baum(oBel, r, aZeilen);
