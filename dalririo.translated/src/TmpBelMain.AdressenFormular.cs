@@ -553,9 +553,9 @@ namespace dalririo.translated
             if (mVorlaufPrt.m_DefForm == 1)
             {
                 recBT = Create_BelFormLineTypes();
-                recBTNEW = (IBelFormLineTypes)recBT.CreateNewInstance();
+                recBTNEW = recBT.CreateNewInstance();
                 recBL = Create_BelFormLineData();
-                recBLNEW = (IBelFormLineData)recBL.CreateNewInstance();
+                recBLNEW = recBL.CreateNewInstance();
                 recBH.CurrentKey = 0;
                 // New numbers go after the highest existing one and never below 10000000. They are
                 // refused once they would exceed 8 digits.

@@ -29,14 +29,14 @@ namespace dalririo.translated
                 BSH.BreakText = "Vorlaufdaten suchen...";
             }
 
-            fLinkTree = IsLinkedAlias(((IsaRecord)recData).TableName, ((IsaRecord)recTree).TableName);
+            fLinkTree = IsLinkedAlias(((IsaRecord)recData).TableName, recTree.TableName);
 
             SetBelegKey(cKey);
             bPreviewOK = false;
             fHasBelNe = false;
 
-            ((IsaRecord)mVorlauf).CurrentKey = 0;
-            if (!((IsaRecord)mVorlauf).FindFirst(mBelegKey, 18))
+            mVorlauf.CurrentKey = 0;
+            if (!mVorlauf.FindFirst(mBelegKey, 18))
             {
                 if (bUIEnabled)
                 {
@@ -70,19 +70,19 @@ namespace dalririo.translated
                 // The first PHASE digit is set to "1" to lock the document and the second digit is
                 // kept. Example: "05" becomes "15". BelegSchliessenEx sets it back to "0".
                 mVorlauf.o_PHASE = ("1" + CVbsBase.SubStr(CVbsBase.KeyStr(mVorlauf.m_PHASE, 2), 2, 1));
-                ((IsaRecord)mVorlauf).Update();
+                mVorlauf.Update();
                 // A transaction is opened only for writable documents, so close can roll back
                 // unsaved work.
                 Sql_TrnStart();
             }
 
-            ((IsaRecord)mVorlaufEx).CurrentKey = 0;
-            ((IsaRecord)mVorlaufEx).GoTop();
-            ((IsaRecord)mVorlaufEx).GoNext();
+            mVorlaufEx.CurrentKey = 0;
+            mVorlaufEx.GoTop();
+            mVorlaufEx.GoNext();
 
             // Header extension defaults are written only when no extension record exists yet. An
             // existing record is left as it is.
-            if (!((IsaRecord)mVorlaufEx).FindFirst(mBelegKey, 18))
+            if (!mVorlaufEx.FindFirst(mBelegKey, 18))
             {
                 mVorlaufEx.o_PrjNr = mVorlauf.m_PRJNR;
                 mVorlaufEx.o_BelArt = mVorlauf.m_BELEGART;
@@ -162,19 +162,19 @@ namespace dalririo.translated
                 }
 
                 /* CU-Preis setzen */
-                ((IsaRecord)mFsNe).CurrentKey = 0;
-                ((IsaRecord)mFsNe).FindFirst("CU", 2);
+                mFsNe.CurrentKey = 0;
+                mFsNe.FindFirst("CU", 2);
                 mVorlaufEx.o_CuPreis = BWPreis(mFsNe.m_Tagespreis);
 
-                ((IsaRecord)mVorlaufEx).Insert();
+                mVorlaufEx.Insert();
             }
 
             TestHasBelKalkGruppen();
 
-            ((IsaRecord)recStatus).CurrentKey = 1;
+            recStatus.CurrentKey = 1;
             // The setting is kept per project (form 71): 18 characters are the status id and the
             // project number.
-            mUniqueRefs = (((IsaRecord)recStatus).FindFirst("UNIQUEREFS" + mBelegKey, 18) && recStatus.m_StWertI != 0) ? true : false;
+            mUniqueRefs = (recStatus.FindFirst("UNIQUEREFS" + mBelegKey, 18) && recStatus.m_StWertI != 0) ? true : false;
 
             CalcPosEbene();
             AdressenTesten();
@@ -184,12 +184,12 @@ namespace dalririo.translated
             // overwrite them.
             TestDruckFlags(); /* damit ggf. durch den nachfolgenden Import ueberschrieben werden kann */
 
-            ((IsaRecord)recStatus).CurrentKey = 1;
-            if (((IsaRecord)recStatus).FindFirst("ABWVK2LOHN" + mBelegKey, 28))
+            recStatus.CurrentKey = 1;
+            if (recStatus.FindFirst("ABWVK2LOHN" + mBelegKey, 28))
             {
                 mVorlaufEx.o_AbwVK2LH = recStatus.m_StWertD;
             }
-            if (((IsaRecord)recStatus).FindFirst("ABWFAKTOR1" + mBelegKey, 28))
+            if (recStatus.FindFirst("ABWFAKTOR1" + mBelegKey, 28))
             {
                 mVorlaufEx.o_AbwFaktor1 = recStatus.m_StWertD;
             }
@@ -253,7 +253,7 @@ namespace dalririo.translated
 
             while (GehoertZuBelegPamXX(recData))
             {
-                BSH.BreakPercent = (double)PrivCalcPercent(nFirst, SYSTEM.CastLong(recData.m_LfdNr), nLast);
+                BSH.BreakPercent = PrivCalcPercent(nFirst, SYSTEM.CastLong(recData.m_LfdNr), nLast);
 
                 // Only record types below 60 go into the tree. Special positions are skipped, but
                 // they are still counted in mCountPos.
@@ -296,7 +296,7 @@ namespace dalririo.translated
                         nEbene = recData.m_Ebene;
                     }
 
-                    if (!((IsaRecord)recTree).CopyBufferFrom(recData))
+                    if (!recTree.CopyBufferFrom(recData))
                     {
                         if (bUIEnabled)
                         {
@@ -330,7 +330,7 @@ namespace dalririo.translated
                         recTree.o_Saved = true; /* Wenn hier nichts veraendert wird und gespeichert wird, nicht drin */
                         recTree.o_ParentRef = CVbsBase.Right(cAktPath, 6);
                         recTree.o_SuSpValid = false;
-                        ((IsaRecord)recTree).Insert();
+                        recTree.Insert();
                     }
                     switch (recData.m_SatzArt)
                     {
@@ -343,7 +343,7 @@ namespace dalririo.translated
                             if (recTree.m_Ktxt2 == "" && recTree.m_SatzArt == 15) // Inhalt von FTBel_Ex_AbschlussAufBasisText falls nicht belegt
                             {
                                 recTree.o_Ktxt2 = "davon bezahlt";
-                                ((IsaRecord)recTree).Update();
+                                recTree.Update();
                             }
                             break;
                         case 16:
@@ -363,7 +363,7 @@ namespace dalririo.translated
                             {
                                 recTree.o_Dropped = true; /* Aktuell im Gewerk */
                                 recTree.o_Saved = false; /* Wird gleich gespeichert */
-                                ((IsaRecord)recTree).Update();
+                                recTree.Update();
                             }
                             ((IsaRecord)recData).GoBottom();
                             break;
@@ -376,30 +376,30 @@ namespace dalririo.translated
 
 
             //     ... jetzt die Summen laden ...
-            if (!IsLinkedAlias(((IsaRecord)recData2).TableName, ((IsaRecord)recSuSp).TableName))
+            if (!IsLinkedAlias(((IsaRecord)recData2).TableName, recSuSp.TableName))
             {
                 ((IsaRecord)recData2).CurrentKey = 0;
                 ((IsaRecord)recData2).FindFirst(mBelegKey, 18);
                 while (GehoertZuBelegPamXX(recData2))
                 {
-                    if (((IsaRecord)recSuSp).CopyBufferFrom(recData2))
+                    if (recSuSp.CopyBufferFrom(recData2))
                     {
-                        ((IsaRecord)recSuSp).Insert();
+                        recSuSp.Insert();
                     }
                     ((IsaRecord)recData2).GoNext();
                 }
             }
 
             //     und die SP Referenzen für die Summen ...
-            if (!IsLinkedAlias(((IsaRecord)recData3).TableName, ((IsaRecord)recSuSpRef).TableName))
+            if (!IsLinkedAlias(((IsaRecord)recData3).TableName, recSuSpRef.TableName))
             {
                 ((IsaRecord)recData3).CurrentKey = 0;
                 ((IsaRecord)recData3).FindFirst(mBelegKey, 18);
                 while (GehoertZuBelegPamXX(recData3))
                 {
-                    if (((IsaRecord)recSuSpRef).CopyBufferFrom(recData3))
+                    if (recSuSpRef.CopyBufferFrom(recData3))
                     {
-                        ((IsaRecord)recSuSpRef).Insert();
+                        recSuSpRef.Insert();
                     }
                     ((IsaRecord)recData3).GoNext();
                 }
@@ -440,7 +440,7 @@ namespace dalririo.translated
             // Only document types up to 40 go to the recent files list, except "20" and "22".
             if (bUIEnabled && SYSTEM.CastLong(mVorlauf.m_BELEGART) <= 40 && mVorlauf.m_BELEGART != "20" && mVorlauf.m_BELEGART != "22")
             {
-                BSH.Main.AddBelegToRecentFiles(((IsaRecord)mVorlauf).innerRecord);
+                BSH.Main.AddBelegToRecentFiles(mVorlauf.innerRecord);
             }
 
             return fRet;
@@ -452,7 +452,7 @@ namespace dalririo.translated
             if (BSH.TestTable("BELKALKGRUPPEN"))
             {
                 IBelKalkGruppen recData = this.Create_BelKalkGruppen();
-                bBelKGruppen = ((IsaRecord)recData).FindFirst(mBelegKey, 18);
+                bBelKGruppen = recData.FindFirst(mBelegKey, 18);
             }
         }
 
@@ -511,18 +511,18 @@ namespace dalririo.translated
                 functionReturnValue = true;
             else
             {
-                ((IsaRecord)recTree).CurrentKey = 6;
-                if (((IsaRecord)recTree).FindFirst(mBelegKey, 18))
+                recTree.CurrentKey = 6;
+                if (recTree.FindFirst(mBelegKey, 18))
                     functionReturnValue = true;
                 ;
 
-                ((IsaRecord)recSuSp).CurrentKey = 2;
-                if (((IsaRecord)recSuSp).FindFirst(mBelegKey, 18))
+                recSuSp.CurrentKey = 2;
+                if (recSuSp.FindFirst(mBelegKey, 18))
                     functionReturnValue = true;
                 ;
 
-                ((IsaRecord)recSuSpRef).CurrentKey = 4;
-                if (((IsaRecord)recSuSpRef).FindFirst(mBelegKey, 18))
+                recSuSpRef.CurrentKey = 4;
+                if (recSuSpRef.FindFirst(mBelegKey, 18))
                     functionReturnValue = true;
                 ;
             }
@@ -602,9 +602,9 @@ namespace dalririo.translated
             // first digit is reset to "0", so it is not lost over stale data.
             if (!mReadOnly)
             {
-                ((IsaRecord)mVorlauf).Refresh();
+                mVorlauf.Refresh();
                 mVorlauf.o_PHASE = ("0" + CVbsBase.SubStr(CVbsBase.KeyStr(mVorlauf.m_PHASE, 2), 2, 1));
-                ((IsaRecord)mVorlauf).Update();
+                mVorlauf.Update();
                 mReadOnly = true;
             }
             DropTempData();
@@ -663,10 +663,10 @@ namespace dalririo.translated
             RootSummieren();
 
             //     Tree und Summenspeicher ...
-            ((IsaRecord)recTree).CurrentKey = 6;
+            recTree.CurrentKey = 6;
             // Each pass either deletes the row or marks it as saved, which removes it from the key
             // 6 search. Otherwise this FindFirst loop would never end.
-            while (((IsaRecord)recTree).FindFirst(mBelegKey, 18))
+            while (recTree.FindFirst(mBelegKey, 18))
             {
                 // Dropped positions lose their stored rows, their four text slots, their measure
                 // references and their NE rows before the tree row is deleted.
@@ -675,10 +675,10 @@ namespace dalririo.translated
                 {
                     if (!fLinkTree)
                     {
-                        ((IsaRecord)recData).CurrentKey = 3;
-                        while (((IsaRecord)recData).FindFirst(mBelegKey + recTree.m_RefKey, 24))
+                        recData.CurrentKey = 3;
+                        while (recData.FindFirst(mBelegKey + recTree.m_RefKey, 24))
                         {
-                            ((IsaRecord)recData).Delete();
+                            recData.Delete();
                         }
                     }
 
@@ -687,18 +687,18 @@ namespace dalririo.translated
                     BSH.SaveBelegText(2, recTree.m_PrjNr, recTree.m_BelArt, recTree.m_BelNr, recTree.m_RefKey, "");
                     BSH.SaveBelegText(3, recTree.m_PrjNr, recTree.m_BelArt, recTree.m_BelNr, recTree.m_RefKey, "");
 
-                    ((IsaRecord)recData2).CurrentKey = 2;
-                    while (((IsaRecord)recData2).FindFirst(mBelegKey + recTree.m_RefKey, 24))
+                    recData2.CurrentKey = 2;
+                    while (recData2.FindFirst(mBelegKey + recTree.m_RefKey, 24))
                     {
-                        ((IsaRecord)recData2).Delete();
+                        recData2.Delete();
                     }
 
-                    ((IsaRecord)recData3).CurrentKey = 0;
-                    while (((IsaRecord)recData3).FindFirst(mBelegKey + recTree.m_RefKey, 24))
+                    recData3.CurrentKey = 0;
+                    while (recData3.FindFirst(mBelegKey + recTree.m_RefKey, 24))
                     {
-                        ((IsaRecord)recData3).Delete();
+                        recData3.Delete();
                     }
-                    ((IsaRecord)recTree).Delete();
+                    recTree.Delete();
                 }
                 else
                 {
@@ -707,26 +707,26 @@ namespace dalririo.translated
                     if (!fLinkTree && recTree.m_SatzArt < 60)
                     /* 60 und 61 wird divers anderweitig gemacht, nach der Speicherung, da andere Tabellen bereits vorher verwendet werden */
                     {
-                        ((IsaRecord)recData).CurrentKey = 3;
-                        if (((IsaRecord)recData).FindFirst(mBelegKey + recTree.m_RefKey, 24))
+                        recData.CurrentKey = 3;
+                        if (recData.FindFirst(mBelegKey + recTree.m_RefKey, 24))
                         {
-                            ((IsaRecord)recData).CopyBufferFrom(recTree);
-                            ((IsaRecord)recData).Update();
+                            recData.CopyBufferFrom(recTree);
+                            recData.Update();
                         }
                         else
                         {
-                            ((IsaRecord)recData).CopyBufferFrom(recTree);
-                            ((IsaRecord)recData).Insert();
+                            recData.CopyBufferFrom(recTree);
+                            recData.Insert();
                         }
                     }
 
                     recTree.o_Saved = true;
-                    ((IsaRecord)recTree).Update();
+                    recTree.Update();
                 }
             }
 
-            ((IsaRecord)recSuSp).CurrentKey = 2;
-            while (((IsaRecord)recSuSp).FindFirst(mBelegKey, 18))
+            recSuSp.CurrentKey = 2;
+            while (recSuSp.FindFirst(mBelegKey, 18))
             {
                 // Status 2 marks a sum memory for deletion. Any other status is reset to 0, which
                 // takes the row out of the key 2 search and ends the loop.
@@ -743,12 +743,12 @@ namespace dalririo.translated
                         }
                     }
 
-                    ((IsaRecord)recSuSp).Delete();
+                    recSuSp.Delete();
                 }
                 else
                 {
                     recSuSp.o_Status = 0;
-                    ((IsaRecord)recSuSp).Update();
+                    recSuSp.Update();
 
                     if (!fLinkSp)
                     {
@@ -768,8 +768,8 @@ namespace dalririo.translated
             }
 
             //     und die SP Referenzen für die Summen ...
-            ((IsaRecord)recSuSpRef).CurrentKey = 4;
-            while (((IsaRecord)recSuSpRef).FindFirst(mBelegKey, 18))
+            recSuSpRef.CurrentKey = 4;
+            while (recSuSpRef.FindFirst(mBelegKey, 18))
             {
                 if (recSuSpRef.m_Status == 2)
                 {
@@ -784,12 +784,12 @@ namespace dalririo.translated
                         }
                     }
 
-                    ((IsaRecord)recSuSpRef).Delete();
+                    recSuSpRef.Delete();
                 }
                 else
                 {
                     recSuSpRef.o_Status = 0;
-                    ((IsaRecord)recSuSpRef).Update();
+                    recSuSpRef.Update();
 
                     if (!fLinkSpRef)
                     {
@@ -812,16 +812,16 @@ namespace dalririo.translated
             TempBelMergeRecordsByName("tmpBelegMwstKennzeichen", "BelegMwstKennzeichen", "MWStKateg");
             TempBelMergeRecordsByName("tmpBelPosMwstSplit", "BelPosMwstSplit", "Betrag");
 
-            ((IsaRecord)mVorlauf).Update();
-            ((IsaRecord)mVorlaufEx).Update();
+            mVorlauf.Update();
+            mVorlaufEx.Update();
 
-            ((IsaRecord)recStatus).CurrentKey = 1;
+            recStatus.CurrentKey = 1;
             // Stored overrides are removed on save, so the header fields are now their only
             // source.
-            if (((IsaRecord)recStatus).FindFirst("ABWVK2LOHN" + mBelegKey, 28))
-                ((IsaRecord)recStatus).Delete();
-            if (((IsaRecord)recStatus).FindFirst("ABWFAKTOR1" + mBelegKey, 28))
-                ((IsaRecord)recStatus).Delete();
+            if (recStatus.FindFirst("ABWVK2LOHN" + mBelegKey, 28))
+                recStatus.Delete();
+            if (recStatus.FindFirst("ABWFAKTOR1" + mBelegKey, 28))
+                recStatus.Delete();
 
             // A new transaction starts after every write, so a later rollback on close cannot undo
             // this save.
@@ -830,12 +830,12 @@ namespace dalririo.translated
 
             if (fXML)
             {
-                cXmlPath = ((IBelegImpEx)new BelegImpEx(base.FormModule)).Export_XML_Beleg2(ThisObject(), fXMLAsk, false);
+                cXmlPath = new BelegImpEx(base.FormModule).Export_XML_Beleg2(ThisObject(), fXMLAsk, false);
                 // The archive copy is written only for a silent XML export and only when archive
                 // blobs are enabled.
                 if (!fXMLAsk && BSH.Main.ArchivAlsBlobSpeichern())
                 {
-                    ((IBelegArchiv37Writer)new BelegArchiv37Writer(base.FormModule)).OnBelegSaved(ThisObject(), cXmlPath);
+                    new BelegArchiv37Writer(base.FormModule).OnBelegSaved(ThisObject(), cXmlPath);
                 }
 
             }

@@ -1264,7 +1264,7 @@ namespace dalririo.translated
                         {
                             // The text between "[Adr:" and the closing bracket names a field of
                             // the company address record; for "[Adr:Name1]" that is "Name1".
-                            result = FormatRecordField((saRecordLib.IsaRecord)mFsAd, CVbsBase.SubStr(cFieldName, 6, CVbsBase.Len(cFieldName) - 6));
+                            result = FormatRecordField(mFsAd, CVbsBase.SubStr(cFieldName, 6, CVbsBase.Len(cFieldName) - 6));
                         }
                     }
                     else if (CVbsBase.SubStr(cFieldName, 1, 5) == "[Dim:")

@@ -158,7 +158,7 @@ namespace dalririo.translated {
             }
             if (bCalcIt | bSummChilds) {
                 rData.o_Saved = (bool?)(false);
-                ((IsaRecord)rData).Update();
+                rData.Update();
             }
             if (bSummParents) {
                 if (rData.m_Ebene > 0) {
@@ -232,7 +232,7 @@ namespace dalririo.translated {
             IBelPos? rParent;
             rParent = GetParent(rData);
             rData.o_Saved = (bool?)(false);
-            ((IsaRecord)rData).Update();
+            rData.Update();
             if (!SYSTEM.IsEmpty(rParent)) {
                 bCalcZwisummParents = CalcPosition(
                     rParent,
@@ -245,7 +245,7 @@ namespace dalririo.translated {
             else {
                 bCalcZwisummParents = RootSummieren();
             }
-            ((IsaRecord)rData).Refresh();
+            rData.Refresh();
             return bCalcZwisummParents;
         }
 
@@ -264,7 +264,7 @@ namespace dalririo.translated {
             IBelPos? rParent;
             rParent = GetParent(rData);
             rData.o_Saved = (bool?)(false);
-            ((IsaRecord)rData).Update();
+            rData.Update();
             if (!SYSTEM.IsEmpty(rParent)) {
                 bCalcSuSpParents = CalcPosition(
                     rParent,
@@ -277,7 +277,7 @@ namespace dalririo.translated {
             else {
                 bCalcSuSpParents = RootSummieren();
             }
-            ((IsaRecord)rData).Refresh();
+            rData.Refresh();
             return bCalcSuSpParents;
         }
 
@@ -671,8 +671,8 @@ namespace dalririo.translated {
                 */
                 if (mVorlaufEx!.m_RWegRoot > 1) {
                     MwstSplit = Create_BelPosMwstSplit(true);
-                    ((IsaRecord)MwstSplit).CurrentKey = 0;
-                    ((IsaRecord)MwstSplit).FindFirst(
+                    MwstSplit.CurrentKey = 0;
+                    MwstSplit.FindFirst(
                         mBelegKey
                         + KeyStr(rData.m_RefKey, 6)
                         + "D",
@@ -680,15 +680,15 @@ namespace dalririo.translated {
                     );
                     while (GehoertZuBeleg(MwstSplit) && (MwstSplit.m_RefKey == rData.m_RefKey && MwstSplit.m_Bereich == "D")) {
                         ResetBelPosMwstSplit(MwstSplit);
-                        ((IsaRecord)MwstSplit).Update();
-                        ((IsaRecord)MwstSplit).GoNext();
+                        MwstSplit.Update();
+                        MwstSplit.GoNext();
                     }
                     sKz = IIF(
                         (rData.m_KzMwst > 0),
                         CVbsBase.Right(
                             "00"
                             + CVbsBase.CStr(
-                                (object)(rData.m_KzMwst)
+                                rData.m_KzMwst
                             ),
                             3
                         ),
@@ -870,8 +870,8 @@ namespace dalririo.translated {
             if (bBildeMwstJN) {
                 MwstSplit = Create_BelPosMwstSplit(true);
                 MwstSplit0 = MwstSplit.CreateNewInstance();
-                ((IsaRecord)MwstSplit).CurrentKey = 0;
-                ((IsaRecord)MwstSplit).FindFirst(
+                MwstSplit.CurrentKey = 0;
+                MwstSplit.FindFirst(
                     mBelegKey
                     + KeyStr(
                         rData.m_RefKey,
@@ -882,8 +882,8 @@ namespace dalririo.translated {
                 );
                 while (GehoertZuBeleg(MwstSplit) && (MwstSplit.m_RefKey == rData.m_RefKey && MwstSplit.m_Bereich == "C")) {
                     ResetBelPosMwstSplit(MwstSplit);
-                    ((IsaRecord)MwstSplit).Update();
-                    ((IsaRecord)MwstSplit).GoNext();
+                    MwstSplit.Update();
+                    MwstSplit.GoNext();
                 }
             }
             else {

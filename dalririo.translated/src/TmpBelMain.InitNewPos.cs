@@ -36,8 +36,8 @@ namespace dalririo.translated
 			{
 				((IsaRecord)recSrc).Delete();
 			}
-			((IsaRecord)recTree).CurrentKey = 0;
-			((IsaRecord)recTree).FindFirst(mBelegKey, 18);
+            recTree.CurrentKey = 0;
+            recTree.FindFirst(mBelegKey, 18);
 			while (GehoertZuBelegPamXX(recTree))
 			{
 				recSrc.o_PrjNr = recTree.m_PrjNr;
@@ -48,7 +48,7 @@ namespace dalririo.translated
 				recSrc.o_GaebOZ = recTree.m_GAEBxOZ;
 				recSrc.o_ShortPosNr = GetShortPosNr(recTree.m_PosNr, false);
 				((IsaRecord)recSrc).Insert();
-				((IsaRecord)recTree).GoNext();
+                recTree.GoNext();
 			}
 
 			return recSrc;
@@ -431,7 +431,7 @@ namespace dalririo.translated
 			recNext.o_EGruLohn = recNext.m_EGruMat;
 			rData.x_Saved = false;
 			recNext.o_Saved = false;
-			((IsaRecord)recNext).Update();
+            recNext.Update();
 
 		}
 
@@ -683,8 +683,8 @@ namespace dalririo.translated
 			var cRet = "";
 			if (mUniqueRefs)
 			{
-				((IsaRecord)recStatus).CurrentKey = 1;
-				if (!((IsaRecord)recStatus).FindFirst("UNIQUEREFS" + mBelegKey, 18))
+                recStatus.CurrentKey = 1;
+				if (!recStatus.FindFirst("UNIQUEREFS" + mBelegKey, 18))
 				{
 					// keinen Satz mit Uniquerefs vorhanden - alte methode benutzen
 					cRet = NextPrivateRefKey();
@@ -702,12 +702,12 @@ namespace dalririo.translated
 					}
 					recStatus.o_StWertI = 1;
 					recStatus.o_StText = IncRefKey(recStatus.m_StText);
-					// Test auf Satz mit gleicher RefKey
-					((IsaRecord)recNextRef).CurrentKey = 3;
-					if (!((IsaRecord)recNextRef).FindLast(mBelegKey + recStatus.m_StText, 24))
+                    // Test auf Satz mit gleicher RefKey
+                    recNextRef.CurrentKey = 3;
+					if (!recNextRef.FindLast(mBelegKey + recStatus.m_StText, 24))
 					{
-						// passt so
-						((IsaRecord)recStatus).Update();
+                        // passt so
+                        recStatus.Update();
 						return recStatus.m_StText;
 					}
 				}
@@ -724,16 +724,16 @@ namespace dalririo.translated
 		{
 			IBelPos recPosX;
 
-			((IsaRecord)recNextRef).CurrentKey = 3;
-			if (((IsaRecord)recNextRef).FindLast(mBelegKey, 18))
+            recNextRef.CurrentKey = 3;
+			if (recNextRef.FindLast(mBelegKey, 18))
 			{
 				return IncRefKey(recNextRef.m_RefKey);
 			}
 			else
 			{
 				recPosX = Create_BelPos(false);
-				((IsaRecord)recPosX).CurrentKey = 3;
-				if (((IsaRecord)recPosX).FindLast(mBelegKey, 18))
+                recPosX.CurrentKey = 3;
+				if (recPosX.FindLast(mBelegKey, 18))
 				{
 					return IncRefKey(recPosX.m_RefKey);
 				}
@@ -755,14 +755,14 @@ namespace dalririo.translated
 			recPosY = Create_BelPos(false);
 			cTest = "000000";
 			cTest1 = "000000";
-			((IsaRecord)recNextRef).CurrentKey = 8;
-			if (((IsaRecord)recNextRef).FindLast(mBelegKey, 8))
+            recNextRef.CurrentKey = 8;
+			if (recNextRef.FindLast(mBelegKey, 8))
 			{
 				cTest1 = recNextRef.m_RefKey;
 			}
-			// Suche im Texte ausschreiben - da kommen die Nummeren auch vor
-			((IsaRecord)recPosY).CurrentKey = 8;
-			if (((IsaRecord)recPosY).FindLast(mBelegKey, 8))
+            // Suche im Texte ausschreiben - da kommen die Nummeren auch vor
+            recPosY.CurrentKey = 8;
+			if (recPosY.FindLast(mBelegKey, 8))
 			{
 				cTest = recPosY.m_RefKey;
 			}
@@ -947,7 +947,7 @@ namespace dalririo.translated
 			{
 				rData.o_Ktxt1 = mNewText;
 				rData.o_Saved = false;
-				((IsaRecord)rData).Update();
+                rData.Update();
 			}
 			else
 			{

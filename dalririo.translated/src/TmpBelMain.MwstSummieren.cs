@@ -24,7 +24,7 @@ using db = System.Data;  // Namespace alias to avoid conflict
       {
         // VAT code as a three-digit key with leading zeros; zero or negative falls back to "001".
         // Example: 7 gives "007".
-        sKzMwst = IIF(( recData2.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr( (object) recData2.m_KzMwst ), 3 ), "001" );
+        sKzMwst = IIF(( recData2.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr(recData2.m_KzMwst), 3 ), "001" );
         // An empty posting group on the position falls back to the group of recData.
         sBuchGrp = IIF(recData2.m_BuchGrp != "", recData2.m_BuchGrp, recData.m_BuchGrp);
         PosMwstSummieren_SetAnteil(recData, recMwst, "C", sKzMwst, sBuchGrp, tmpLohn, tmpMat, tmpFremd, 0.0, 0.0);
@@ -197,7 +197,7 @@ using db = System.Data;  // Namespace alias to avoid conflict
           recMWSt.GoNext();
         }
     
-        sKzMwst = IIF(( recRoot.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr( (object) recRoot.m_KzMwst ), 3 ), "001" );
+        sKzMwst = IIF(( recRoot.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr(recRoot.m_KzMwst), 3 ), "001" );
         PosMwstSummieren_SetAnteil(recRoot, recMWSt, "C", sKzMwst, recRoot.m_BuchGrp,
                             recRoot.m_VkLohn, recRoot.m_VkMat, 0.0, -recRoot.m_RabattDM, 0.0);
       }
@@ -504,7 +504,7 @@ using db = System.Data;  // Namespace alias to avoid conflict
       rData.Update();
       mVorlaufEx.o_Sum_Gesamt = this.SYSTEM.Round( mVorlaufEx.m_Sum_Gesamt + rData.m_VkMat + rData.m_VkLohn, 2 );
       mVorlauf.o_BRUTTO = this.SYSTEM.Round( mVorlauf.m_BRUTTO + rData.m_VkMat + rData.m_VkLohn, 2 );
-      sKzMwst = IIF(( rData.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr( (object) rData.m_KzMwst ), 3 ), "001" );
+      sKzMwst = IIF(( rData.m_KzMwst > 0 ), craftsBase.Modules.CVbsBase.Right( "00" + craftsBase.Modules.CVbsBase.CStr(rData.m_KzMwst), 3 ), "001" );
       if (bNachMwst)
       {
         luBelegMwstKennzeichen(sKzMwst, IIF(rData.m_BuchGrp != "", rData.m_BuchGrp, g_DefBuchGrp));

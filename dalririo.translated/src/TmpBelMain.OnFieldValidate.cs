@@ -17,7 +17,7 @@ namespace dalririo.translated
 			bool functionReturnValue = false;
 			bool bResult = false;
 			bResult = true;
-			if ((rData as IsaRecord).Recno == 0 || mReadOnly) {
+			if (rData.Recno == 0 || mReadOnly) {
 				functionReturnValue = false;
 				return functionReturnValue;
 			}
@@ -90,7 +90,7 @@ namespace dalririo.translated
 					// before Update or the stored OZ would lag behind the new number.
 					rData.o_GAEBxOZ = CalcGaebOzR(rData);
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					
 					// Children are renumbered only for the project's own documents; with
 					// m_FREMDPROJ set, child numbers are left as they are.
@@ -101,7 +101,7 @@ namespace dalririo.translated
 				case "TxtNr":
 					rData.o_TxtNr = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					// Runs after Update so the long text is looked up from the text number that
 					// was just stored in upper case.
 					SetLangTextFromTextNr(rData);
@@ -119,7 +119,7 @@ namespace dalririo.translated
 						rData.o_Entfaellt = false;
 					}
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					CalcPosition(rData, false, false, false, true);
 					break;
 				case "Alternativ":
@@ -129,7 +129,7 @@ namespace dalririo.translated
 						rData.o_Entfaellt = false;
 					}
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					CalcPosition(rData, false, false, false, true);
 					break;
 				case "Entfaellt":
@@ -139,13 +139,13 @@ namespace dalririo.translated
 						rData.o_Bedarf = false;
 					}
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					CalcPosition(rData, false, false, false, true);
 					break;
 				case "Fixed":
 					rData.o_Fixed = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "Marked":
 					ValidateMarked(rData, mNewText);
@@ -168,7 +168,7 @@ namespace dalririo.translated
 				case "Kst":
 					rData.o_Kst = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					// On the root summary node (type 1) the cost centre is also written to the
 					// document header, so header and root stay equal.
 					if (rData.m_SatzArt == 1) {
@@ -179,7 +179,7 @@ namespace dalririo.translated
 				case "Ktr":
 					rData.o_Ktr = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					if (rData.m_SatzArt == 1) {
 						mVorlauf.o_KTR = rData.m_Ktr;
 						UpdateVorlauf();
@@ -195,7 +195,7 @@ namespace dalririo.translated
 						// changing the labour group leaves the material group alone.
 						rData.o_EGruLohn = rData.m_EGruMat;
 						rData.o_Saved = false;
-						(rData as IsaRecord).Update();
+						rData.Update();
 						if (rData.m_SatzArt == 1) {
 							mVorlauf.o_EGRUMAT = SYSTEM.CastLong(mNewText);
 							mVorlauf.o_EGRULOHN = mVorlauf.m_EGRUMAT;
@@ -207,7 +207,7 @@ namespace dalririo.translated
 					if ((SYSTEM.CastLong(mNewText) >= 0) && (SYSTEM.CastLong(mNewText) < 100)) {
 						rData.o_EGruLohn = SYSTEM.FormatLong(SYSTEM.CastLong(mNewText), 3);
 						rData.o_Saved = false;
-						(rData as IsaRecord).Update();
+						rData.Update();
 						if (rData.m_SatzArt == 1) {
 							mVorlauf.o_EGRULOHN = SYSTEM.CastLong(mNewText);
 							UpdateVorlauf();
@@ -217,7 +217,7 @@ namespace dalririo.translated
 				case "KzMwst":
 					rData.o_KzMwst = SYSTEM.CastLong(mNewText);
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "BuchGrp":
 					// An unknown booking group is ignored. On the root node a valid one rebuilds
@@ -225,7 +225,7 @@ namespace dalririo.translated
 					if (BSH.Main.TestBuchGrp(CVbsBase.CStr(mNewText))) {
 						rData.o_BuchGrp = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 						rData.o_Saved = false;
-						(rData as IsaRecord).Update();
+						rData.Update();
 						if (rData.m_SatzArt == 1) {
 							InitMwstSplit(true, true, "");
 							AllesNeuSummieren();
@@ -235,7 +235,7 @@ namespace dalririo.translated
 				case "DrkIndi":
 					rData.o_DrkIndi = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					// These print flags change what the preview shows, so cached preview
 					// references are invalidated; the menge/EP/GP print flags do not do this.
 					InvalidatePreviewRefs(rData);
@@ -243,28 +243,28 @@ namespace dalririo.translated
 				case "DrkUpos":
 					rData.o_DrkUpos = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					InvalidatePreviewRefs(rData);
 					break;
 				case "DrkMenge":
 					rData.o_DrkMenge = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "DrkEP":
 					rData.o_DrkEP = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "DrkGP":
 					rData.o_DrkGP = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "Nachtrag":
 					rData.o_Nachtrag = mNewText;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					InvalidatePreviewRefs(rData);
 					break;
 				case "EPAufglType":
@@ -288,7 +288,7 @@ namespace dalririo.translated
 					}
 					CalcPosition(rData, true, false, false, true);
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "EPAnt1VH":
 					OnValidateEPAntVH(rData, 1, mNewText);
@@ -400,7 +400,7 @@ namespace dalririo.translated
 					// flips it whatever was typed.
 					rData.o_GAEBxFrM = ! rData.m_GAEBxFrM;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				default:
 					functionReturnValue = false;
@@ -439,7 +439,7 @@ namespace dalririo.translated
 				case "GAEBxFrM":
 					rData.o_GAEBxFrM = ! rData.m_GAEBxFrM;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				default :
 					functionReturnValue = false;
@@ -519,7 +519,7 @@ namespace dalririo.translated
 				case "GAEBxFrM":
 					rData.o_GAEBxFrM = ! rData.m_GAEBxFrM;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "RWegNe":
 					// Any non-zero input is stored as 1, so this field only holds 0 or 1 for
@@ -746,7 +746,7 @@ namespace dalririo.translated
 				case "GAEBxFrM":
 					rData.o_GAEBxFrM = ! rData.m_GAEBxFrM;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "KGruppe":
 					functionReturnValue = ValidPosKGruppe(rData, SYSTEM.CastLong(mNewText));
@@ -767,7 +767,7 @@ namespace dalririo.translated
 					break;
 				case "CalcDimSum":
 					SetCalcDimSum(rData, SYSTEM.CastLong(mNewText) != 0);
-					(rData as IsaRecord).Update();
+					rData.Update();
 					DimSummenBilden(rData, true, true);
 					break;
 				case "NRWegEkRab":
@@ -837,7 +837,7 @@ namespace dalririo.translated
 				case "GAEBxFrM":
 					rData.o_GAEBxFrM = ! rData.m_GAEBxFrM;
 					rData.o_Saved = false;
-					(rData as IsaRecord).Update();
+					rData.Update();
 					break;
 				case "CEkAnt1":
 					functionReturnValue = OnPaketValidateCEkAnt(rData, 1, mNewText);

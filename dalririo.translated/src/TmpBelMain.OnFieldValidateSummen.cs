@@ -378,7 +378,7 @@ namespace dalririo.translated
 					// The root position receives the revenue group that is copied into all four
 					// header groups below.
 					vParent = GetRootPos();
-					if (SYSTEM.CastLong((object)mNewText) != 0)
+					if (SYSTEM.CastLong(mNewText) != 0)
 					{
 						mVorlauf.o_RES4NG2 = "§13B UStG.";
 					}
@@ -395,21 +395,21 @@ namespace dalririo.translated
 						rData.o_Ktxt3 = BSH.GetFs99OptString(7217);
 						rData.o_AufMat = 0.0;
 						rData.o_AufLohn = BSH.MwstSatz(2);
-						vParent.o_EGruMat = (object)SYSTEM.FormatLong(BSH.GetFs99OptLong(7218), 3);
+						vParent.o_EGruMat = SYSTEM.FormatLong(BSH.GetFs99OptLong(7218), 3);
 					}
 					else
 					{
 						rData.o_Ktxt1 = BSH.GetFs99OptString(7213);
 						rData.o_Ktxt3 = BSH.GetFs99OptString(7214);
-						rData.o_AufMat = (object)BSH.MwstSatz(1);
-						rData.o_AufLohn = (object)BSH.MwstSatz(2);
-						vParent.o_EGruMat = (object)SYSTEM.FormatLong(BSH.GetFs99OptLong(7215), 3);
+						rData.o_AufMat = BSH.MwstSatz(1);
+						rData.o_AufLohn = BSH.MwstSatz(2);
+						vParent.o_EGruMat = SYSTEM.FormatLong(BSH.GetFs99OptLong(7215), 3);
 					}
 
-					mVorlauf.o_EGRUMAT = (object)vParent.m_EGruMat;
-					mVorlauf.o_EGRULOHN = (object)vParent.m_EGruMat;
-					mVorlauf.o_EGRUFREMD = (object)vParent.m_EGruMat;
-					mVorlauf.o_EGRUGEMEIN = (object)vParent.m_EGruMat;
+					mVorlauf.o_EGRUMAT = vParent.m_EGruMat;
+					mVorlauf.o_EGRULOHN = vParent.m_EGruMat;
+					mVorlauf.o_EGRUFREMD = vParent.m_EGruMat;
+					mVorlauf.o_EGRUGEMEIN = vParent.m_EGruMat;
 					// The item's own revenue groups are cleared, so only the root's group applies.
 					rData.o_EGruMat = 0;
 					rData.o_EGruLohn = 0;
@@ -687,8 +687,8 @@ namespace dalririo.translated
 			rData.o_EkMat = rData.m_EkLohn;
 			rData.o_AufMat = rData.m_AufLohn;
 			rData.o_VkMat = rData.m_VkLohn;
-			rData.o_EGruMat = (object)SYSTEM.FormatLong(rTeilRech.m_EGRUMAT, 3);
-			rData.o_EGruLohn = (object)SYSTEM.FormatLong(rTeilRech.m_EGRULOHN, 3);
+			rData.o_EGruMat = SYSTEM.FormatLong(rTeilRech.m_EGRUMAT, 3);
+			rData.o_EGruLohn = SYSTEM.FormatLong(rTeilRech.m_EGRULOHN, 3);
 			rData.o_Ktxt1 = vKTxt1;
 			if (rTeilRech.m_VERBUCHT && BSH.TestTable("ZAHLBELEGE"))
 			{

@@ -181,7 +181,7 @@ namespace dalririo.translated
             {
                 rData.o_Me = this.BSH.Main.GetMeText(nMe);
                 rData.o_Saved = false;
-                ((IsaRecord)rData).Update();
+                rData.Update();
             }
             return true;
 
@@ -262,7 +262,7 @@ namespace dalririo.translated
                                 // With a mask token of "001" the step is 1, and a previous token
                                 // of "09" becomes "10". The leading zeros of the previous token
                                 // are kept, because its digits are copied.
-                                cToken = CVbsBase.CStr((object)(nCarry % 10));
+                                cToken = CVbsBase.CStr(nCarry % 10);
                                 nCarry = nCarry / 10;
                             }
                         }
@@ -273,7 +273,7 @@ namespace dalririo.translated
                                 nCarry += this.SYSTEM.CastLong(CVbsBase.SubStr(cFormat, nLenFormat, 1));
                                 nLenFormat += -1;
                             }
-                            cToken = CVbsBase.CStr((object)(nCarry % 10));
+                            cToken = CVbsBase.CStr(nCarry % 10);
                             nCarry = nCarry / 10;
                         }
                         cLevel = cToken + cLevel;
