@@ -23,7 +23,7 @@ namespace dalririo.translated
             IBelPos child1 = null;
             IBelPos child2 = null;
             string str = "";
-            child1 = (IBelPos)null;
+            child1 = null;
             child2 = rFrom.CreateNewInstance();
             // The increment here and the decrement at the end must stay paired, including through
             // the recursion. Any early return added in between must also decrement.
@@ -67,19 +67,19 @@ namespace dalririo.translated
                 object obj = CalcFieldX(rTree, "PreisJe", false);
                 // The target purchase price is the master position's factor times the position's
                 // price unit. For example, 0.5 × 100 gives 50.
-                rTree.o_EkMat = (object)(rTeil.m_SollEkJe1 * SYSTEM.CastDouble(obj));
+                rTree.o_EkMat = rTeil.m_SollEkJe1 * SYSTEM.CastDouble(obj);
                 // Discounts and the surcharge are cleared so that only the derived Rab1 below sets
                 // the purchase price.
-                rTree.o_Rab1 = (object)0;
-                rTree.o_Rab2 = (object)0;
-                rTree.o_RWegNe = (object)0;
+                rTree.o_Rab1 = 0;
+                rTree.o_Rab2 = 0;
+                rTree.o_RWegNe = 0;
                 // Rab1 is chosen so that Brutto less Rab1 percent equals EkMat. For example,
                 // Brutto 200 and EkMat 150 give Rab1 25. Without a gap to discount, Brutto is
                 // raised to EkMat instead.
                 if (rTree.m_Brutto > rTree.m_EkMat)
-                    rTree.o_Rab1 = (object)(100.0 * ((rTree.m_Brutto - rTree.m_EkMat) / rTree.m_Brutto));
+                    rTree.o_Rab1 = 100.0 * ((rTree.m_Brutto - rTree.m_EkMat) / rTree.m_Brutto);
                 else
-                    rTree.o_Brutto = (object)rTree.m_EkMat;
+                    rTree.o_Brutto = rTree.m_EkMat;
                 return true;
             }
             return false;
@@ -109,40 +109,40 @@ namespace dalririo.translated
             }
             if (kundenProjektPreise.m_AbwEKM)
             {
-                rTree.o_Pe = (object)" 1";
-                rTree.o_Gebinde = (object)kundenProjektPreise.m_PreisJe;
-                rTree.o_Brutto = (object)kundenProjektPreise.m_Bruttoek;
-                rTree.o_Rab1 = (object)kundenProjektPreise.m_Rabatt1;
-                rTree.o_Rab2 = (object)kundenProjektPreise.m_Rabatt2;
+                rTree.o_Pe = " 1";
+                rTree.o_Gebinde = kundenProjektPreise.m_PreisJe;
+                rTree.o_Brutto = kundenProjektPreise.m_Bruttoek;
+                rTree.o_Rab1 = kundenProjektPreise.m_Rabatt1;
+                rTree.o_Rab2 = kundenProjektPreise.m_Rabatt2;
             }
             if (kundenProjektPreise.m_KeinNE)
-                rTree.o_RWegNe = (object)0;
+                rTree.o_RWegNe = 0;
             if (kundenProjektPreise.m_KeinZubeh)
-                rTree.o_RWegZube = (object)0;
+                rTree.o_RWegZube = 0;
             if (kundenProjektPreise.m_AbwAufMat)
-                rTree.o_AufMat = (object)kundenProjektPreise.m_AufMat;
+                rTree.o_AufMat = kundenProjektPreise.m_AufMat;
             if (kundenProjektPreise.m_AbwVkm2)
-                rTree.o_Vk2Mat = (object)kundenProjektPreise.m_Vkm2;
+                rTree.o_Vk2Mat = kundenProjektPreise.m_Vkm2;
             // Positions of record type 8 take only the material overrides above. Labour fields and
             // the labour/material flags are left untouched.
             if (rTree.m_SatzArt == 8)
                 return true;
             if (kundenProjektPreise.m_AbwEKL)
             {
-                rTree.o_Zeit = (object)kundenProjektPreise.m_Zeit;
-                rTree.o_MittelLohn = (object)kundenProjektPreise.m_MLohnH;
-                rTree.o_OldMLohn = (object)true;
+                rTree.o_Zeit = kundenProjektPreise.m_Zeit;
+                rTree.o_MittelLohn = kundenProjektPreise.m_MLohnH;
+                rTree.o_OldMLohn = true;
             }
             if (kundenProjektPreise.m_AbwAufLohn)
-                rTree.o_AufLohn = (object)kundenProjektPreise.m_AufLohn;
+                rTree.o_AufLohn = kundenProjektPreise.m_AufLohn;
             if (kundenProjektPreise.m_AbwVkl2)
-                rTree.o_Vk2Lohn = (object)kundenProjektPreise.m_Vkl2;
+                rTree.o_Vk2Lohn = kundenProjektPreise.m_Vkl2;
             if (kundenProjektPreise.m_Vk2JN)
-                rTree.o_Vk2JN = (object)true;
+                rTree.o_Vk2JN = true;
             // These two flags are copied unconditionally whenever a price record was found, not
             // only when an override flag is set.
-            rTree.o_LohnJN = (object)kundenProjektPreise.m_LohnJN;
-            rTree.o_MatJN = (object)kundenProjektPreise.m_MatJN;
+            rTree.o_LohnJN = kundenProjektPreise.m_LohnJN;
+            rTree.o_MatJN = kundenProjektPreise.m_MatJN;
             return true;
         }
 
@@ -160,12 +160,12 @@ namespace dalririo.translated
 
         private bool DoChangeMatBeist(IBelPos rData, bool bSet)
         {
-            rData.o_LohnJN = (object)true;
-            rData.o_MatJN = (object)!bSet;
+            rData.o_LohnJN = true;
+            rData.o_MatJN = !bSet;
             // Labour is kept and the material flag inverted. The whole chain is recalculated
             // because the totals of the parents depend on this position.
-            rData.o_Aufwand = (object)1.0;
-            rData.o_Saved = (object)false;
+            rData.o_Aufwand = 1.0;
+            rData.o_Saved = false;
             CalcPositionWithParents(rData);
             return true;
         }
@@ -178,16 +178,16 @@ namespace dalririo.translated
         private bool DoChangeOnlyDemontage(IBelPos rData, bool bSet)
         {
             if (bSet)
-                rData.o_Aufwand = (object)BSH.GetFs99OptDouble(5039);
+                rData.o_Aufwand = BSH.GetFs99OptDouble(5039);
             else
-                rData.o_Aufwand = (object)1.0;
+                rData.o_Aufwand = 1.0;
             // Fallback when the configured demolition factor is missing or not positive. It also
             // keeps the result below 0.8, so GetOnlyDemontage reports it.
             if (rData.m_Aufwand <= 0.0)
-                rData.o_Aufwand = (object)0.4;
-            rData.o_LohnJN = (object)true;
-            rData.o_MatJN = (object)!bSet;
-            rData.o_Saved = (object)false;
+                rData.o_Aufwand = 0.4;
+            rData.o_LohnJN = true;
+            rData.o_MatJN = !bSet;
+            rData.o_Saved = false;
             CalcPositionWithParents(rData);
             return true;
         }
@@ -280,7 +280,7 @@ namespace dalririo.translated
             double d = 0.0;
             // The measured total comes back as formatted text and is parsed again here, so the
             // displayed decimal places limit its precision.
-            d = SYSTEM.CastDouble((object)LuAufmassField(oCtl.x_RefKey, "MassGesamt")) * oCtl.x_EPPos;
+            d = SYSTEM.CastDouble(LuAufmassField(oCtl.x_RefKey, "MassGesamt")) * oCtl.x_EPPos;
             // A percentage discount takes precedence, and the fixed amount applies only when there
             // is no percentage. For example, 10 × 5 = 50 less 10% gives 45.
             if (oCtl.x_RabattVH != 0.0)
@@ -344,16 +344,16 @@ namespace dalririo.translated
                     if (mMassInput.SaveToPosition(rData.m_RefKey) != 0)
                     {
                         mMassInput.SetInput("");
-                        NEP_Aufmasswarnung((object)rData);
+                        NEP_Aufmasswarnung(rData);
                         flag2 = true;
                     }
                     break;
                 case "MassMatBei":
-                    DoChangeMatBeist(rData, SYSTEM.CastLong((object)mNewText) != 0);
+                    DoChangeMatBeist(rData, SYSTEM.CastLong(mNewText) != 0);
                     flag2 = true;
                     break;
                 case "MassDemont":
-                    DoChangeOnlyDemontage(rData, SYSTEM.CastLong((object)mNewText) != 0);
+                    DoChangeOnlyDemontage(rData, SYSTEM.CastLong(mNewText) != 0);
                     flag2 = true;
                     break;
             }
@@ -409,13 +409,13 @@ namespace dalririo.translated
                     {
                         if (belMassPosRef.m_REBSumme != "")
                         {
-                            belMassPosRef.o_REBSumme = (object)"";
+                            belMassPosRef.o_REBSumme = "";
                             belMassPosRef.Update();
                         }
                         belMassPosRef.GoNext();
                     }
-                    belMassRef.o_REBStart = (object)"";
-                    belMassRef.o_REBSumme = (object)"";
+                    belMassRef.o_REBStart = "";
+                    belMassRef.o_REBSumme = "";
                     belMassRef.Update();
                 }
                 belMassRef.GoNext();
@@ -461,7 +461,7 @@ namespace dalririo.translated
             // positions of types 6 and 7.
             if (recPos.m_SatzArt == 1 || recPos.m_SatzArt == 4)
             {
-                for (IBelPos firstChild = GetFirstChild(recPos); !SYSTEM.IsEmpty((object)firstChild); firstChild = GetNextSibling(firstChild))
+                for (IBelPos firstChild = GetFirstChild(recPos); !SYSTEM.IsEmpty(firstChild); firstChild = GetNextSibling(firstChild))
                 {
                     RestAufmessen(firstChild, bBauabschnitt);
                 }
@@ -497,7 +497,7 @@ namespace dalririo.translated
             int num1 = 0;
             // The target type is 70 plus the last digit of the current document type. For example,
             // type 3 gives 73.
-            num1 = 70 + SYSTEM.CastLong((object)Right(KeyStr(mVorlauf.m_BELEGART, 2), 1));
+            num1 = 70 + SYSTEM.CastLong(Right(KeyStr(mVorlauf.m_BELEGART, 2), 1));
             recVA = new CVbsBelegVAStruct(BSH);
             recVA.m_bMatchLkz = true;
             // Measurements are checked before the new document is created, so the transfer works
@@ -506,11 +506,11 @@ namespace dalririo.translated
             recVA.SetSourceKey(mBelegKey);
             object obj = BSH.Main.NeuerProjektBelegEx(FormModule, mVorlauf.m_PRJNR, mVorlauf.m_KDNR, "NNNNNNNNN", num1, recVA, mVorlauf.m_BELEGART, mVorlauf.m_BELEGNR, mVorlauf.m_KTR);
             // Only return type 4 is processed here; any other result returns false.
-            if (SYSTEM.CastLong((object)recVA.m_ReturnType) == 4)
+            if (SYSTEM.CastLong(recVA.m_ReturnType) == 4)
             {
                 if (SYSTEM.IsEmpty(obj))
                 {
-                    recVA = (CVbsBelegVAStruct)null;
+                    recVA = null;
                     flag = false;
                     return flag;
                 }
@@ -518,7 +518,7 @@ namespace dalririo.translated
             }
             else
                 flag = false;
-            recVA = (CVbsBelegVAStruct)null;
+            recVA = null;
             return flag;
         }
 
@@ -544,18 +544,18 @@ namespace dalririo.translated
                 EklMaske = SubStr(EklMaske, 1, 8) + "N" + SubStr(EklMaske, 10, 31);
             // With a form, the next document type in sequence is proposed. Without one, the same
             // type is kept, and type 0 defaults to 8.
-            if (!SYSTEM.IsEmpty((object)oFORM))
+            if (!SYSTEM.IsEmpty(oFORM))
                 num = BSH.Main.GetBelArtNextArt(mVorlauf.m_BELEGART);
-            else if (SYSTEM.CastLong((object)mVorlauf.m_BELEGART) == 0)
+            else if (SYSTEM.CastLong(mVorlauf.m_BELEGART) == 0)
                 num = 8;
             else
-                num = SYSTEM.CastLong((object)mVorlauf.m_BELEGART);
+                num = SYSTEM.CastLong(mVorlauf.m_BELEGART);
             recVA = new CVbsBelegVAStruct(BSH);
             recVA.m_bMatchLkz = true;
             TestAufmasse2(true, false, true);
             recVA.SetSourceKey(mBelegKey);
             object obj2 = BSH.Main.NeuerProjektBelegEx(FormModule, mVorlauf.m_PRJNR, mVorlauf.m_KDNR, EklMaske, num, recVA, mVorlauf.m_BELEGART, mVorlauf.m_BELEGNR, mVorlauf.m_KTR);
-            int num4 = SYSTEM.CastLong((object)recVA.m_ReturnType);
+            int num4 = SYSTEM.CastLong(recVA.m_ReturnType);
             // Return type 1 continues into a follow-up document and 2 into an order. Other
             // positive types are reported, while zero or negative ones return false silently.
             switch (num4)
@@ -563,7 +563,7 @@ namespace dalririo.translated
                 case 1:
                     if (SYSTEM.IsEmpty(obj2))
                     {
-                        recVA = (CVbsBelegVAStruct)null;
+                        recVA = null;
                         flag = false;
                         return flag;
                     }
@@ -572,7 +572,7 @@ namespace dalririo.translated
                 case 2:
                     if (SYSTEM.IsEmpty(obj2))
                     {
-                        recVA = (CVbsBelegVAStruct)null;
+                        recVA = null;
                         flag = false;
                         return flag;
                     }
@@ -580,11 +580,11 @@ namespace dalririo.translated
                     break;
                 default:
                     if (num4 > 0)
-                        Confirm("", "TmpBelMain.VerarbeitenWithForm nicht unterstützter Typ: " + CStr((object)num4));
+                        Confirm("", "TmpBelMain.VerarbeitenWithForm nicht unterstützter Typ: " + CStr(num4));
                     flag = false;
                     break;
             }
-            recVA = (CVbsBelegVAStruct)null;
+            recVA = null;
             return flag;
         }
     }

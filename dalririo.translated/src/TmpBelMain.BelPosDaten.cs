@@ -226,7 +226,7 @@ namespace dalririo.translated
 							// zero or a negative value keeps the existing one.
 							if (fValue > 0)
 							{
-								rTree.o_Menge = (object)fValue;
+								rTree.o_Menge = fValue;
 							}
 							SetPositionStammdaten(rTree, rsTtemp, true);
 						}

@@ -22,7 +22,7 @@ namespace dalririo.translated
 			{
 				rPos = xRec.CreateNewInstance();
 				aPos = null;
-				((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+                rPos.SeekTo(xRec.Recno);
 				if (this.IsZubehoer(rPos))
 				{
 					rPos = this.GetParent(rPos);
@@ -62,28 +62,28 @@ namespace dalririo.translated
 						rPos = this.GetParent(rPos);
 						aPos = this.CreateNextPaket(rPos);
 						this.ZuKlappen(rPos);
-						((saRecordLib.IsaRecord)aPos).Refresh();
+                        aPos.Refresh();
 						break;
 					case 102:
 						aPos = this.CreateNextPaket(rPos);
 						this.ZuKlappen(rPos);
-						((saRecordLib.IsaRecord)aPos).Refresh();
+                        aPos.Refresh();
 						break;
 					case 103:
 						aPos = this.CreateChildPaket(rPos);
 						this.AufKlappen(rPos);
-						((saRecordLib.IsaRecord)aPos).Refresh();
+                        aPos.Refresh();
 						break;
 				}
 				// A cancelled menu (100) or an unknown choice leaves aPos null, so nothing is
 				// copied and null is returned.
-				if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty(recBP))
+				if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(recBP))
 				{
 					this.RekuBelPosDatenFromBelPosDaten(aPos, recBP);
 					this.CalcPosition(aPos, true, true, true, true);
-					aPos.o_Saved = (object)false;
-					((saRecordLib.IsaRecord)aPos).Update();
-					((saRecordLib.IsaRecord)xRec).Refresh();
+					aPos.o_Saved = false;
+                    aPos.Update();
+                    xRec.Refresh();
 				}
 				return aPos;
 			}
@@ -99,16 +99,16 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			aPos = this.CreateNextTitel(rPos);
 			this.ZuKlappen(rPos);
-			((saRecordLib.IsaRecord)aPos).Refresh();
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty(recBP))
+            aPos.Refresh();
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(recBP))
 			{
 				this.RekuBelPosDatenFromBelPosDaten(aPos, recBP);
 				this.CalcPosition(aPos, true, true, true, true);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -122,16 +122,16 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			aPos = this.CreateChildTitel(rPos);
 			this.AufKlappen(rPos);
-			((saRecordLib.IsaRecord)aPos).Refresh();
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty(recBP))
+            aPos.Refresh();
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(recBP))
 			{
 				this.RekuBelPosDatenFromBelPosDaten(aPos, recBP);
 				this.CalcPosition(aPos, true, true, true, true);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -167,7 +167,7 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			// nType selects the placement of the text: 0 before the item, 1 after it, 2 as a
 			// child. Any other value returns null. Text items are not recalculated.
 			switch (nType)
@@ -175,24 +175,24 @@ namespace dalririo.translated
 				case 0:
 					aPos = this.CreatePrevTextPos(rPos);
 					this.ZuKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 				case 1:
 					aPos = this.CreateNextTextPos(rPos);
 					this.ZuKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 				case 2:
 					aPos = this.CreateChildTextPos(rPos);
 					this.AufKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 			}
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty(recBP))
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(recBP))
 			{
 				this.RekuBelPosDatenFromBelPosDaten(aPos, recBP);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -211,15 +211,15 @@ namespace dalririo.translated
 			craftsMgt.Database.IBelPos wPos;
 			string sTxt = "";
 			rWA = this.BSH.Main.Search_WartungsAuftrag(base.FormModule);
-			if (this.SYSTEM.IsEmpty((object)rWA))
+			if (this.SYSTEM.IsEmpty(rWA))
 			{
 				return null;
 			}
 			rWP = this.Create_WartungsPosten();
-			((saRecordLib.IsaRecord)rWP).CurrentKey = 0;
+            rWP.CurrentKey = 0;
 			rPos = xRec.CreateNewInstance();
 			aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			rPos = this.PosInsertEbene(rPos);
 			// The insert point is first normalised by PosInsertEbene. At the item level a package
 			// is added after it. One level up, a child package is created only under record kinds
@@ -228,7 +228,7 @@ namespace dalririo.translated
 			{
 				aPos = this.CreateNextPaket(rPos);
 				this.ZuKlappen(rPos);
-				((saRecordLib.IsaRecord)aPos).Refresh();
+                aPos.Refresh();
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
@@ -236,54 +236,54 @@ namespace dalririo.translated
 				{
 					aPos = this.CreateChildPaket(rPos);
 					this.AufKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 				}
 			}
-			if (this.SYSTEM.IsEmpty((object)aPos))
+			if (this.SYSTEM.IsEmpty(aPos))
 			{
 				return null;
 			}
 			wPos = null;
-			aPos.o_ArtNr = (object)("BERICHT " + rWA.m_Nr);
+			aPos.o_ArtNr = "BERICHT " + rWA.m_Nr;
 			if (rWA.m_Betreff != "")
 			{
-				aPos.o_Ktxt1 = (object)rWA.m_Betreff;
-				aPos.o_Ktxt2 = (object)("Monteurbericht " + rWA.m_Nr);
+				aPos.o_Ktxt1 = rWA.m_Betreff;
+				aPos.o_Ktxt2 = "Monteurbericht " + rWA.m_Nr;
 			}
 			else
 			{
-				aPos.o_Ktxt1 = (object)("Monteurbericht " + rWA.m_Nr);
+				aPos.o_Ktxt1 = "Monteurbericht " + rWA.m_Nr;
 			}
 			// The appointment line is written only for dates after 01.01.1900, so an unset date is
 			// left out.
 			if (this.DateCompare(rWA.m_Termin, "01.01.1900") > 0)
 			{
-				aPos.o_Ktxt3 = (object)("Termin: " + rWA.m_Termin);
+				aPos.o_Ktxt3 = "Termin: " + rWA.m_Termin;
 			}
-			aPos.o_KzDrk1 = (object)8;
-			aPos.o_Brutto = (object)0d;
-			aPos.o_Rab1 = (object)0d;
-			aPos.o_Rab2 = (object)0d;
-			aPos.o_EkMat = (object)0d;
-			aPos.o_KzMwst = (object)1;
-			aPos.o_Me = (object)"";
-			aPos.o_Pe = (object)" 1";
-			aPos.o_Gebinde = (object)1d;
-			aPos.o_RWegZube = (object)1;
-			aPos.o_RWegNe = (object)1;
-			aPos.o_OldMLohn = (object)false;
-			aPos.o_VkMat = (object)0d;
-			aPos.o_VkLohn = (object)0d;
-			aPos.o_VkFremd = (object)0d;
-			aPos.o_EkLohn = (object)0d;
-			aPos.o_EkFremd = (object)0d;
-			aPos.o_EkZube = (object)0d;
-			aPos.o_Vk2JN = (object)false;
-			aPos.o_Saved = (object)false;
-			((saRecordLib.IsaRecord)aPos).Update();
+			aPos.o_KzDrk1 = 8;
+			aPos.o_Brutto = 0d;
+			aPos.o_Rab1 = 0d;
+			aPos.o_Rab2 = 0d;
+			aPos.o_EkMat = 0d;
+			aPos.o_KzMwst = 1;
+			aPos.o_Me = "";
+			aPos.o_Pe = " 1";
+			aPos.o_Gebinde = 1d;
+			aPos.o_RWegZube = 1;
+			aPos.o_RWegNe = 1;
+			aPos.o_OldMLohn = false;
+			aPos.o_VkMat = 0d;
+			aPos.o_VkLohn = 0d;
+			aPos.o_VkFremd = 0d;
+			aPos.o_EkLohn = 0d;
+			aPos.o_EkFremd = 0d;
+			aPos.o_EkZube = 0d;
+			aPos.o_Vk2JN = false;
+			aPos.o_Saved = false;
+            aPos.Update();
 			sTxt = "";
 			WartStamm wStamm = new WartStamm(base.FormModule);
-			if (!this.SYSTEM.IsEmpty((object)wStamm))
+			if (!this.SYSTEM.IsEmpty(wStamm))
 			{
 				sTxt = wStamm.GetAuftragsText(rWA.m_Ident);
 				this.BSH.SaveBelegText(0, mVorlauf.m_PRJNR, mVorlauf.m_BELEGART, mVorlauf.m_BELEGNR, aPos.m_RefKey, sTxt);
@@ -291,13 +291,13 @@ namespace dalririo.translated
 			// Maintenance items are found by the order id formatted to 8 characters. The loop
 			// stops at end of file or at the first item of a different order, so it relies on
 			// items being sorted by order id.
-			if (((saRecordLib.IsaRecord)rWP).FindFirst(this.SYSTEM.FormatLong(rWA.m_Ident, 8), 8))
+			if (rWP.FindFirst(this.SYSTEM.FormatLong(rWA.m_Ident, 8), 8))
 			{
-				while (((saRecordLib.IsaRecord)rWP).Recno != 0 && rWP.m_AuftragId == rWA.m_Ident)
+				while (rWP.Recno != 0 && rWP.m_AuftragId == rWA.m_Ident)
 				{
 					// The first item becomes a child of the package and each further one follows
 					// the previous item, which keeps the report order.
-					if (this.SYSTEM.IsEmpty((object)wPos))
+					if (this.SYSTEM.IsEmpty(wPos))
 					{
 						wPos = this.CreateChildPosition(aPos);
 					}
@@ -305,46 +305,46 @@ namespace dalririo.translated
 					{
 						wPos = this.CreateNextPosition(wPos);
 					}
-					((saRecordLib.IsaRecord)aPos).Refresh();
-					if (!this.SYSTEM.IsEmpty((object)wPos))
+                    aPos.Refresh();
+					if (!this.SYSTEM.IsEmpty(wPos))
 					{
-						wPos.o_ArtNr = (object)(rWP.m_Lkz + rWP.m_ArtNr);
-						wPos.o_MatJN = (object)rWP.m_MatJN;
-						wPos.o_LohnJN = (object)rWP.m_LohnJN;
-						wPos.o_Ktxt1 = (object)rWP.m_Bez1;
-						wPos.o_Ktxt2 = (object)rWP.m_Bez2;
-						wPos.o_Ktxt3 = (object)rWP.m_Merkmal;
-						wPos.o_Expanded = (object)false;
+						wPos.o_ArtNr = rWP.m_Lkz + rWP.m_ArtNr;
+						wPos.o_MatJN = rWP.m_MatJN;
+						wPos.o_LohnJN = rWP.m_LohnJN;
+						wPos.o_Ktxt1 = rWP.m_Bez1;
+						wPos.o_Ktxt2 = rWP.m_Bez2;
+						wPos.o_Ktxt3 = rWP.m_Merkmal;
+						wPos.o_Expanded = false;
 						// New items are visible only while the package is both visible and
 						// expanded, so they match a collapsed tree.
-						wPos.o_Visible = (object)(aPos.m_Visible && aPos.m_Expanded);
-						wPos.o_Menge = (object)rWP.m_Menge;
-						wPos.o_Zeit = (object)rWP.m_Minuten;
-						wPos.o_Aufwand = (object)1d;
-						wPos.o_Vk2JN = (object)true;
-						wPos.o_Vk2Mat = (object)rWP.m_VkMat;
-						wPos.o_Vk2Lohn = (object)rWP.m_VkLohn;
-						wPos.o_RabattVH = (object)rWP.m_RabattVH;
-						wPos.o_RabattDM = (object)rWP.m_RabattEUR;
-						wPos.o_Me = (object)BSH.Main.GetMeText(rWP.m_Einheit);
-						wPos.o_Saved = (object)false;
-						((saRecordLib.IsaRecord)wPos).Update();
+						wPos.o_Visible = aPos.m_Visible && aPos.m_Expanded;
+						wPos.o_Menge = rWP.m_Menge;
+						wPos.o_Zeit = rWP.m_Minuten;
+						wPos.o_Aufwand = 1d;
+						wPos.o_Vk2JN = true;
+						wPos.o_Vk2Mat = rWP.m_VkMat;
+						wPos.o_Vk2Lohn = rWP.m_VkLohn;
+						wPos.o_RabattVH = rWP.m_RabattVH;
+						wPos.o_RabattDM = rWP.m_RabattEUR;
+						wPos.o_Me = BSH.Main.GetMeText(rWP.m_Einheit);
+						wPos.o_Saved = false;
+                        wPos.Update();
 					}
-					((saRecordLib.IsaRecord)rWP).GoNext();
+                    rWP.GoNext();
 				}
 			}
 			// Totals are calculated only after all child items exist, because the package total
 			// depends on them.
 			this.CalcPosition(aPos, true, true, true, true);
-			aPos.o_Saved = (object)false;
-			((saRecordLib.IsaRecord)aPos).Update();
+			aPos.o_Saved = false;
+            aPos.Update();
 			// The maintenance order is marked with status 3 and linked to this document, but only
 			// after the insertion has succeeded. An early return leaves the order unchanged.
-			rWA.o_Status = (object)3;
-			rWA.o_PrjNr = (object)mVorlauf.m_PRJNR;
-			rWA.o_BelArt = (object)mVorlauf.m_BELEGART;
-			rWA.o_BelNr = (object)mVorlauf.m_BELEGNR;
-			((saRecordLib.IsaRecord)rWA).Update();
+			rWA.o_Status = 3;
+			rWA.o_PrjNr = mVorlauf.m_PRJNR;
+			rWA.o_BelArt = mVorlauf.m_BELEGART;
+			rWA.o_BelNr = mVorlauf.m_BELEGNR;
+            rWA.Update();
 			return aPos;
 		}
 
@@ -357,31 +357,31 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			rPos = this.PosInsertEbene(rPos);
 			if (rPos.m_Ebene == mPosEbene)
 			{
 				aPos = this.CreateNextPosition(rPos);
-				((saRecordLib.IsaRecord)rPos).Refresh();
+                rPos.Refresh();
 				this.ZuKlappen(rPos);
-				((saRecordLib.IsaRecord)aPos).Refresh();
+                aPos.Refresh();
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
 				if (rPos.m_SatzArt == 6 || rPos.m_SatzArt == 4 || rPos.m_SatzArt == 1)
 				{
 					aPos = this.CreateChildPosition(rPos);
-					((saRecordLib.IsaRecord)rPos).Refresh();
+                    rPos.Refresh();
 					this.AufKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 				}
 			}
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty((object)oItemNode))
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(oItemNode))
 			{
 				this.BelPosDatenFrom_DBD_GAEBItem(aPos, oItemNode);
 				this.CalcPosition(aPos, true, true, true, true);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -390,30 +390,30 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			switch (nType)
 			{
 				case 0:
 					aPos = this.CreatePrevTextPos(rPos);
 					this.ZuKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 				case 1:
 					aPos = this.CreateNextTextPos(rPos);
 					this.ZuKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 				case 2:
 					aPos = this.CreateChildTextPos(rPos);
 					this.AufKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 					break;
 			}
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty((object)oItemNode))
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(oItemNode))
 			{
 				this.BelPosDatenFrom_DBD_GAEBItem(aPos, oItemNode);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -447,13 +447,13 @@ namespace dalririo.translated
 		{
 			craftsMgt.Database.IBelPos rPos = xRec.CreateNewInstance();
 			craftsMgt.Database.IBelPos aPos = null;
-			((saRecordLib.IsaRecord)rPos).SeekTo(((saRecordLib.IsaRecord)xRec).Recno);
+            rPos.SeekTo(xRec.Recno);
 			rPos = this.PosInsertEbene(rPos);
 			if (rPos.m_Ebene == mPosEbene)
 			{
 				aPos = this.CreateNextZwisu(rPos);
 				this.ZuKlappen(rPos);
-				((saRecordLib.IsaRecord)aPos).Refresh();
+                aPos.Refresh();
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
@@ -461,15 +461,15 @@ namespace dalririo.translated
 				{
 					aPos = this.CreateChildZwisu(rPos);
 					this.AufKlappen(rPos);
-					((saRecordLib.IsaRecord)aPos).Refresh();
+                    aPos.Refresh();
 				}
 			}
-			if (!this.SYSTEM.IsEmpty((object)aPos) && !this.SYSTEM.IsEmpty((object)oItemNode))
+			if (!this.SYSTEM.IsEmpty(aPos) && !this.SYSTEM.IsEmpty(oItemNode))
 			{
 				this.BelPosDatenFrom_DBD_GAEBItem(aPos, oItemNode);
 				this.CalcPosition(aPos, true, true, true, true);
-				aPos.o_Saved = (object)false;
-				((saRecordLib.IsaRecord)aPos).Update();
+				aPos.o_Saved = false;
+                aPos.Update();
 			}
 			return aPos;
 		}
@@ -523,7 +523,7 @@ namespace dalririo.translated
 			rStamm = null;
 			bPos = rPos;
 			rStammL = this.BSH.Main.Search_StammposList(base.FormModule);
-			if (!this.SYSTEM.IsEmpty((object)rStammL))
+			if (!this.SYSTEM.IsEmpty(rStammL))
 			{
 				bFathSupply = this.SYSTEM.bTstBit(mVorlaufEx.m_DrkFlags2, 2);
 				nPosChoice = this.GetUPosChoice(rPos, rDATA);
@@ -532,13 +532,13 @@ namespace dalririo.translated
 					// WaitCount must be raised and lowered in pairs. An exception in the loop
 					// would leave it raised.
 					++WaitCount;
-					((saRecordLib.IsaRecord)rStammL).GoTop();
-					while (((saRecordLib.IsaRecord)rStammL).Recno > 0)
+                    rStammL.GoTop();
+					while (rStammL.Recno > 0)
 					{
 						rStamm = this.Create_Stammpositionen();
 						// The catalogue lookup key is the country code padded to 2 plus the
 						// article number padded to 18, 20 characters in total.
-						if (((saRecordLib.IsaRecord)rStamm).FindFirst(CVbsBase.KeyStr(rStammL.m_Lkz, 2) + CVbsBase.KeyStr(rStammL.m_Artnr, 18), 20))
+						if (rStamm.FindFirst(CVbsBase.KeyStr(rStammL.m_Lkz, 2) + CVbsBase.KeyStr(rStammL.m_Artnr, 18), 20))
 						{
 							if (nPosChoice == 2)
 							{
@@ -552,18 +552,18 @@ namespace dalririo.translated
 						// aPos keeps the last successful insert, so a basket line with no
 						// catalogue match chains onto the previous item instead of resetting the
 						// chain.
-						if (!this.SYSTEM.IsEmpty((object)aPos))
+						if (!this.SYSTEM.IsEmpty(aPos))
 						{
 							if (!mVorlauf.m_FREMDPROJ)
 							{
 								this.DoGenAutoPosNr(aPos);
-								((saRecordLib.IsaRecord)aPos).Refresh();
+                                aPos.Refresh();
 							}
 							// Each new item becomes the anchor for the next, so the basket order
 							// is kept in the document.
 							bPos = aPos;
 						}
-						((saRecordLib.IsaRecord)rStammL).GoNext();
+                        rStammL.GoNext();
 					}
 					--WaitCount;
 				}
@@ -588,12 +588,12 @@ namespace dalririo.translated
 			{
 				return null;
 			}
-			cLkz = CVbsBase.CStr((object)WkRet.GetValueOf("telvovia:Info/telvovia:Lkz"));
+			cLkz = CVbsBase.CStr(WkRet.GetValueOf("telvovia:Info/telvovia:Lkz"));
 			bPos = rPos;
 			aPos = null;
 			// Only sibling nodes named OrderItem become items. Each one is inserted after the
 			// previous one, and the last item inserted is returned.
-			for (Nd = WkRet.FindItemName("Order/OrderItem"); !this.SYSTEM.IsEmpty((object)Nd); Nd = Nd.NextSibling)
+			for (Nd = WkRet.FindItemName("Order/OrderItem"); !this.SYSTEM.IsEmpty(Nd); Nd = Nd.NextSibling)
 			{
 				if (Nd.Name == "OrderItem")
 				{
@@ -605,12 +605,12 @@ namespace dalririo.translated
 					{
 						aPos = this.Insert_Position_OnDefault(bPos, null);
 					}
-					if (!this.SYSTEM.IsEmpty((object)aPos))
+					if (!this.SYSTEM.IsEmpty(aPos))
 					{
 						this.BelPosDatenFrom_IDS_OrderItem(aPos, Nd, cLkz);
 						this.CalcPosition(aPos, true, true, true, true);
-						aPos.o_Saved = (object)false;
-						((saRecordLib.IsaRecord)aPos).Update();
+						aPos.o_Saved = false;
+                        aPos.Update();
 						bPos = aPos;
 					}
 				}
@@ -669,7 +669,7 @@ namespace dalririo.translated
 				// shown.
 				if (this.GetFS_Bool(5417))
 				{
-					this.BSH.Main.SendMailWithProfile(base.FormModule, "", "", cDateiName, mVorlauf.m_KDNR, (saRecordLib.IsaRecord)mVorlauf);
+					this.BSH.Main.SendMailWithProfile(base.FormModule, "", "", cDateiName, mVorlauf.m_KDNR, mVorlauf);
 				}
 				else
 				{
@@ -686,7 +686,7 @@ namespace dalririo.translated
 			bAsk4FileName = bAsk4FileNameParam;
 			saPdfLib.saPdfLibEnv envObj;
 			envObj = new saPdfLib.saPdfLibEnv();
-			if (this.SYSTEM.IsEmpty((object)envObj))
+			if (this.SYSTEM.IsEmpty(envObj))
 			{
 				base.Confirm("","Ein Objekt vom Typ 'saPdfLib.saPdfLibEnv' konnte nicht erstellt werden.");
 				return "";
@@ -703,7 +703,7 @@ namespace dalririo.translated
 				// When the document has a customer number, the default name derived from the spool
 				// file is replaced by a file in the customer's address folder, named by
 				// GetDefaultTargetName.
-				cPdfFile = ((IDocHelper)new DocHelper(base.FormModule)).GetAdrFolder(mVorlauf.m_KDNR) + "\\" + GetDefaultTargetName() + ".pdf";
+				cPdfFile = new DocHelper(base.FormModule).GetAdrFolder(mVorlauf.m_KDNR) + "\\" + GetDefaultTargetName() + ".pdf";
 			}
 			--WaitCount;
 			if (bAsk4FileName)
@@ -745,17 +745,17 @@ namespace dalririo.translated
 				// Only the first attachment of type 1 is looked at. If it exists, it is refreshed
 				// in place (editable documents only), and no new attachment is added.
 				craftsMgt.Database.IBelegAnhang attach = this.BSH.Main.GetFirstBelegAnhangByType(mVorlauf.m_PRJNR, mVorlauf.m_BELEGART, mVorlauf.m_BELEGNR, 1);
-				if (!this.SYSTEM.IsEmpty((object)attach))
+				if (!this.SYSTEM.IsEmpty(attach))
 				{
 					if (this.IsEditable())
 					{
 						if ("Yes" == this.Confirm("YesNo", "Soll der zugeordnete Dokumentenanhang aktualisiert werden?"))
 						{
 							stamp = this.BSH.Main.GetFileRefStamp(bsPdfName, true, true);
-							attach.o_Stamp = (object)stamp;
-							attach.o_OrgName = (object)bsPdfName;
-							attach.o_Extension = (object)"pdf";
-							((saRecordLib.IsaRecord)attach).Update();
+							attach.o_Stamp = stamp;
+							attach.o_OrgName = bsPdfName;
+							attach.o_Extension = "pdf";
+                            attach.Update();
 						}
 					}
 				}
@@ -769,25 +769,25 @@ namespace dalririo.translated
 						// the found record is reused as a template and inserted again with the
 						// next running number, so fields such as the comment are copied from the
 						// last attachment.
-						if (((saRecordLib.IsaRecord)attach).FindLast(mBelegKey, 18))
+						if (attach.FindLast(mBelegKey, 18))
 						{
-							attach.o_LfdNr = (object)(attach.m_LfdNr + 1);
+							attach.o_LfdNr = attach.m_LfdNr + 1;
 						}
 						else
 						{
-							attach.o_PrjNr = (object)mVorlauf.m_PRJNR;
-							attach.o_BelArt = (object)mVorlauf.m_BELEGART;
-							attach.o_BelNr = (object)mVorlauf.m_BELEGNR;
-							attach.o_LfdNr = (object)1;
-							attach.o_Comment = (object)"";
-							attach.o_ContType = (object)0;
-							attach.o_Prozessed = (object)true;
+							attach.o_PrjNr = mVorlauf.m_PRJNR;
+							attach.o_BelArt = mVorlauf.m_BELEGART;
+							attach.o_BelNr = mVorlauf.m_BELEGNR;
+							attach.o_LfdNr = 1;
+							attach.o_Comment = "";
+							attach.o_ContType = 0;
+							attach.o_Prozessed = true;
 						}
-						attach.o_DocType = (object)1;
-						attach.o_Stamp = (object)stamp;
-						attach.o_OrgName = (object)bsPdfName;
-						attach.o_Extension = (object)"pdf";
-						((saRecordLib.IsaRecord)attach).Insert();
+						attach.o_DocType = 1;
+						attach.o_Stamp = stamp;
+						attach.o_OrgName = bsPdfName;
+						attach.o_Extension = "pdf";
+                        attach.Insert();
 					}
 				}
 			}
@@ -830,13 +830,13 @@ namespace dalririo.translated
 			bDrkNurZusammen = paramNurZusammen;
 			if (bDrkNurZusammen)
 			{
-				mVorlauf.o_UEBERTRAG = (object)false;
-				mVorlauf.o_BELARTTEXT = (object)"Zusammenstellung";
+				mVorlauf.o_UEBERTRAG = false;
+				mVorlauf.o_BELARTTEXT = "Zusammenstellung";
 			}
 			this.Preview();
 			bDrkNurZusammen = false;
-			mVorlauf.o_UEBERTRAG = (object)nUebertrag;
-			mVorlauf.o_BELARTTEXT = (object)cBELARTTEXT;
+			mVorlauf.o_UEBERTRAG = nUebertrag;
+			mVorlauf.o_BELARTTEXT = cBELARTTEXT;
 			this.UpdateVorlauf();
 		}
 
@@ -854,9 +854,9 @@ namespace dalririo.translated
 			lTITELZUS = mVorlauf.m_TITELZUS;
 			if (bDrkNurZusammen)
 			{
-				mVorlauf.o_TITELZUS = (object)true;
-				mVorlauf.o_UEBERTRAG = (object)false;
-				mVorlauf.o_BELARTTEXT = (object)"Zusammenstellung";
+				mVorlauf.o_TITELZUS = true;
+				mVorlauf.o_UEBERTRAG = false;
+				mVorlauf.o_BELARTTEXT = "Zusammenstellung";
 			}
 			if (bSummieren)
 			{
@@ -864,9 +864,9 @@ namespace dalririo.translated
 			}
 			var spooledFile = this.MakePrtFile();
 			bDrkNurZusammen = false;
-			mVorlauf.o_TITELZUS = (object)lTITELZUS;
-			mVorlauf.o_UEBERTRAG = (object)nUebertrag;
-			mVorlauf.o_BELARTTEXT = (object)cBELARTTEXT;
+			mVorlauf.o_TITELZUS = lTITELZUS;
+			mVorlauf.o_UEBERTRAG = nUebertrag;
+			mVorlauf.o_BELARTTEXT = cBELARTTEXT;
 			// The restored header values are written back here so that the summary-only settings
 			// never stay on the document.
 			this.UpdateVorlauf();
@@ -879,9 +879,9 @@ namespace dalririo.translated
 			// Bit 7 of the print flags is forced on only for this preview; its previous value is
 			// read first and put back afterwards. The change is not written with an update here.
 			bFlag = this.SYSTEM.bTstBit(mVorlaufEx.m_DrkFlags1, 7);
-			mVorlaufEx.o_DrkFlags1 = (object)this.SYSTEM.bSetBit(mVorlaufEx.m_DrkFlags1, 7, true);
+			mVorlaufEx.o_DrkFlags1 = this.SYSTEM.bSetBit(mVorlaufEx.m_DrkFlags1, 7, true);
 			this.Preview();
-			mVorlaufEx.o_DrkFlags1 = (object)this.SYSTEM.bSetBit(mVorlaufEx.m_DrkFlags1, 7, bFlag);
+			mVorlaufEx.o_DrkFlags1 = this.SYSTEM.bSetBit(mVorlaufEx.m_DrkFlags1, 7, bFlag);
 		}
 	}
 }

@@ -32,14 +32,14 @@ namespace dalririo.translated
                         this.WaitCount = (this.WaitCount) + (1);
                         // The position is turned into a package (SatzArt 6) with effort 1 and both
                         // labour and material enabled before any master package data is applied.
-                        recPkt.o_SatzArt = (object)6;
-                        recPkt.o_Aufwand = (object)1;
-                        recPkt.o_LohnJN = (object)true;
-                        recPkt.o_MatJN = (object)true;
-                        recPkt.o_Vk2JN = (object)false;
-                        recPkt.o_DrkUpos = (object)false;
-                        recPkt.o_DrkIndi = (object)false;
-                        recPkt.o_Saved = (object)false;
+                        recPkt.o_SatzArt = 6;
+                        recPkt.o_Aufwand = 1;
+                        recPkt.o_LohnJN = true;
+                        recPkt.o_MatJN = true;
+                        recPkt.o_Vk2JN = false;
+                        recPkt.o_DrkUpos = false;
+                        recPkt.o_DrkIndi = false;
+                        recPkt.o_Saved = false;
                         recPkt.Update();
                         IStammPakete recKoan = default(IStammPakete);
                         recKoan = ReadStammPaket(sPaketNr, 0);
@@ -82,9 +82,9 @@ namespace dalririo.translated
             // no record still points at the package.
             while (recX.FindFirst(mBelegKey + recPkt.m_RefKey, 24))
             {
-                recX.o_ParentRef = (object)recPkt.m_ParentRef;
-                recX.o_Ebene = (object)recPkt.m_Ebene;
-                recX.o_Visible = (object)recPkt.m_Visible;
+                recX.o_ParentRef = recPkt.m_ParentRef;
+                recX.o_Ebene = recPkt.m_Ebene;
+                recX.o_Visible = recPkt.m_Visible;
                 if (recX.m_SatzArt >= 6)
                 {
                     if (recX.m_SatzArt <= 8)
@@ -93,11 +93,11 @@ namespace dalririo.translated
                         // effort times its own quantity; e.g. package Menge 2, Aufwand 1.5 and
                         // child Menge 4 give 12, so the quantity stays the same once the package
                         // is gone.
-                        recX.o_Menge = (object)((recPkt.m_Menge) * (recPkt.m_Aufwand) * (recX.m_Menge));
+                        recX.o_Menge = (recPkt.m_Menge) * (recPkt.m_Aufwand) * (recX.m_Menge);
                     }
                 }
 
-                recX.o_Saved = (object)false;
+                recX.o_Saved = false;
                 recX.Update();
                 // The moved child takes the package's level, so its own subtree must be re-leveled
                 // to sit one level deeper.
@@ -105,29 +105,29 @@ namespace dalririo.translated
             }
             // The package row is only cleared to SatzArt 0 after all children are moved, because
             // the loop above reads its quantity and effort for every child.
-            recPkt.o_SatzArt = (object)0;
-            recPkt.o_Zeit = (object)0;
-            recPkt.o_Brutto = (object)0;
-            recPkt.o_Rab1 = (object)0;
-            recPkt.o_Rab2 = (object)0;
-            recPkt.o_EkFremd = (object)0;
-            recPkt.o_EkLohn = (object)0;
-            recPkt.o_EkMat = (object)0;
-            recPkt.o_VkFremd = (object)0;
-            recPkt.o_VkLohn = (object)0;
-            recPkt.o_VkMat = (object)0;
-            recPkt.o_Vk2Lohn = (object)0;
-            recPkt.o_Vk2Mat = (object)0;
-            recPkt.o_MittelLohn = (object)0;
-            recPkt.o_EkNe = (object)0;
-            recPkt.o_EkZube = (object)0;
-            recPkt.o_Menge = (object)1;
-            recPkt.o_Me = (object)"";
-            recPkt.o_Pe = (object)" 1";
-            recPkt.o_Gebinde = (object)1;
-            recPkt.o_RabattDM = (object)0;
-            recPkt.o_RabattVH = (object)0;
-            recPkt.o_Saved = (object)false;
+            recPkt.o_SatzArt = 0;
+            recPkt.o_Zeit = 0;
+            recPkt.o_Brutto = 0;
+            recPkt.o_Rab1 = 0;
+            recPkt.o_Rab2 = 0;
+            recPkt.o_EkFremd = 0;
+            recPkt.o_EkLohn = 0;
+            recPkt.o_EkMat = 0;
+            recPkt.o_VkFremd = 0;
+            recPkt.o_VkLohn = 0;
+            recPkt.o_VkMat = 0;
+            recPkt.o_Vk2Lohn = 0;
+            recPkt.o_Vk2Mat = 0;
+            recPkt.o_MittelLohn = 0;
+            recPkt.o_EkNe = 0;
+            recPkt.o_EkZube = 0;
+            recPkt.o_Menge = 1;
+            recPkt.o_Me = "";
+            recPkt.o_Pe = " 1";
+            recPkt.o_Gebinde = 1;
+            recPkt.o_RabattDM = 0;
+            recPkt.o_RabattVH = 0;
+            recPkt.o_Saved = false;
             recPkt.Update();
             recX.CurrentKey = 3;
 
@@ -158,10 +158,10 @@ namespace dalririo.translated
             }
             // The new title is lifted to its old parent's level and hung under the grandparent, so
             // it becomes a sibling of the title being split.
-            recLast.o_Ebene = (object)((recLast.m_Ebene) - (1));
-            recLast.o_ParentRef = (object)recPos.m_ParentRef;
-            recFrom.o_ParentRef = (object)recLast.m_RefKey;
-            recFrom.o_Saved = (object)false;
+            recLast.o_Ebene = (recLast.m_Ebene) - (1);
+            recLast.o_ParentRef = recPos.m_ParentRef;
+            recFrom.o_ParentRef = recLast.m_RefKey;
+            recFrom.o_Saved = false;
             recFrom.Update();
             recTitel.CurrentKey = 0;
             // Scans the records after recFrom in stored order while they still belong to the
@@ -177,8 +177,8 @@ namespace dalririo.translated
                     break;
                 if ((recTitel.m_Ebene) == (recFrom.m_Ebene))
                 {
-                    recTitel.o_ParentRef = (object)recFrom.m_ParentRef;
-                    recTitel.o_Saved = (object)false;
+                    recTitel.o_ParentRef = recFrom.m_ParentRef;
+                    recTitel.o_Saved = false;
                     recTitel.Update();
                 }
                 recTitel.GoNext();
@@ -208,12 +208,12 @@ namespace dalririo.translated
                 // already at parent level + 1 is assumed to have a consistent subtree.
                 if (!((recChild.m_Ebene) == (recPos.m_Ebene) + (1)))
                 {
-                    recChild.o_Ebene = (object)((recPos.m_Ebene) + (1));
-                    recChild.o_Expanded = (object)false;
+                    recChild.o_Ebene = (recPos.m_Ebene) + (1);
+                    recChild.o_Expanded = false;
                     // A re-leveled child is shown only when its parent is expanded, and is itself
                     // collapsed.
-                    recChild.o_Visible = (object)recPos.m_Expanded;
-                    recChild.o_Saved = (object)false;
+                    recChild.o_Visible = recPos.m_Expanded;
+                    recChild.o_Saved = false;
                     recChild.Update();
                     RekuEbeneCheck(recChild);
                 }
@@ -328,7 +328,7 @@ namespace dalririo.translated
                 {
                     // The quantity is set before the master data, so SetPositionStammdaten sees
                     // the requested quantity.
-                    recNew.o_Menge = (object)dMenge;
+                    recNew.o_Menge = dMenge;
                 }
                 SetPositionStammdaten(recNew, recTeil, true);
             }
@@ -407,7 +407,7 @@ namespace dalririo.translated
             }
             if (!(base.SYSTEM.IsEmpty(recNew) | base.SYSTEM.IsEmpty(recTeil)))
             {
-                recNew.o_Menge = (object)dMenge;
+                recNew.o_Menge = dMenge;
                 SetPositionStammdaten(recNew, recTeil, true);
             }
             return recNew;
@@ -739,7 +739,7 @@ namespace dalririo.translated
                 // Recalculation runs after the copy so the totals match the copied quantities and
                 // prices before the row is saved.
                 CalcPosition(recNew, true, true, true, true);
-                recNew.o_Saved = (object)false;
+                recNew.o_Saved = false;
                 recNew.Update();
             }
             return recNew;
@@ -775,7 +775,7 @@ namespace dalririo.translated
             {
                 RekuBelPosDatenFromBelPosDaten(recNew, recBP);
                 CalcPosition(recNew, true, true, true, true);
-                recNew.o_Saved = (object)false;
+                recNew.o_Saved = false;
                 recNew.Update();
             }
             return recNew;
@@ -811,7 +811,7 @@ namespace dalririo.translated
             {
                 RekuBelPosDatenFromBelPosDaten(recNew, recBP);
                 CalcPosition(recNew, true, true, true, true);
-                recNew.o_Saved = (object)false;
+                recNew.o_Saved = false;
                 recNew.Update();
             }
             return recNew;
@@ -849,7 +849,7 @@ namespace dalririo.translated
             {
                 RekuBelPosDatenFromBelPosDaten(recNew, recBP);
                 CalcPosition(recNew, true, true, true, true);
-                recNew.o_Saved = (object)false;
+                recNew.o_Saved = false;
                 recNew.Update();
             }
             return recNew;
@@ -887,7 +887,7 @@ namespace dalririo.translated
             {
                 RekuBelPosDatenFromBelPosDaten(recNew, recBP);
                 CalcPosition(recNew, true, true, true, true);
-                recNew.o_Saved = (object)false;
+                recNew.o_Saved = false;
                 recNew.Update();
             }
             return recNew;

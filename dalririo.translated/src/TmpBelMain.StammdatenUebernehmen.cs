@@ -315,7 +315,7 @@ namespace dalririo.translated
 
 
             rIn = GetFirstChild(rPos);
-            rWrk = (IBelPos)recTree.CreateNewInstance();
+            rWrk = recTree.CreateNewInstance();
 
             while (!SYSTEM.IsEmpty(rIn))
             {
