@@ -160,8 +160,8 @@ namespace dalririo.translated
             // to its first line.
             SetPreviewValid();
 
-            ((IsaRecord)recDisplay).CurrentKey = 0;
-            ((IsaRecord)recDisplay).FindFirst(mBelegKey, 18);
+            recDisplay.CurrentKey = 0;
+            recDisplay.FindFirst(mBelegKey, 18);
 
             cLine = mVorlauf.m_BELARTTEXT + " Nr. " + LTrim(mVorlauf.m_BELEGNR);
             oSPool.NextLine = "STARTJOB " + cLine;
@@ -180,8 +180,8 @@ namespace dalririo.translated
             {
                 if (recPart.m_RefKey != recDisplay.m_PosRefKey)
                 {
-                    ((IsaRecord)recPart).CurrentKey = 3;
-                    ((IsaRecord)recPart).FindFirst(mBelegKey + KeyStr(recDisplay.m_PosRefKey, 6), 24);
+                    recPart.CurrentKey = 3;
+                    recPart.FindFirst(mBelegKey + KeyStr(recDisplay.m_PosRefKey, 6), 24);
                 }
                 // Lines are numbered from 1 across the whole document; with a page length of 60,
                 // line 61 falls on page 2 at index 0 and opens a new page.
@@ -222,12 +222,12 @@ namespace dalririo.translated
                         oSPool.NextLine = cLine;
                     }
                 }
-                ((IsaRecord)recDisplay).Update();
+                recDisplay.Update();
                 // Read back after Update so the value the line calculation left in the record is
                 // the one carried into the next line.
                 lLastSum = recDisplay.m_Uebertrag;
 
-                ((IsaRecord)recDisplay).GoNext();
+                recDisplay.GoNext();
             }
             oSPool.NextLine = "ENDJOB";
             oSPool.Close();
@@ -242,10 +242,10 @@ namespace dalririo.translated
 
         public void SetPreviewValid()
         {
-            ((IsaRecord)recDisplay).CurrentKey = 0;
+            recDisplay.CurrentKey = 0;
             // The table is rebuilt when it was marked stale or when no display line exists for
             // this document, even if it is marked valid.
-            if (!(bPreviewOK) || !((IsaRecord)recDisplay).FindFirst(mBelegKey, 18))
+            if (!(bPreviewOK) || !recDisplay.FindFirst(mBelegKey, 18))
             {
                 FillPreviewTable();
             }
@@ -258,10 +258,10 @@ namespace dalririo.translated
 
         private void private_InvalidatePreviewRefs(IBelPos rData)
         {
-            ((IsaRecord)recDisplay).CurrentKey = 1;
+            recDisplay.CurrentKey = 1;
             // The whole preview is marked stale once any display line refers to the changed
             // position.
-            if (((IsaRecord)recDisplay).FindFirst(mBelegKey + rData.m_RefKey, 24))
+            if (recDisplay.FindFirst(mBelegKey + rData.m_RefKey, 24))
             {
                 InvalidatePreview();
             }
@@ -274,8 +274,8 @@ namespace dalririo.translated
 
         private void private_DropPreviewRefs(IBelPos rData)
         {
-            ((IsaRecord)recDisplay).CurrentKey = 1;
-            if (((IsaRecord)recDisplay).FindFirst(mBelegKey + rData.m_RefKey, 24))
+            recDisplay.CurrentKey = 1;
+            if (recDisplay.FindFirst(mBelegKey + rData.m_RefKey, 24))
             {
                 // Every display line of this position is marked dropped and the preview is marked
                 // stale; the lines themselves stay in the table until the next rebuild clears it.
@@ -283,8 +283,8 @@ namespace dalririo.translated
                 {
                     InvalidatePreview();
                     recDisplay.o_ZeilenTyp = "Dropped";
-                    ((IsaRecord)recDisplay).Update();
-                    ((IsaRecord)recDisplay).GoNext();
+                    recDisplay.Update();
+                    recDisplay.GoNext();
                 }
             }
         }
@@ -312,15 +312,15 @@ namespace dalririo.translated
 
         public int GetPreviewRecno(string cPosRefKey)
         {
-            ((IsaRecord)recDisplay).CurrentKey = 2;
+            recDisplay.CurrentKey = 2;
             // The lookup tries key 2 first and falls back to key 1; when neither matches, the
             // result is whatever record the cursor is left on.
-            if (!((IsaRecord)recDisplay).FindFirst(mBelegKey + cPosRefKey, 24))
+            if (!recDisplay.FindFirst(mBelegKey + cPosRefKey, 24))
             {
-                ((IsaRecord)recDisplay).CurrentKey = 1;
-                ((IsaRecord)recDisplay).FindFirst(mBelegKey + cPosRefKey, 24);
+                recDisplay.CurrentKey = 1;
+                recDisplay.FindFirst(mBelegKey + cPosRefKey, 24);
             }
-            return ((IsaRecord)recDisplay).Recno;
+            return recDisplay.Recno;
         }
 
         public bool FillPreviewTable()
@@ -345,9 +345,9 @@ namespace dalririo.translated
             oBPHandler.txtBedarfsweise = GetFS_String2(5333, "bedarfsweise");
             oBPHandler.txtEntfaellt = GetFS_String2(5334, "entfällt");
 
-            ((IsaRecord)recDisplay).SeekTo(0);
-            ((IsaRecord)rBaum).CurrentKey = 0;
-            if (((IsaRecord)rBaum).FindFirst(mBelegKey, 18))
+            recDisplay.SeekTo(0);
+            rBaum.CurrentKey = 0;
+            if (rBaum.FindFirst(mBelegKey, 18))
             {
                 recDisplay.o_PrjNr = rBaum.m_PrjNr;
                 recDisplay.o_BelArt = rBaum.m_BelArt;
@@ -401,13 +401,13 @@ namespace dalririo.translated
 
         public void ClearPreviewTable()
         {
-            ((IsaRecord)recDisplay).CurrentKey = 0;
+            recDisplay.CurrentKey = 0;
             bTrHeader = false;
             // Deleting repositions the cursor, so the first matching line is looked up again each
             // time until none is left for this document.
-            while (((IsaRecord)recDisplay).FindFirst(mBelegKey, 18))
+            while (recDisplay.FindFirst(mBelegKey, 18))
             {
-                ((IsaRecord)recDisplay).Delete();
+                recDisplay.Delete();
             }
             // The running page count starts again with each rebuild.
             mPageCount = 0;

@@ -61,12 +61,12 @@ namespace dalririo.translated
         {
             // The cursor stands on the line added last; only its type changes, e.g. the last
             // text line of a position that prints its price on that line.
-            if (((IsaRecord)recDisplay).Recno == 0)
+            if (recDisplay.Recno == 0)
             {
                 return;
             }
             recDisplay.o_ZeilenTyp = cZeilenTyp;
-            ((IsaRecord)recDisplay).Update();
+            recDisplay.Update();
         }
 
         public int PrtLineCount(int nLines)
@@ -249,8 +249,8 @@ namespace dalririo.translated
             if (bUIEnabled) { WaitCount = WaitCount + 1; }
             while (FindDroppedLine(recTo))
             {
-                ((IsaRecord)recNext).CurrentKey = 0;
-                ((IsaRecord)recNext).SeekTo(((IsaRecord)recTo).Recno);
+                recNext.CurrentKey = 0;
+                recNext.SeekTo(recTo.Recno);
                 if (FindNextContentLine(recNext))
                 {
                     MoveDisplayData(recTo, recNext);
@@ -261,7 +261,7 @@ namespace dalririo.translated
                     recTo.o_PosRefKey = "";
                     recTo.o_ZeilenTyp = "LineFeed";
                     recTo.o_SubTyp = 0;
-                    ((IsaRecord)recTo).Update();
+                    recTo.Update();
                 }
             }
             if (bUIEnabled) { WaitCount = WaitCount - 1; }
@@ -284,9 +284,9 @@ namespace dalririo.translated
             recTo.o_ZeilenTyp = recFrom.m_ZeilenTyp;
             recTo.o_SubTyp = recFrom.m_SubTyp;
             recTo.o_Uebertrag = recFrom.m_Uebertrag;
-            ((IsaRecord)recTo).Update();
+            recTo.Update();
             recFrom.o_ZeilenTyp = "Dropped";
-            ((IsaRecord)recFrom).Update();
+            recFrom.Update();
         }
 
         public bool FindDroppedLine(object recDisp)
@@ -298,15 +298,15 @@ namespace dalririo.translated
         {
             // First line of this document, in line order, that still refers to a dropped
             // position.
-            ((IsaRecord)recDisp).CurrentKey = 0;
-            ((IsaRecord)recDisp).FindFirst(mBelegKey, 18);
+            recDisp.CurrentKey = 0;
+            recDisp.FindFirst(mBelegKey, 18);
             while (GehoertZuBelegPamXX(recDisp))
             {
                 if (recDisp.m_ZeilenTyp == "Dropped")
                 {
                     return true;
                 }
-                ((IsaRecord)recDisp).GoNext();
+                recDisp.GoNext();
             }
             return false;
         }
@@ -320,14 +320,14 @@ namespace dalririo.translated
         {
             // Content lines belong to a position; dropped lines and the page's own lines
             // (header, footer, filling) are passed over.
-            ((IsaRecord)recDisp).GoNext();
+            recDisp.GoNext();
             while (GehoertZuBelegPamXX(recDisp))
             {
                 if (recDisp.m_ZeilenTyp != "Dropped" && recDisp.m_PosRefKey != "")
                 {
                     return true;
                 }
-                ((IsaRecord)recDisp).GoNext();
+                recDisp.GoNext();
             }
             return false;
         }
@@ -648,7 +648,7 @@ namespace dalririo.translated
             recDisplay.o_ZeilenTyp = cZeilenTyp;
             recDisplay.o_SubTyp = nSubTyp;
             recDisplay.o_Uebertrag = 0;
-            ((IsaRecord)recDisplay).Insert();
+            recDisplay.Insert();
         }
 
         private int CountFormLines(string cZeilenTyp, bool bFolgeseite)
