@@ -21,25 +21,25 @@ namespace dalririo.translated
                 var pKomp = Create_Bestellpositionen();
 
                 ((IsaRecord)pKomp).CurrentKey = 0;
-                ((IsaRecord)pDst).CurrentKey = 0;
+                pDst.CurrentKey = 0;
 
                 // The shown loop moves the cursor with GoNext and only checks Recno and NRHW, so
                 // it relies on FindFirst leaving it on the first position of this order.
-                if (((IsaRecord)pDst).FindFirst(CVbsBase.KeyStr(Kopf.m_NRHW, 15), 15))
+                if (pDst.FindFirst(CVbsBase.KeyStr(Kopf.m_NRHW, 15), 15))
                 {
                     // A second cursor, pKomp, is placed on the zero-quantity record. pDst moves on
                     // to the next record before pKomp deletes it, so pDst never sits on a deleted
                     // row. Removing that order of steps could lose the scan position.
-                    while (((IsaRecord)pDst).Recno != 0 && pDst.m_NRHW == Kopf.m_NRHW)
+                    while (pDst.Recno != 0 && pDst.m_NRHW == Kopf.m_NRHW)
                     {
                         if (pDst.m_MENGE == 0)
                         {
-                            ((IsaRecord)pKomp).SeekTo(((IsaRecord)pDst).Recno);
-                            ((IsaRecord)pDst).GoNext();
+                            ((IsaRecord)pKomp).SeekTo(pDst.Recno);
+                            pDst.GoNext();
                             ((IsaRecord)pKomp).Delete();
                         }
                         else
-                            ((IsaRecord)pDst).GoNext();
+                            pDst.GoNext();
                     }
                 }
             }
@@ -142,13 +142,13 @@ namespace dalririo.translated
             // Nebenleistungen aufaddieren
 
             lPreis = 0;
-            ((IsaRecord)lNe).CurrentKey = 0;
-            ((IsaRecord)lNe).FindFirst(CVbsBase.KeyStr(Src.m_PrjNr, 8) + CVbsBase.KeyStr(Src.m_BelArt, 2) + CVbsBase.KeyStr(Src.m_BelNr, 8) + CVbsBase.KeyStr(Src.m_RefKey, 6), 24);
+            lNe.CurrentKey = 0;
+            lNe.FindFirst(CVbsBase.KeyStr(Src.m_PrjNr, 8) + CVbsBase.KeyStr(Src.m_BelArt, 2) + CVbsBase.KeyStr(Src.m_BelNr, 8) + CVbsBase.KeyStr(Src.m_RefKey, 6), 24);
 
-            while (((IsaRecord)lNe).Recno > 0 && lNe.m_PrjNr == Src.m_PrjNr && lNe.m_BelArt == Src.m_BelArt && lNe.m_BelNr == Src.m_BelNr && lNe.m_RefKey == Src.m_RefKey)
+            while (lNe.Recno > 0 && lNe.m_PrjNr == Src.m_PrjNr && lNe.m_BelArt == Src.m_BelArt && lNe.m_BelNr == Src.m_BelNr && lNe.m_RefKey == Src.m_RefKey)
             {
                 lPreis = lPreis + NePreis(lNe);
-                ((IsaRecord)lNe).GoNext();
+                lNe.GoNext();
             }
 
             // o_BRUTTO is rewritten only when surcharges exist. With a zero sum, the stored gross
@@ -187,7 +187,7 @@ namespace dalririo.translated
                 Pos.o_BRUTTO = lBrutto;
             }
 
-            Pos.o_NETTO = (double)(Pos.m_MENGE * ParsR1);
+            Pos.o_NETTO = Pos.m_MENGE * ParsR1;
         }
         
         public double NePreis(object recNe)
@@ -239,7 +239,7 @@ namespace dalririo.translated
             lLines = lML.LineCount;
             recPos.o_TEXT1 = lML.Line(0);
             recPos.o_TEXT2 = lML.Line(1);
-            ((IsaRecord)recPos).Update();
+            recPos.Update();
 
             // All text records of this position (NRHW 15 + POSNRHW 10 = key length 25) are removed
             // first, so a shorter text leaves no stale lines behind.
@@ -286,10 +286,10 @@ namespace dalririo.translated
             if (!fIsTmp)
             {
                 DoVorlaufTransfer(DST);
-                ((IsaRecord)DST.mVorlauf).Update();
+                DST.mVorlauf.Update();
                 DoVorlaufExTransfer(DST);
                 DST.mVorlaufEx.m_LagerVerbu = false;
-                ((IsaRecord)DST.mVorlaufEx).Update();
+                DST.mVorlaufEx.Update();
             }
             else
             {
@@ -306,8 +306,8 @@ namespace dalririo.translated
                     DST.mVorlauf.m_BELARTTEXT = BSH.GetFs99OptString(5231);
                 }
 
-                ((IsaRecord)DST.mVorlauf).Update();
-                ((IsaRecord)DST.mVorlaufEx).CopyBufferFrom(mVorlaufEx);
+                DST.mVorlauf.Update();
+                DST.mVorlaufEx.CopyBufferFrom(mVorlaufEx);
 
                 DST.mVorlaufEx.m_PrjNr = DST.mVorlauf.m_PRJNR;
                 DST.mVorlaufEx.m_BelArt = DST.mVorlauf.m_BELEGART;
@@ -316,7 +316,7 @@ namespace dalririo.translated
                 DST.mVorlaufEx.m_LastFormNr = 0;
                 DST.mVorlaufEx.m_NavDocType = 0;
                 DST.mVorlaufEx.m_NoSelect = 0;
-                ((IsaRecord)DST.mVorlaufEx).Update();
+                DST.mVorlaufEx.Update();
             }
 
             // The main address (suffix "0") is copied only if both documents have the same
@@ -324,27 +324,27 @@ namespace dalririo.translated
             // 3 are copied only.
             if (mVorlauf.m_KDNR == DST.mVorlauf.m_KDNR && ((IsaRecord)pAdrKopf).FindFirst(mBelegKey + "0", 19))
             {
-                ((IsaRecord)pAdr0DST).FindFirst(DST.mBelegKey + "0", 19);
+                pAdr0DST.FindFirst(DST.mBelegKey + "0", 19);
                 DoRecordTransfer(DST, pAdr0DST, pAdrKopf, true);
                 DST.TransferKundeToVorlauf(pAdr0DST);
             }
 
             if (((IsaRecord)pAdrKopf).FindFirst(mBelegKey + "1", 19))
             {
-                ((IsaRecord)pAdr0DST).FindFirst(DST.mBelegKey + "1", 19);
+                pAdr0DST.FindFirst(DST.mBelegKey + "1", 19);
                 DoRecordTransfer(DST, pAdr0DST, pAdrKopf, true);
                 DST.TransferKundeToVorlauf(pAdr0DST);
             }
 
             if (((IsaRecord)pAdrKopf).FindFirst(mBelegKey + "2", 19))
             {
-                ((IsaRecord)pAdr0DST).FindFirst(DST.mBelegKey + "2", 19);
+                pAdr0DST.FindFirst(DST.mBelegKey + "2", 19);
                 DoRecordTransfer(DST, pAdr0DST, pAdrKopf, true);
             }
 
             if (((IsaRecord)pAdrKopf).FindFirst(mBelegKey + "3", 19))
             {
-                ((IsaRecord)pAdr0DST).FindFirst(DST.mBelegKey + "3", 19);
+                pAdr0DST.FindFirst(DST.mBelegKey + "3", 19);
                 DoRecordTransfer(DST, pAdr0DST, pAdrKopf, true);
             }
 

@@ -55,7 +55,7 @@ namespace dalririo.translated
                 if (recPos.m_ArtNr != "")
                 {
                     recPos.o_Saved = false;
-                    ((saRecordLib.IsaRecord)(recPos)).Update();
+                    recPos.Update();
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace dalririo.translated
 			// The order number is stored on the source document before the order editor opens,
 			// linking both records.
 			mVorlaufEx.o_NrHwGC = recKopf.m_NRHW;
-			((IsaRecord)mVorlaufEx).Update();
+            mVorlaufEx.Update();
 			BSH.Main.EditBestellung(recKopf.m_NRHW);
 			return true;
 		}
@@ -127,25 +127,25 @@ namespace dalririo.translated
 			{
 				// An order without project number is filed under the day-wage project key,
 				// including its leading space.
-				Kopf.o_PRJNR = (object)" TAGLOHN";
+				Kopf.o_PRJNR = " TAGLOHN";
 			}
-			Kopf.o_STATUS = (object)"AN";
-			Kopf.o_WAEHR = (object)mVorlauf.m_WAEHRUNG;
-			Kopf.o_BETREFF = (object)mVorlauf.m_BETREFF1;
+			Kopf.o_STATUS = "AN";
+			Kopf.o_WAEHR = mVorlauf.m_WAEHRUNG;
+			Kopf.o_BETREFF = mVorlauf.m_BETREFF1;
 			// Deadline is today plus the configured standard order period from the system options.
-			Kopf.o_TERMIN = (object)BSH.DateCalc(BSH.DateStr("H"), BSH.GetFs99OptLong(CraftsFsOpt.craftsSys_BestellfristWochenStd));
+			Kopf.o_TERMIN = BSH.DateCalc(BSH.DateStr("H"), BSH.GetFs99OptLong(CraftsFsOpt.craftsSys_BestellfristWochenStd));
 			Kopf.m_BEARB = BSH.Main.GetUnserZeichen();
-			Kopf.o_OZMaske = (object)mVorlaufEx.m_GaebOz;
+			Kopf.o_OZMaske = mVorlaufEx.m_GaebOz;
 			// The title count sums titles, lots and subtitles of the source document.
-			Kopf.o_nTitel = (object)(base.SYSTEM.CastLong(mVorlauf.m_TITEL) + base.SYSTEM.CastLong(mVorlaufEx.m_Lose) + mVorlaufEx.m_Untertitel);
-			((IsaRecord)Kopf).Update();
+			Kopf.o_nTitel = base.SYSTEM.CastLong(mVorlauf.m_TITEL) + base.SYSTEM.CastLong(mVorlaufEx.m_Lose) + mVorlaufEx.m_Untertitel;
+            Kopf.Update();
 			num = 1;
 			rootPos = GetRootPos();
 			iBestellpositionen = Create_Bestellpositionen();
 			IBelPos iBelPos = Create_BelPos(false);
-			((IsaRecord)iBelPos).FindLast(mBelegKey, 18);
+            iBelPos.FindLast(mBelegKey, 18);
 			nLfdNrLast = base.SYSTEM.CastLong(iBelPos.m_LfdNr);
-			((IsaRecord)iBelPos).FindFirst(mBelegKey, 18);
+            iBelPos.FindFirst(mBelegKey, 18);
 			nLfdNrFirst = base.SYSTEM.CastLong(iBelPos.m_LfdNr);
 			// WaitCount and the break dialog are paired with the decrements after condensing; an
 			// exception in between leaves both open.

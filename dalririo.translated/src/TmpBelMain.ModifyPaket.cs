@@ -28,8 +28,8 @@ namespace dalririo.translated
 				// and only while it is still off, so existing second prices are never overwritten.
 				if (oStruct.Get_SetVK2Current() && !recPos.m_Vk2JN)
 				{
-					recPos.o_Vk2Mat = (dynamic)recPos.m_VkMat;
-					recPos.o_Vk2Lohn = (dynamic)recPos.m_VkLohn;
+					recPos.o_Vk2Mat = recPos.m_VkMat;
+					recPos.o_Vk2Lohn = recPos.m_VkLohn;
 				}
 				recPos.o_Vk2JN = oStruct.Get_NewVK2JN();
 				recPos.o_Saved = false;

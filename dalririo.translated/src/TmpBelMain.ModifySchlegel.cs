@@ -66,7 +66,7 @@ namespace dalririo.translated
                 // Clearing the saved marker before Update means the recalculated item counts as
                 // modified.
                 recPos.o_Saved = false;
-                ((saRecordLib.IsaRecord)recPos).Update();
+                recPos.Update();
             }
             // Dimension fields are written after the save step and never affect the return value,
             // so they are not recalculated or saved here.

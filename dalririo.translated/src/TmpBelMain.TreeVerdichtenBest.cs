@@ -32,7 +32,7 @@ namespace dalririo.translated
             {
 
                 // Progress follows the running number between the first and last LfdNr.
-                BSH.BreakPercent =(double)PrivCalcPercent(nLfdNrFirst, SYSTEM.CastLong(pPos.m_LfdNr), nLfdNrLast);
+                BSH.BreakPercent = PrivCalcPercent(nLfdNrFirst, SYSTEM.CastLong(pPos.m_LfdNr), nLfdNrLast);
 
                 // Nur markierte Positionen übernehmen!
                 var tvH1 = pPos.m_Marked;
@@ -71,14 +71,14 @@ namespace dalririo.translated
                         {
                             pDst.SeekTo(0);
 
-                            pDst.o_NRHW = (object)Kopf.m_NRHW;
-                            pDst.o_POSNRHW = (object)SYSTEM.FormatLong(nPosNr, 10);
-                            pDst.o_POSNRGH = (object)SYSTEM.FormatLong(0, 10);
-                            pDst.o_ARTNRHWP = (object)nStr;
-                            pDst.o_LVNR = (object)pPos.m_PosNr;
-                            pDst.o_BRUTTO = (object)pPos.m_Brutto;
-                            pDst.o_RAB1 = (object)pPos.m_Rab1;
-                            pDst.o_RAB2 = (object)pPos.m_Rab2;
+                            pDst.o_NRHW = Kopf.m_NRHW;
+                            pDst.o_POSNRHW = SYSTEM.FormatLong(nPosNr, 10);
+                            pDst.o_POSNRGH = SYSTEM.FormatLong(0, 10);
+                            pDst.o_ARTNRHWP = nStr;
+                            pDst.o_LVNR = pPos.m_PosNr;
+                            pDst.o_BRUTTO = pPos.m_Brutto;
+                            pDst.o_RAB1 = pPos.m_Rab1;
+                            pDst.o_RAB2 = pPos.m_Rab2;
 
                             // NEUE BEHANDLUNG V2.0.1.2 21.12.2000 ( Kritik am alten Vorgehen....... )
 
@@ -90,9 +90,9 @@ namespace dalririo.translated
 
                                 if (BSH.GetFs99OptLong(7220) != 0)
                                 {
-                                    pDst.o_BRUTTO = (object)pPos.m_Vk2Mat;
-                                    pDst.o_RAB1 = (object)0d;
-                                    pDst.o_RAB2 = (object)0d;
+                                    pDst.o_BRUTTO = pPos.m_Vk2Mat;
+                                    pDst.o_RAB1 = 0d;
+                                    pDst.o_RAB2 = 0d;
                                 }
                             }
                             // NEUE BEHANDLUNG V2.0.1.2 21.12.2000 ( Kritik am alten Vorgehen....... )
@@ -104,42 +104,42 @@ namespace dalririo.translated
                             switch (lngPreisJe)
                             {
                                 case 0:
-                                    pDst.o_PE = (object)0;
+                                    pDst.o_PE = 0;
                                     break;
                                 case 1:
-                                    pDst.o_PE = (object)0;
+                                    pDst.o_PE = 0;
                                     break;
                                 case 10:
-                                    pDst.o_PE = (object)1;
+                                    pDst.o_PE = 1;
                                     break;
                                 case 100:
-                                    pDst.o_PE = (object)2;
+                                    pDst.o_PE = 2;
                                     break;
                                 case 1000:
-                                    pDst.o_PE = (object)3;
+                                    pDst.o_PE = 3;
                                     break;
                                 case 10000:
-                                    pDst.o_PE = (object)4;
+                                    pDst.o_PE = 4;
                                     break;
                                 default:
                                     // wenn es nicht auf aufgeführte Mengen fällt muss der Brutto-Preis *(1/PreisJe)
                                     // gerechnet werden da die aktuelle Mneg aus dem PE wird
-                                    pDst.o_PE = (object)0;
+                                    pDst.o_PE = 0;
                                     // For other values the gross price is turned into a per-unit
                                     // price using the untruncated PreisJe. A gross of 20 with
                                     // PreisJe 5 gives 4, and PreisJe 2.5 also lands here.
-                                    pDst.o_BRUTTO = (object)(pDst.m_BRUTTO / dblPreisJe);
+                                    pDst.o_BRUTTO = pDst.m_BRUTTO / dblPreisJe;
                                     break;
                             }
 
-                            pDst.o_ME = (object)BSH.Main.ValidateMeText(pPos.m_Me);
-                            pDst.o_ARTNR = (object)nArtNr;
+                            pDst.o_ME = BSH.Main.ValidateMeText(pPos.m_Me);
+                            pDst.o_ARTNR = nArtNr;
 
                             //  Auf Gruppenüberschriften u.ä. den Position-Langtext
 
                             if (pDst.m_TEXT2 =="")
                             {
-                                pDst.o_TEXT2 = (object)pPos.m_Ktxt3;
+                                pDst.o_TEXT2 = pPos.m_Ktxt3;
                             }
 
 
@@ -177,7 +177,7 @@ namespace dalririo.translated
                             // This runs for both new and merged lines. It adds the absolute
                             // quantity times m_Aufwand, so an article found twice is summed.
                             // Excluded positions may still create a line but add no quantity.
-                            pDst.o_MENGE = (object)(pDst.m_MENGE + CalcAbsolutMenge(pPos) * pPos.m_Aufwand);
+                            pDst.o_MENGE = pDst.m_MENGE + CalcAbsolutMenge(pPos) * pPos.m_Aufwand;
                             UglCalcPos(pDst);
                             pDst.Update();
 

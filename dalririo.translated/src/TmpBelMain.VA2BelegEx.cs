@@ -43,7 +43,7 @@ namespace dalririo.translated
             oBelegTmpSrc.SetFORM(oFORM);
 
             // Beleg mit Werten aus 99er neu laden
-            this.BSH.Main.DropAllBelegDetails((NewVorlauf as saRecordLib.IsaRecord).innerRecord);
+            this.BSH.Main.DropAllBelegDetails(NewVorlauf.innerRecord);
 
             // Details of the target were dropped just above, so this load starts from an empty
             // body under the old root's reference key.
@@ -57,7 +57,7 @@ namespace dalririo.translated
             if (oldRootPos.m_BuchGrp != "")
                 rootPos.o_BuchGrp = oldRootPos.m_BuchGrp;
             rootPos.o_Saved = false;
-            ((saRecordLib.IsaRecord)rootPos).Update();
+            rootPos.Update();
 
 
             // Fix 11.08.05: muss erhöht werden, da es ansonsten beim aktualisieren des Rootnodes knallt (Cannot find element)
@@ -92,8 +92,8 @@ namespace dalririo.translated
                         oBelegTmpSrc.mVorlauf.m_TITEL = false;
                         oBelegTmpSrc.mVorlaufEx.m_Lose = false;
                         oBelegTmpSrc.mVorlaufEx.m_Untertitel = 0;
-                        ((saRecordLib.IsaRecord)oBelegTmpSrc.mVorlauf).Update();
-                        ((saRecordLib.IsaRecord)oBelegTmpSrc.mVorlaufEx).Update();
+                        oBelegTmpSrc.mVorlauf.Update();
+                        oBelegTmpSrc.mVorlaufEx.Update();
                         break;
                     }
             }
@@ -127,7 +127,7 @@ namespace dalririo.translated
             rootPos.o_KzDrk2 = oldRootPos.m_KzDrk2;
             // 4.5.3-Flag kopieren
             rootPos.o_FloskelJN = oldRootPos.m_FloskelJN;
-            ((saRecordLib.IsaRecord)rootPos).Update();
+            rootPos.Update();
 
             if (VAStruct.m_bPositionen)
             {
@@ -161,7 +161,7 @@ namespace dalririo.translated
                 if (this.BSH.Main.GetBelegFixVorlauf(mVorlauf.m_BELEGART))
                 {
                     mVorlauf.o_FERTIGJN = true;
-                    ((saRecordLib.IsaRecord)mVorlauf).Update();
+                    mVorlauf.Update();
                 }
 
                 if (this.BSH.Main.GetBelegFixAndSave(mVorlauf.m_BELEGART))

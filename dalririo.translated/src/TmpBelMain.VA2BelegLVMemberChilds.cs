@@ -27,9 +27,9 @@ namespace dalririo.translated
             IBelPos firstChild = this.GetFirstChild(pSrc);
             // Progress is this entry's running number as a whole percent of nLfdNrLast, e.g. 45 of
             // 180 gives 25; a zero nLfdNrLast makes the division undefined before the cast.
-            this.BSH.BreakPercent = (double)this.SYSTEM.CastLong((object)(100.0 * (double)this.SYSTEM.CastLong((object)pSrc.m_LfdNr) / (double)nLfdNrLast));
+            this.BSH.BreakPercent = this.SYSTEM.CastLong(100.0 * this.SYSTEM.CastLong(pSrc.m_LfdNr) / nLfdNrLast);
             flag = false;
-            for (; !this.SYSTEM.IsEmpty((object)firstChild); firstChild = this.GetNextSibling(firstChild))
+            for (; !this.SYSTEM.IsEmpty(firstChild); firstChild = this.GetNextSibling(firstChild))
             {
                 bool marked = firstChild.m_Marked;
                 // With m_bMarkedOnly set, an unmarked entry is skipped together with its whole
@@ -38,7 +38,7 @@ namespace dalririo.translated
                 {
                     IBelPos newInstance = pDst.CreateNewInstance();
                     this.DoRecordTransfer(DST, newInstance, firstChild, false);
-                    newInstance.o_Saved = (object)false;
+                    newInstance.o_Saved = false;
                     switch (firstChild.m_SatzArt)
                     {
                         // Each kind handler is expected to insert the copy and recurse into that
@@ -88,10 +88,10 @@ namespace dalririo.translated
             bool fUpos,
             int nLfdNrLast)
         {
-            pDst.o_Saved = (object)false;
+            pDst.o_Saved = false;
             // The copied quantity is cleared before Insert, so the stored record never carries the
             // source quantity.
-            pDst.o_MengeVA = (object)0;
+            pDst.o_MengeVA = 0;
             pDst.Insert();
             // Texts and dimensions are copied after Insert, so the new record already exists when
             // they are attached.

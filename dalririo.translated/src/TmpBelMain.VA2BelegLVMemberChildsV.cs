@@ -29,7 +29,7 @@ namespace dalririo.translated
             pSrcNode = GetFirstChild(pSrc);
             // Progress uses the source's running number against the last one, with integer
             // division: for example, 100 * 37 / 200 gives 18 percent.
-            BSH.BreakPercent = (double)SYSTEM.CastLong(100d * SYSTEM.CastLong(pSrc.m_LfdNr) / nLfdNrLast);
+            BSH.BreakPercent = SYSTEM.CastLong(100d * SYSTEM.CastLong(pSrc.m_LfdNr) / nLfdNrLast);
             for (; !SYSTEM.IsEmpty(pSrcNode); pSrcNode = GetNextSibling(pSrcNode))
             {
                 // Unmarked children are skipped only when the marked-only option is set.
@@ -43,12 +43,12 @@ namespace dalririo.translated
                 {
                     pInstance = pDstNode.CreateNewInstance();
                     DoRecordTransfer(DST, pInstance, pSrcNode, false);
-                    pInstance.o_Ebene = (object)(pDstNode.m_Ebene + 1);
-                    pInstance.o_ParentRef = (object)pDstNode.m_RefKey;
-                    pInstance.o_Expanded = (object)false;
-                    pInstance.o_Visible = (object)false;
-                    pInstance.o_MengeVA = (object)0;
-                    pInstance.o_Saved = (object)false;
+                    pInstance.o_Ebene = pDstNode.m_Ebene + 1;
+                    pInstance.o_ParentRef = pDstNode.m_RefKey;
+                    pInstance.o_Expanded = false;
+                    pInstance.o_Visible = false;
+                    pInstance.o_MengeVA = 0;
+                    pInstance.o_Saved = false;
                     VA2Beleg_LVMemberLeistgV(DST, VAStruct, pInstance, pSrcNode, pDstNode, nLfdNrLast);
                 }
 
@@ -60,12 +60,12 @@ namespace dalririo.translated
                     {
                         pInstance = pDstNode.CreateNewInstance();
                         DoRecordTransfer(DST, pInstance, pSrcNode, false);
-                        pInstance.o_Ebene = (object)(pDstNode.m_Ebene + 1);
-                        pInstance.o_Saved = (object)false;
-                        pInstance.o_Expanded = (object)false;
-                        pInstance.o_Visible = (object)false;
-                        pInstance.o_MengeVA = (object)0;
-                        ((IsaRecord)pInstance).Insert();
+                        pInstance.o_Ebene = pDstNode.m_Ebene + 1;
+                        pInstance.o_Saved = false;
+                        pInstance.o_Expanded = false;
+                        pInstance.o_Visible = false;
+                        pInstance.o_MengeVA = 0;
+                        pInstance.Insert();
                         // The texts are copied after the new group's Insert.
                         PosTexteKopieren(pInstance, pSrcNode);
                         VA2Beleg_LVMemberChildsV(DST, VAStruct, pInstance, pSrcNode, true, nLfdNrLast);

@@ -24,10 +24,10 @@ namespace dalririo.translated
 				// Walks backwards from the root through its preceding siblings, so the preamble
 				// records are copied in reverse order, and each gets the root's running number as
 				// its upper bound.
-				for (srcPos = this.GetPrevSibling(srcRoot); !(bool)this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetPrevSibling(srcPos))
+				for (srcPos = this.GetPrevSibling(srcRoot); !this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetPrevSibling(srcPos))
 				{
 					dstPos = dstRoot.CreateNewInstance();
-					this.DoRecordTransfer(DST, (object)dstPos, (object)srcPos, false);
+					this.DoRecordTransfer(DST, dstPos, srcPos, false);
 					// Marks the new position as not yet saved, so that the copied record is not
 					// taken for an already stored one.
 					dstPos.@o_Saved = false;
@@ -45,11 +45,11 @@ namespace dalririo.translated
 			lfdnr_bis = this.SYSTEM.CastLong(srcRoot.@m_LfdNr);
 			// The first pass only finds the running number of the last sibling after the root, so
 			// that every copied record gets that one upper bound.
-			for (srcPos = this.GetNextSibling(srcRoot); !(bool)this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetNextSibling(srcPos))
+			for (srcPos = this.GetNextSibling(srcRoot); !this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetNextSibling(srcPos))
 			{
 				lfdnr_bis = this.SYSTEM.CastLong(srcPos.@m_LfdNr);
 			}
-			for (srcPos = this.GetNextSibling(srcRoot); !(bool)this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetNextSibling(srcPos))
+			for (srcPos = this.GetNextSibling(srcRoot); !this.SYSTEM.IsEmpty(srcPos); srcPos = this.GetNextSibling(srcPos))
 			{
 				// Non-text records (record type other than 0) are always copied; text records only
 				// when the closing-text option is set.
@@ -58,7 +58,7 @@ namespace dalririo.translated
 					continue;
 				}
 				dstPos = dstRoot.CreateNewInstance();
-				this.DoRecordTransfer(DST, (object)dstPos, (object)srcPos, false);
+				this.DoRecordTransfer(DST, dstPos, srcPos, false);
 				dstPos.@o_Saved = false;
 				this.VA2Beleg_LVMemberAnyType(DST, (dynamic)VAStruct, dstPos, srcPos, false, false, lfdnr_bis);
 			}
@@ -83,7 +83,7 @@ namespace dalririo.translated
 			// The project, document type and document number are overwritten with the preceding
 			// document's values, so the copied record belongs to it and not to the source; nothing
 			// is set or stored if the buffer copy fails.
-			if ((bool)dstRec.CopyBufferFrom(srcRec))
+			if (dstRec.CopyBufferFrom(srcRec))
 			{
 				object fieldValue = vorl.@m_PRJNR;
 				dstRec.Set("PrjNr", ref fieldValue);
@@ -91,7 +91,7 @@ namespace dalririo.translated
 				dstRec.Set("BelArt", ref fieldValue);
 				fieldValue = vorl.@m_BELEGNR;
 				dstRec.Set("BelNr", ref fieldValue);
-				if ((bool)bUpdate)
+				if (bUpdate)
 				{
 					// A record number above zero means the record already exists and is updated;
 					// otherwise it is inserted as a new one.
@@ -131,25 +131,25 @@ namespace dalririo.translated
 			srcPos = srcRoot.CreateNewInstance();
 			dstPos = dstRoot.CreateNewInstance();
 			dstBelegKey = dstBeleg.mBelegKey;
-			((IsaRecord)dstPos).CurrentKey = 3;
-			((IsaRecord)srcPos).CurrentKey = 10;
-			((IsaRecord)srcPos).FindFirst(this.mBelegKey, 18);
+            dstPos.CurrentKey = 3;
+            srcPos.CurrentKey = 10;
+            srcPos.FindFirst(this.mBelegKey, 18);
 			// Walks the source positions from the first one in this document's key range until a
 			// record no longer belongs to the document.
 			while (this.GehoertZuBelegPamXX(srcPos))
 			{
 				// A target position matches when its key is the target document key followed by
 				// the source position's reference key.
-				if (((IsaRecord)dstPos).FindFirst(dstBelegKey + srcPos.m_RefKey, 24))
+				if (dstPos.FindFirst(dstBelegKey + srcPos.m_RefKey, 24))
 				{
 					// Adds the absolute quantity of the matching target position to the source
 					// position's running total. Each call adds again, so running it twice for the
 					// same target counts that target twice.
-					srcPos.o_MengeVA = (object)(srcPos.@m_MengeVA + dstBeleg.CalcAbsolutMenge(dstPos));
+					srcPos.o_MengeVA = srcPos.@m_MengeVA + dstBeleg.CalcAbsolutMenge(dstPos);
 					srcPos.@o_Saved = false;
-					((IsaRecord)srcPos).Update();
+                    srcPos.Update();
 				}
-				((IsaRecord)srcPos).GoNext();
+                srcPos.GoNext();
 			}
 		}
 		
@@ -196,11 +196,11 @@ namespace dalririo.translated
         {
 			double mBewert = 0;
 			IBelPos oPos = this.GetFirstChild(oParent);
-			if ((bool)this.SYSTEM.IsEmpty(oPos))
+			if (this.SYSTEM.IsEmpty(oPos))
 			{
 				return false;
 			}
-			for (; !(bool)this.SYSTEM.IsEmpty(oPos); oPos = this.GetNextSibling(oPos))
+			for (; !this.SYSTEM.IsEmpty(oPos); oPos = this.GetNextSibling(oPos))
 			{
 				// Only record types 6 and 7 get a summed quantity. Every record is still walked
 				// into, so nested positions are reached too.
@@ -211,8 +211,8 @@ namespace dalririo.translated
 					// any chosen measurements keep their old quantity.
 					if (mBewert != 0)
 					{
-						oPos.o_Menge = (object)mBewert;
-						((IsaRecord)oPos).Update();
+						oPos.o_Menge = mBewert;
+                        oPos.Update();
 					}
 				}
 				this.RekuStapelAufmass(oPos, oAList, oBList);
@@ -241,25 +241,25 @@ namespace dalririo.translated
 			IBelMassRef amRefRec = this.Create_BelMassRef();
 			IBelMassPosRef amPosRefRec = this.Create_BelMassPosRef();
 			functionReturnValue = 0;
-			((IsaRecord)amPosRefRec).CurrentKey = 2;
+            amPosRefRec.CurrentKey = 2;
 			// Finds the position references of this position in this document. The key is the
 			// document key padded to 18 followed by the reference key padded to 6, 24 in all.
-			if (((IsaRecord)amPosRefRec).FindFirst(craftsBase.Modules.CVbsBase.KeyStr(mBelegKey, 18) + craftsBase.Modules.CVbsBase.KeyStr(oPos.@m_RefKey, 6), 24))
+			if (amPosRefRec.FindFirst(craftsBase.Modules.CVbsBase.KeyStr(mBelegKey, 18) + craftsBase.Modules.CVbsBase.KeyStr(oPos.@m_RefKey, 6), 24))
 			{
-				while ((bool)this.GehoertZuBeleg(amPosRefRec) && amPosRefRec.@m_PosRefKey == oPos.m_RefKey)
+				while (this.GehoertZuBeleg(amPosRefRec) && amPosRefRec.@m_PosRefKey == oPos.m_RefKey)
 				{
 					// Only building sections chosen in the list count. A reference whose section
 					// is not in the list adds nothing.
 					for (i = 0; i <= oBList.Count - 1; i++)
 					{
 						oBList.CurrPos = i;
-						((IsaRecord)bauaListRec).SeekTo(oBList.Value);
+                        bauaListRec.SeekTo(oBList.Value);
 						if (bauaListRec.@m_BaRef == amPosRefRec.@m_BaRef)
 						{
-							((IsaRecord)amRefRec).CurrentKey = 0;
-							if (((IsaRecord)amRefRec).FindFirst(craftsBase.Modules.CVbsBase.KeyStr(mBelegKey, 18) + craftsBase.Modules.CVbsBase.KeyStr(amPosRefRec.@m_AmRefKey, 6), 24))
+                            amRefRec.CurrentKey = 0;
+							if (amRefRec.FindFirst(craftsBase.Modules.CVbsBase.KeyStr(mBelegKey, 18) + craftsBase.Modules.CVbsBase.KeyStr(amPosRefRec.@m_AmRefKey, 6), 24))
 							{
-								while ((bool)this.GehoertZuBeleg(amRefRec) && amRefRec.@m_AmRefKey == amPosRefRec.@m_AmRefKey)
+								while (this.GehoertZuBeleg(amRefRec) && amRefRec.@m_AmRefKey == amPosRefRec.@m_AmRefKey)
 								{
 									// Adds a measured value only if its measurement sheet number
 									// is among the chosen sheets. If a sheet is in the list twice,
@@ -267,18 +267,18 @@ namespace dalririo.translated
 									for (fldValue = 0; fldValue <= oAList.Count - 1; fldValue++)
 									{
 										oAList.CurrPos = fldValue;
-										((IsaRecord)amfRec).SeekTo(oAList.Value);
+                                        amfRec.SeekTo(oAList.Value);
 										if (amfRec.@m_AmNr == amRefRec.@m_AmNr)
 										{
 											functionReturnValue = functionReturnValue + amRefRec.@m_Wert;
 										}
 									}
-									((IsaRecord)amRefRec).GoNext();
+                                    amRefRec.GoNext();
 								}
 							}
 						}
 					}
-					((IsaRecord)amPosRefRec).GoNext();
+                    amPosRefRec.GoNext();
 				}
 			}
 			return functionReturnValue;
@@ -302,23 +302,23 @@ namespace dalririo.translated
 			{
 				return false;
 			}
-			if ((bool)this.SYSTEM.IsEmpty(recFrom))
+			if (this.SYSTEM.IsEmpty(recFrom))
 			{
 				return false;
 			}
 			IBelPos dstPos = recFrom.CreateNewInstance();
 			IBelPos srcPos = recFrom.CreateNewInstance();
-			// zuerst Bereich neu von/bis ermitteln 8-)
-			((IsaRecord)dstPos).FindLast(mBelegKey, 18);
+            // zuerst Bereich neu von/bis ermitteln 8-)
+            dstPos.FindLast(mBelegKey, 18);
 			lfdnr_bis = this.SYSTEM.CastLong(dstPos.@m_LfdNr);
-			((IsaRecord)dstPos).FindFirst(mBelegKey, 18);
+            dstPos.FindFirst(mBelegKey, 18);
 			lfdnr_ab = this.SYSTEM.CastLong(dstPos.@m_LfdNr);
-			((IsaRecord)srcPos).SeekTo(((IsaRecord)recFrom).Recno);
+            srcPos.SeekTo(recFrom.Recno);
 			this.WaitCount++;
 			this.BSH.BreakStart(this.FormModule, false);
 			this.BSH.BreakText = "Vorlaufdaten übernehmen...";
 			this.RekuVorlaufdatenUebernehmen((dynamic)oStruct, srcPos, lfdnr_ab, lfdnr_bis);
-			((IsaRecord)recFrom).Refresh();
+            recFrom.Refresh();
 			this.AllesNeuSummieren();
 			this.BSH.BreakExit(false);
 			this.WaitCount--;

@@ -28,7 +28,7 @@ namespace dalririo.translated
                 // progress display refreshes.
                 BSH.Main.MsgYield();
                 // Satzart values not listed here are skipped without any change.
-                switch ((int)(recPos.m_SatzArt))
+                switch (recPos.m_SatzArt)
                 {
                     case 1:
                         RekuVorlaufdatenUebernehmen(oStruct, recPos, nLfdNrFirst, nLfdNrLast);
