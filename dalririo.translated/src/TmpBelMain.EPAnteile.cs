@@ -96,15 +96,15 @@ namespace dalririo.translated
                     // A title or package splits its unit price like its parts split theirs.
                     for (i = 1; i <= 6; i++)
                     {
-                        dSumme = dSumme + SYSTEM.CastDouble(((IsaRecord)rData).Get("CVkAnt" + CStr(i)));
+                        dSumme = dSumme + SYSTEM.CastDouble(rData.Get("CVkAnt" + CStr(i)));
                     }
                     if (dSumme == 0)
                     {
                         return 0;
                     }
-                    return SYSTEM.Round(SYSTEM.CastDouble(((IsaRecord)rData).Get("CVkAnt" + CStr(nAnteil))) * rData.m_EPPos / dSumme, 2);
+                    return SYSTEM.Round(SYSTEM.CastDouble(rData.Get("CVkAnt" + CStr(nAnteil))) * rData.m_EPPos / dSumme, 2);
                 default:
-                    return SYSTEM.CastDouble(((IsaRecord)rData).Get("VkAnt" + CStr(nAnteil)));
+                    return SYSTEM.CastDouble(rData.Get("VkAnt" + CStr(nAnteil)));
             }
         }
 
@@ -159,7 +159,7 @@ namespace dalririo.translated
             rData.o_EPAufgl = true;
             rData.o_EpAnteile = RTrim(cAnteile);
             rData.o_Saved = false;
-            ((IsaRecord)rData).Update();
+            rData.Update();
             CalcPositionWithParents(rData);
         }
 
@@ -184,11 +184,11 @@ namespace dalririo.translated
                 // shares are scaled to its price, which may carry a discount or a fixed price.
                 for (i = 1; i <= 6; i++)
                 {
-                    dSumme = dSumme + SYSTEM.CastDouble(((IsaRecord)rData).Get("CVkAnt" + CStr(i)));
+                    dSumme = dSumme + SYSTEM.CastDouble(rData.Get("CVkAnt" + CStr(i)));
                 }
                 for (i = 1; i <= 6; i++)
                 {
-                    dAnt[i] = IIF(dSumme != 0, SYSTEM.Round(SYSTEM.CastDouble(((IsaRecord)rData).Get("CVkAnt" + CStr(i))) * rData.m_GPPos / dSumme, 2), 0.0);
+                    dAnt[i] = IIF(dSumme != 0, SYSTEM.Round(SYSTEM.CastDouble(rData.Get("CVkAnt" + CStr(i))) * rData.m_GPPos / dSumme, 2), 0.0);
                 }
             }
             else
@@ -367,7 +367,7 @@ namespace dalririo.translated
             // entry is scaled the same way.
             dWert = SYSTEM.CastDouble(mNewText);
             dAnteil = CalcEPAnteil(rData, nAnteil);
-            dVkAnt = SYSTEM.CastDouble(((IsaRecord)rData).Get("VkAnt" + CStr(nAnteil)));
+            dVkAnt = SYSTEM.CastDouble(rData.Get("VkAnt" + CStr(nAnteil)));
             if (dAnteil != 0 && dVkAnt != 0)
             {
                 return VerteileEPAntBtr(rData, nAnteil, dWert * dVkAnt / dAnteil);
@@ -459,7 +459,7 @@ namespace dalririo.translated
             {
                 rData.o_EPAufgl = true;
                 rData.o_Saved = false;
-                ((IsaRecord)rData).Update();
+                rData.Update();
             }
             rChild = GetFirstChild(rData);
             while (!SYSTEM.IsEmpty(rChild))
@@ -665,29 +665,29 @@ namespace dalririo.translated
             // marked for deletion (status 2) stay behind, the copies count as new (status 1).
             recSp = recSuSp.CreateNewInstance();
             recSpK = recSuSp.CreateNewInstance();
-            ((IsaRecord)recSp).CurrentKey = 0;
-            ((IsaRecord)recSp).FindFirst(mBelegKey, 18);
+            recSp.CurrentKey = 0;
+            recSp.FindFirst(mBelegKey, 18);
             while (GehoertZuBelegPamXX(recSp))
             {
                 if (recSp.m_Status != 2)
                 {
-                    ((IsaRecord)recSpK).CurrentKey = 0;
-                    if (!((IsaRecord)recSpK).FindFirst(DST.mBelegKey + KeyStr(recSp.m_SuSpNr, 20), 38))
+                    recSpK.CurrentKey = 0;
+                    if (!recSpK.FindFirst(DST.mBelegKey + KeyStr(recSp.m_SuSpNr, 20), 38))
                     {
-                        ((IsaRecord)recSpK).SeekTo(0);
+                        recSpK.SeekTo(0);
                     }
                     DoRecordTransfer(DST, recSpK, recSp, false);
                     recSpK.o_Status = 1;
-                    if (((IsaRecord)recSpK).Recno > 0)
+                    if (recSpK.Recno > 0)
                     {
-                        ((IsaRecord)recSpK).Update();
+                        recSpK.Update();
                     }
                     else
                     {
-                        ((IsaRecord)recSpK).Insert();
+                        recSpK.Insert();
                     }
                 }
-                ((IsaRecord)recSp).GoNext();
+                recSp.GoNext();
             }
         }
 
@@ -715,7 +715,7 @@ namespace dalririo.translated
             // follow their sheets. The positions' references to them are copied with the
             // positions (VA_AufmassRefsKopieren), which expects sheet values and sections here.
             recAm = Create_BelAufmasse();
-            recAmK = (IBelAufmasse)recAm.CreateNewInstance();
+            recAmK = recAm.CreateNewInstance();
             recAm.CurrentKey = 0;
             recAm.FindFirst(mBelegKey, 18);
             while (GehoertZuBelegPamXX(recAm))
@@ -729,7 +729,7 @@ namespace dalririo.translated
                     DoRecordTransfer(DST, recAmK, recAm, true);
 
                     recMr = Create_BelMassRef();
-                    recMrK = (IBelMassRef)recMr.CreateNewInstance();
+                    recMrK = recMr.CreateNewInstance();
                     recMr.CurrentKey = 1;
                     recMr.FindFirst(mBelegKey + SYSTEM.FormatLong(recAm.m_AmNr, 4), 22);
                     while (GehoertZuBelegPamXX(recMr) && recMr.m_AmNr == recAm.m_AmNr)
@@ -747,7 +747,7 @@ namespace dalririo.translated
             }
 
             recBa = Create_BelBauabschnitte();
-            recBaK = (IBelBauabschnitte)recBa.CreateNewInstance();
+            recBaK = recBa.CreateNewInstance();
             recBa.CurrentKey = 0;
             recBa.FindFirst(mBelegKey, 18);
             while (GehoertZuBelegPamXX(recBa))
@@ -764,7 +764,7 @@ namespace dalririo.translated
             }
 
             recRt = Create_BelRaum();
-            recRtK = (IBelRaum)recRt.CreateNewInstance();
+            recRtK = recRt.CreateNewInstance();
             recRt.CurrentKey = 0;
             recRt.FindFirst(mBelegKey, 18);
             while (GehoertZuBelegPamXX(recRt))

@@ -221,7 +221,7 @@ namespace dalririo.translated
         {
             get
             {
-                return ((IsaRecord)(mVorlauf)).innerRecord;
+                return mVorlauf.innerRecord;
             }
         }
 
@@ -229,7 +229,7 @@ namespace dalririo.translated
         {
             get
             {
-                return ((IsaRecord)(mVorlaufEx)).innerRecord;
+                return mVorlaufEx.innerRecord;
             }
         }
 
@@ -255,7 +255,7 @@ namespace dalririo.translated
             IsaRecord oRec = (IsaRecord)oRec_Param;
             // Same test as GehoertZuBelegPamXX, but by field name, for records whose layout does
             // not put these keys first.
-            return (oRec.Recno != 0 && (string)(object)oRec.Get("PrjNr") == mVorlauf.m_PRJNR && (string)(object)oRec.Get("BelArt") == mVorlauf.m_BELEGART && (string)(object)oRec.Get("BelNr") == mVorlauf.m_BELEGNR);
+            return (oRec.Recno != 0 && (string)oRec.Get("PrjNr") == mVorlauf.m_PRJNR && (string)oRec.Get("BelArt") == mVorlauf.m_BELEGART && (string)oRec.Get("BelNr") == mVorlauf.m_BELEGNR);
         }
 
         // Beim Einfügen einer Position müssen alle Eltern-Zeilen nachprüfen, ob sie nun auch sichtbar sind.
@@ -313,7 +313,7 @@ namespace dalririo.translated
             if (IsLinkedAlias("BELEGPOSITIONEN", recTree.TableName) == false) {
                 recTree.CurrentKey = 3;
                 if (recTree.FindFirst(mBelegKey, 18)) {
-                    recDel = (IsaRecord)recTree.CreateRecord();
+                    recDel = recTree.CreateRecord();
                     // Deletion loop pattern: recDel is positioned on the current row, the cursor
                     // moves on first, and only then is the row deleted, so removing the record
                     // never invalidates the cursor that drives the loop. The loop stops at the
@@ -330,7 +330,7 @@ namespace dalririo.translated
             if (IsLinkedAlias("BelSummenSpeicher", recSuSp.TableName) == false) {
                 recSuSp.CurrentKey = 0;
                 if (recSuSp.FindFirst(mBelegKey, 18)) {
-                    recDel = (IsaRecord)recSuSp.CreateRecord();
+                    recDel = recSuSp.CreateRecord();
                     while (GehoertZuBelegPamXX(recSuSp)) {
                         recDel.SeekTo(recSuSp.Recno);
                         recSuSp.GoNext();
@@ -343,7 +343,7 @@ namespace dalririo.translated
             if (IsLinkedAlias("BelSummenSpeicherRefs", recSuSpRef.TableName) == false) {
                 recSuSpRef.CurrentKey = 0;
                 if (recSuSpRef.FindFirst(mBelegKey, 18)) {
-                    recDel = (IsaRecord)recSuSpRef.CreateRecord();
+                    recDel = recSuSpRef.CreateRecord();
                     while (GehoertZuBelegPamXX(recSuSpRef)) {
                         recDel.SeekTo(recSuSpRef.Recno);
                         recSuSpRef.GoNext();
@@ -356,7 +356,7 @@ namespace dalririo.translated
             IsaRecord tmpKGSummen = BSH.CreateRecord("tmpKGSummen");
             tmpKGSummen.CurrentKey = 0;
             if (tmpKGSummen.FindFirst(mBelegKey, 18)) {
-                recDel = (IsaRecord)tmpKGSummen.CreateRecord();
+                recDel = tmpKGSummen.CreateRecord();
                 while (GehoertZuBelegPamXX(tmpKGSummen)) {
                     recDel.SeekTo(tmpKGSummen.Recno);
                     tmpKGSummen.GoNext();
@@ -631,7 +631,7 @@ namespace dalririo.translated
             // Compares by field index 1 to 3, so it assumes every table passed in stores project,
             // document type and document number as its first three fields. Recno 0 means the
             // cursor sits on no record, and then the result is false.
-            return (oRec.Recno != 0 && (string)(object)oRec.GetI(1) == mVorlauf.m_PRJNR && (string)(object)oRec.GetI(2) == mVorlauf.m_BELEGART && (string)(object)oRec.GetI(3) == mVorlauf.m_BELEGNR);
+            return (oRec.Recno != 0 && (string)oRec.GetI(1) == mVorlauf.m_PRJNR && (string)oRec.GetI(2) == mVorlauf.m_BELEGART && (string)oRec.GetI(3) == mVorlauf.m_BELEGNR);
         }
 
         public void SetFORM(ICraftsForm oFORM, fm004000_code oFormScript = null)

@@ -35,10 +35,10 @@ namespace dalririo.translated
             sTempNr = GetFS_String(6213);
             var obj10 = new LagerAb(FormModule);
             b = BSH.CreateRecord(bsTable);
-            rec00Lg = (ILagerEinKopf)Create_LagerEinKopf();
-            rec10Lg = (ILagerEinPos)Create_LagerEinPos();
-            rec03 = (IPreiseinheiten)Create_Preiseinheiten();
-            recAm30 = (IStammpositionen)Create_Stammpositionen();
+            rec00Lg = Create_LagerEinKopf();
+            rec10Lg = Create_LagerEinPos();
+            rec03 = Create_Preiseinheiten();
+            recAm30 = Create_Stammpositionen();
             iNextBelNr = SYSTEM.CastLong(BSH.Main.NextBelNr(42, mVorlauf.m_PRJNR));
             // The slip key is "A" plus the 8-digit number (9 characters). If that slip already
             // exists, stop before anything is written or the number is reserved.
@@ -193,13 +193,13 @@ namespace dalririo.translated
             IRabWaGruppen recAm15;
 
             sLgkto = "";
-            recAm30 = (IStammpositionen)Create_Stammpositionen();
+            recAm30 = Create_Stammpositionen();
             recAm30.CurrentKey = 0;
             if (!recAm30.FindFirst(CVbsBase.KeyStr(bsArtnr, 20), 20))
             {
                 return "";
             }
-            recAm15 = (IRabWaGruppen)Create_RabWaGruppen();
+            recAm15 = Create_RabWaGruppen();
             recAm15.CurrentKey = 0;
             if (!recAm15.FindFirst("W" + CVbsBase.KeyStr(recAm30.m_Lkz, 2) + CVbsBase.KeyStr(recAm30.m_Wargru, 6), 9))
             {
@@ -230,8 +230,8 @@ namespace dalririo.translated
             // The temporary table is opened from the structure file and reached under this alias
             // for the rest of the method.
             BSH.ChangeTableAlias(BSH.OpenTempTable(BSH.Main.GetFoxPath() + "plabe.STR"), sTempTable);
-            recLager = (ILagerbewegungen)Create_Lagerbewegungen(sTempTable);
-            recTemp = (IBelPos)recTree.CreateNewInstance();
+            recLager = Create_Lagerbewegungen(sTempTable);
+            recTemp = recTree.CreateNewInstance();
             // The last line number of the document is the upper bound for the progress percentage.
             // The first one is the start.
             recTemp.FindLast(mBelegKey, 18);
@@ -479,7 +479,7 @@ namespace dalririo.translated
             sArtNrEAN = FindeEAN4ArtNr(bsArtNrAlt);
             if (sArtNrEAN != "")
             {
-                retVal = (IStammpositionen)Create_Stammpositionen();
+                retVal = Create_Stammpositionen();
                 retVal.CurrentKey = 4;
                 // Key 4 is the EAN (14 characters) followed by the prefix (2 characters). A match
                 // needs both.
@@ -501,11 +501,11 @@ namespace dalririo.translated
             sArtNrEAN = FindeEAN4ArtNr(bsArtNrAlt);
             if (sArtNrEAN != "")
             {
-                recAm30 = (IStammpositionen)Create_Stammpositionen();
+                recAm30 = Create_Stammpositionen();
                 recAm30.CurrentKey = 4;
                 if (recAm30.FindFirst(CVbsBase.KeyStr(sArtNrEAN, 14), 14))
                 {
-                    retVal = (IStammpositionen)recAm30.CreateNewInstance();
+                    retVal = recAm30.CreateNewInstance();
                     retVal.SeekTo(recAm30.Recno);
                     recAm30.GoNext();
                     // Among all articles with the same EAN, the one with the lowest material cost
@@ -514,7 +514,7 @@ namespace dalririo.translated
                     {
                         if (recAm30.m_Ekmat < retVal.m_Ekmat)
                         {
-                            retVal = (IStammpositionen)recAm30.CreateNewInstance();
+                            retVal = recAm30.CreateNewInstance();
                             retVal.SeekTo(recAm30.Recno);
                         }
                         recAm30.GoNext();
@@ -530,7 +530,7 @@ namespace dalririo.translated
 
             if (bsArtNr != "")
             {
-                recAm30 = (IStammpositionen)Create_Stammpositionen();
+                recAm30 = Create_Stammpositionen();
                 recAm30.CurrentKey = 0;
                 if (recAm30.FindFirst(CVbsBase.KeyStr(bsArtNr, 20), 20))
                 {
@@ -622,7 +622,7 @@ namespace dalririo.translated
             // swap's children.
             sTemp1 = CVbsBase.KeyStr(" $tmp$1", 8);
             sTemp2 = CVbsBase.KeyStr(" $tmp$2", 8);
-            rec1Child = (IBelPos)rec1.CreateNewInstance();
+            rec1Child = rec1.CreateNewInstance();
             while (rec1Child.FindFirst(sTemp1, 8))
             {
                 rec1Child.Delete();
@@ -634,7 +634,7 @@ namespace dalririo.translated
             rec1Child = GetLastChildEx(rec1);
             if (SYSTEM.IsEmpty(rec1Child) == false)
             {
-                rec2Child = (IBelPos)rec1Child.CreateNewInstance();
+                rec2Child = rec1Child.CreateNewInstance();
                 rec1Child.CurrentKey = 0;
                 // Walk back from the last descendant to the parent, marking each record on the
                 // way. The parent itself keeps its project number.
@@ -649,7 +649,7 @@ namespace dalririo.translated
             rec2Child = GetLastChildEx(rec2);
             if (SYSTEM.IsEmpty(rec2Child) == false)
             {
-                rec1Child = (IBelPos)rec2Child.CreateNewInstance();
+                rec1Child = rec2Child.CreateNewInstance();
                 rec2Child.CurrentKey = 0;
                 while (rec2Child.Recno != rec2.Recno)
                 {
@@ -669,8 +669,8 @@ namespace dalririo.translated
             rec2.o_Saved = false;
             rec2.Update();
             rec2.Refresh();
-            rec1Child = (IBelPos)rec2.CreateNewInstance();
-            rec2Child = (IBelPos)rec2.CreateNewInstance();
+            rec1Child = rec2.CreateNewInstance();
+            rec2Child = rec2.CreateNewInstance();
             rec1Child.SeekTo(rec2.Recno);
             // Each parked child gets a new sequence number after the one before it, so it lands
             // under its moved parent. It also gets back the other line's project number.
@@ -683,8 +683,8 @@ namespace dalririo.translated
                 rec1Child.SeekTo(rec2Child.Recno);
             }
             rec1.Refresh();
-            rec1Child = (IBelPos)rec1.CreateNewInstance();
-            rec2Child = (IBelPos)rec1.CreateNewInstance();
+            rec1Child = rec1.CreateNewInstance();
+            rec2Child = rec1.CreateNewInstance();
             rec1Child.SeekTo(rec1.Recno);
             while (rec2Child.FindFirst(sTemp1, 8))
             {
@@ -710,7 +710,7 @@ namespace dalririo.translated
             bUpdated = false;
             WaitCount++;
             bUpdated = false;
-            rec0 = (IBelPos)rFromP.CreateNewInstance();
+            rec0 = rFromP.CreateNewInstance();
             rec0.SeekTo(rFromP.Recno);
             rec1 = GetFirstChild(rec0);
             while (SYSTEM.IsEmpty(rec1) == false)
@@ -750,11 +750,11 @@ namespace dalririo.translated
             if (nr != 0)
             {
                 WaitCount++;
-                recW = (IWartungsAuftraege)Create_WartungsAuftraege();
+                recW = Create_WartungsAuftraege();
                 recW.SeekTo(nr);
                 recW.o_PrjNr = mVorlauf.m_PRJNR;
                 recW.Update();
-                recP = (IWartungsPosten)Create_WartungsPosten();
+                recP = Create_WartungsPosten();
                 recP.o_AuftragId = recW.m_Ident;
                 recP.o_AnlagenId = recW.m_AnlagenId;
                 recP.o_LfdNr = 0;
@@ -831,7 +831,7 @@ namespace dalririo.translated
         private string private_KGrpFilter(IBelPos rPos, bool bCalcAllways)
         {
             ItmpKGSummen recTemp;
-            recTemp = (ItmpKGSummen)Create_tmpKGSummen();
+            recTemp = Create_tmpKGSummen();
             // The non-short-circuit | always runs FindFirst. Sums are rebuilt when none exist yet
             // or when bCalcAllways forces it.
             if (recTemp.FindFirst(mBelegKey + rPos.m_RefKey, 24) == false | bCalcAllways)

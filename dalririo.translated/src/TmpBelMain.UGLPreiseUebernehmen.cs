@@ -233,7 +233,7 @@ namespace dalririo.translated
             IBelPos recBelPos;
             Int32 nLfdNrFirst = 0;
             Int32 nLfdNrLast = 0;
-            if (SYSTEM.IsEmpty((object)oKopf))
+            if (SYSTEM.IsEmpty(oKopf))
             {
                 return false;
             }
@@ -288,12 +288,12 @@ namespace dalririo.translated
             bool bAlsZuboher = false;
             IBestellpositionen recLv;
             IBelPos recPos = GetFirstChild(oParent);
-            if (SYSTEM.IsEmpty((object)recPos))
+            if (SYSTEM.IsEmpty(recPos))
             {
                 return;
             }
             bAlsZuboher = oKopf.m_AlsZubehoer;
-            while (!(SYSTEM.IsEmpty((object)recPos)))
+            while (!(SYSTEM.IsEmpty(recPos)))
             {
                 BSH.BreakPercent = PrivCalcPercent(nLfdNrFirst, SYSTEM.CastLong(recPos.m_LfdNr), nLfdNrLast);
                 // The selling price per price unit is captured before any prices change. The
@@ -303,7 +303,7 @@ namespace dalririo.translated
                 {
                     case 7:
                         recLv = FindUGLArtikel(oKopf, recPos, bAlsZuboher);
-                        if (!(SYSTEM.IsEmpty((object)recLv)))
+                        if (!(SYSTEM.IsEmpty(recLv)))
                         {
                             if (bAlsZuboher)
                             {
@@ -337,7 +337,7 @@ namespace dalririo.translated
                         if (!(bAlsZuboher))
                         {
                             recLv = FindUGLArtikel(oKopf, recPos, false);
-                            if (!(SYSTEM.IsEmpty((object)recLv)))
+                            if (!(SYSTEM.IsEmpty(recLv)))
                             {
                                 PosDatenFromBestPos(recPos, recLv, oKopf, false, recPos.m_Menge);
                             }
@@ -375,7 +375,7 @@ namespace dalririo.translated
             double dMenge = 0;
             if (oKopf.m_WAEHR == mVorlauf.m_WAEHRUNG)
             {
-                pPos.o_Brutto = (double)rBestPos.m_BRUTTO;
+                pPos.o_Brutto = rBestPos.m_BRUTTO;
                 dNetto = rBestPos.m_NETTO;
             }
             else
@@ -389,8 +389,8 @@ namespace dalririo.translated
             pPos.o_Pe = SYSTEM.FormatLong(rBestPos.m_PE + 1, 2);
             pPos.o_Gebinde = (double)1;
             dFactor = SYSTEM.CastDouble(CalcFieldX(pPos, "PreisJe", false));
-            pPos.o_Rab1 = (double)rBestPos.m_RAB1;
-            pPos.o_Rab2 = (double)rBestPos.m_RAB2;
+            pPos.o_Rab1 = rBestPos.m_RAB1;
+            pPos.o_Rab2 = rBestPos.m_RAB2;
             dNettoPos = pPos.m_Brutto;
             // The two discounts are applied one after the other, not summed. A gross price of 100
             // with 10 and 5 gives 100 × 0.9 × 0.95 = 85.5.
@@ -499,7 +499,7 @@ namespace dalririo.translated
             // or another order.
             rBestPos.CurrentKey = 3;
             rBestPos.GoNext();
-            while (rBestPos.Recno != 0 && oKopf.m_NRHW == rBestPos.m_NRHW && VergleichsPosNr((string)rBestPos.m_LVNR) == VergleichsPosNr((string)pPos.m_PosNr))
+            while (rBestPos.Recno != 0 && oKopf.m_NRHW == rBestPos.m_NRHW && VergleichsPosNr(rBestPos.m_LVNR) == VergleichsPosNr(pPos.m_PosNr))
             {
                 recPosNew = CreateNextZubehoer(recPosNew);
                 recPosNew.o_Menge = rBestPos.m_MENGE;
@@ -536,11 +536,11 @@ namespace dalririo.translated
             double dVkPos = 0;
             IBestellpositionen recLv;
             IBelPos recPos = GetFirstChild(oParent);
-            if (SYSTEM.IsEmpty((object)recPos))
+            if (SYSTEM.IsEmpty(recPos))
             {
                 return;
             }
-            while (!(SYSTEM.IsEmpty((object)recPos)))
+            while (!(SYSTEM.IsEmpty(recPos)))
             {
                 BSH.BreakPercent = PrivCalcPercent(nLfdNrFirst, SYSTEM.CastLong(recPos.m_LfdNr), nLfdNrLast);
                 dVkPos = ((double)recPos.m_VkMat) * SYSTEM.CastDouble(CalcFieldX(recPos, "PreisJe", false));
@@ -548,14 +548,14 @@ namespace dalririo.translated
                 {
                     case 6:
                         recLv = FindUGLArtikel(oKopf, recPos, true);
-                        if (!(SYSTEM.IsEmpty((object)recLv)))
+                        if (!(SYSTEM.IsEmpty(recLv)))
                         {
                             UnterPosFromBestPos(recPos, recLv, oKopf);
                         }
                         break;
                     case 7:
                         recLv = FindUGLArtikel(oKopf, recPos, true);
-                        if (!(SYSTEM.IsEmpty((object)recLv)))
+                        if (!(SYSTEM.IsEmpty(recLv)))
                         {
                             // The record is converted and saved before UnterPosFromBestPos runs,
                             // so its price comes only from the new sub-items.

@@ -368,12 +368,12 @@ namespace dalririo.translated
 			double dDiff = 0.0;
 			double dFaktor = 0.0;
 			double dChildAnt = 0.0;
-			dVkAnt = SYSTEM.CastDouble(((IsaRecord)rData).Get("VkAnt" + CVbsBase.CStr(nAnteil)));
+			dVkAnt = SYSTEM.CastDouble(rData.Get("VkAnt" + CVbsBase.CStr(nAnteil)));
 			if (dVkAnt == 0.0)
 			{
 				return false;
 			}
-			dCVkAnt = SYSTEM.CastDouble(((IsaRecord)rData).Get("CVkAnt" + CVbsBase.CStr(nAnteil)));
+			dCVkAnt = SYSTEM.CastDouble(rData.Get("CVkAnt" + CVbsBase.CStr(nAnteil)));
 			// The new value is entered as a sales share, but the change is applied to the
 			// calculated share in the same ratio. With share 100, calculated share 90 and an input
 			// of 110, the result is 99.
@@ -396,12 +396,12 @@ namespace dalririo.translated
 				case 4:
 				case 7:
 				case 9:
-					dSumme += SYSTEM.CastDouble(((IsaRecord)rChild).Get("VkAnt" + CVbsBase.CStr(nAnteil)));
+					dSumme += SYSTEM.CastDouble(rChild.Get("VkAnt" + CVbsBase.CStr(nAnteil)));
 					break;
 				case 6:
 					if (rData.m_EpAnteile == "")
 					{
-						dSumme += SYSTEM.CastDouble(((IsaRecord)rChild).Get("VkAnt" + CVbsBase.CStr(nAnteil)));
+						dSumme += SYSTEM.CastDouble(rChild.Get("VkAnt" + CVbsBase.CStr(nAnteil)));
 					}
 					break;
 				}
@@ -431,7 +431,7 @@ namespace dalririo.translated
 					switch (rChild.m_SatzArt)
 					{
 					case 4:
-						dChildAnt = SYSTEM.CastDouble(((IsaRecord)rChild).Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
+						dChildAnt = SYSTEM.CastDouble(rChild.Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
 						if (dChildAnt != 0.0)
 						{
 							DoVerteileEPAntBtr(rChild, nAnteil, dChildAnt, bConfirmFaktor: false);
@@ -442,14 +442,14 @@ namespace dalririo.translated
 						{
 							break;
 						}
-						dChildAnt = SYSTEM.CastDouble(((IsaRecord)rChild).Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
+						dChildAnt = SYSTEM.CastDouble(rChild.Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
 						if (dChildAnt != 0.0)
 						{
 							DoVerteileEPAntBtr(rChild, nAnteil, dChildAnt, bConfirmFaktor: false);
 						}
 						break;
 					case 7:
-						dChildAnt = SYSTEM.CastDouble(((IsaRecord)rChild).Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
+						dChildAnt = SYSTEM.CastDouble(rChild.Get("VkAnt" + CVbsBase.CStr(nAnteil))) * dFaktor;
 						if (dChildAnt != 0.0)
 						{
 							PosChangeVkAnt(rChild, nAnteil, dFaktor);
@@ -632,7 +632,7 @@ namespace dalririo.translated
 					}
 					oBPHandler.MapRecordObject(rData);
 					dEkAnt = oBPHandler.GetEkAnt(nAnteil);
-					dVkAnt = SYSTEM.CastDouble(((IsaRecord)rData).Get("VkAnt" + CVbsBase.CStr(nAnteil)));
+					dVkAnt = SYSTEM.CastDouble(rData.Get("VkAnt" + CVbsBase.CStr(nAnteil)));
 					// The sales share is rebuilt from the purchase share and the markup. A
 					// purchase share of 80 at 25 % gives 100, and the ratio to the old sales share
 					// becomes the factor.
