@@ -138,194 +138,194 @@ namespace dalririo.translated
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1002))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1002();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, iVbsGroupbox);
             }
             // The order of addition follows the screen layout, not the numbers: 1002 (Artikel)
             // comes before 1001 (Menge) because Artikel is the leftmost box.
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1001))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1001();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1013))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1013();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1003))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1003();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1004))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1004();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1005))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1005();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1006))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1006();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1008))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1007))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1007();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1009))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1010))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1011))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1011();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1012))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1012();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, iVbsGroupbox);
             }
             // The article edit and its search button come next. They fit inside the Artikel frame:
             // the frame spans x 2 to 89, the edit 6 to 71 and the button 72 to 84.
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2002))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2002();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2010))
             {
                 IVbsIconButton iVbsIconButton = this.Create_Page1001_IVbsIconButton_2010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsIconButton);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, (ICraftsControl)iVbsIconButton);
+                craftsSubForm.AddControl(iVbsIconButton);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, iVbsIconButton);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2001))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2001();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2017))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2017();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2018))
             {
                 IVbsIconButton iVbsIconButton = this.Create_Page1001_IVbsIconButton_2018();
-                craftsSubForm.AddControl((ICraftsControl)iVbsIconButton);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, (ICraftsControl)iVbsIconButton);
+                craftsSubForm.AddControl(iVbsIconButton);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, iVbsIconButton);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2003))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2003();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2004))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2004();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2005))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2005();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2006))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2006();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2007))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2007();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2014))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2014();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2015))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2015();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2016))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2016();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2011))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2011();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, vbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2012))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2012();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, vbsEdit);
             }
             // The two check boxes are added between the edits. Moving them changes where they fall
             // in the control sequence.
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2008))
             {
                 IVbsCheckbox iVbsCheckbox = this.Create_Page1001_IVbsCheckbox_2008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsCheckbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, (ICraftsControl)iVbsCheckbox);
+                craftsSubForm.AddControl(iVbsCheckbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, iVbsCheckbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2009))
             {
                 IVbsCheckbox iVbsCheckbox = this.Create_Page1001_IVbsCheckbox_2009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsCheckbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, (ICraftsControl)iVbsCheckbox);
+                craftsSubForm.AddControl(iVbsCheckbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, iVbsCheckbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2013))
             {
                 IVbsEdit vbsEdit = this.Create_Page1001_IVbsEdit_2013();
-                craftsSubForm.AddControl((ICraftsControl)vbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, (ICraftsControl)vbsEdit);
+                craftsSubForm.AddControl(vbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, vbsEdit);
             }
             return craftsSubForm;
         }

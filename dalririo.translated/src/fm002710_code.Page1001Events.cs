@@ -936,7 +936,7 @@ namespace dalririo.translated
 			// focus change.
 			if (oTxt.Modify)
 			{
-				oWartungAuftrag.SetAuftragsText(recAuftrag.m_Ident, ((craftsBase.Interfaces.ICraftsControl)oTxt).Text);
+				oWartungAuftrag.SetAuftragsText(recAuftrag.m_Ident, oTxt.Text);
 			}
 		}
 
