@@ -109,7 +109,7 @@ using Microsoft.VisualBasic;
             if (OnBeforeCreateSubFormControl(subForm1001, 1001))
             {
                 IVbsGroupbox ctrl1001 = Create_Page1001_IVbsGroupbox_1001();
-                subForm1001.AddControl((ICraftsControl)ctrl1001);
+                subForm1001.AddControl(ctrl1001);
                 // OnAfterCreateSubFormControl runs after AddControl, so it sees the control
                 // already attached to the page.
                 OnAfterCreateSubFormControl(subForm1001, 1001, ctrl1001);
@@ -117,61 +117,61 @@ using Microsoft.VisualBasic;
             if (OnBeforeCreateSubFormControl(subForm1001, 1002))
             {
                 IVbsGroupbox ctrl1002 = Create_Page1001_IVbsGroupbox_1002();
-                subForm1001.AddControl((ICraftsControl)ctrl1002);
+                subForm1001.AddControl(ctrl1002);
                 OnAfterCreateSubFormControl(subForm1001, 1002, ctrl1002);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 1003))
             {
                 IVbsGroupbox ctrl1003 = Create_Page1001_IVbsGroupbox_1003();
-                subForm1001.AddControl((ICraftsControl)ctrl1003);
+                subForm1001.AddControl(ctrl1003);
                 OnAfterCreateSubFormControl(subForm1001, 1003, ctrl1003);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 1004))
             {
                 IVbsGroupbox ctrl1004 = Create_Page1001_IVbsGroupbox_1004();
-                subForm1001.AddControl((ICraftsControl)ctrl1004);
+                subForm1001.AddControl(ctrl1004);
                 OnAfterCreateSubFormControl(subForm1001, 1004, ctrl1004);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 1005))
             {
                 IVbsGroupbox ctrl1005 = Create_Page1001_IVbsGroupbox_1005();
-                subForm1001.AddControl((ICraftsControl)ctrl1005);
+                subForm1001.AddControl(ctrl1005);
                 OnAfterCreateSubFormControl(subForm1001, 1005, ctrl1005);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2001))
             {
                 IVbsRadioButton ctrl2001 = Create_Page1001_IVbsRadioButton_2001();
-                subForm1001.AddControl((ICraftsControl)ctrl2001);
+                subForm1001.AddControl(ctrl2001);
                 OnAfterCreateSubFormControl(subForm1001, 2001, ctrl2001);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2002))
             {
                 IVbsRadioButton ctrl2002 = Create_Page1001_IVbsRadioButton_2002();
-                subForm1001.AddControl((ICraftsControl)ctrl2002);
+                subForm1001.AddControl(ctrl2002);
                 OnAfterCreateSubFormControl(subForm1001, 2002, ctrl2002);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2003))
             {
                 IVbsRadioButton ctrl2003 = Create_Page1001_IVbsRadioButton_2003();
-                subForm1001.AddControl((ICraftsControl)ctrl2003);
+                subForm1001.AddControl(ctrl2003);
                 OnAfterCreateSubFormControl(subForm1001, 2003, ctrl2003);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2004))
             {
                 IVbsRadioButton ctrl2004 = Create_Page1001_IVbsRadioButton_2004();
-                subForm1001.AddControl((ICraftsControl)ctrl2004);
+                subForm1001.AddControl(ctrl2004);
                 OnAfterCreateSubFormControl(subForm1001, 2004, ctrl2004);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2005))
             {
                 IVbsRadioButton ctrl2005 = Create_Page1001_IVbsRadioButton_2005();
-                subForm1001.AddControl((ICraftsControl)ctrl2005);
+                subForm1001.AddControl(ctrl2005);
                 OnAfterCreateSubFormControl(subForm1001, 2005, ctrl2005);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2006))
             {
                 IVbsRadioButton ctrl2006 = Create_Page1001_IVbsRadioButton_2006();
-                subForm1001.AddControl((ICraftsControl)ctrl2006);
+                subForm1001.AddControl(ctrl2006);
                 OnAfterCreateSubFormControl(subForm1001, 2006, ctrl2006);
             }
             // The quote button (2008) is added before the order confirmation (2007), which keeps
@@ -179,19 +179,19 @@ using Microsoft.VisualBasic;
             if (OnBeforeCreateSubFormControl(subForm1001, 2008))
             {
                 IVbsRadioButton ctrl2008 = Create_Page1001_IVbsRadioButton_2008();
-                subForm1001.AddControl((ICraftsControl)ctrl2008);
+                subForm1001.AddControl(ctrl2008);
                 OnAfterCreateSubFormControl(subForm1001, 2008, ctrl2008);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2007))
             {
                 IVbsRadioButton ctrl2007 = Create_Page1001_IVbsRadioButton_2007();
-                subForm1001.AddControl((ICraftsControl)ctrl2007);
+                subForm1001.AddControl(ctrl2007);
                 OnAfterCreateSubFormControl(subForm1001, 2007, ctrl2007);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2009))
             {
                 IVbsRadioButton ctrl2009 = Create_Page1001_IVbsRadioButton_2009();
-                subForm1001.AddControl((ICraftsControl)ctrl2009);
+                subForm1001.AddControl(ctrl2009);
                 OnAfterCreateSubFormControl(subForm1001, 2009, ctrl2009);
             }
             // Ids 2018 and 2019 are added before 2010, so the creation order differs from numeric
@@ -199,67 +199,67 @@ using Microsoft.VisualBasic;
             if (OnBeforeCreateSubFormControl(subForm1001, 2018))
             {
                 IVbsRadioButton ctrl2018 = Create_Page1001_IVbsRadioButton_2018();
-                subForm1001.AddControl((ICraftsControl)ctrl2018);
+                subForm1001.AddControl(ctrl2018);
                 OnAfterCreateSubFormControl(subForm1001, 2018, ctrl2018);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2019))
             {
                 IVbsCombobox ctrl2019 = Create_Page1001_IVbsCombobox_2019();
-                subForm1001.AddControl((ICraftsControl)ctrl2019);
+                subForm1001.AddControl(ctrl2019);
                 OnAfterCreateSubFormControl(subForm1001, 2019, ctrl2019);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2010))
             {
                 IVbsEdit ctrl2010 = Create_Page1001_IVbsEdit_2010();
-                subForm1001.AddControl((ICraftsControl)ctrl2010);
+                subForm1001.AddControl(ctrl2010);
                 OnAfterCreateSubFormControl(subForm1001, 2010, ctrl2010);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2011))
             {
                 IVbsIconButton ctrl2011 = Create_Page1001_IVbsIconButton_2011();
-                subForm1001.AddControl((ICraftsControl)ctrl2011);
+                subForm1001.AddControl(ctrl2011);
                 OnAfterCreateSubFormControl(subForm1001, 2011, ctrl2011);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2012))
             {
                 IVbsEdit ctrl2012 = Create_Page1001_IVbsEdit_2012();
-                subForm1001.AddControl((ICraftsControl)ctrl2012);
+                subForm1001.AddControl(ctrl2012);
                 OnAfterCreateSubFormControl(subForm1001, 2012, ctrl2012);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2013))
             {
                 IVbsEdit ctrl2013 = Create_Page1001_IVbsEdit_2013();
-                subForm1001.AddControl((ICraftsControl)ctrl2013);
+                subForm1001.AddControl(ctrl2013);
                 OnAfterCreateSubFormControl(subForm1001, 2013, ctrl2013);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2014))
             {
                 IVbsIconButton ctrl2014 = Create_Page1001_IVbsIconButton_2014();
-                subForm1001.AddControl((ICraftsControl)ctrl2014);
+                subForm1001.AddControl(ctrl2014);
                 OnAfterCreateSubFormControl(subForm1001, 2014, ctrl2014);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2015))
             {
                 IVbsEdit ctrl2015 = Create_Page1001_IVbsEdit_2015();
-                subForm1001.AddControl((ICraftsControl)ctrl2015);
+                subForm1001.AddControl(ctrl2015);
                 OnAfterCreateSubFormControl(subForm1001, 2015, ctrl2015);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2016))
             {
                 IVbsEdit ctrl2016 = Create_Page1001_IVbsEdit_2016();
-                subForm1001.AddControl((ICraftsControl)ctrl2016);
+                subForm1001.AddControl(ctrl2016);
                 OnAfterCreateSubFormControl(subForm1001, 2016, ctrl2016);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2017))
             {
                 IVbsPushButton ctrl2017 = Create_Page1001_IVbsPushButton_2017();
-                subForm1001.AddControl((ICraftsControl)ctrl2017);
+                subForm1001.AddControl(ctrl2017);
                 OnAfterCreateSubFormControl(subForm1001, 2017, ctrl2017);
             }
             if (OnBeforeCreateSubFormControl(subForm1001, 2020))
             {
                 IVbsPushButton ctrl2020 = Create_Page1001_IVbsPushButton_2020();
-                subForm1001.AddControl((ICraftsControl)ctrl2020);
+                subForm1001.AddControl(ctrl2020);
                 OnAfterCreateSubFormControl(subForm1001, 2020, ctrl2020);
             }
             return subForm1001;
