@@ -33,7 +33,7 @@ namespace dalririo.translated
             FControl_13.Visible = true;
             FControl_13.Enabled = true;
             FControl_13.TabStop = true;
-            ((ICraftsControl)FControl_13).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2001);
+            FControl_13.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2001);
             FControl_13.OnChange += new __OnChangeHandler__(OnChange_Vorgaben_C2001);
             ret_val_2 = FControl_13;
             return ret_val_2;
@@ -54,7 +54,7 @@ namespace dalririo.translated
             // The input is limited to eight characters, so any date format typed here must fit in
             // eight characters. The same limit applies to the Submission field.
             FControl_14.TextLimit = 8;
-            ((ICraftsControl)FControl_14).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2002);
+            FControl_14.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2002);
             // The content is checked through OnValidate2 rather than on each change. Only the
             // combobox reacts to OnChange.
             FControl_14.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2002);
@@ -75,7 +75,7 @@ namespace dalririo.translated
             FControl_15.Enabled = true;
             FControl_15.TabStop = true;
             FControl_15.TextLimit = 8;
-            ((ICraftsControl)FControl_15).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2003);
+            FControl_15.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2003);
             FControl_15.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2003);
             ret_val_4 = FControl_15;
             return ret_val_4;
@@ -96,7 +96,7 @@ namespace dalririo.translated
             // This field allows ten characters, two more than the date fields above it, while
             // keeping the same 46-unit width.
             FControl_16.TextLimit = 10;
-            ((ICraftsControl)FControl_16).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2004);
+            FControl_16.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2004);
             FControl_16.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2004);
             ret_val_5 = FControl_16;
             return ret_val_5;
@@ -118,7 +118,7 @@ namespace dalririo.translated
             // Vorhaben, Beginn and Baufertig set no TextLimit, so their input length is left to
             // the control's default.
             FControl_17.TabStop = true;
-            ((ICraftsControl)FControl_17).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2005);
+            FControl_17.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2005);
             FControl_17.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2005);
             ret_val_6 = FControl_17;
             return ret_val_6;
@@ -136,7 +136,7 @@ namespace dalririo.translated
             FControl_18.Visible = true;
             FControl_18.Enabled = true;
             FControl_18.TabStop = true;
-            ((ICraftsControl)FControl_18).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2006);
+            FControl_18.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2006);
             FControl_18.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2006);
             ret_val_7 = FControl_18;
             return ret_val_7;
@@ -154,7 +154,7 @@ namespace dalririo.translated
             FControl_19.Visible = true;
             FControl_19.Enabled = true;
             FControl_19.TabStop = true;
-            ((ICraftsControl)FControl_19).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2007);
+            FControl_19.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2007);
             FControl_19.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2007);
             ret_val_8 = FControl_19;
             return ret_val_8;
@@ -175,7 +175,7 @@ namespace dalririo.translated
             FControl_20.Enabled = true;
             FControl_20.TabStop = true;
             FControl_20.TextAtLeft = true;
-            ((ICraftsControl)FControl_20).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2008);
+            FControl_20.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2008);
             // Checkboxes report changes through OnClick, not OnValidate2, so their value takes
             // effect when clicked rather than when focus leaves.
             FControl_20.OnClick += new __OnClickHandler__(OnClick_Vorgaben_C2008);
@@ -199,7 +199,7 @@ namespace dalririo.translated
             FControl_21.TabStop = true;
             // All three subject lines are capped at 42 characters each.
             FControl_21.TextLimit = 42;
-            ((ICraftsControl)FControl_21).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2009);
+            FControl_21.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2009);
             FControl_21.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2009);
             ret_val_10 = FControl_21;
             return ret_val_10;
@@ -218,7 +218,7 @@ namespace dalririo.translated
             FControl_22.Enabled = true;
             FControl_22.TabStop = true;
             FControl_22.TextLimit = 42;
-            ((ICraftsControl)FControl_22).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2010);
+            FControl_22.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2010);
             FControl_22.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2010);
             ret_val_11 = FControl_22;
             return ret_val_11;
@@ -237,7 +237,7 @@ namespace dalririo.translated
             FControl_23.Enabled = true;
             FControl_23.TabStop = true;
             FControl_23.TextLimit = 42;
-            ((ICraftsControl)FControl_23).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2011);
+            FControl_23.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2011);
             FControl_23.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2011);
             ret_val_12 = FControl_23;
             return ret_val_12;
@@ -260,7 +260,7 @@ namespace dalririo.translated
             // navigation skips it, and it can be reached only by mouse or by setting focus
             // explicitly.
             FControl_24.TabStop = false;
-            ((ICraftsControl)FControl_24).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2012);
+            FControl_24.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2012);
             FControl_24.OnClick += new __OnClickHandler__(OnClick_Vorgaben_C2012);
             ret_val_13 = FControl_24;
             return ret_val_13;
@@ -280,7 +280,7 @@ namespace dalririo.translated
             FControl_25.Visible = true;
             FControl_25.Enabled = true;
             FControl_25.TabStop = true;
-            ((ICraftsControl)FControl_25).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2013);
+            FControl_25.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2013);
             FControl_25.OnClick += new __OnClickHandler__(OnClick_Vorgaben_C2013);
             ret_val_14 = FControl_25;
             return ret_val_14;
@@ -302,7 +302,7 @@ namespace dalririo.translated
             FControl_26.TabStop = true;
             // Four characters at most, so the numbers typed here have at most four digits.
             FControl_26.TextLimit = 4;
-            ((ICraftsControl)FControl_26).OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2014);
+            FControl_26.OnGetSource += new __OnGetSourceHandler__(Source_Vorgaben_C2014);
             // TrNummer is validated on its own. Whether automatic counting (C2013) also governs
             // this field is left to the handlers.
             FControl_26.OnValidate2 += new __OnValidate2Handler__(OnValidate_Vorgaben_C2014);
@@ -326,10 +326,10 @@ namespace dalririo.translated
                 // The groupbox is added first so that it comes before the labels and fields drawn
                 // inside its area. Keep it ahead of the other AddControl calls.
                 IVbsGroupbox FControl_28 = this.Create_Kunde_IVbsGroupbox_1001();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_28);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_28);
                 // OnAfterCreateSubFormControl runs only after AddControl, so the hook sees the
                 // control already attached to the sub form.
-                this.OnAfterCreateSubFormControl(FControl_27, 1001, (ICraftsControl)FControl_28);
+                this.OnAfterCreateSubFormControl(FControl_27, 1001, FControl_28);
             }
             // Ids 1002 to 1011 are the static captions, and ids from 2001 on are the edit fields
             // and icon buttons. They are added in ascending id order, and this order is the
@@ -337,178 +337,178 @@ namespace dalririo.translated
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1002))
             {
                 IVbsStatic FControl_29 = this.Create_Kunde_IVbsStatic_1002();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_29);
-                this.OnAfterCreateSubFormControl(FControl_27, 1002, (ICraftsControl)FControl_29);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_29);
+                this.OnAfterCreateSubFormControl(FControl_27, 1002, FControl_29);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1003))
             {
                 IVbsStatic FControl_30 = this.Create_Kunde_IVbsStatic_1003();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_30);
-                this.OnAfterCreateSubFormControl(FControl_27, 1003, (ICraftsControl)FControl_30);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_30);
+                this.OnAfterCreateSubFormControl(FControl_27, 1003, FControl_30);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1004))
             {
                 IVbsStatic FControl_31 = this.Create_Kunde_IVbsStatic_1004();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_31);
-                this.OnAfterCreateSubFormControl(FControl_27, 1004, (ICraftsControl)FControl_31);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_31);
+                this.OnAfterCreateSubFormControl(FControl_27, 1004, FControl_31);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1005))
             {
                 IVbsStatic FControl_32 = this.Create_Kunde_IVbsStatic_1005();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_32);
-                this.OnAfterCreateSubFormControl(FControl_27, 1005, (ICraftsControl)FControl_32);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_32);
+                this.OnAfterCreateSubFormControl(FControl_27, 1005, FControl_32);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1006))
             {
                 IVbsStatic FControl_33 = this.Create_Kunde_IVbsStatic_1006();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_33);
-                this.OnAfterCreateSubFormControl(FControl_27, 1006, (ICraftsControl)FControl_33);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_33);
+                this.OnAfterCreateSubFormControl(FControl_27, 1006, FControl_33);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1007))
             {
                 IVbsStatic FControl_34 = this.Create_Kunde_IVbsStatic_1007();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_34);
-                this.OnAfterCreateSubFormControl(FControl_27, 1007, (ICraftsControl)FControl_34);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_34);
+                this.OnAfterCreateSubFormControl(FControl_27, 1007, FControl_34);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1008))
             {
                 IVbsStatic FControl_35 = this.Create_Kunde_IVbsStatic_1008();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_35);
-                this.OnAfterCreateSubFormControl(FControl_27, 1008, (ICraftsControl)FControl_35);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_35);
+                this.OnAfterCreateSubFormControl(FControl_27, 1008, FControl_35);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1009))
             {
                 IVbsStatic FControl_36 = this.Create_Kunde_IVbsStatic_1009();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_36);
-                this.OnAfterCreateSubFormControl(FControl_27, 1009, (ICraftsControl)FControl_36);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_36);
+                this.OnAfterCreateSubFormControl(FControl_27, 1009, FControl_36);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1010))
             {
                 IVbsStatic FControl_37 = this.Create_Kunde_IVbsStatic_1010();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_37);
-                this.OnAfterCreateSubFormControl(FControl_27, 1010, (ICraftsControl)FControl_37);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_37);
+                this.OnAfterCreateSubFormControl(FControl_27, 1010, FControl_37);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 1011))
             {
                 IVbsStatic FControl_38 = this.Create_Kunde_IVbsStatic_1011();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_38);
-                this.OnAfterCreateSubFormControl(FControl_27, 1011, (ICraftsControl)FControl_38);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_38);
+                this.OnAfterCreateSubFormControl(FControl_27, 1011, FControl_38);
             }
             // Id 2001 here is a different control from "C2001" in the Vorgaben part. The numbers
             // repeat per sub form, so the sub form name has to be kept with the id.
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2001))
             {
                 IVbsEdit FControl_39 = this.Create_Kunde_IVbsEdit_2001();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_39);
-                this.OnAfterCreateSubFormControl(FControl_27, 2001, (ICraftsControl)FControl_39);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_39);
+                this.OnAfterCreateSubFormControl(FControl_27, 2001, FControl_39);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2002))
             {
                 IVbsIconButton FControl_40 = this.Create_Kunde_IVbsIconButton_2002();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_40);
-                this.OnAfterCreateSubFormControl(FControl_27, 2002, (ICraftsControl)FControl_40);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_40);
+                this.OnAfterCreateSubFormControl(FControl_27, 2002, FControl_40);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2003))
             {
                 IVbsEdit FControl_41 = this.Create_Kunde_IVbsEdit_2003();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_41);
-                this.OnAfterCreateSubFormControl(FControl_27, 2003, (ICraftsControl)FControl_41);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_41);
+                this.OnAfterCreateSubFormControl(FControl_27, 2003, FControl_41);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2004))
             {
                 IVbsEdit FControl_42 = this.Create_Kunde_IVbsEdit_2004();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_42);
-                this.OnAfterCreateSubFormControl(FControl_27, 2004, (ICraftsControl)FControl_42);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_42);
+                this.OnAfterCreateSubFormControl(FControl_27, 2004, FControl_42);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2005))
             {
                 IVbsEdit FControl_43 = this.Create_Kunde_IVbsEdit_2005();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_43);
-                this.OnAfterCreateSubFormControl(FControl_27, 2005, (ICraftsControl)FControl_43);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_43);
+                this.OnAfterCreateSubFormControl(FControl_27, 2005, FControl_43);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2006))
             {
                 IVbsEdit FControl_44 = this.Create_Kunde_IVbsEdit_2006();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_44);
-                this.OnAfterCreateSubFormControl(FControl_27, 2006, (ICraftsControl)FControl_44);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_44);
+                this.OnAfterCreateSubFormControl(FControl_27, 2006, FControl_44);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2007))
             {
                 IVbsEdit FControl_45 = this.Create_Kunde_IVbsEdit_2007();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_45);
-                this.OnAfterCreateSubFormControl(FControl_27, 2007, (ICraftsControl)FControl_45);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_45);
+                this.OnAfterCreateSubFormControl(FControl_27, 2007, FControl_45);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2008))
             {
                 IVbsEdit FControl_46 = this.Create_Kunde_IVbsEdit_2008();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_46);
-                this.OnAfterCreateSubFormControl(FControl_27, 2008, (ICraftsControl)FControl_46);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_46);
+                this.OnAfterCreateSubFormControl(FControl_27, 2008, FControl_46);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2009))
             {
                 IVbsEdit FControl_47 = this.Create_Kunde_IVbsEdit_2009();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_47);
-                this.OnAfterCreateSubFormControl(FControl_27, 2009, (ICraftsControl)FControl_47);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_47);
+                this.OnAfterCreateSubFormControl(FControl_27, 2009, FControl_47);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2010))
             {
                 IVbsEdit FControl_48 = this.Create_Kunde_IVbsEdit_2010();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_48);
-                this.OnAfterCreateSubFormControl(FControl_27, 2010, (ICraftsControl)FControl_48);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_48);
+                this.OnAfterCreateSubFormControl(FControl_27, 2010, FControl_48);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2011))
             {
                 IVbsEdit FControl_49 = this.Create_Kunde_IVbsEdit_2011();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_49);
-                this.OnAfterCreateSubFormControl(FControl_27, 2011, (ICraftsControl)FControl_49);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_49);
+                this.OnAfterCreateSubFormControl(FControl_27, 2011, FControl_49);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2012))
             {
                 IVbsEdit FControl_50 = this.Create_Kunde_IVbsEdit_2012();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_50);
-                this.OnAfterCreateSubFormControl(FControl_27, 2012, (ICraftsControl)FControl_50);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_50);
+                this.OnAfterCreateSubFormControl(FControl_27, 2012, FControl_50);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2013))
             {
                 IVbsEdit FControl_51 = this.Create_Kunde_IVbsEdit_2013();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_51);
-                this.OnAfterCreateSubFormControl(FControl_27, 2013, (ICraftsControl)FControl_51);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_51);
+                this.OnAfterCreateSubFormControl(FControl_27, 2013, FControl_51);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2014))
             {
                 IVbsEdit FControl_52 = this.Create_Kunde_IVbsEdit_2014();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_52);
-                this.OnAfterCreateSubFormControl(FControl_27, 2014, (ICraftsControl)FControl_52);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_52);
+                this.OnAfterCreateSubFormControl(FControl_27, 2014, FControl_52);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2015))
             {
                 IVbsEdit FControl_53 = this.Create_Kunde_IVbsEdit_2015();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_53);
-                this.OnAfterCreateSubFormControl(FControl_27, 2015, (ICraftsControl)FControl_53);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_53);
+                this.OnAfterCreateSubFormControl(FControl_27, 2015, FControl_53);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2016))
             {
                 IVbsEdit FControl_54 = this.Create_Kunde_IVbsEdit_2016();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_54);
-                this.OnAfterCreateSubFormControl(FControl_27, 2016, (ICraftsControl)FControl_54);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_54);
+                this.OnAfterCreateSubFormControl(FControl_27, 2016, FControl_54);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2017))
             {
                 IVbsEdit FControl_55 = this.Create_Kunde_IVbsEdit_2017();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_55);
-                this.OnAfterCreateSubFormControl(FControl_27, 2017, (ICraftsControl)FControl_55);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_55);
+                this.OnAfterCreateSubFormControl(FControl_27, 2017, FControl_55);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2018))
             {
                 IVbsEdit FControl_56 = this.Create_Kunde_IVbsEdit_2018();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_56);
-                this.OnAfterCreateSubFormControl(FControl_27, 2018, (ICraftsControl)FControl_56);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_56);
+                this.OnAfterCreateSubFormControl(FControl_27, 2018, FControl_56);
             }
             if (this.OnBeforeCreateSubFormControl(FControl_27, 2019))
             {
                 IVbsIconButton FControl_57 = this.Create_Kunde_IVbsIconButton_2019();
-                ((ICraftsSubForm)FControl_27).AddControl((ICraftsControl)FControl_57);
-                this.OnAfterCreateSubFormControl(FControl_27, 2019, (ICraftsControl)FControl_57);
+                ((ICraftsSubForm)FControl_27).AddControl(FControl_57);
+                this.OnAfterCreateSubFormControl(FControl_27, 2019, FControl_57);
             }
             // The caller receives the sub form with only those controls the hooks allowed.
             ret_val_16 = FControl_27;
@@ -548,7 +548,7 @@ namespace dalririo.translated
             FControl.cy = 8;
             FControl.Visible = true;
             FControl.Enabled = true;
-            ((ICraftsControl)FControl).InputType = craftsInputType.Static;
+            FControl.InputType = craftsInputType.Static;
             ret_val_18 = FControl;
             return ret_val_18;
         }
@@ -565,7 +565,7 @@ namespace dalririo.translated
             FControl_59.cy = 8;
             FControl_59.Visible = true;
             FControl_59.Enabled = true;
-            ((ICraftsControl)FControl_59).InputType = craftsInputType.Static;
+            FControl_59.InputType = craftsInputType.Static;
             ret_val_19 = FControl_59;
             return ret_val_19;
         }
@@ -582,7 +582,7 @@ namespace dalririo.translated
             FControl_60.cy = 8;
             FControl_60.Visible = true;
             FControl_60.Enabled = true;
-            ((ICraftsControl)FControl_60).InputType = craftsInputType.Static;
+            FControl_60.InputType = craftsInputType.Static;
             ret_val_20 = FControl_60;
             return ret_val_20;
         }
@@ -599,7 +599,7 @@ namespace dalririo.translated
             FControl_61.cy = 8;
             FControl_61.Visible = true;
             FControl_61.Enabled = true;
-            ((ICraftsControl)FControl_61).InputType = craftsInputType.Static;
+            FControl_61.InputType = craftsInputType.Static;
             ret_val_21 = FControl_61;
             return ret_val_21;
         }
