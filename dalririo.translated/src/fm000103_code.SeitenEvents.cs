@@ -422,202 +422,202 @@ namespace dalririo.translated
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1001))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1001();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1002))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1002();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1003))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1003();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1004))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1004();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1005))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1005();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1006))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1006();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1007))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1007();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1008))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1009))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1010))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1011))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1011();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1012))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1012();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1013))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1013();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1014))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1014();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1014, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1014, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1015))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1015();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1015, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1015, iVbsStatic);
             }
             // Ids 2001 and up are the edit fields. Ids 1001 to 1015 are the group box and labels,
             // and the edit ids must match those used by the handlers.
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2001))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2001();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2002))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2002();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2003))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2003();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2004))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2004();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2005))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2005();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2006))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2006();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2007))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2007();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2008))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2009))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2010))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2011))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2011();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2012))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2012();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2013))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2013();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2014))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2014();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2015))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2015();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2016))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2016();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2017))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2017();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2018))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2018();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, iVbsEdit);
             }
             return craftsSubForm;
         }
@@ -625,13 +625,13 @@ namespace dalririo.translated
         private IVbsGroupbox Create_Page1001_IVbsGroupbox_1001()
         {
             IVbsGroupbox iVbsGroupbox = FORM.Create_IVbsGroupbox("C1001");
-            ((ICraftsControl)iVbsGroupbox).Text = "allgemeine Eigenschaften";
-            ((ICraftsControl)iVbsGroupbox).x = 2;
-            ((ICraftsControl)iVbsGroupbox).y = 2;
-            ((ICraftsControl)iVbsGroupbox).cx = -2;
-            ((ICraftsControl)iVbsGroupbox).cy = -2;
-            ((ICraftsControl)iVbsGroupbox).Visible = true;
-            ((ICraftsControl)iVbsGroupbox).Enabled = true;
+            iVbsGroupbox.Text = "allgemeine Eigenschaften";
+            iVbsGroupbox.x = 2;
+            iVbsGroupbox.y = 2;
+            iVbsGroupbox.cx = -2;
+            iVbsGroupbox.cy = -2;
+            iVbsGroupbox.Visible = true;
+            iVbsGroupbox.Enabled = true;
             return iVbsGroupbox;
         }
 
@@ -640,84 +640,84 @@ namespace dalririo.translated
             // Labels in the left column sit at x 8 and step down by 14 units per row: y 16, 30,
             // 44, 58, 72, 86.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1002");
-            ((ICraftsControl)iVbsStatic).Text = "Name 1";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 1";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1003()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1003");
-            ((ICraftsControl)iVbsStatic).Text = "Name 2";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 30;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 2";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 30;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1004()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1004");
-            ((ICraftsControl)iVbsStatic).Text = "Name 3";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 44;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 3";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 44;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1005()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1005");
-            ((ICraftsControl)iVbsStatic).Text = "Strasse";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 58;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Strasse";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 58;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1006()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1006");
-            ((ICraftsControl)iVbsStatic).Text = "Postfach";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 72;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Postfach";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 72;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1007()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1007");
-            ((ICraftsControl)iVbsStatic).Text = "PLZ / Ort";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 86;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "PLZ / Ort";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 86;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
@@ -726,28 +726,28 @@ namespace dalririo.translated
             // Labels in the right columns start at x 160 and x 300, on the same top row, y 16, as
             // the first left label.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1008");
-            ((ICraftsControl)iVbsStatic).Text = "Tel./Fax";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Tel./Fax";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1009()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1009");
-            ((ICraftsControl)iVbsStatic).Text = "Kurzn.";
-            ((ICraftsControl)iVbsStatic).x = 300;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Kurzn.";
+            iVbsStatic.x = 300;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
@@ -756,28 +756,28 @@ namespace dalririo.translated
             // The bank labels are created hidden. Their text and position are still set, so the
             // label exists but does not show unless another part of the code makes it visible.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1010");
-            ((ICraftsControl)iVbsStatic).Text = "Bank 1";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 58;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = false;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Bank 1";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 58;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = false;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1011()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1011");
-            ((ICraftsControl)iVbsStatic).Text = "Bank 2";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 72;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = false;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Bank 2";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 72;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = false;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = (craftsInputType)7;
             return iVbsStatic;
         }
     }
