@@ -493,230 +493,230 @@ namespace dalririo.translated
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1001))
       {
         IVbsGroupbox controlInfo = this.Create_Page1001_IVbsGroupbox_1001();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1001, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1001, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1002))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1002();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1002, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1002, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1007))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1007();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1007, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1007, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1003))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1003();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1003, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1003, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1004))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1004();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1004, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1004, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1005))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1005();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1005, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1005, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1009))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1009();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1009, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1009, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1006))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1006();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1006, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1006, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1018))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1018();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1018, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1018, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1008))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1008();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1008, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1008, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1016))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1016();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1016, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1016, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1010))
       {
         IVbsGroupbox controlInfo = this.Create_Page1001_IVbsGroupbox_1010();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1010, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1010, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1011))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1011();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1011, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1011, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1012))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1012();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1012, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1012, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1013))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1013();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1013, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1013, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1014))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1014();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1014, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1014, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1015))
       {
         IVbsStatic controlInfo = this.Create_Page1001_IVbsStatic_1015();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1015, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1015, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1017))
       {
         IVbsGroupbox controlInfo = this.Create_Page1001_IVbsGroupbox_1017();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 1017, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 1017, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2001))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2001();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2001, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2001, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2006))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2006();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2006, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2006, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2002))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2002();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2002, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2002, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2003))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2003();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2003, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2003, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2004))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2004();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2004, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2004, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2007))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2007();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2007, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2007, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2005))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2005();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2005, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2005, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2008))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2008();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2008, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2008, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2015))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2015();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2015, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2015, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2020))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2020();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2020, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2020, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2009))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2009();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2009, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2009, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2010))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2010();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2010, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2010, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2011))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2011();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2011, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2011, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2012))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2012();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2012, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2012, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2013))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2013();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2013, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2013, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2014))
       {
         IVbsEdit controlInfo = this.Create_Page1001_IVbsEdit_2014();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2014, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2014, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2017))
       {
         IVbsRadioButton controlInfo = this.Create_Page1001_IVbsRadioButton_2017();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2017, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2017, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2018))
       {
         IVbsRadioButton controlInfo = this.Create_Page1001_IVbsRadioButton_2018();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2018, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2018, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2016))
       {
         IVbsTextBox controlInfo = this.Create_Page1001_IVbsTextBox_2016();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2016, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2016, controlInfo);
       }
       if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2019))
       {
         IVbsIconButton controlInfo = this.Create_Page1001_IVbsIconButton_2019();
-        craftsSubForm.AddControl((ICraftsControl) controlInfo);
-        this.OnAfterCreateSubFormControl(craftsSubForm, 2019, (ICraftsControl) controlInfo);
+        craftsSubForm.AddControl(controlInfo);
+        this.OnAfterCreateSubFormControl(craftsSubForm, 2019, controlInfo);
       }
       return craftsSubForm;
     }
