@@ -1114,73 +1114,73 @@ namespace dalririo.translated
             if (OnBeforeCreateSubFormControl(bsSubForm, 1002))
             {
                 IVbsStatic bsControl = Create_Toolbar_IVbsStatic_1002();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 1002, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 1001))
             {
                 IVbsStatic bsControl = Create_Toolbar_IVbsStatic_1001();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 1001, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 1004))
             {
                 IVbsStatic bsControl = Create_Toolbar_IVbsStatic_1004();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 1004, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 1003))
             {
                 IVbsStatic bsControl = Create_Toolbar_IVbsStatic_1003();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 1003, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2002))
             {
                 IVbsEdit bsControl = Create_Toolbar_IVbsEdit_2002();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2002, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2001))
             {
                 IVbsEdit bsControl = Create_Toolbar_IVbsEdit_2001();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2001, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2006))
             {
                 IVbsIconButton bsControl = Create_Toolbar_IVbsIconButton_2006();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2006, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2004))
             {
                 IVbsEdit bsControl = Create_Toolbar_IVbsEdit_2004();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2004, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2007))
             {
                 IVbsIconButton bsControl = Create_Toolbar_IVbsIconButton_2007();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2007, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2003))
             {
                 IVbsEdit bsControl = Create_Toolbar_IVbsEdit_2003();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2003, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2005))
             {
                 IVbsIconButton bsControl = Create_Toolbar_IVbsIconButton_2005();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2005, bsControl);
             }
             if (OnBeforeCreateSubFormControl(bsSubForm, 2008))
             {
                 IVbsIconButton bsControl = Create_Toolbar_IVbsIconButton_2008();
-                bsSubForm.AddControl((ICraftsControl)bsControl);
+                bsSubForm.AddControl(bsControl);
                 OnAfterCreateSubFormControl(bsSubForm, 2008, bsControl);
             }
             return bsSubForm;
