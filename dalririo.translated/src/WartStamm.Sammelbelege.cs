@@ -154,8 +154,8 @@ if (frmBeleg_vbs.CreatePosition())
 	rstBelPosMAAD = frmBeleg_vbs.CurrPosRec;
 	if (!this.SYSTEM.IsEmpty(rstBelPosMAAD))
 	{
-		rstBelPosMAAD.o_KzDrk1 = (object)7;
-		rstBelPosMAAD.o_DrkLF = (object)1;
+		rstBelPosMAAD.o_KzDrk1 = 7;
+		rstBelPosMAAD.o_DrkLF = 1;
 		rstBelPosMAAD.o_Vk2Lohn = tmpPauschale;
 		rstBelPosMAAD.o_VkLohn = tmpPauschale;
 		rstBelPosMAAD.o_Vk2JN = true;
@@ -165,10 +165,10 @@ if (frmBeleg_vbs.CreatePosition())
 		// switches to code 1 so that the text is printed.
 		if (tmpText != "")
 		{
-			rstBelPosMAAD.o_KzDrk1 = (object)1;
+			rstBelPosMAAD.o_KzDrk1 = 1;
 			frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpText);
 		}
-		rstBelPosMAAD.o_Saved = (object)false;
+		rstBelPosMAAD.o_Saved = false;
 		((IsaRecord)rstBelPosMAAD).Update();
 	}
 }
@@ -215,8 +215,8 @@ if (((IsaRecord)rstWM).Recno > 0)
 {
 	rstWM.o_PrjNr = tmpPrjNr;
 	rstWM.o_BelNr = tmpBelegNr;
-	rstWM.o_Status = (object)5;
-	rstWM.o_Vorgemerkt = (object)0;
+	rstWM.o_Status = 5;
+	rstWM.o_Vorgemerkt = 0;
 	((IsaRecord)rstWM).Update();
 	if (rstWM.m_Termin != "" && Right(rstWM.m_Termin, 4) != "0000")
 	{
@@ -334,11 +334,11 @@ while (I <= mListe.Count - 1)
 						rstBelPosMAAD = frmBeleg_vbs.CurrPosRec;
 						if (!this.SYSTEM.IsEmpty(rstBelPosMAAD))
 						{
-							rstBelPosMAAD.o_Menge = (object)1;
+							rstBelPosMAAD.o_Menge = 1;
 							rstBelPosMAAD.o_Me = " ";
-							rstBelPosMAAD.o_KzDrk1 = (object)7;
+							rstBelPosMAAD.o_KzDrk1 = 7;
 							rstBelPosMAAD.o_PosNr = tmpPosNr;
-							rstBelPosMAAD.o_Saved = (object)false;
+							rstBelPosMAAD.o_Saved = false;
 							((IsaRecord)rstBelPosMAAD).Update();
 							tmpPosNr = CVbsBase.IncString(tmpPosNr);
 						}
@@ -350,9 +350,9 @@ while (I <= mListe.Count - 1)
 							rstBelPosMAAD = frmBeleg_vbs.CurrPosRec;
 							if (!this.SYSTEM.IsEmpty(rstBelPosMAAD))
 							{
-								rstBelPosMAAD.o_KzDrk1 = (object)1;
-								rstBelPosMAAD.o_SatzArt = (object)0;
-								rstBelPosMAAD.o_Saved = (object)false;
+								rstBelPosMAAD.o_KzDrk1 = 1;
+								rstBelPosMAAD.o_SatzArt = 0;
+								rstBelPosMAAD.o_Saved = false;
 								((IsaRecord)rstBelPosMAAD).Update();
 								frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpVortext);
 							}
@@ -385,7 +385,7 @@ while (I <= mListe.Count - 1)
 									// Unlike the package positions, the package header takes its
 									// flag from option 9910. When that option is 1 the flag is
 									// false.
-									rstBelPosMAAD.o_Vk2JN = (object)(!(this.BSH.GetFs99OptLong(9910) == 1));
+									rstBelPosMAAD.o_Vk2JN = !(this.BSH.GetFs99OptLong(9910) == 1);
 									rstBelPosMAAD.o_Zeit = rstWP.m_Minuten;
 									rstBelPosMAAD.o_Vk2Mat = rstWP.m_VkMat;
 									rstBelPosMAAD.o_Vk2Lohn = rstWP.m_VkLohn;
@@ -395,10 +395,10 @@ while (I <= mListe.Count - 1)
 									rstBelPosMAAD.o_RabattDM = rstWP.m_RabattEUR;
 									rstBelPosMAAD.o_Menge = rstWP.m_Menge;
 									rstBelPosMAAD.o_Me = " ";
-									rstBelPosMAAD.o_KzDrk1 = (object)7;
+									rstBelPosMAAD.o_KzDrk1 = 7;
 
 									tmpFirst = false;
-									rstBelPosMAAD.o_Saved = (object)false;
+									rstBelPosMAAD.o_Saved = false;
 									((IsaRecord)rstBelPosMAAD).Update();
 								}
 							}
@@ -419,7 +419,7 @@ while (I <= mListe.Count - 1)
 									rstBelPosMAAD.o_Menge = rstWP.m_Menge;
 									rstBelPosMAAD.o_Zeit = rstWP.m_Minuten;
 									rstBelPosMAAD.o_Me = this.BSH.Main.GetMeText(rstWP.m_Einheit);
-									rstBelPosMAAD.o_KzDrk1 = (object)7;
+									rstBelPosMAAD.o_KzDrk1 = 7;
 									rstBelPosMAAD.o_Vk2Mat = rstWP.m_VkMat;
 									rstBelPosMAAD.o_Vk2Lohn = rstWP.m_VkLohn;
 									rstBelPosMAAD.o_VkMat = rstWP.m_VkMat;
@@ -427,7 +427,7 @@ while (I <= mListe.Count - 1)
 									rstBelPosMAAD.o_Vk2JN = true;
 									rstBelPosMAAD.o_RabattVH = rstWP.m_RabattVH;
 									rstBelPosMAAD.o_RabattDM = rstWP.m_RabattEUR;
-									rstBelPosMAAD.o_Saved = (object)false;
+									rstBelPosMAAD.o_Saved = false;
 									((IsaRecord)rstBelPosMAAD).Update();
 								}
 							}
@@ -454,8 +454,8 @@ while (I <= mListe.Count - 1)
 								rstBelPosMAAD.o_Ktxt2 = rstWP.m_Bez2;
 								rstBelPosMAAD.o_Ktxt3 = rstWP.m_Merkmal;
 								rstBelPosMAAD.o_Menge = rstWP.m_Menge;
-								rstBelPosMAAD.o_KzDrk1 = (object)7;
-								rstBelPosMAAD.o_DrkLF = (object)1;
+								rstBelPosMAAD.o_KzDrk1 = 7;
+								rstBelPosMAAD.o_DrkLF = 1;
 								rstBelPosMAAD.o_Zeit = rstWP.m_Minuten;
 								rstBelPosMAAD.o_Me = this.BSH.Main.GetMeText(rstWP.m_Einheit);
 								rstBelPosMAAD.o_Vk2Mat = rstWP.m_VkMat;
@@ -465,7 +465,7 @@ while (I <= mListe.Count - 1)
 								rstBelPosMAAD.o_Vk2JN = true;
 								rstBelPosMAAD.o_RabattVH = rstWP.m_RabattVH;
 								rstBelPosMAAD.o_RabattDM = rstWP.m_RabattEUR;
-								rstBelPosMAAD.o_Saved = (object)false;
+								rstBelPosMAAD.o_Saved = false;
 								((IsaRecord)rstBelPosMAAD).Update();
 							}
 						}
@@ -635,19 +635,19 @@ while (I <= mListe.Count - 1)
 					rstBelPosMAAD = frmBeleg_vbs.CurrPosRec;
 					if (!this.SYSTEM.IsEmpty(rstBelPosMAAD))
 					{
-						rstBelPosMAAD.o_Menge = (object)1;
+						rstBelPosMAAD.o_Menge = 1;
 						rstBelPosMAAD.o_Me = " ";
-						rstBelPosMAAD.o_KzDrk1 = (object)7;
+						rstBelPosMAAD.o_KzDrk1 = 7;
 						rstBelPosMAAD.o_Vk2Lohn = tmpPauschale;
 						rstBelPosMAAD.o_VkLohn = tmpPauschale;
 						rstBelPosMAAD.o_Vk2JN = true;
 						rstBelPosMAAD.o_PosNr = tmpPosNr;
 						if (tmpText != "")
 						{
-							rstBelPosMAAD.o_KzDrk1 = (object)1;
+							rstBelPosMAAD.o_KzDrk1 = 1;
 							frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpText);
 						}
-						rstBelPosMAAD.o_Saved = (object)false;
+						rstBelPosMAAD.o_Saved = false;
 						((IsaRecord)rstBelPosMAAD).Update();
 						tmpPosNr = CVbsBase.IncString(tmpPosNr);
 					}
@@ -659,8 +659,8 @@ if (((IsaRecord)rstWM).Recno > 0)
 {
 	rstWM.o_PrjNr = tmpPrjNr;
 	rstWM.o_BelNr = tmpBelegNr;
-	rstWM.o_Status = (object)5;
-	rstWM.o_Vorgemerkt = (object)0;
+	rstWM.o_Status = 5;
+	rstWM.o_Vorgemerkt = 0;
 	((IsaRecord)rstWM).Update();
 	if (rstWM.m_Termin != "" && Right(rstWM.m_Termin, 4) != "1900" && Right(rstWM.m_Termin, 4) != "0000")
 	{
