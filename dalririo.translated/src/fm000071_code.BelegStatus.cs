@@ -102,7 +102,7 @@ namespace dalririo.translated
                         IBelege belege = (IBelege)oGrid.CreateNewInstance();
                         ((IsaRecord)belege).SeekTo(((IsaRecord)oGrid).Recno);
                         szCaption = "Überprüfen " + belege.m_BELARTTEXT + " " + CVbsBase.LTrim(belege.m_BELEGNR);
-                        BSH.RunMdiDocument(4012, (object)belege, CVbsBase.CStr(szCaption));
+                        BSH.RunMdiDocument(4012, belege, CVbsBase.CStr(szCaption));
                         break;
                     }
                 case 104:
@@ -110,7 +110,7 @@ namespace dalririo.translated
                         IBelege belege2 = (IBelege)oGrid.CreateNewInstance();
                         ((IsaRecord)belege2).SeekTo(((IsaRecord)oGrid).Recno);
                         szCaption = "Archiv zu " + belege2.m_BELARTTEXT + " " + CVbsBase.LTrim(belege2.m_BELEGNR);
-                        BSH.RunMdiDocument(79, (object)belege2, CVbsBase.CStr(szCaption));
+                        BSH.RunMdiDocument(79, belege2, CVbsBase.CStr(szCaption));
                         break;
                     }
                 case 105:
@@ -253,7 +253,7 @@ namespace dalririo.translated
             {
                 CVbsDialogParameters parPara = new CVbsDialogParameters(this, "Belegverzeichnis");
                 parPara.m_KdNr = paramKdNr;
-                RunModalPage(59, (object)parPara);
+                RunModalPage(59, parPara);
                 if (parPara.m_Success)
                 {
                     // A new project is returned only when the dialog reports success. Cancelling
@@ -354,7 +354,7 @@ namespace dalririo.translated
                 {
                     // The number is padded to two digits, for example 7 becomes "07", which gives
                     // the key "SYSPRJSTAT_07" padded to 18 characters.
-                    cText = CVbsBase.Right("0" + CVbsBase.CStr((object)kk), 2);
+                    cText = CVbsBase.Right("0" + CVbsBase.CStr(kk), 2);
                     cKey = CVbsBase.KeyStr("SYSPRJSTAT_" + cText, 18);
                     ((IsaRecord)recZtxt).CurrentKey = 0;
                     ((IsaRecord)recZtxt).FindFirst(cKey, 18);
@@ -392,7 +392,7 @@ namespace dalririo.translated
                 {
                     // Menu ids are offset by 1000, so phase 5 becomes id 1005 and cannot collide
                     // with 100 for "Abbrechen".
-                    menu = menu + CVbsBase.CStr((object)(kk + 1000)) + " " + cText + ";";
+                    menu = menu + CVbsBase.CStr(kk + 1000) + " " + cText + ";";
                 }
             }
             menu += "-;100 Abbrechen;";
@@ -806,7 +806,7 @@ namespace dalririo.translated
                     cKey = CVbsBase.KeyStr("SYSPRJSTAT_" + cText, 18);
                     ((IsaRecord)recZtxt).CurrentKey = 0;
                     ((IsaRecord)recZtxt).FindFirst(cKey, 18);
-                    oCombo.CbAppendString(CVbsBase.CStr((object)(cText + " " + recZtxt.m_Text42)));
+                    oCombo.CbAppendString(CVbsBase.CStr(cText + " " + recZtxt.m_Text42));
                 }
             }
             oCombo.CbSelectedIndex = Data.m_BAUPHAAKT;

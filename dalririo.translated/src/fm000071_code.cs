@@ -495,7 +495,7 @@ namespace dalririo.translated
                 {
                     if (CVbsBase.KeyStr(oGrid.m_PHASE, 1) == "0")
                     {
-                        oGrid.o_BAUPHAAKT = (object)this.SelectBauPhase(oGrid, oGrid.m_BAUPHAAKT);
+                        oGrid.o_BAUPHAAKT = this.SelectBauPhase(oGrid, oGrid.m_BAUPHAAKT);
                         oGrid.Update();
                     }
                     return false;
@@ -801,7 +801,7 @@ namespace dalririo.translated
                 oGrid.Refresh();
             }
             // The document returns to phase "00", so it can be edited again.
-            oGrid.o_PHASE = (object)"00";
+            oGrid.o_PHASE = "00";
             oGrid.Update();
             oGrid2.Refresh();
         }
