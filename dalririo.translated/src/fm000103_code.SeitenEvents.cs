@@ -29,7 +29,7 @@ namespace dalririo.translated
             // records change only their own field.
             if (Data.m_Nr == "01")
             {
-                this.BSH.SetFs99OptString(5226, CStr((object)Data.m_SWIFT_BIC3));
+                this.BSH.SetFs99OptString(5226, CStr(Data.m_SWIFT_BIC3));
                 FORM.SubForm.UpdateItem(2006);
             }
         }
@@ -40,7 +40,7 @@ namespace dalririo.translated
         /// </summary>
         public object Source_Page1005_C2005()
         {
-            return (object)this.BSH.GetFs99OptString(5225);
+            return this.BSH.GetFs99OptString(5225);
         }
 
         public void OnValidate_Page1005_C2005()
@@ -51,12 +51,12 @@ namespace dalririo.translated
             text = FORM.SubForm.GetControlData(num);
             // Option values are set through BSH and, unlike the record fields on this page, are
             // not followed by DATA.Update.
-            this.BSH.SetFs99OptString(5225, CStr((object)text));
+            this.BSH.SetFs99OptString(5225, CStr(text));
         }
 
         public object Source_Page1005_C2006()
         {
-            return (object)this.BSH.GetFs99OptString(5226);
+            return this.BSH.GetFs99OptString(5226);
         }
 
         public void OnValidate_Page1005_C2006()
@@ -67,7 +67,7 @@ namespace dalririo.translated
             text = FORM.SubForm.GetControlData(num);
             // Option 5226 has two writers: this control, and the BIC handler of record "01".
             // Whichever runs last wins.
-            this.BSH.SetFs99OptString(5226, CStr((object)text));
+            this.BSH.SetFs99OptString(5226, CStr(text));
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace dalririo.translated
         /// </summary>
         public object Source_Page1005_C2024()
         {
-            return (object)RTrim(Data.m_KontoInh3);
+            return RTrim(Data.m_KontoInh3);
         }
 
         public void OnValidate_Page1005_C2024()
@@ -89,7 +89,7 @@ namespace dalririo.translated
 
         public object Source_Page1005_C2022()
         {
-            return (object)RTrim(Data.m_Bank3_BLZ);
+            return RTrim(Data.m_Bank3_BLZ);
         }
 
         public void OnValidate_Page1005_C2022()
@@ -104,7 +104,7 @@ namespace dalririo.translated
 
         public object Source_Page1005_C2020()
         {
-            return (object)RTrim(Data.m_Bank3_Konto);
+            return RTrim(Data.m_Bank3_Konto);
         }
 
         public void OnValidate_Page1005_C2020()
@@ -127,7 +127,7 @@ namespace dalririo.translated
 
         public object Source_Page1006_C2001()
         {
-            return (object)this.GetFS_String(7023);
+            return this.GetFS_String(7023);
         }
 
         public void OnValidate_Page1006_C2001()
@@ -143,7 +143,7 @@ namespace dalririo.translated
         {
             // Values are formatted to width 10 with 2 decimals, and LTrim strips the leading
             // padding. For example, 12.5 shows as "12.50".
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7024), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7024), 10, 2));
         }
 
         public void OnValidate_Page1006_C2002()
@@ -154,12 +154,12 @@ namespace dalririo.translated
             text = this.FORM.SubForm.GetControlData(num);
             // The text is converted with CastDouble and stored as a double, so the next display
             // reformats it to 2 decimals.
-            this.SetFS_Double(7024, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7024, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2003()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7025), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7025), 10, 2));
         }
 
         public void OnValidate_Page1006_C2003()
@@ -168,12 +168,12 @@ namespace dalririo.translated
             string text = "";
             num = 2003;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7025, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7025, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2004()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7026), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7026), 10, 2));
         }
 
         public void OnValidate_Page1006_C2004()
@@ -182,12 +182,12 @@ namespace dalririo.translated
             string text = "";
             num = 2004;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7026, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7026, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2005()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7027), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7027), 10, 2));
         }
 
         public void OnValidate_Page1006_C2005()
@@ -196,12 +196,12 @@ namespace dalririo.translated
             string text = "";
             num = 2005;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7027, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7027, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2006()
         {
-            return (object)this.GetFS_String(7028);
+            return this.GetFS_String(7028);
         }
 
         public void OnValidate_Page1006_C2006()
@@ -215,7 +215,7 @@ namespace dalririo.translated
 
         public object Source_Page1006_C2007()
         {
-            return (object)this.GetFS_String(7029);
+            return this.GetFS_String(7029);
         }
 
         public void OnValidate_Page1006_C2007()
@@ -237,7 +237,7 @@ namespace dalririo.translated
         {
             // Both option controls 2004 and 2003 read the same option 5350. Each click sets 5350
             // to 0 or 1.
-            return (object)this.BSH.GetFs99OptLong(5350);
+            return this.BSH.GetFs99OptLong(5350);
         }
 
         public void OnClick_Page1007_C2004()
@@ -250,7 +250,7 @@ namespace dalririo.translated
 
         public object Source_Page1007_C2002()
         {
-            return (object)this.BSH.Main.GetGoogleMapsStart();
+            return this.BSH.Main.GetGoogleMapsStart();
         }
 
         public bool Enable_Page1007_C2002()
@@ -274,7 +274,7 @@ namespace dalririo.translated
 
         public object Source_Page1007_C2003()
         {
-            return (object)this.BSH.GetFs99OptLong(5350);
+            return this.BSH.GetFs99OptLong(5350);
         }
 
         public void OnClick_Page1007_C2003()
@@ -290,7 +290,7 @@ namespace dalririo.translated
             // This start value lives in an INI file under section Route, key Start, not in the
             // database. The path is relative, so the file used depends on the current working
             // directory.
-            return (object)this.SYSTEM.GetProfileString(".\\HWPCOLOR.INI", "Route", "Start");
+            return this.SYSTEM.GetProfileString(".\\HWPCOLOR.INI", "Route", "Start");
         }
 
         public bool Enable_Page1007_C2001()
@@ -316,7 +316,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2001()
         {
-            return (object)Data.m_PlichtAn1;
+            return Data.m_PlichtAn1;
         }
 
         public void OnValidate_Page1008_C2001()
@@ -331,7 +331,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2002()
         {
-            return (object)Data.m_PlichtAn2;
+            return Data.m_PlichtAn2;
         }
 
         public void OnValidate_Page1008_C2002()
@@ -346,7 +346,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2003()
         {
-            return (object)Data.m_PlichtAn3;
+            return Data.m_PlichtAn3;
         }
 
         public void OnValidate_Page1008_C2003()
@@ -362,7 +362,7 @@ namespace dalririo.translated
         public object Source_Page1008_C2004()
         {
             // The display goes through GetPeppolAddr, while entry writes m_PeppolAddr directly.
-            return (object)GetPeppolAddr();
+            return GetPeppolAddr();
         }
 
         public void OnValidate_Page1008_C2004()
