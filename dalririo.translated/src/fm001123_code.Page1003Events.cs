@@ -27,7 +27,7 @@ namespace dalririo.translated
     /// </summary>
     public object Source_Page1002_C2013()
     {
-      return (object) (CVbsBase.KeyStr(this.Kopf.m_NRHW, 15) + CVbsBase.KeyStr(this.Data.m_POSNRHW, 10));
+      return CVbsBase.KeyStr(this.Kopf.m_NRHW, 15) + CVbsBase.KeyStr(this.Data.m_POSNRHW, 10);
     }
 
     public void OnValidate_Page1002_C2013()
@@ -68,22 +68,22 @@ namespace dalririo.translated
       switch (this.GetComboBox(this.Toolbar, 2004).CbSelectedIndex)
       {
         case 0:
-          this.Kopf.o_STATUS = (object) "AN";
+          this.Kopf.o_STATUS = "AN";
           break;
         case 1:
-          this.Kopf.o_STATUS = (object) "PA";
+          this.Kopf.o_STATUS = "PA";
           break;
         case 2:
-          this.Kopf.o_STATUS = (object) "TB";
+          this.Kopf.o_STATUS = "TB";
           break;
         case 3:
-          this.Kopf.o_STATUS = (object) "BE";
+          this.Kopf.o_STATUS = "BE";
           break;
         case 4:
-          this.Kopf.o_STATUS = (object) "AB";
+          this.Kopf.o_STATUS = "AB";
           break;
         default:
-          this.Kopf.o_STATUS = (object) "BS";
+          this.Kopf.o_STATUS = "BS";
           break;
       }
       this.Kopf.Update();
@@ -91,7 +91,7 @@ namespace dalririo.translated
 
     public object Source_Toolbar_C2005()
     {
-      return (object) "";
+      return "";
     }
 
     public void OnClick_Toolbar_C2005()
@@ -135,7 +135,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2001;
       string controlData = this.Toolbar.GetControlData(bID);
-      this.Kopf.o_TERMIN = (object) this.BSH.DateStr(controlData);
+      this.Kopf.o_TERMIN = this.BSH.DateStr(controlData);
       this.Kopf.Update();
     }
 
@@ -165,7 +165,7 @@ namespace dalririo.translated
     {
       this.FORM.GridVisible = false;
       this.FORM.SetSubForm("Page1003", 382, 118);
-      this.FORM.SubForm.UserData = (object) new fm001123_code_classes.Page1003(this);
+      this.FORM.SubForm.UserData = new fm001123_code_classes.Page1003(this);
       this.FORM.SubForm.UpdateControls();
     }
 
@@ -180,7 +180,7 @@ namespace dalririo.translated
     public void OnChange_Page1003_C2001()
     {
       IVbsCombobox craftsControl = this.GetComboBox(this.FORM.SubForm, 2001);
-      this.Kopf.o_AnfrArt = (object) craftsControl.CbSelectedText;
+      this.Kopf.o_AnfrArt = craftsControl.CbSelectedText;
       this.Kopf.Update();
     }
 
@@ -192,7 +192,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2002;
       string controlData = this.FORM.SubForm.GetControlData(bID);
-      this.Kopf.o_VersArt = (object) controlData;
+      this.Kopf.o_VersArt = controlData;
       this.Kopf.Update();
     }
 
@@ -207,12 +207,12 @@ namespace dalririo.translated
       switch (this.GetMenuChoice(MenuString))
       {
         case 101:
-          this.Kopf.o_VersArt = (object) "Lieferung";
+          this.Kopf.o_VersArt = "Lieferung";
           this.Kopf.Update();
           this.FORM.SubForm.UpdateItem(2002);
           break;
         case 102:
-          this.Kopf.o_VersArt = (object) "Abholung";
+          this.Kopf.o_VersArt = "Abholung";
           this.Kopf.Update();
           this.FORM.SubForm.UpdateItem(2002);
           break;
@@ -232,7 +232,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2004;
       string controlData = this.FORM.SubForm.GetControlData(bID);
-      this.Kopf.o_ABNr = (object) CVbsBase.UCase(controlData);
+      this.Kopf.o_ABNr = CVbsBase.UCase(controlData);
       this.Kopf.Update();
     }
 
@@ -247,7 +247,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2005;
       string controlData = this.FORM.SubForm.GetControlData(bID);
-      this.Kopf.o_AbgabeDatum = (object) this.BSH.DateStr(controlData);
+      this.Kopf.o_AbgabeDatum = this.BSH.DateStr(controlData);
       this.Kopf.Update();
     }
 
@@ -267,7 +267,7 @@ namespace dalririo.translated
       {
         if (this.Kopf.m_KzGaeb == 0L)
           return;
-        this.Kopf.o_KzGaeb = (object) 0;
+        this.Kopf.o_KzGaeb = 0;
         this.Kopf.Update();
         this.AllesNeuRechnen();
         // Seeking to the current record number reloads the detail row after the recalculation, so
@@ -281,14 +281,14 @@ namespace dalririo.translated
         // switch from off to on, not on a change between two phases.
         if (this.Kopf.m_KzGaeb == 0L)
         {
-          this.Kopf.o_KzGaeb = (object) 93;
+          this.Kopf.o_KzGaeb = 93;
           this.Kopf.Update();
           this.AllesNeuRechnen();
           this.DATA.SeekTo(this.DATA.Recno);
         }
         // The selected text is cast to a number, so the phase combo entries other than index 0
         // must be numeric texts.
-        this.Kopf.o_KzGaeb = (object) this.SYSTEM.CastLong((object) craftsControl.CbSelectedText);
+        this.Kopf.o_KzGaeb = this.SYSTEM.CastLong(craftsControl.CbSelectedText);
         this.Kopf.Update();
       }
     }
@@ -299,7 +299,7 @@ namespace dalririo.translated
     /// </summary>
     public object Source_Page1003_C2009()
     {
-      return (object) this.SYSTEM.FormatLong(this.Kopf.m_nTitel, 1);
+      return this.SYSTEM.FormatLong(this.Kopf.m_nTitel, 1);
     }
 
     public void OnValidate_Page1003_C2009()
@@ -308,7 +308,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2009;
       string controlData = this.FORM.SubForm.GetControlData(bID);
-      this.Kopf.o_nTitel = (object) this.SYSTEM.CastLong((object) controlData);
+      this.Kopf.o_nTitel = this.SYSTEM.CastLong(controlData);
       this.Kopf.Update();
     }
 
@@ -320,7 +320,7 @@ namespace dalririo.translated
       string str = "";
       bID = 2008;
       string controlData = this.FORM.SubForm.GetControlData(bID);
-      this.Kopf.o_OZMaske = (object) controlData;
+      this.Kopf.o_OZMaske = controlData;
       this.Kopf.Update();
     }
 
@@ -344,7 +344,7 @@ namespace dalririo.translated
     /// </summary>
     public void OnClick_Page1003_C2011()
     {
-      this.Kopf.o_ReplArtNr = (object) !this.Kopf.m_ReplArtNr;
+      this.Kopf.o_ReplArtNr = !this.Kopf.m_ReplArtNr;
       this.Kopf.Update();
     }
 
@@ -352,7 +352,7 @@ namespace dalririo.translated
 
     public void OnClick_Page1003_C2012()
     {
-      this.Kopf.o_ReplKtxt1 = (object) !this.Kopf.m_ReplKtxt1;
+      this.Kopf.o_ReplKtxt1 = !this.Kopf.m_ReplKtxt1;
       this.Kopf.Update();
     }
 
@@ -360,7 +360,7 @@ namespace dalririo.translated
 
     public void OnClick_Page1003_C2013()
     {
-      this.Kopf.o_ReplKtxt2 = (object) !this.Kopf.m_ReplKtxt2;
+      this.Kopf.o_ReplKtxt2 = !this.Kopf.m_ReplKtxt2;
       this.Kopf.Update();
     }
 
@@ -368,7 +368,7 @@ namespace dalririo.translated
 
     public void OnClick_Page1003_C2014()
     {
-      this.Kopf.o_ReplVk1M = (object) !this.Kopf.m_ReplVk1M;
+      this.Kopf.o_ReplVk1M = !this.Kopf.m_ReplVk1M;
       this.Kopf.Update();
     }
 
@@ -376,7 +376,7 @@ namespace dalririo.translated
 
     public void OnClick_Page1003_C2016()
     {
-      this.Kopf.o_AlsZubehoer = (object) !this.Kopf.m_AlsZubehoer;
+      this.Kopf.o_AlsZubehoer = !this.Kopf.m_AlsZubehoer;
       this.Kopf.Update();
     }
 
@@ -386,7 +386,7 @@ namespace dalririo.translated
     /// </summary>
     public object Source_Page1003_C2015()
     {
-      return (object) CVbsBase.KeyStr(this.Kopf.m_NRHW, 15);
+      return CVbsBase.KeyStr(this.Kopf.m_NRHW, 15);
     }
 
     /// <summary>
@@ -410,7 +410,7 @@ namespace dalririo.translated
       CBestellAbruf cbestellAbruf = new CBestellAbruf((IsaRecord) subFormGrid);
       if (subFormGrid.InputCol != 1003)
         return;
-      cbestellAbruf.o_Datum = (object) this.BSH.DateStr(subFormGrid.InputText);
+      cbestellAbruf.o_Datum = this.BSH.DateStr(subFormGrid.InputText);
       cbestellAbruf.Update();
       // The toolbar copy is refreshed only when a call-off is selected, because only then does the
       // toolbar display a call-off date.
@@ -431,12 +431,12 @@ namespace dalririo.translated
       // sequence number plus one becomes the new one. For example, if the last call-off has
       // sequence number 3, the new one gets 4.
       this.recAbruf.FindLast(CVbsBase.KeyStr(this.Kopf.m_NRHW, 15), 15);
-      this.recAbruf.o_NRHW = (object) CVbsBase.KeyStr(this.Kopf.m_NRHW, 15);
+      this.recAbruf.o_NRHW = CVbsBase.KeyStr(this.Kopf.m_NRHW, 15);
       // If no call-off exists yet for this order, the value read here depends on where FindLast
       // leaves the record. The first number is only 1 if that read gives 0.
-      this.recAbruf.o_LfdNr = (object) (this.recAbruf.m_LfdNr + 1);
+      this.recAbruf.o_LfdNr = this.recAbruf.m_LfdNr + 1;
       // A new call-off is dated with whatever DateStr returns for "H".
-      this.recAbruf.o_Datum = (object) this.BSH.DateStr("H");
+      this.recAbruf.o_Datum = this.BSH.DateStr("H");
       this.recAbruf.Insert();
       // The new call-off is taken to sort last by order number and sequence number, so moving to
       // the grid bottom selects it.

@@ -240,7 +240,7 @@ namespace dalririo.translated
                 return;
             }
             // The result of this cast is not used.
-            this.SYSTEM.CastLong((object)this.recAbruf.m_LfdNr);
+            this.SYSTEM.CastLong(this.recAbruf.m_LfdNr);
             lMenu = "101 Einkaufsbeleg;" + "-;100 Abbrechen;";
             if (this.GetMenuChoice(lMenu) == 101)
             {
@@ -283,7 +283,7 @@ namespace dalririo.translated
             // Same numbering as Grid_OnInsertRecord: the last position of this order plus one,
             // padded to 10 digits. The insert uses a separate record so the grid cursor is not
             // moved before GoBottom.
-            recAdd.x_POSNRHW = this.SYSTEM.FormatLong((long)(1 + this.SYSTEM.CastLong((object)recAdd.m_POSNRHW)), 10);
+            recAdd.x_POSNRHW = this.SYSTEM.FormatLong((long)(1 + this.SYSTEM.CastLong(recAdd.m_POSNRHW)), 10);
             recAdd.x_MENGE = (double)((dynamic)this.oTeil.CalcPreisJeUGL());
             this.ValidateArtikelNrEx(KeyStr(cLkz, 2) + KeyStr(cArtNr, 18), recAdd);
             recAdd.Insert();
@@ -465,7 +465,7 @@ namespace dalririo.translated
                         // The dialog is only opened if seeking the parameter record found a row.
                         if (recEk.Recno > 0)
                         {
-                            this.BSH.RunMdiDocument(1102, dialogParam, "Eingangsrechnung " + CStr((object)recEk.m_BelNr));
+                            this.BSH.RunMdiDocument(1102, dialogParam, "Eingangsrechnung " + CStr(recEk.m_BelNr));
                         }
                         dialogParam = null;
                     }
@@ -740,7 +740,7 @@ namespace dalririo.translated
             // digits. For example, last "0000000007" gives "0000000008". If the order has no
             // positions yet, m_POSNRHW is cast from an empty record and the numbering starts from
             // there.
-            this.Data.x_POSNRHW = this.SYSTEM.FormatLong((long)(1 + this.SYSTEM.CastLong((object)recLast.m_POSNRHW)), 10);
+            this.Data.x_POSNRHW = this.SYSTEM.FormatLong((long)(1 + this.SYSTEM.CastLong(recLast.m_POSNRHW)), 10);
             this.Data.x_MENGE = 1;
             this.Data.x_ME = 1;
             this.Data.x_PE = 0;
