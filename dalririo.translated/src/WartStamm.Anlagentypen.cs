@@ -189,13 +189,13 @@ namespace dalririo.translated
             #region Textblobs
 
             // Any text left over under this ident is cleared before the type's text is copied.
-            BSH.DeleteTextBlob((Int16)25, "AT", "ANL" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15));
-            BSH.DeleteTextBlob((Int16)25, "MT", "MON" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15));
+            BSH.DeleteTextBlob(25, "AT", "ANL" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15));
+            BSH.DeleteTextBlob(25, "MT", "MON" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15));
 
             if(!SYSTEM.IsEmpty(recTyp))
             {
                 recTextNr = BSH.LoadTextBlob(11, recTyp.m_TextLkz, recTyp.m_TextNr);
-                BSH.SaveTextBlob((Int16)25, "AT", "ANL" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15), recTextNr, true);
+                BSH.SaveTextBlob(25, "AT", "ANL" + KeyStrR("" + SYSTEM.FormatLong(recAnlagenCopy.m_Ident, 8), 15), recTextNr, true);
             }
             #endregion
 
@@ -401,14 +401,14 @@ namespace dalririo.translated
             // The user is asked when requested or when no number could be suggested. An empty
             // answer cancels and returns 0.
             if (mAskNr || mTypNr == "") { mTypNr = UCase(LTrim(RTrim(TextInput("Typennummer", mTypNr, 20)))); }
-            if (mTypNr == "") { return (int)0; }
+            if (mTypNr == "") { return 0; }
             recTypen.CurrentKey = 1;
             // A number that already exists under key 1 is rejected with a message, and the stored
             // counter is left unchanged.
             if ((recTypen.FindFirstR(KeyStr(mTypNr, 20))))
             {
                 Confirm("", "Diese Typennummer ist bereits vergeben.");
-                return (int)0;
+                return 0;
             }
             // The counter is saved before the record is inserted.
             BSH.SetFs99OptString(8153, CStr(mTypNr));
@@ -439,7 +439,7 @@ namespace dalririo.translated
             if ((recDimensionsTypen.FindFirstR(KeyStr(mDimensionsTypNr, 5))))
             {
                 Confirm("", "Diese Dimensionstypennummer ist bereits vergeben.");
-                return (int)0;
+                return 0;
             }
             BSH.SetFs99OptString(8154, CStr(mDimensionsTypNr));
             recDimensionsTypenCopy.o_Nr = mDimensionsTypNr;
@@ -461,7 +461,7 @@ namespace dalririo.translated
             recTodoCopy = recTodo.CreateNewInstance();
 
             recAnlagen.CurrentKey = 0;
-            if(!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8)))
+            if(!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, 8)))
             {
                 return 0;
             }
@@ -469,7 +469,7 @@ namespace dalririo.translated
             recTodo.CurrentKey = 0;
             // The new position number is the highest one for this installation plus one, or 1 for
             // the first.
-            if (recTodo.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8))) { mPosNr = recTodo.m_PosNr + 1; }
+            if (recTodo.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, 8))) { mPosNr = recTodo.m_PosNr + 1; }
             else { mPosNr = 1; }
             recTodoCopy.o_AnlagenId = mAnlIdent;
             recTodoCopy.o_PosNr = mPosNr;
@@ -506,12 +506,12 @@ namespace dalririo.translated
             craftsMgt.Database.IWartungsPositionen recPositionenCopy = Create_WartungsPositionen();
             craftsMgt.Database.CWartungsAnlagen recAnlagen = Create_WartungsAnlagen();
 
-            recAnlagen.CurrentKey = 0; if (!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8))) { return 0; }
+            recAnlagen.CurrentKey = 0; if (!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, 8))) { return 0; }
 
             recPositionen.CurrentKey = 0;
             // The new position number is the highest one for this installation plus one, or 1 for
             // the first.
-            if (recPositionen.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8))) { mPosNr = recPositionen.m_PosNr + 1; }
+            if (recPositionen.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, 8))) { mPosNr = recPositionen.m_PosNr + 1; }
             else { mPosNr = 1; }
 
             recPositionenCopy.SeekTo(0);
@@ -561,11 +561,11 @@ namespace dalririo.translated
             craftsMgt.Database.CWartungsAnlagen recAnlagen = Create_WartungsAnlagen();
 
             // Returns 0 when the installation does not exist, and nothing is inserted.
-            recAnlagen.CurrentKey = 0; if (!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8))) { return (int)0; }
+            recAnlagen.CurrentKey = 0; if (!recAnlagen.FindFirstR("" + SYSTEM.FormatLong(mAnlIdent, 8))) { return 0; }
             recDimension.CurrentKey = 0;
             // The dimension key is the installation id in 8 digits plus the position id in 4. The
             // new running number follows the highest one under that position, or is 1.
-            if (recDimension.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, (Int32)8) + SYSTEM.FormatLong(mPosNr, (Int32)4)))
+            if (recDimension.FindLastR("" + SYSTEM.FormatLong(mAnlIdent, 8) + SYSTEM.FormatLong(mPosNr, 4)))
             { mLfd = recDimension.m_LfdNr + 1; }
             else { mLfd = 1; }
 
@@ -587,7 +587,7 @@ namespace dalririo.translated
             craftsMgt.Database.IWartungsTodo recTodo = Create_WartungsTodo();
             craftsMgt.Database.IStammpositionen recPosition = Create_Stammpositionen();
             recTodo.CurrentKey = 0;
-            recTodo.FindFirstR("" + SYSTEM.FormatLong(mAnlagenId, (Int32)8));
+            recTodo.FindFirstR("" + SYSTEM.FormatLong(mAnlagenId, 8));
             mZeit2 = 0;
             while (recTodo.Recno > 0 && recTodo.m_AnlagenId == mAnlagenId)
             {
