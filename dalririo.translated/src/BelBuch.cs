@@ -181,10 +181,10 @@ namespace dalririo.translated {
             recRoot.FindFirst(bsBelegKey + "000000", 24);
             // Skips root-level positions until the first one with SatzArt 1. If none exists, the
             // document is not booked.
-            while (GehoertZuAmvz(recAmvz, recRoot) && recRoot.m_ParentRef == "000000" && recRoot.m_SatzArt != 1) {
+            while (GehoertZuAmvz(recAmvz, recRoot) && recRoot.m_ParentRef == "000000" && recRoot.m_SatzArt != BSA_LVROOT) {
                 recRoot.GoNext();
             }
-            if (!GehoertZuAmvz(recAmvz, recRoot) || recRoot.m_SatzArt != 1) {
+            if (!GehoertZuAmvz(recAmvz, recRoot) || recRoot.m_SatzArt != BSA_LVROOT) {
                 return null;
             }
             bsDebKonto = recAmvz.m_DEBKONTO;
@@ -374,7 +374,7 @@ namespace dalririo.translated {
             recDetail.CurrentKey = 5;
             recDetail.FindFirst(KeyStr(recAmvz.m_PRJNR, 8) + KeyStr(recAmvz.m_BELEGART, 2) + KeyStr(recAmvz.m_BELEGNR, 8) + recParent.m_RefKey, 24);
             while (GehoertZuAmvz(recAmvz, recDetail) && recDetail.m_ParentRef == recParent.m_RefKey) {
-                if (recDetail.m_SatzArt == 4) {
+                if (recDetail.m_SatzArt == BSA_TITEL) {
                     var withVar = recDetail;
                     // Shares are moved only when the child names a cost unit or cost centre that
                     // differs from its parent. Children with empty fields follow the parent and
@@ -787,7 +787,7 @@ namespace dalririo.translated {
             recMwstPos = recRoot.CreateNewInstance();
             recMwstPos.SeekTo(recRoot.Recno);
             while (!SYSTEM.IsEmpty(recMwstPos)) {
-                if (recMwstPos.m_SatzArt == 12) {
+                if (recMwstPos.m_SatzArt == BSA_MWST) {
                     return recMwstPos;
                 }
                 recMwstPos = GetNextSibling(recAmvz, recMwstPos);

@@ -351,7 +351,7 @@ while (I <= mListe.Count - 1)
 							if (!this.SYSTEM.IsEmpty(rstBelPosMAAD))
 							{
 								rstBelPosMAAD.o_KzDrk1 = 1;
-								rstBelPosMAAD.o_SatzArt = 0;
+								rstBelPosMAAD.o_SatzArt = BSA_TEXT;
 								rstBelPosMAAD.o_Saved = false;
 								((IsaRecord)rstBelPosMAAD).Update();
 								frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpVortext);
