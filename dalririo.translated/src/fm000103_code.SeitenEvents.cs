@@ -647,7 +647,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -661,7 +661,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -675,7 +675,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -689,7 +689,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -703,7 +703,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -717,7 +717,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -733,7 +733,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -747,7 +747,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = true;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -763,7 +763,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = false;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -777,7 +777,7 @@ namespace dalririo.translated
             iVbsStatic.cy = 8;
             iVbsStatic.Visible = false;
             iVbsStatic.Enabled = true;
-            iVbsStatic.InputType = (craftsInputType)7;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
     }
