@@ -56,11 +56,10 @@ namespace dalririo.translated.fm000072_code_classes
 		/// </summary>
 		public string DateOfTRN( string cTRN)
 		{
-			string functionReturnValue = null;
 			string cDatum;
 			cDatum = "";
-			((saRecordLib.IsaRecord) m_recTRN).CurrentKey = 1;
-			if (((saRecordLib.IsaRecord) m_recTRN).FindFirst(KeyStr(cTRN, 8), 8))
+			m_recTRN.CurrentKey = 1;
+			if (m_recTRN.FindFirst(KeyStr(cTRN, 8), 8))
 			{
 				cDatum = m_recTRN.m_Tag + "." + m_recTRN.m_Monat + "." + Right( m_recTRN.m_Jahr, 2);
 			}
@@ -68,8 +67,7 @@ namespace dalririo.translated.fm000072_code_classes
 			{
 				cDatum = "";
 			}
-			functionReturnValue = cDatum;
-			return functionReturnValue;
+			return cDatum;
 		}
 	}
 }
