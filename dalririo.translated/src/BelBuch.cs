@@ -221,11 +221,11 @@ namespace dalririo.translated {
             // Types ending in 3 get debtor lines only. Their revenue split by wage, material and
             // discount is skipped.
             if (SYSTEM.CastLong(recAmvz.m_BELEGART) % 10 != 3) {
-                var withVar = Create_BelKopfExt();
-                withVar.FindFirst(bsBelegKey, 18);
+                var recKopfExt = Create_BelKopfExt();
+                recKopfExt.FindFirst(bsBelegKey, 18);
                 // Child positions are split by cost centre only when the header extension has
                 // RWegRoot greater than 1.
-                Root_AbKontieren(recAmvz, recRoot, withVar.m_RWegRoot > 1, bBedAHMinus);
+                Root_AbKontieren(recAmvz, recRoot, recKopfExt.m_RWegRoot > 1, bBedAHMinus);
             }
             return retKladdenZeile;
         }
@@ -375,42 +375,41 @@ namespace dalririo.translated {
             recDetail.FindFirst(KeyStr(recAmvz.m_PRJNR, 8) + KeyStr(recAmvz.m_BELEGART, 2) + KeyStr(recAmvz.m_BELEGNR, 8) + recParent.m_RefKey, 24);
             while (GehoertZuAmvz(recAmvz, recDetail) && recDetail.m_ParentRef == recParent.m_RefKey) {
                 if (recDetail.m_SatzArt == BSA_TITEL) {
-                    var withVar = recDetail;
                     // Shares are moved only when the child names a cost unit or cost centre that
                     // differs from its parent. Children with empty fields follow the parent and
                     // produce no lines.
-                    if (withVar.m_Ktr != "" && withVar.m_Ktr != recParent.m_Ktr || withVar.m_Kst != "" && withVar.m_Kst != recParent.m_Kst) {
+                    if (recDetail.m_Ktr != "" && recDetail.m_Ktr != recParent.m_Ktr || recDetail.m_Kst != "" && recDetail.m_Kst != recParent.m_Kst) {
                         recMwstSplit = Create_BelPosMwstSplit(false);
-                        recMwstSplit.FindFirst(bsBelegKey + withVar.m_RefKey, 24);
-                        while (GehoertZuAmvz(recAmvz, recMwstSplit) && recMwstSplit.m_RefKey == withVar.m_RefKey && StringCompare(recMwstSplit.m_Bereich, "G") <= 0) {
+                        recMwstSplit.FindFirst(bsBelegKey + recDetail.m_RefKey, 24);
+                        while (GehoertZuAmvz(recAmvz, recMwstSplit) && recMwstSplit.m_RefKey == recDetail.m_RefKey && StringCompare(recMwstSplit.m_Bereich, "G") <= 0) {
                             if (recMwstSplit.m_Betrag != 0) {
                                 bsPosBuchGrp = recMwstSplit.m_BuchGrp;
                                 // The booking group falls back from the split row, to the
                                 // position, to the group inherited from the parent.
                                 if (bsPosBuchGrp == "") {
-                                    bsPosBuchGrp = withVar.m_BuchGrp;
+                                    bsPosBuchGrp = recDetail.m_BuchGrp;
                                 }
                                 if (bsPosBuchGrp == "") {
                                     bsPosBuchGrp = bsBuchGrp;
                                 }
                                 recRootMwstKz = FindMwstKennzeichen(bsBelegKey, recMwstSplit.m_KzMwst, bsPosBuchGrp);
                                 if (!SYSTEM.IsEmpty(recRootMwstKz)) {
-                                    KstKtr_SplitAbKontieren(recAmvz, recParent, withVar, recMwstSplit, recRootMwstKz, bInvertAmount);
+                                    KstKtr_SplitAbKontieren(recAmvz, recParent, recDetail, recMwstSplit, recRootMwstKz, bInvertAmount);
                                 }
                             }
                             recMwstSplit.GoNext();
                         }
                     }
-                    bsPosBuchGrp = IIF(withVar.m_BuchGrp != "", withVar.m_BuchGrp, bsBuchGrp);
-                    if (withVar.m_Ktr == "") {
+                    bsPosBuchGrp = IIF(recDetail.m_BuchGrp != "", recDetail.m_BuchGrp, bsBuchGrp);
+                    if (recDetail.m_Ktr == "") {
                         // This inheritance changes only the in-memory record. No Update is called,
                         // so nothing is written back to the position.
-                        withVar.o_Ktr = recParent.m_Ktr;
+                        recDetail.o_Ktr = recParent.m_Ktr;
                     }
-                    if (withVar.m_Kst == "") {
-                        withVar.o_Kst = recParent.m_Kst;
+                    if (recDetail.m_Kst == "") {
+                        recDetail.o_Kst = recParent.m_Kst;
                     }
-                    Childs_Abkontieren(recAmvz, withVar, bsPosBuchGrp, bInvertAmount); // Rekursiv
+                    Childs_Abkontieren(recAmvz, recDetail, bsPosBuchGrp, bInvertAmount); // Rekursiv
                 }
                 recDetail.GoNext();
             }
@@ -422,8 +421,7 @@ namespace dalririo.translated {
             double Betrag = 0;
             string bsGKonto = "";
             string bsText = "";
-            var withVar = recMwstSplit;
-            Betrag = withVar.m_Betrag;
+            Betrag = recMwstSplit.m_Betrag;
             bsGKonto = recRootMwstKz.m_KtoSonst;
             // When the document's default booking group differs from the row's group, the full
             // amount is first moved to the split account (Aufteilungskonto). That account then
@@ -436,24 +434,24 @@ namespace dalririo.translated {
             }
 
             // Lohnanteil
-            if (TestBetrag(withVar.m_Lohn) && GetKontoLohn(recRootMwstKz) != bsGKonto) {
-                Betrag = Betrag - withVar.m_Lohn;
+            if (TestBetrag(recMwstSplit.m_Lohn) && GetKontoLohn(recRootMwstKz) != bsGKonto) {
+                Betrag = Betrag - recMwstSplit.m_Lohn;
                 bsText = "BG-" + recRootMwstKz.m_BuchGrp + " Lohn " + LTrim(recRoot.m_PosNr + " " + recRoot.m_Ktxt1);
-                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoLohn(recRootMwstKz), bsGKonto, withVar.m_Lohn, bsText, bInvertAmount);
+                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoLohn(recRootMwstKz), bsGKonto, recMwstSplit.m_Lohn, bsText, bInvertAmount);
             }
 
             // Materialanteil
-            if (TestBetrag(withVar.m_Mat) && GetKontoMat(recRootMwstKz) != bsGKonto) {
-                Betrag = Betrag - withVar.m_Mat;
+            if (TestBetrag(recMwstSplit.m_Mat) && GetKontoMat(recRootMwstKz) != bsGKonto) {
+                Betrag = Betrag - recMwstSplit.m_Mat;
                 bsText = "BG-" + recRootMwstKz.m_BuchGrp + " Mat. " + LTrim(recRoot.m_PosNr + " " + recRoot.m_Ktxt1);
-                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoMat(recRootMwstKz), bsGKonto, withVar.m_Mat, bsText, bInvertAmount);
+                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoMat(recRootMwstKz), bsGKonto, recMwstSplit.m_Mat, bsText, bInvertAmount);
             }
 
             // Rabattanteil
-            if (TestBetrag(withVar.m_Rabatt) && GetKontoRab(recRootMwstKz) != bsGKonto) {
-                Betrag = Betrag - withVar.m_Rabatt;
+            if (TestBetrag(recMwstSplit.m_Rabatt) && GetKontoRab(recRootMwstKz) != bsGKonto) {
+                Betrag = Betrag - recMwstSplit.m_Rabatt;
                 bsText = "BG-" + recRootMwstKz.m_BuchGrp + " Rabatt " + LTrim(recRoot.m_PosNr + " " + recRoot.m_Ktxt1);
-                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoRab(recRootMwstKz), bsGKonto, withVar.m_Rabatt, bsText, bInvertAmount);
+                ErloesAnteilAbKontieren(recAmvz, recRoot, GetKontoRab(recRootMwstKz), bsGKonto, recMwstSplit.m_Rabatt, bsText, bInvertAmount);
             }
 
             // Erloesanteil allgemein
@@ -472,91 +470,89 @@ namespace dalririo.translated {
             double Betrag = 0;
             Buchungstext = "BG-" + recMwstKz.m_BuchGrp + " " + recChild.m_PosNr;
             ZusaetzlicherText = "";
-            var withVar = recChild;
             // Fills the child's empty fields from the parent before comparing, so the text only
             // names the fields that really differ.
-            if (withVar.m_Ktr == "") {
-                withVar.o_Ktr = recParent.m_Ktr;
+            if (recChild.m_Ktr == "") {
+                recChild.o_Ktr = recParent.m_Ktr;
             }
-            if (withVar.m_Ktr != recParent.m_Ktr) {
-                ZusaetzlicherText = ZusaetzlicherText + " KTR " + recParent.m_Ktr + " nach " + withVar.m_Ktr;
+            if (recChild.m_Ktr != recParent.m_Ktr) {
+                ZusaetzlicherText = ZusaetzlicherText + " KTR " + recParent.m_Ktr + " nach " + recChild.m_Ktr;
             }
-            if (withVar.m_Kst == "") {
-                withVar.o_Kst = recParent.m_Kst;
+            if (recChild.m_Kst == "") {
+                recChild.o_Kst = recParent.m_Kst;
             }
-            if (withVar.m_Kst != recParent.m_Kst) {
-                ZusaetzlicherText = ZusaetzlicherText + " KST " + recParent.m_Kst + " nach " + withVar.m_Kst;
+            if (recChild.m_Kst != recParent.m_Kst) {
+                ZusaetzlicherText = ZusaetzlicherText + " KST " + recParent.m_Kst + " nach " + recChild.m_Kst;
             }
             Betrag = recMwstSplit.m_Betrag;
-            var withVar_1 = recMwstSplit;
-            if (TestBetrag(withVar_1.m_Lohn)) {
-                Betrag = Betrag - withVar_1.m_Lohn;
+            if (TestBetrag(recMwstSplit.m_Lohn)) {
+                Betrag = Betrag - recMwstSplit.m_Lohn;
                 bsText = Buchungstext + " Lohn" + ZusaetzlicherText;
                 // Lohnanteil
-                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, withVar, GetKontoLohn(recMwstKz), withVar_1.m_Lohn, bsText, bInvertAmount);
+                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, recChild, GetKontoLohn(recMwstKz), recMwstSplit.m_Lohn, bsText, bInvertAmount);
             }
-            if (TestBetrag(withVar_1.m_Mat)) {
-                Betrag = Betrag - withVar_1.m_Mat;
+            if (TestBetrag(recMwstSplit.m_Mat)) {
+                Betrag = Betrag - recMwstSplit.m_Mat;
                 bsText = Buchungstext + " Mat." + ZusaetzlicherText;
                 // Materialanteil
-                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, withVar, GetKontoMat(recMwstKz), withVar_1.m_Mat, bsText, bInvertAmount);
+                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, recChild, GetKontoMat(recMwstKz), recMwstSplit.m_Mat, bsText, bInvertAmount);
             }
-            if (TestBetrag(withVar_1.m_Rabatt)) {
-                Betrag = Betrag - withVar_1.m_Rabatt;
+            if (TestBetrag(recMwstSplit.m_Rabatt)) {
+                Betrag = Betrag - recMwstSplit.m_Rabatt;
                 bsText = Buchungstext + " Rab." + ZusaetzlicherText;
                 // Rabattanteil
-                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, withVar, GetKontoRab(recMwstKz), withVar_1.m_Rabatt, bsText, bInvertAmount);
+                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, recChild, GetKontoRab(recMwstKz), recMwstSplit.m_Rabatt, bsText, bInvertAmount);
             }
             if (TestBetrag(Betrag)) {
                 bsText = Buchungstext + ZusaetzlicherText;
                 // Erloesanteil allgemein
-                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, withVar, GetKontoAllg(recMwstKz), Betrag, bsText, bInvertAmount);
+                ErloesAnteilKstKtrAbKontieren(recAmvz, recParent, recChild, GetKontoAllg(recMwstKz), Betrag, bsText, bInvertAmount);
             }
         }
 
         // ErloesAnteilAbKontieren of class "(global)"
         private void ErloesAnteilAbKontieren(craftsMgt.Database.IBelege recAmvz, craftsMgt.Database.IBelPos recPos, string Konto, string GKonto, double Betrag, string bsText, bool bInvertAmount) {
-            var withVar = NeueKladdenZeile(recAmvz, recPos);
-            withVar.o_Joined = true;
-            withVar.o_Netto = IIF(bInvertAmount, Betrag, 0 - Betrag);
-            withVar.o_MWSt = 0;
-            withVar.o_Betrag = withVar.m_Netto;
-            withVar.o_BuText = withVar.m_BuText + " " + bsText;
-            withVar.o_Typ = "S";
-            withVar.o_Kto = Konto;
-            withVar.o_SchlDatev = "40";
-            withVar.o_GK_Typ = "S";
-            withVar.o_GK_Kto = GKonto;
-            withVar.Insert();
+            var recZeile = NeueKladdenZeile(recAmvz, recPos);
+            recZeile.o_Joined = true;
+            recZeile.o_Netto = IIF(bInvertAmount, Betrag, 0 - Betrag);
+            recZeile.o_MWSt = 0;
+            recZeile.o_Betrag = recZeile.m_Netto;
+            recZeile.o_BuText = recZeile.m_BuText + " " + bsText;
+            recZeile.o_Typ = "S";
+            recZeile.o_Kto = Konto;
+            recZeile.o_SchlDatev = "40";
+            recZeile.o_GK_Typ = "S";
+            recZeile.o_GK_Kto = GKonto;
+            recZeile.Insert();
         }
 
         // ErloesAnteilKstKtrAbKontieren of class "(global)"
         private void ErloesAnteilKstKtrAbKontieren(craftsMgt.Database.IBelege recAmvz, craftsMgt.Database.IBelPos recParent, craftsMgt.Database.IBelPos recChild, string Konto, double Betrag, string bsText, bool bInvertAmount) // gegenbuchung auf Aufteilungskonto im KST/KTR
         {
-            var withVar = NeueKladdenZeile(recAmvz, recParent);
-            withVar.o_Joined = true;
-            withVar.o_Netto = IIF(bInvertAmount, 0 - Betrag, Betrag);
-            withVar.o_MWSt = 0;
-            withVar.o_Betrag = withVar.m_Netto;
-            withVar.o_BuText = bsText;
-            withVar.o_Typ = "S";
-            withVar.o_Kto = Konto;
-            withVar.o_SchlDatev = "40";
-            withVar.o_GK_Typ = "S";
-            withVar.o_GK_Kto = GetAufteilungsKonto();
-            withVar.Insert();
-            var withVar_1 = NeueKladdenZeile(recAmvz, recChild);
-            withVar_1.o_Joined = true;
-            withVar_1.o_Netto = IIF(bInvertAmount, Betrag, 0 - Betrag);
-            withVar_1.o_MWSt = 0;
-            withVar_1.o_Betrag = withVar_1.m_Netto;
-            withVar_1.o_BuText = bsText;
-            withVar_1.o_Typ = "S";
-            withVar_1.o_Kto = Konto;
-            withVar_1.o_SchlDatev = "40";
-            withVar_1.o_GK_Typ = "S";
-            withVar_1.o_GK_Kto = GetAufteilungsKonto();
-            withVar_1.Insert();
+            var recParentZeile = NeueKladdenZeile(recAmvz, recParent);
+            recParentZeile.o_Joined = true;
+            recParentZeile.o_Netto = IIF(bInvertAmount, 0 - Betrag, Betrag);
+            recParentZeile.o_MWSt = 0;
+            recParentZeile.o_Betrag = recParentZeile.m_Netto;
+            recParentZeile.o_BuText = bsText;
+            recParentZeile.o_Typ = "S";
+            recParentZeile.o_Kto = Konto;
+            recParentZeile.o_SchlDatev = "40";
+            recParentZeile.o_GK_Typ = "S";
+            recParentZeile.o_GK_Kto = GetAufteilungsKonto();
+            recParentZeile.Insert();
+            var recChildZeile = NeueKladdenZeile(recAmvz, recChild);
+            recChildZeile.o_Joined = true;
+            recChildZeile.o_Netto = IIF(bInvertAmount, Betrag, 0 - Betrag);
+            recChildZeile.o_MWSt = 0;
+            recChildZeile.o_Betrag = recChildZeile.m_Netto;
+            recChildZeile.o_BuText = bsText;
+            recChildZeile.o_Typ = "S";
+            recChildZeile.o_Kto = Konto;
+            recChildZeile.o_SchlDatev = "40";
+            recChildZeile.o_GK_Typ = "S";
+            recChildZeile.o_GK_Kto = GetAufteilungsKonto();
+            recChildZeile.Insert();
         }
 
         // GetKontoAllg of class "(global)"
@@ -663,20 +659,19 @@ namespace dalririo.translated {
             // SeekTo(0) detaches the record from the found row, so the following assignments build
             // a new record instead of changing the last line.
             retKladdenZeile.SeekTo(0);
-            var withVar = retKladdenZeile;
-            withVar.o_Code = GetKladdenCode(recAmvz);
-            withVar.o_LfdNr = Lfd;
-            withVar.o_PrjNr = recAmvz.m_PRJNR;
-            withVar.o_BelArt = recAmvz.m_BELEGART;
-            withVar.o_BelNr = recAmvz.m_BELEGNR;
-            withVar.o_Kst = recPos.m_Kst;
-            withVar.o_Ktr = recPos.m_Ktr;
-            withVar.o_BuText = recAmvz.m_BELARTTEXT + " " + LTrim(recAmvz.m_BELEGNR);
-            withVar.o_VkzExport = 1;
-            withVar.o_Purpose = 1;
+            retKladdenZeile.o_Code = GetKladdenCode(recAmvz);
+            retKladdenZeile.o_LfdNr = Lfd;
+            retKladdenZeile.o_PrjNr = recAmvz.m_PRJNR;
+            retKladdenZeile.o_BelArt = recAmvz.m_BELEGART;
+            retKladdenZeile.o_BelNr = recAmvz.m_BELEGNR;
+            retKladdenZeile.o_Kst = recPos.m_Kst;
+            retKladdenZeile.o_Ktr = recPos.m_Ktr;
+            retKladdenZeile.o_BuText = recAmvz.m_BELARTTEXT + " " + LTrim(recAmvz.m_BELEGNR);
+            retKladdenZeile.o_VkzExport = 1;
+            retKladdenZeile.o_Purpose = 1;
             // The booking date and the document date are both the document date.
-            withVar.o_BuchDatum = BSH.DateStr(recAmvz.m_TAG + "." + recAmvz.m_MONAT + "." + recAmvz.m_JAHR);
-            withVar.o_BelegDatum = withVar.m_BuchDatum;
+            retKladdenZeile.o_BuchDatum = BSH.DateStr(recAmvz.m_TAG + "." + recAmvz.m_MONAT + "." + recAmvz.m_JAHR);
+            retKladdenZeile.o_BelegDatum = retKladdenZeile.m_BuchDatum;
             return retKladdenZeile;
         }
 
@@ -822,21 +817,21 @@ namespace dalririo.translated {
         {
             string FStampXml = "";
             FStampXml = "";
-            var withVar = Create_BelKopfExt();
-            if (withVar.FindFirst(KeyStr(recAmvz.m_PRJNR, 8) + KeyStr(recAmvz.m_BELEGART, 2) + KeyStr(recAmvz.m_BELEGNR, 8), 18)) {
-                FStampXml = withVar.m_StampXml;
+            var recKopfExt = Create_BelKopfExt();
+            if (recKopfExt.FindFirst(KeyStr(recAmvz.m_PRJNR, 8) + KeyStr(recAmvz.m_BELEGART, 2) + KeyStr(recAmvz.m_BELEGNR, 8), 18)) {
+                FStampXml = recKopfExt.m_StampXml;
             }
             if (FStampXml == "") {
-                var withVar_1 = BSH.Main.GetFirstBelegAnhangByType(recAmvz.m_PRJNR, recAmvz.m_BELEGART, recAmvz.m_BELEGNR, 1);
-                if (!SYSTEM.IsEmpty(withVar_1)) {
-                    FStampXml = withVar_1.m_Stamp;
+                var recAnhang = BSH.Main.GetFirstBelegAnhangByType(recAmvz.m_PRJNR, recAmvz.m_BELEGART, recAmvz.m_BELEGNR, 1);
+                if (!SYSTEM.IsEmpty(recAnhang)) {
+                    FStampXml = recAnhang.m_Stamp;
                 }
             }
             if (FStampXml != "") {
-                var withVar_2 = Create_FileRef();
-                withVar_2.CurrentKey = 1;
-                if (withVar_2.FindFirst(FStampXml, Len(FStampXml))) {
-                    return withVar_2;
+                var recFileRef = Create_FileRef();
+                recFileRef.CurrentKey = 1;
+                if (recFileRef.FindFirst(FStampXml, Len(FStampXml))) {
+                    return recFileRef;
                 }
             }
             return null;
@@ -959,9 +954,8 @@ namespace dalririo.translated {
                 // cursor would lose its position.
                 recKlaU.SeekTo(recKla.Recno);
                 recKla.GoNext();
-                var withVar = recKlaU;
-                withVar.o_VkzExport = 2;
-                withVar.Update();
+                recKlaU.o_VkzExport = 2;
+                recKlaU.Update();
             }
             return true;
         }
