@@ -260,63 +260,63 @@ namespace dalririo.translated {
                     return retKladdenZeile;
                 }
                 if (recMwstSummen.m_Bereich == "G" || recMwstSummen.m_Bereich == "O" || recMwstSummen.m_Bereich == "P") {
-                    var recKladdenZeile_1 = NeueKladdenZeile(recAmvz, recRoot);
-                    recKladdenZeile_1.o_Joined = bJoined;
-                    recKladdenZeile_1.o_BuText = recKladdenZeile_1.m_BuText + " " + recAmvz.m_BETREFF1;
+                    var recKladdenZeile = NeueKladdenZeile(recAmvz, recRoot);
+                    recKladdenZeile.o_Joined = bJoined;
+                    recKladdenZeile.o_BuText = recKladdenZeile.m_BuText + " " + recAmvz.m_BETREFF1;
                     if (!bJoined) {
                         // The first line is remembered even if its zero amount later keeps it from
                         // being inserted.
-                        retKladdenZeile = recKladdenZeile_1;
+                        retKladdenZeile = recKladdenZeile;
                     }
                     bJoined = true;
-                    recKladdenZeile_1.o_Betrag = IIF(bInvertAmount, recMwstSummen.m_Brutto, 0 - recMwstSummen.m_Brutto);
-                    recKladdenZeile_1.o_MWSt = IIF(bInvertAmount, recMwstSummen.m_MWSt, 0 - recMwstSummen.m_MWSt);
-                    recKladdenZeile_1.o_Netto = IIF(bInvertAmount, recMwstSummen.m_Netto, 0 - recMwstSummen.m_Netto);
-                    recKladdenZeile_1.o_Typ = "S";
+                    recKladdenZeile.o_Betrag = IIF(bInvertAmount, recMwstSummen.m_Brutto, 0 - recMwstSummen.m_Brutto);
+                    recKladdenZeile.o_MWSt = IIF(bInvertAmount, recMwstSummen.m_MWSt, 0 - recMwstSummen.m_MWSt);
+                    recKladdenZeile.o_Netto = IIF(bInvertAmount, recMwstSummen.m_Netto, 0 - recMwstSummen.m_Netto);
+                    recKladdenZeile.o_Typ = "S";
                     // recMwstKennzeichen is the shared cursor that FindDefaultMwstKennzeichen just
                     // positioned. It must not be moved between that call and these reads.
-                    recKladdenZeile_1.o_UStSatz = recMwstKennzeichen.m_Satz;
+                    recKladdenZeile.o_UStSatz = recMwstKennzeichen.m_Satz;
                     switch (recMwstSummen.m_Bereich) {
                         case "G":
-                            recKladdenZeile_1.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAllg(recMwstKennzeichen));
-                            recKladdenZeile_1.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), GetSchlDatev(recMwstKennzeichen));
-                            recKladdenZeile_1.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), GetKontoUSt(recMwstKennzeichen));
+                            recKladdenZeile.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAllg(recMwstKennzeichen));
+                            recKladdenZeile.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), GetSchlDatev(recMwstKennzeichen));
+                            recKladdenZeile.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), GetKontoUSt(recMwstKennzeichen));
                             break;
                         case "O":
-                            recKladdenZeile_1.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAbzug(recMwstKennzeichen));
+                            recKladdenZeile.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAbzug(recMwstKennzeichen));
                             // Area O outside a partial invoice carries no DATEV key and no VAT
                             // account.
-                            recKladdenZeile_1.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), "");
-                            recKladdenZeile_1.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), "");
+                            recKladdenZeile.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), "");
+                            recKladdenZeile.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), "");
                             break;
                         case "P":
-                            recKladdenZeile_1.o_BuText = "Anzahlung(en) gefordert";
-                            recKladdenZeile_1.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAnzah(recMwstKennzeichen));
-                            recKladdenZeile_1.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), GetSchlAZDat(recMwstKennzeichen));
-                            recKladdenZeile_1.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), GetKontoAZUSt(recMwstKennzeichen));
+                            recKladdenZeile.o_BuText = "Anzahlung(en) gefordert";
+                            recKladdenZeile.o_Kto = IIF(bTeilrechnung, GetKontoTeilr(recMwstKennzeichen), GetKontoAnzah(recMwstKennzeichen));
+                            recKladdenZeile.o_SchlDatev = IIF(bTeilrechnung, GetSchlTRDat(recMwstKennzeichen), GetSchlAZDat(recMwstKennzeichen));
+                            recKladdenZeile.o_KtoUSt = IIF(bTeilrechnung, GetKontoTRUSt(recMwstKennzeichen), GetKontoAZUSt(recMwstKennzeichen));
                             break;
                     }
-                    recKladdenZeile_1.o_GK_Typ = "P";
-                    recKladdenZeile_1.o_GK_Kto = recBelAddr.m_FibuKonto;
-                    recKladdenZeile_1.o_Faellig = recAmvz.m_FAELLTAGE;
-                    recKladdenZeile_1.o_SkoFrist = recAmvz.m_SKONTOTAGE;
-                    recKladdenZeile_1.o_SkoSatz = recAmvz.m_SKONTOSATZ;
-                    recKladdenZeile_1.o_Name1 = recBelAddr.m_Name1;
-                    recKladdenZeile_1.o_Name2 = recBelAddr.m_Name2;
-                    recKladdenZeile_1.o_Strasse = recBelAddr.m_Strasse;
-                    recKladdenZeile_1.o_Plz = recBelAddr.m_Plz;
-                    recKladdenZeile_1.o_Ort = recBelAddr.m_Ort;
+                    recKladdenZeile.o_GK_Typ = "P";
+                    recKladdenZeile.o_GK_Kto = recBelAddr.m_FibuKonto;
+                    recKladdenZeile.o_Faellig = recAmvz.m_FAELLTAGE;
+                    recKladdenZeile.o_SkoFrist = recAmvz.m_SKONTOTAGE;
+                    recKladdenZeile.o_SkoSatz = recAmvz.m_SKONTOSATZ;
+                    recKladdenZeile.o_Name1 = recBelAddr.m_Name1;
+                    recKladdenZeile.o_Name2 = recBelAddr.m_Name2;
+                    recKladdenZeile.o_Strasse = recBelAddr.m_Strasse;
+                    recKladdenZeile.o_Plz = recBelAddr.m_Plz;
+                    recKladdenZeile.o_Ort = recBelAddr.m_Ort;
                     // Zero amounts are detected through the formatted text, so tiny rounding
                     // residues count as zero. The comparison relies on the comma decimal separator
                     // in the output of FormatDouble.
-                    if (LTrim(SYSTEM.FormatDouble(recKladdenZeile_1.m_Betrag, 12, 2)) != "0,00") {
+                    if (LTrim(SYSTEM.FormatDouble(recKladdenZeile.m_Betrag, 12, 2)) != "0,00") {
                         if (!SYSTEM.IsEmpty(recFileRef)) {
-                            recKladdenZeile_1.o_AttStamp = recFileRef.m_FileStamp;
+                            recKladdenZeile.o_AttStamp = recFileRef.m_FileStamp;
                             // The attachment name is built from the document number and the
                             // extension of the file reference.
-                            recKladdenZeile_1.o_AttName = "AR-" + LTrim(recAmvz.m_BELEGNR) + "." + recFileRef.m_Extension;
+                            recKladdenZeile.o_AttName = "AR-" + LTrim(recAmvz.m_BELEGNR) + "." + recFileRef.m_Extension;
                         }
-                        recKladdenZeile_1.Insert();
+                        recKladdenZeile.Insert();
                     }
 
                 }
