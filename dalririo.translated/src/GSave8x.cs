@@ -262,7 +262,7 @@ namespace dalririo.translated
             recMRP = Create_BelMassPosRef();
             nDefault = 1;
             recMRP.CurrentKey = 4;
-            ((IsaRecord)recMRP).FindLast(oBeleg.mBelegKey, 18);
+            recMRP.FindLast(oBeleg.mBelegKey, 18);
             if (recMRP.m_REBSumme != "")
             {
                 // Only the first four characters of the stored address hold the sheet number.
@@ -274,7 +274,7 @@ namespace dalririo.translated
                 }
             }
             recMR.CurrentKey = 4;
-            ((IsaRecord)recMR).FindLast(oBeleg.mBelegKey, 18);
+            recMR.FindLast(oBeleg.mBelegKey, 18);
             if (recMR.m_REBSumme != "")
             {
                 nVal = SYSTEM.CastLong(CVbsBase.SubStr(recMR.m_REBSumme + "    ", 1, 4));
@@ -409,9 +409,9 @@ namespace dalririo.translated
             recT.CurrentKey = 0;
             // Empties this document's temp lines first. Otherwise REB_AppendTempLine would report
             // every line of an earlier run as a conflict.
-            while (((IsaRecord)recT).FindFirst(oBeleg.mBelegKey, 18))
+            while (recT.FindFirst(oBeleg.mBelegKey, 18))
             {
-                ((IsaRecord)recT).Delete();
+                recT.Delete();
             }
 
             // Working cursor for newly opened sheets. The make methods advance it as they assign
@@ -448,7 +448,7 @@ namespace dalririo.translated
             IBelMassRef recMR;
             recT = REB_tempRecord();
             recRoot = oBeleg.GetRootPos();
-            ((IsaRecord)recRoot).SeekTo(0);
+            recRoot.SeekTo(0);
             recRoot.o_PrjNr = oBeleg.mVorlauf.m_PRJNR;
             recRoot.o_BelArt = oBeleg.mVorlauf.m_BELEGART;
             recRoot.o_BelNr = oBeleg.mVorlauf.m_BELEGNR;
@@ -457,23 +457,23 @@ namespace dalririo.translated
             recMR = Create_BelMassRef();
             recMR.CurrentKey = 4;
             // first seek the blatt number sorting index
-            if (((IsaRecord)recMR).FindLast(oBeleg.mBelegKey + Space(6), 24) == false)
+            if (recMR.FindLast(oBeleg.mBelegKey + Space(6), 24) == false)
             {
                 // no sheet numbers at all. Seek by belegkey
                 recMR.CurrentKey = 0;
-                ((IsaRecord)recMR).FindFirst(oBeleg.mBelegKey, 18);
+                recMR.FindFirst(oBeleg.mBelegKey, 18);
             }
 
             // Reads quantity chains only while they belong to the same document. The index is
             // shared with other documents.
-            while (((IsaRecord)recMR).Recno != 0 && recMR.m_PrjNr == oBeleg.mVorlauf.m_PRJNR && recMR.m_BelArt == oBeleg.mVorlauf.m_BELEGART && recMR.m_BelNr == oBeleg.mVorlauf.m_BELEGNR)
+            while (recMR.Recno != 0 && recMR.m_PrjNr == oBeleg.mVorlauf.m_PRJNR && recMR.m_BelArt == oBeleg.mVorlauf.m_BELEGART && recMR.m_BelNr == oBeleg.mVorlauf.m_BELEGNR)
             {
                 if (recMR.m_REBStart != "")
                 {
                     recT.CurrentKey = 0;
                     // A chain whose start address is already in the temp table was handled through
                     // a position, and is skipped here so it does not raise a duplicate address.
-                    if (((IsaRecord)recT).FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR.m_REBStart, 6), 24) == false)
+                    if (recT.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR.m_REBStart, 6), 24) == false)
                     {
                         if (REB_MakeAM12Lines(true, oBeleg, recRoot, "", recMR, false) == false)
                         {
@@ -482,7 +482,7 @@ namespace dalririo.translated
                     }
                 }
 
-                ((IsaRecord)recMR).GoNext();
+                recMR.GoNext();
             }
             return true;
         }
@@ -502,17 +502,17 @@ namespace dalririo.translated
             recMR12 = Create_BelMassRef();
             recMR13 = Create_BelMassPosRef();
             recMR13.CurrentKey = 2;
-            ((IsaRecord)recMR13).FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recPos.m_RefKey, 6), 24);
-            while (((IsaRecord)recMR13).Recno != 0 && recMR13.m_PrjNr == recPos.m_PrjNr && recMR13.m_BelArt == recPos.m_BelArt && recMR13.m_BelNr == recPos.m_BelNr && recMR13.m_PosRefKey == recPos.m_RefKey)
+            recMR13.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recPos.m_RefKey, 6), 24);
+            while (recMR13.Recno != 0 && recMR13.m_PrjNr == recPos.m_PrjNr && recMR13.m_BelArt == recPos.m_BelArt && recMR13.m_BelNr == recPos.m_BelNr && recMR13.m_PosRefKey == recPos.m_RefKey)
             {
                 recMR12.CurrentKey = 0;
-                if (((IsaRecord)recMR12).FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR13.m_AmRefKey, 6), 24))
+                if (recMR12.FindFirst(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR13.m_AmRefKey, 6), 24))
                 {
                     cValue = recMR12.m_REBSumme;
                     if (cValue == "")
                     {
                         recRebTmp.CurrentKey = 1;
-                        if (((IsaRecord)recRebTmp).FindLast(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR12.m_AmRefKey, 6), 24))
+                        if (recRebTmp.FindLast(oBeleg.mBelegKey + CVbsBase.KeyStr(recMR12.m_AmRefKey, 6), 24))
                         {
                             cValue = recRebTmp.m_REBLine;
                         }
@@ -559,7 +559,7 @@ namespace dalririo.translated
                         }
                     }
                 }
-                ((IsaRecord)recMR13).GoNext();
+                recMR13.GoNext();
             }
             return true;
         }
@@ -861,7 +861,7 @@ namespace dalririo.translated
                 if (CVbsBase.Len(pSpalte) > 1 && StringCompare(CVbsBase.SubStr(pSpalte, 2, 1), "0") >= 0 && StringCompare(CVbsBase.SubStr(pSpalte, 2, 1), "9") <= 0)
                 {
                     recT.CurrentKey = 0;
-                    if (((IsaRecord)recT).FindLast(oBeleg.mBelegKey + bsBlatt + pSpalte, 24))
+                    if (recT.FindLast(oBeleg.mBelegKey + bsBlatt + pSpalte, 24))
                     {
                         returnValue = "";
                         Confirm("", "Konflikt bei Blattadresse " + CVbsBase.Left(bsBlatt + pSpalte, 6));
@@ -874,7 +874,7 @@ namespace dalririo.translated
                 else
                 {
                     recT.CurrentKey = 0;
-                    if (((IsaRecord)recT).FindLast(oBeleg.mBelegKey + bsBlatt + pSpalte + "2", 24))
+                    if (recT.FindLast(oBeleg.mBelegKey + bsBlatt + pSpalte + "2", 24))
                     {
                         returnValue = "";
                         Confirm("", "Konflikt bei Blattadresse " + CVbsBase.Left(bsBlatt + pSpalte + "2", 6));
@@ -889,7 +889,7 @@ namespace dalririo.translated
             }
 
             recT.CurrentKey = 0;
-            if (!((IsaRecord)recT).FindLast(oBeleg.mBelegKey + bsBlatt, 22))
+            if (!recT.FindLast(oBeleg.mBelegKey + bsBlatt, 22))
             {
                 return bsBlatt + "A2";
             }
@@ -923,14 +923,14 @@ namespace dalririo.translated
             recCheck = rec.CreateNewInstance();
             recCheck.CurrentKey = 0;
             cKey = CVbsBase.KeyStr(rec.m_PrjNr, 8) + CVbsBase.KeyStr(rec.m_BelArt, 2) + CVbsBase.KeyStr(rec.m_BelNr, 8) + CVbsBase.KeyStr(rec.m_REBLine, 6);
-            if (((IsaRecord)recCheck).FindFirst(cKey, 24))
+            if (recCheck.FindFirst(cKey, 24))
             {
                 Confirm2("", "Konflikt in einer REB-Blattadresse", rec.m_LineData);
                 returnValue = false;
             }
             else
             {
-                ((IsaRecord)rec).Insert();
+                rec.Insert();
                 returnValue = true;
             }
 
@@ -1158,7 +1158,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                             NumeriereEbene(oBeleg, rChild); // Use recursive call
                         } 
 
@@ -1168,7 +1168,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
@@ -1177,7 +1177,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
@@ -1197,7 +1197,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
@@ -1206,7 +1206,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
@@ -1221,7 +1221,7 @@ namespace dalririo.translated
                             cGaeb = oBeleg.CalcGaebOzR(rChild);
                             rChild.o_GAEBxOZ = cGaeb;
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
@@ -1232,7 +1232,7 @@ namespace dalririo.translated
                         {
                             rChild.o_GAEBxOZ = "";
                             rChild.o_Saved = false;
-                            ((IsaRecord)rChild).Update();
+                            rChild.Update();
                         }
 
                         break;
