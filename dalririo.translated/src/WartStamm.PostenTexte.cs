@@ -23,7 +23,7 @@ namespace dalririo.translated
 			// recWPSoll is a second instance so the lookups on recWPosten keep their position
 			// while new rows are inserted.
 			recWPSoll = recWPosten.CreateNewInstance();
-			if (!((IsaRecord)recWAuftr).FindFirst(SYSTEM.FormatLong(mAuftragId, 8), 8))
+			if (!recWAuftr.FindFirst(SYSTEM.FormatLong(mAuftragId, 8), 8))
 			{
 				// Every early return must undo the WaitCount increment.
 				WaitCount--;
@@ -31,10 +31,10 @@ namespace dalririo.translated
 			}
 
 			// Wartungs-Posten anfuegen:
-			((IsaRecord)recWPosten).CurrentKey = 1;
+			recWPosten.CurrentKey = 1;
 			// A posten with sequence number 1 under key 1 means the order already has line items;
 			// the method then returns 0 and inserts nothing.
-			if (((IsaRecord)recWPosten).FindFirst(SYSTEM.FormatLong(mAuftragId, 8) + "1", 9))
+			if (recWPosten.FindFirst(SYSTEM.FormatLong(mAuftragId, 8) + "1", 9))
 			{
 				// eigener Primaerindex auf AuftragId / LfdNr
 				// der durch LfdNr eindeutige Schluessel ist groesser als der Wert des Auftrags-Zaehlers??!!
@@ -44,10 +44,10 @@ namespace dalririo.translated
 				return 0;
 			}
 			nLfdNr = 1;
-			((IsaRecord)recWPosten).CurrentKey = 0;
+			recWPosten.CurrentKey = 0;
 			// Next sequence number follows the highest existing LfdNr of this order, so FindLast
 			// on key 0 must return the last posten of the order; with none it stays 1.
-			if (((IsaRecord)recWPosten).FindLast(SYSTEM.FormatLong(mAuftragId, 8), 8))
+			if (recWPosten.FindLast(SYSTEM.FormatLong(mAuftragId, 8), 8))
 			{
 				nLfdNr = recWPosten.m_LfdNr + 1;
 			}
@@ -79,9 +79,9 @@ namespace dalririo.translated
 			((IsaRecord)recWPSoll).Insert();
 
 			// Wartungs-Todos in auftrag uebernehmen
-			((IsaRecord)recWTodo).FindFirst(SYSTEM.FormatLong(recWAuftr.m_AnlagenId, 8), 8);
+			recWTodo.FindFirst(SYSTEM.FormatLong(recWAuftr.m_AnlagenId, 8), 8);
 			nLfdNr = nLfdNr + 1;
-			while (((IsaRecord)recWTodo).Recno > 0 && recWTodo.m_AnlagenId == recWAuftr.m_AnlagenId)
+			while (recWTodo.Recno > 0 && recWTodo.m_AnlagenId == recWAuftr.m_AnlagenId)
 			{
 				if ((mGrund == 0 && recWTodo.m_Klein) || (mGrund == 1 && recWTodo.m_Gross) || (mGrund == 5 && recWTodo.m_Bedarf))
 				{
@@ -106,12 +106,12 @@ namespace dalririo.translated
 						UpdatePostenRec(recWPSoll, recWTodo.m_Lkz + recWTodo.m_ArtNr, true);
 					}
 				}
-				((IsaRecord)recWTodo).GoNext();
+				recWTodo.GoNext();
 				nLfdNr = nLfdNr + 1;
 			}
 			WaitCount = WaitCount - 1;
-			((IsaRecord)recWPosten).FindFirst(SYSTEM.FormatLong(mAuftragId, 8), 8);
-			return ((IsaRecord)recWPosten).Recno;
+			recWPosten.FindFirst(SYSTEM.FormatLong(mAuftragId, 8), 8);
+			return recWPosten.Recno;
 		}
 
 		/// <summary>
@@ -143,8 +143,8 @@ namespace dalririo.translated
 			// Posten im Auftrag einfuegen
 			rc = false;
 			recAuftr = Create_WartungsAuftraege();
-			((IsaRecord)recAuftr).CurrentKey = 0;
-			if (!((IsaRecord)recAuftr).FindFirst(SYSTEM.FormatLong(nAuftragId, 8), 8))
+			recAuftr.CurrentKey = 0;
+			if (!recAuftr.FindFirst(SYSTEM.FormatLong(nAuftragId, 8), 8))
 			{
 				return false;
 			}
@@ -345,10 +345,10 @@ namespace dalririo.translated
 			bool bsResult = false;
 
 			IAdressen recAdr = Create_Adressen();
-			((IsaRecord)recAdr).CurrentKey = 6;
+			recAdr.CurrentKey = 6;
 			// Technicians are addresses of type " 4"; the value is padded to four characters for
 			// key 6.
-			if (((IsaRecord)recAdr).FindFirst(" 4" + KeyStr(cValue, 4), 6))
+			if (recAdr.FindFirst(" 4" + KeyStr(cValue, 4), 6))
 			{
 				recWMeld.o_Monteur = recAdr.m_Annr;
 				// After a technician change the date check reruns so calendar entries follow the
@@ -419,11 +419,11 @@ namespace dalririo.translated
 				cDatum = "";
 			}
 			recTermin = Create_ResPlandaten();
-			IsaRecord recFound = BSH.Main.FindWartungsTermin(((IsaRecord)recWMeld).innerRecord);
+			IsaRecord recFound = BSH.Main.FindWartungsTermin(recWMeld.innerRecord);
 			recWTermin = recFound != null ? new CWartungsTermine(recFound.innerRecord) : null;
 			if (!SYSTEM.IsEmpty(recWTermin))
 			{
-				((IsaRecord)recTermin).FindFirst(KeyStr(recWTermin.m_TerminId, 8), 8);
+				recTermin.FindFirst(KeyStr(recWTermin.m_TerminId, 8), 8);
 			}
 
 			recWMeld.o_Termin = cDatum;
@@ -442,21 +442,21 @@ namespace dalririo.translated
 			{
 				recWMeld.o_Monteur = BSH.GetFs99OptString(9935);
 			}
-			((IsaRecord)recWMeld).Update();
+			recWMeld.Update();
 
 			// Termin-Kalendereinträge setzen, auftraege setzen etc ...
 			if (cDatum == "" || recWMeld.m_Monteur == "")
 			{
-				if (((IsaRecord)recTermin).Recno != 0)
+				if (recTermin.Recno != 0)
 				{
 					BSH.Main.Kalendereintrag__Loeschen(FormModule, recTermin);
-					((IsaRecord)recTermin).SeekTo(0);
+					recTermin.SeekTo(0);
 				}
 			}
 			else
 			{
 				// Only a new calendar entry gets the customer/object short text.
-				if (((IsaRecord)recTermin).Recno == 0)
+				if (recTermin.Recno == 0)
 				{
 					recTermin.o_KurzBezeichnung = "Kunde: " + recWMeld.m_KdNr + " Objekt: " + recWMeld.m_ObjektNr;
 				}
@@ -484,7 +484,7 @@ namespace dalririo.translated
 			if (recWMeld.m_AuftragId > 0)
 			{
 				recWAuftr = Create_WartungsAuftraege();
-				if (((IsaRecord)recWAuftr).FindFirst(SYSTEM.FormatLong(recWMeld.m_AuftragId, 8), 8))
+				if (recWAuftr.FindFirst(SYSTEM.FormatLong(recWMeld.m_AuftragId, 8), 8))
 				{
 					// alle felder im Auftrag neu belegen:
 					SetAuftragTerminVonMeldung(recWAuftr, recWMeld, recTermin);
@@ -541,7 +541,7 @@ namespace dalririo.translated
 				case 0:
 					cVonUhrzeit = SSv;
 					recWMeld.o_Uhrzeit = cVonUhrzeit;
-					((IsaRecord)recWMeld).Update();
+					recWMeld.Update();
 					break;
 				case 5:
 					if (SubStr(cVonUhrzeit, 3, 1) != ":")
@@ -557,7 +557,7 @@ namespace dalririo.translated
 			if (recWMeld.m_Dauer == 0.0d)
 			{
 				recWMeld.o_Dauer = DauerV;
-				((IsaRecord)recWMeld).Update();
+				recWMeld.Update();
 			}
 
 			nStundeV = SYSTEM.CastLong(SubStr(cVonUhrzeit, 1, 2));
@@ -614,27 +614,27 @@ namespace dalririo.translated
 			}
 
 			recTermin1 = Create_ResPlandaten();
-			IsaRecord recFound = BSH.Main.FindWartungsTermin(((IsaRecord)recWMeld).innerRecord);
+			IsaRecord recFound = BSH.Main.FindWartungsTermin(recWMeld.innerRecord);
 			recWTermin = recFound != null ? new CWartungsTermine(recFound.innerRecord) : null;
 			if (!SYSTEM.IsEmpty(recWTermin))
 			{
-				((IsaRecord)recTermin1).FindFirst(KeyStr(recWTermin.m_TerminId, 8), 8);
+				recTermin1.FindFirst(KeyStr(recWTermin.m_TerminId, 8), 8);
 			}
 
 			// Termin-Kalendereinträge und sonstige Felder setzen...
 			if (cDatum == "" || recWMeld.m_Monteur == "")
 			{
-				if (((IsaRecord)recTermin1).Recno != 0)
+				if (recTermin1.Recno != 0)
 				{
 					BSH.Main.Kalendereintrag__Loeschen(FormModule, recTermin1);
-					((IsaRecord)recTermin1).SeekTo(0);
+					recTermin1.SeekTo(0);
 				}
 			}
-			else if (((IsaRecord)recTermin).Recno != 0)
+			else if (recTermin.Recno != 0)
 			{
 				// If the order already has a different calendar entry, it is deleted and the
 				// report's entry is used instead.
-				if (((IsaRecord)recTermin1).Recno != 0 && ((IsaRecord)recTermin1).Recno != ((IsaRecord)recTermin).Recno)
+				if (recTermin1.Recno != 0 && recTermin1.Recno != recTermin.Recno)
 				{
 					// eliminieren - der Monteursausweis hato schon einen AUftragstermin
 					BSH.Main.Kalendereintrag__Loeschen(FormModule, recTermin1);
@@ -642,7 +642,7 @@ namespace dalririo.translated
 				}
 				recTermin1 = recTermin;
 			}
-			else if (((IsaRecord)recTermin1).Recno != 0)
+			else if (recTermin1.Recno != 0)
 			{
 				recTermin1.o_Tag = SubStr(cDatum, 1, 2);
 				recTermin1.o_Monat = SubStr(cDatum, 4, 2);
@@ -670,12 +670,12 @@ namespace dalririo.translated
 				recWTermin.o_RefIdent = recAuftr.m_Ident;
 				recWTermin.o_RefDatum = "";
 				recWTermin.o_RefLfdNr = 0;
-				((IsaRecord)recWTermin).Insert();
+				recWTermin.Insert();
 			}
 
 			// ( mit) AuftragsMeldung ist immer zu aktualisieren, weil nur aktuell mit dem Monteur verknuepft!
 			recWTermin.o_TerminId = recTermin1.m_LfdNr;
-			((IsaRecord)recWTermin).Update();
+			recWTermin.Update();
 			// speichern im Auftrag
 			// ACHTUNG: AUftrag referenziert nur Kalendereintrag - muss erst
 			// von WMeldung-Kalendereintrag rausgelöst werden!!!
@@ -683,7 +683,7 @@ namespace dalririo.translated
 			// The order copies date, time and technician from the report.
 			recAuftr.o_Uhrzeit = recWMeld.m_Uhrzeit;
 			recAuftr.o_Monteur = recWMeld.m_Monteur;
-			((IsaRecord)recAuftr).Update();
+			recAuftr.Update();
 		}
 		/// <summary>
 		///  ''' Speichert einen Kalendereintrag mit programmierten SS, SM, ES, EM, Wdhlg, Serie, Tag, Monat, Jahr, Bemerkung, Serie
@@ -693,14 +693,14 @@ namespace dalririo.translated
 			IResPlandaten recRT;
 			string cVonUhrzeit = "";
 			string cBisUhrzeit = "";
-			if (((IsaRecord)recTermin).Recno == 0)
+			if (recTermin.Recno == 0)
 			{
 				recRT = recTermin.CreateNewInstance();
-				((IsaRecord)recRT).GoBottom();
+				recRT.GoBottom();
 				// New entries take the last LfdNr plus one, zero-padded to 8 digits, e.g.
 				// "00000041" becomes "00000042".
 				recTermin.o_LfdNr = Right("0000000" + CStr(SYSTEM.CastLong(recRT.m_LfdNr) + 1), 8);
-				((IsaRecord)recTermin).Insert();
+				recTermin.Insert();
 				recTermin.o_PrjNr = BSH.GetFs99OptString(9900);
 				recTermin.o_BelArt = " 0";
 				recTermin.o_BelegNr = recTermin.m_PrjNr;
@@ -731,7 +731,7 @@ namespace dalririo.translated
 				}
 			}
 			recTermin.o_ExchgDrop = false;
-			((IsaRecord)recTermin).Update();
+			recTermin.Update();
 		}
 		/// <summary>
 		///  ''' Eingabe eines neuen Termins fuer einen Monteursauftrag - interaktiv

@@ -50,8 +50,8 @@ double tmpPauschale = 0;
 // "07.03.2024" and number 5 give "000000422024-03-0700000005".
 tmpSuchStr = this.SYSTEM.FormatLong(mAnlagenId, 8) + Right(mMeldungsDatum, 4) + "-" + Right(Left(mMeldungsDatum, 5), 2) + "-" + Left(mMeldungsDatum, 2) + this.SYSTEM.FormatLong(mLfdNr, 8);
 { ((IsaRecord)rstWM).FindFirst(KeyStr(tmpSuchStr, 26), 26); }
-((IsaRecord)rstWA).CurrentKey = 0;
-((IsaRecord)rstWA).FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
+rstWA.CurrentKey = 0;
+rstWA.FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
 ((IsaRecord)rstWO).CurrentKey = 0;
 ((IsaRecord)rstWO).FindFirst(this.SYSTEM.FormatLong(rstWA.m_ObjektId, 8), 8);
 ((IsaRecord)rstWV).CurrentKey = 0;
@@ -87,14 +87,14 @@ if (((IsaRecord)rstWO).Recno > 0 && rstWO.m_Standort != "")
 	BelegObjekt(objBeleg, rstWO.m_Standort);
 }
 
-if (((IsaRecord)rstWA).Recno > 0 && rstWA.m_Mieter != "")
+if (rstWA.Recno > 0 && rstWA.m_Mieter != "")
 {
 	BelegMieter(objBeleg, rstWA.m_Mieter);
 }
 if (((IsaRecord)rstWM).Recno > 0 && rstWM.m_Bearbeiter != "")
 {
 	objBeleg.o_UNSERZEI = rstWM.m_Bearbeiter;
-	((IsaRecord)objBeleg).Update();
+	objBeleg.Update();
 }
 
 objBeleg.o_TITEL = false;
@@ -123,7 +123,7 @@ if (((IsaRecord)rstWM).Recno > 0)
 }
 // The plant's own billing date takes priority over the due date. The due date is only used when
 // the plant has no valid billing date.
-if (((IsaRecord)rstWA).Recno > 0)
+if (rstWA.Recno > 0)
 {
 	if (tmpWartStamm != "" && Right(tmpWartStamm, 4) != "0000")
 	{
@@ -169,7 +169,7 @@ if (frmBeleg_vbs.CreatePosition())
 			frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpText);
 		}
 		rstBelPosMAAD.o_Saved = false;
-		((IsaRecord)rstBelPosMAAD).Update();
+		rstBelPosMAAD.Update();
 	}
 }
 
@@ -223,7 +223,7 @@ if (((IsaRecord)rstWM).Recno > 0)
 		tmpWartStamm = this.BSH.DateStr(rstWM.m_Termin);
 	}
 }
-if (((IsaRecord)rstWA).Recno > 0)
+if (rstWA.Recno > 0)
 {
 	if (tmpWartStamm != "" && Right(tmpWartStamm, 4) != "0000")
 	{
@@ -237,7 +237,7 @@ if (((IsaRecord)rstWA).Recno > 0)
 	// billing date is computed from the effective billing date chosen above.
 	rstWA.o_LRechDatum = this.BSH.DateStr(tmpWartStamm);
 	rstWA.o_RechDatum = GetNaechsteAbrechnung(rstWA.m_Ident, tmpAbrZeit, false);
-	((IsaRecord)rstWA).Update();
+	rstWA.Update();
 	TestVorgemerkt(rstWA.m_Ident);
 }
 
@@ -305,10 +305,10 @@ while (I <= mListe.Count - 1)
 	mListe.CurrPos = I;
 	{ ((IsaRecord)rstWM).SeekTo(mListe.Value); }
 	((IsaRecord)rstWN).CurrentKey = 0;
-	((IsaRecord)rstWA).CurrentKey = 0;
+	rstWA.CurrentKey = 0;
 	((IsaRecord)rstWO).CurrentKey = 0;
 	((IsaRecord)rstWV).CurrentKey = 0;
-	((IsaRecord)rstWA).FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
+	rstWA.FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
 	((IsaRecord)rstWO).FindFirst(this.SYSTEM.FormatLong(rstWA.m_ObjektId, 8), 8);
 	((IsaRecord)rstWV).FindFirst(this.SYSTEM.FormatLong(rstWO.m_VertragId, 8), 8);
 	
@@ -339,7 +339,7 @@ while (I <= mListe.Count - 1)
 							rstBelPosMAAD.o_KzDrk1 = 7;
 							rstBelPosMAAD.o_PosNr = tmpPosNr;
 							rstBelPosMAAD.o_Saved = false;
-							((IsaRecord)rstBelPosMAAD).Update();
+							rstBelPosMAAD.Update();
 							tmpPosNr = CVbsBase.IncString(tmpPosNr);
 						}
 					}
@@ -353,7 +353,7 @@ while (I <= mListe.Count - 1)
 								rstBelPosMAAD.o_KzDrk1 = 1;
 								rstBelPosMAAD.o_SatzArt = BSA_TEXT;
 								rstBelPosMAAD.o_Saved = false;
-								((IsaRecord)rstBelPosMAAD).Update();
+								rstBelPosMAAD.Update();
 								frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpVortext);
 							}
 						}
@@ -399,7 +399,7 @@ while (I <= mListe.Count - 1)
 
 									tmpFirst = false;
 									rstBelPosMAAD.o_Saved = false;
-									((IsaRecord)rstBelPosMAAD).Update();
+									rstBelPosMAAD.Update();
 								}
 							}
 						}
@@ -428,7 +428,7 @@ while (I <= mListe.Count - 1)
 									rstBelPosMAAD.o_RabattVH = rstWP.m_RabattVH;
 									rstBelPosMAAD.o_RabattDM = rstWP.m_RabattEUR;
 									rstBelPosMAAD.o_Saved = false;
-									((IsaRecord)rstBelPosMAAD).Update();
+									rstBelPosMAAD.Update();
 								}
 							}
 						}
@@ -466,7 +466,7 @@ while (I <= mListe.Count - 1)
 								rstBelPosMAAD.o_RabattVH = rstWP.m_RabattVH;
 								rstBelPosMAAD.o_RabattDM = rstWP.m_RabattEUR;
 								rstBelPosMAAD.o_Saved = false;
-								((IsaRecord)rstBelPosMAAD).Update();
+								rstBelPosMAAD.Update();
 							}
 						}
 						((IsaRecord)rstWP).GoNext();
@@ -579,10 +579,10 @@ while (I <= mListe.Count - 1)
 {
 	mListe.CurrPos = I;
 	{ ((IsaRecord)rstWM).SeekTo(mListe.Value); }
-	((IsaRecord)rstWA).CurrentKey = 0;
+	rstWA.CurrentKey = 0;
 	((IsaRecord)rstWO).CurrentKey = 0;
 	((IsaRecord)rstWV).CurrentKey = 0;
-	((IsaRecord)rstWA).FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
+	rstWA.FindFirst(this.SYSTEM.FormatLong(rstWM.m_AnlagenId, 8), 8);
 	((IsaRecord)rstWO).FindFirst(this.SYSTEM.FormatLong(rstWA.m_ObjektId, 8), 8);
 	((IsaRecord)rstWV).FindFirst(this.SYSTEM.FormatLong(rstWO.m_VertragId, 8), 8);
 	
@@ -606,7 +606,7 @@ while (I <= mListe.Count - 1)
 						tmpWartStamm = this.BSH.DateStr(rstWM.m_Termin);
 					}
 				}
-				if (((IsaRecord)rstWA).Recno > 0)
+				if (rstWA.Recno > 0)
 				{
 					if (tmpWartStamm != "" && Right(tmpWartStamm, 4) != "0000")
 					{
@@ -648,7 +648,7 @@ while (I <= mListe.Count - 1)
 							frmBeleg_vbs.SetPosTextA(frmBeleg_vbs.CurrPos(), tmpText);
 						}
 						rstBelPosMAAD.o_Saved = false;
-						((IsaRecord)rstBelPosMAAD).Update();
+						rstBelPosMAAD.Update();
 						tmpPosNr = CVbsBase.IncString(tmpPosNr);
 					}
 				}
@@ -667,7 +667,7 @@ if (((IsaRecord)rstWM).Recno > 0)
 		tmpWartStamm = this.BSH.DateStr(rstWM.m_Termin);
 	}
 }
-if (((IsaRecord)rstWA).Recno > 0)
+if (rstWA.Recno > 0)
 {
 	if (tmpWartStamm != "" && Right(tmpWartStamm, 4) != "0000")
 	{
@@ -679,7 +679,7 @@ if (((IsaRecord)rstWA).Recno > 0)
 	}
 	rstWA.o_LRechDatum = this.BSH.DateStr(tmpWartStamm);
 	rstWA.o_RechDatum = GetNaechsteAbrechnung(rstWA.m_Ident, tmpAbrZeit, false);
-	((IsaRecord)rstWA).Update();
+	rstWA.Update();
 	TestVorgemerkt(rstWA.m_Ident);
 }
 				
@@ -730,7 +730,7 @@ craftsMgt.Database.IStatusfelder rstSF = this.Create_Statusfelder();
 
 // The key is the customer number padded to 23 characters plus a 10-character tag, 33 in total.
 // "W-VORTEXT " carries a trailing space so that it is 10 characters long.
-if (((IsaRecord)rstSF).FindFirst(KeyStr(bsKdNr, 23) + "W-VORTEXT ", 33))
+if (rstSF.FindFirst(KeyStr(bsKdNr, 23) + "W-VORTEXT ", 33))
 {
 	if (rstSF.m_StText != "")
 	{
@@ -783,7 +783,7 @@ string result = "";
 
 craftsMgt.Database.IStatusfelder rstSF = this.Create_Statusfelder();
 
-if (((IsaRecord)rstSF).FindFirst(KeyStr(bsKdNr, 23) + "W-NACHTEXT", 33))
+if (rstSF.FindFirst(KeyStr(bsKdNr, 23) + "W-NACHTEXT", 33))
 {
 	if (rstSF.m_StText != "")
 	{

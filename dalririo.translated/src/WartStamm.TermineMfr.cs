@@ -22,7 +22,7 @@ namespace dalririo.translated
             recAuftr = Create_WartungsAuftraege();
             // "Fixtermin" in WartungsTermine suchen
             recVTrm = Create_ResPlandaten();
-            recTrmFound = BSH.Main.FindWartungsTermin(((IsaRecord)recWMeld).innerRecord);
+            recTrmFound = BSH.Main.FindWartungsTermin(recWMeld.innerRecord);
             recWTrm = recTrmFound != null ? new CWartungsTermine(recTrmFound.innerRecord) : null;
             if (!(SYSTEM.IsEmpty(recWTrm)))
             {
