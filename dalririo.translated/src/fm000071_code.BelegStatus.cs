@@ -22,7 +22,7 @@ namespace dalririo.translated
             bool result = false;
             string szMenu = "";
             string szCaption = "";
-            ((IsaRecord)oGrid).Refresh();
+            oGrid.Refresh();
             if (BSH.TestTable("BelegArchiv"))
             {
                 // The history entries are offered only when the archive table exists, and they are
@@ -35,7 +35,7 @@ namespace dalririo.translated
             // A document counts as locked when the first character of its phase is anything but
             // "0", or when no record is positioned (Recno 0). In that case every expert entry
             // except the history entries is shown with a leading "-".
-            if (CVbsBase.KeyStr(oGrid.m_PHASE, 1) != "0" || ((IsaRecord)oGrid).Recno == 0)
+            if (CVbsBase.KeyStr(oGrid.m_PHASE, 1) != "0" || oGrid.Recno == 0)
             {
                 szMenu += "101 -Zu Version 3.3 kompatibel öffnen;";
                 szMenu += "106 -als verbucht markieren;";
@@ -78,13 +78,13 @@ namespace dalririo.translated
                         IBelKopfExt belKopfExt = Create_BelKopfExt();
                         // The key is project number (8), document type (2) and document number
                         // (8), padded to 18 characters in total to match the length passed.
-                        if (((IsaRecord)belKopfExt).FindFirst(CVbsBase.KeyStr(oGrid.m_PRJNR, 8) + CVbsBase.KeyStr(oGrid.m_BELEGART, 2) + CVbsBase.KeyStr(oGrid.m_BELEGNR, 8), 18))
+                        if (belKopfExt.FindFirst(CVbsBase.KeyStr(oGrid.m_PRJNR, 8) + CVbsBase.KeyStr(oGrid.m_BELEGART, 2) + CVbsBase.KeyStr(oGrid.m_BELEGNR, 8), 18))
                         {
                             // Setting the program version to 0 makes the document open in the
                             // version 3.3 compatible way. Only this choice returns true; when no
                             // extension record is found, it still returns true without writing.
                             belKopfExt.o_ProgVers = 0;
-                            ((IsaRecord)belKopfExt).Update();
+                            belKopfExt.Update();
                         }
                         result = true;
                         break;
@@ -100,7 +100,7 @@ namespace dalririo.translated
                         // A separate record instance is positioned on the same Recno, so the
                         // opened document gets its own cursor and does not move the grid.
                         IBelege belege = (IBelege)oGrid.CreateNewInstance();
-                        ((IsaRecord)belege).SeekTo(((IsaRecord)oGrid).Recno);
+                        belege.SeekTo(oGrid.Recno);
                         szCaption = "Überprüfen " + belege.m_BELARTTEXT + " " + CVbsBase.LTrim(belege.m_BELEGNR);
                         BSH.RunMdiDocument(4012, belege, CVbsBase.CStr(szCaption));
                         break;
@@ -108,7 +108,7 @@ namespace dalririo.translated
                 case 104:
                     {
                         IBelege belege2 = (IBelege)oGrid.CreateNewInstance();
-                        ((IsaRecord)belege2).SeekTo(((IsaRecord)oGrid).Recno);
+                        belege2.SeekTo(oGrid.Recno);
                         szCaption = "Archiv zu " + belege2.m_BELARTTEXT + " " + CVbsBase.LTrim(belege2.m_BELEGNR);
                         BSH.RunMdiDocument(79, belege2, CVbsBase.CStr(szCaption));
                         break;
@@ -116,7 +116,7 @@ namespace dalririo.translated
                 case 105:
                     {
                         IBelege belege3 = (IBelege)oGrid.CreateNewInstance();
-                        ((IsaRecord)belege3).SeekTo(((IsaRecord)oGrid).Recno);
+                        belege3.SeekTo(oGrid.Recno);
                         szCaption = "manuell archiviert";
                         szCaption = TextInput("Bezeichnung", szCaption, 80);
                         // If the description is cancelled or left blank after trimming, nothing is
@@ -146,14 +146,14 @@ namespace dalririo.translated
             // CHR(13)+CHR(10) is a CR/LF line break in the message text.
             cQuestion = "Der Beleg ist bereits verbucht." + CVbsBase.CHR(13) + CVbsBase.CHR(10) + "Wollen Sie den Verbuchtstatus jetzt wirklich aufheben ?";
             cText = "Wenn Sie den Verbuchtstatus aufheben, können Sie diesen Beleg nochmals verbuchen." + CVbsBase.CHR(13) + CVbsBase.CHR(10) + "Das Aufheben des Verbuchtstatus storniert jedoch nicht die Buchungssätze selbst. Dieses müssen Sie dann noch entsprechend der Anleitung zu Ihrer Finanzbuchhaltung zusätzlich durchführen.";
-            ((IsaRecord)oGrid).Refresh();
+            oGrid.Refresh();
             // The phase is checked again after the refresh, so a document locked meanwhile is not
             // changed. The "NoNoYes" confirmation is used, which appears to put the default on No
             // for this destructive reset.
             if (CVbsBase.KeyStr(oGrid.m_PHASE, 1) == "0" && "Yes" == Confirm2("NoNoYes", cQuestion, cText))
             {
                 oGrid.o_VERBUCHT = false;
-                ((IsaRecord)oGrid).Update();
+                oGrid.Update();
             }
         }
 
@@ -168,14 +168,14 @@ namespace dalririo.translated
             string cText = "";
             cQuestion = "Wollen Sie den Verbuchtstatus jetzt wirklich setzen ?";
             cText = "Wenn Sie den Verbuchtstatus setzen, können Sie diesen Beleg nicht mehr ändern." + CVbsBase.CHR(13) + CVbsBase.CHR(10);
-            ((IsaRecord)oGrid).Refresh();
+            oGrid.Refresh();
             if (CVbsBase.KeyStr(oGrid.m_PHASE, 1) == "0" && "Yes" == Confirm2("YesNo", cQuestion, cText))
             {
                 // Setting the posted flag also clears the to-be-posted flag, so the document no
                 // longer waits for posting.
                 oGrid.o_VERBUCHT = true;
                 oGrid.o_ZUVERBUCH = false;
-                ((IsaRecord)oGrid).Update();
+                oGrid.Update();
             }
         }
 
@@ -291,10 +291,10 @@ namespace dalririo.translated
             // An existing status record is always updated, even to 0. A missing one is inserted
             // only for a nonzero value, so a zero never creates an empty record.
             IStatusfelder recADC = luBelegStatus(recAmvz.m_PRJNR, recAmvz.m_BELEGART, recAmvz.m_BELEGNR, bsStatus);
-            if (((IsaRecord)recADC).Recno != 0)
+            if (recADC.Recno != 0)
             {
                 recADC.o_StWertI = SYSTEM.CastLong(nWert);
-                ((IsaRecord)recADC).Update();
+                recADC.Update();
             }
             else if (SYSTEM.CastLong(nWert) != 0)
             {
@@ -303,7 +303,7 @@ namespace dalririo.translated
                 recADC.o_BelNr = recAmvz.m_BELEGNR;
                 recADC.o_StatId = CVbsBase.KeyStr(bsStatus, 10);
                 recADC.o_StWertI = SYSTEM.CastLong(nWert);
-                ((IsaRecord)recADC).Insert();
+                recADC.Insert();
             }
         }
 
@@ -356,8 +356,8 @@ namespace dalririo.translated
                     // the key "SYSPRJSTAT_07" padded to 18 characters.
                     cText = CVbsBase.Right("0" + CVbsBase.CStr(kk), 2);
                     cKey = CVbsBase.KeyStr("SYSPRJSTAT_" + cText, 18);
-                    ((IsaRecord)recZtxt).CurrentKey = 0;
-                    ((IsaRecord)recZtxt).FindFirst(cKey, 18);
+                    recZtxt.CurrentKey = 0;
+                    recZtxt.FindFirst(cKey, 18);
                     // Semicolons inside a phase text are replaced with commas, so they cannot
                     // shift the token positions.
                     m_BauPhaseList = m_BauPhaseList + CVbsBase.Replace(recZtxt.m_Text42, ";", ",") + ";";
@@ -502,9 +502,9 @@ namespace dalririo.translated
             // The grid never inserts a row itself and always returns false. On success it only
             // moves to the project created through the dialog.
             IBelege oVorlauf = NeuesProjektAnlegen("");
-            if (!SYSTEM.IsEmpty(oVorlauf) && ((IsaRecord)oVorlauf).Recno > 0)
+            if (!SYSTEM.IsEmpty(oVorlauf) && oVorlauf.Recno > 0)
             {
-                DATA.SeekTo(((IsaRecord)oVorlauf).Recno);
+                DATA.SeekTo(oVorlauf.Recno);
             }
             return false;
         }
@@ -760,7 +760,7 @@ namespace dalririo.translated
             // The number is cut to 15 characters and right-trimmed, the same way luDest pads its
             // key.
             IAdressen recDest = luDest(CVbsBase.RTrim(CVbsBase.KeyStr(cNr, 15)));
-            if (((IsaRecord)recDest).Recno == 0)
+            if (recDest.Recno == 0)
             {
                 cMsg = "Eine Adresse mit dieser Nummer ist nicht vorhanden.";
                 Confirm("", CVbsBase.CStr(cMsg));
@@ -804,8 +804,8 @@ namespace dalririo.translated
                     // phase number used for CbSelectedIndex.
                     cText = CVbsBase.Right("0" + CVbsBase.LTrim(SYSTEM.FormatLong(kk, 2)), 2);
                     cKey = CVbsBase.KeyStr("SYSPRJSTAT_" + cText, 18);
-                    ((IsaRecord)recZtxt).CurrentKey = 0;
-                    ((IsaRecord)recZtxt).FindFirst(cKey, 18);
+                    recZtxt.CurrentKey = 0;
+                    recZtxt.FindFirst(cKey, 18);
                     oCombo.CbAppendString(CVbsBase.CStr(cText + " " + recZtxt.m_Text42));
                 }
             }
@@ -874,7 +874,7 @@ namespace dalririo.translated
         private int private_GetNextTrNummer(IBelege rPrj)
         {
             IStatusfelder recState = luState("TEILRECHNR", rPrj.m_PRJNR);
-            if (!SYSTEM.IsEmpty(recState) && ((IsaRecord)recState).Recno != 0)
+            if (!SYSTEM.IsEmpty(recState) && recState.Recno != 0)
             {
                 return (int)recState.m_StWertI;
             }
