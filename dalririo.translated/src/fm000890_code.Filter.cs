@@ -134,10 +134,10 @@ namespace dalririo.translated
                 {
                     menu += "5000 nur Mahnstufe 0;";
                 }
-                ((IsaRecord)mahnplan).GoTop();
-                while (((IsaRecord)mahnplan).Recno > 0 && lastRecno != ((IsaRecord)mahnplan).Recno)
+                mahnplan.GoTop();
+                while (mahnplan.Recno > 0 && lastRecno != mahnplan.Recno)
                 {
-                    lastRecno = ((IsaRecord)mahnplan).Recno;
+                    lastRecno = mahnplan.Recno;
                     // Menu ID is 5000 plus the level, e.g. level 3 gives 5003, which is read back
                     // as choice - 5000 below.
                     stufeId = 5000 + mahnplan.m_Stufe;
@@ -151,19 +151,19 @@ namespace dalririo.translated
                     {
                         menu = menu + CVbsBase.LTrim(SYSTEM.FormatLong(stufeId, 4)) + " nur Mahnstufe " + CVbsBase.LTrim(SYSTEM.FormatLong(mahnplan.m_Stufe, 2)) + ";";
                     }
-                    ((IsaRecord)mahnplan).GoNext();
+                    mahnplan.GoNext();
                 }
             }
             else
             {
                 menu += "-;5000 -nur Mahnstufe 0;";
-                ((IsaRecord)mahnplan).GoTop();
-                while (((IsaRecord)mahnplan).Recno > 0 && lastRecno != ((IsaRecord)mahnplan).Recno)
+                mahnplan.GoTop();
+                while (mahnplan.Recno > 0 && lastRecno != mahnplan.Recno)
                 {
-                    lastRecno = ((IsaRecord)mahnplan).Recno;
+                    lastRecno = mahnplan.Recno;
                     stufeId = 5000 + mahnplan.m_Stufe;
                     menu = menu + CVbsBase.LTrim(SYSTEM.FormatLong(stufeId, 4)) + " -nur Mahnstufe " + CVbsBase.LTrim(SYSTEM.FormatLong(mahnplan.m_Stufe, 2)) + ";";
-                    ((IsaRecord)mahnplan).GoNext();
+                    mahnplan.GoNext();
                 }
             }
             if (artEnabled)
@@ -641,7 +641,7 @@ namespace dalririo.translated
             bool pbSuppressTrigger = false;
             int menuChoice = 0;
             int recno = 0;
-            ((IsaRecord)oGrid).Refresh();
+            oGrid.Refresh();
             // A click on the construction-phase column edits that value directly and shows no
             // menu. It can be edited only while the phase starts with "0".
             if (!SYSTEM.IsEmpty(oGrid2) && oGrid2.CurrentColumn == 2013)
@@ -651,7 +651,7 @@ namespace dalririo.translated
                 if (KeyStr(oGrid.m_PHASE, 1) == "0")
                 {
                     oGrid.o_BAUPHAAKT = SelectBauPhase(oGrid, oGrid.m_BAUPHAAKT);
-                    ((IsaRecord)oGrid).Update();
+                    oGrid.Update();
                 }
                 return false;
             }
@@ -685,7 +685,7 @@ namespace dalririo.translated
                 {
                     menu += "403 -Beleg Löschen;";
                 }
-                if (((IsaRecord)oGrid).Recno > 0)
+                if (oGrid.Recno > 0)
                 {
                     menu += "-;";
                     menu += "404 Projektfenster;";
@@ -788,7 +788,7 @@ namespace dalririo.translated
                 }
                 menu += "-;";
                 menu += "501 Aktualisieren;";
-                if (((IsaRecord)oGrid).Recno != 0)
+                if (oGrid.Recno != 0)
                 {
                     menu += "502 Sonderfunktionen;";
                 }
@@ -850,11 +850,11 @@ namespace dalririo.translated
                     BelegImport_XML(oGrid);
                     // After the import the grid is reread from the top, then moved back to the
                     // earlier record if there was one.
-                    recno = ((IsaRecord)oGrid).Recno;
-                    ((IsaRecord)oGrid).GoTop();
+                    recno = oGrid.Recno;
+                    oGrid.GoTop();
                     if (recno > 0)
                     {
-                        ((IsaRecord)oGrid).SeekTo(recno);
+                        oGrid.SeekTo(recno);
                     }
                     break;
                 case 301:
@@ -873,10 +873,10 @@ namespace dalririo.translated
                         WaitCount++;
                         pbSuppressTrigger = false;
                         // Triggers are not suppressed for this booking.
-                        belBuch.InKladdeVerbuchen(((IsaRecord)oGrid).Recno, true, pbSuppressTrigger);
+                        belBuch.InKladdeVerbuchen(oGrid.Recno, true, pbSuppressTrigger);
                         WaitCount--;
                     }
-                    ((IsaRecord)oGrid).Refresh();
+                    oGrid.Refresh();
                     belBuch = null;
                     break;
                 case 303:
@@ -887,7 +887,7 @@ namespace dalririo.translated
                         belBuch.MahnwesenAktualisieren(oGrid, true, true);
                         WaitCount--;
                     }
-                    ((IsaRecord)oGrid).Refresh();
+                    oGrid.Refresh();
                     belBuch = null;
                     break;
                 case 306:
@@ -898,10 +898,10 @@ namespace dalririo.translated
                     result = true;
                     break;
                 case 402:
-                    ((IsaRecord)oGrid).Insert();
+                    oGrid.Insert();
                     break;
                 case 403:
-                    ((IsaRecord)oGrid).Delete();
+                    oGrid.Delete();
                     break;
                 case 404:
                     BSH.Main.ProjektOeffnen(oGrid.m_PRJNR);
@@ -912,13 +912,13 @@ namespace dalririo.translated
                 case 501:
                     // Seeking to the current record reloads it. If no record is current, the grid
                     // goes to the top.
-                    if (((IsaRecord)oGrid).Recno != 0)
+                    if (oGrid.Recno != 0)
                     {
-                        ((IsaRecord)oGrid).SeekTo(((IsaRecord)oGrid).Recno);
+                        oGrid.SeekTo(oGrid.Recno);
                     }
-                    if (((IsaRecord)oGrid).Recno == 0)
+                    if (oGrid.Recno == 0)
                     {
-                        ((IsaRecord)oGrid).GoTop();
+                        oGrid.GoTop();
                     }
                     break;
                 case 502:
