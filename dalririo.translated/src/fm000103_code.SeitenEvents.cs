@@ -29,7 +29,7 @@ namespace dalririo.translated
             // records change only their own field.
             if (Data.m_Nr == "01")
             {
-                this.BSH.SetFs99OptString(5226, CStr((object)Data.m_SWIFT_BIC3));
+                this.BSH.SetFs99OptString(5226, CStr(Data.m_SWIFT_BIC3));
                 FORM.SubForm.UpdateItem(2006);
             }
         }
@@ -40,7 +40,7 @@ namespace dalririo.translated
         /// </summary>
         public object Source_Page1005_C2005()
         {
-            return (object)this.BSH.GetFs99OptString(5225);
+            return this.BSH.GetFs99OptString(5225);
         }
 
         public void OnValidate_Page1005_C2005()
@@ -51,12 +51,12 @@ namespace dalririo.translated
             text = FORM.SubForm.GetControlData(num);
             // Option values are set through BSH and, unlike the record fields on this page, are
             // not followed by DATA.Update.
-            this.BSH.SetFs99OptString(5225, CStr((object)text));
+            this.BSH.SetFs99OptString(5225, CStr(text));
         }
 
         public object Source_Page1005_C2006()
         {
-            return (object)this.BSH.GetFs99OptString(5226);
+            return this.BSH.GetFs99OptString(5226);
         }
 
         public void OnValidate_Page1005_C2006()
@@ -67,7 +67,7 @@ namespace dalririo.translated
             text = FORM.SubForm.GetControlData(num);
             // Option 5226 has two writers: this control, and the BIC handler of record "01".
             // Whichever runs last wins.
-            this.BSH.SetFs99OptString(5226, CStr((object)text));
+            this.BSH.SetFs99OptString(5226, CStr(text));
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace dalririo.translated
         /// </summary>
         public object Source_Page1005_C2024()
         {
-            return (object)RTrim(Data.m_KontoInh3);
+            return RTrim(Data.m_KontoInh3);
         }
 
         public void OnValidate_Page1005_C2024()
@@ -89,7 +89,7 @@ namespace dalririo.translated
 
         public object Source_Page1005_C2022()
         {
-            return (object)RTrim(Data.m_Bank3_BLZ);
+            return RTrim(Data.m_Bank3_BLZ);
         }
 
         public void OnValidate_Page1005_C2022()
@@ -104,7 +104,7 @@ namespace dalririo.translated
 
         public object Source_Page1005_C2020()
         {
-            return (object)RTrim(Data.m_Bank3_Konto);
+            return RTrim(Data.m_Bank3_Konto);
         }
 
         public void OnValidate_Page1005_C2020()
@@ -127,7 +127,7 @@ namespace dalririo.translated
 
         public object Source_Page1006_C2001()
         {
-            return (object)this.GetFS_String(7023);
+            return this.GetFS_String(7023);
         }
 
         public void OnValidate_Page1006_C2001()
@@ -143,7 +143,7 @@ namespace dalririo.translated
         {
             // Values are formatted to width 10 with 2 decimals, and LTrim strips the leading
             // padding. For example, 12.5 shows as "12.50".
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7024), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7024), 10, 2));
         }
 
         public void OnValidate_Page1006_C2002()
@@ -154,12 +154,12 @@ namespace dalririo.translated
             text = this.FORM.SubForm.GetControlData(num);
             // The text is converted with CastDouble and stored as a double, so the next display
             // reformats it to 2 decimals.
-            this.SetFS_Double(7024, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7024, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2003()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7025), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7025), 10, 2));
         }
 
         public void OnValidate_Page1006_C2003()
@@ -168,12 +168,12 @@ namespace dalririo.translated
             string text = "";
             num = 2003;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7025, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7025, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2004()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7026), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7026), 10, 2));
         }
 
         public void OnValidate_Page1006_C2004()
@@ -182,12 +182,12 @@ namespace dalririo.translated
             string text = "";
             num = 2004;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7026, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7026, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2005()
         {
-            return (object)LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7027), 10, 2));
+            return LTrim(SYSTEM.FormatDouble(this.GetFS_Double(7027), 10, 2));
         }
 
         public void OnValidate_Page1006_C2005()
@@ -196,12 +196,12 @@ namespace dalririo.translated
             string text = "";
             num = 2005;
             text = this.FORM.SubForm.GetControlData(num);
-            this.SetFS_Double(7027, this.SYSTEM.CastDouble((object)text));
+            this.SetFS_Double(7027, this.SYSTEM.CastDouble(text));
         }
 
         public object Source_Page1006_C2006()
         {
-            return (object)this.GetFS_String(7028);
+            return this.GetFS_String(7028);
         }
 
         public void OnValidate_Page1006_C2006()
@@ -215,7 +215,7 @@ namespace dalririo.translated
 
         public object Source_Page1006_C2007()
         {
-            return (object)this.GetFS_String(7029);
+            return this.GetFS_String(7029);
         }
 
         public void OnValidate_Page1006_C2007()
@@ -237,7 +237,7 @@ namespace dalririo.translated
         {
             // Both option controls 2004 and 2003 read the same option 5350. Each click sets 5350
             // to 0 or 1.
-            return (object)this.BSH.GetFs99OptLong(5350);
+            return this.BSH.GetFs99OptLong(5350);
         }
 
         public void OnClick_Page1007_C2004()
@@ -250,7 +250,7 @@ namespace dalririo.translated
 
         public object Source_Page1007_C2002()
         {
-            return (object)this.BSH.Main.GetGoogleMapsStart();
+            return this.BSH.Main.GetGoogleMapsStart();
         }
 
         public bool Enable_Page1007_C2002()
@@ -274,7 +274,7 @@ namespace dalririo.translated
 
         public object Source_Page1007_C2003()
         {
-            return (object)this.BSH.GetFs99OptLong(5350);
+            return this.BSH.GetFs99OptLong(5350);
         }
 
         public void OnClick_Page1007_C2003()
@@ -290,7 +290,7 @@ namespace dalririo.translated
             // This start value lives in an INI file under section Route, key Start, not in the
             // database. The path is relative, so the file used depends on the current working
             // directory.
-            return (object)this.SYSTEM.GetProfileString(".\\HWPCOLOR.INI", "Route", "Start");
+            return this.SYSTEM.GetProfileString(".\\HWPCOLOR.INI", "Route", "Start");
         }
 
         public bool Enable_Page1007_C2001()
@@ -316,7 +316,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2001()
         {
-            return (object)Data.m_PlichtAn1;
+            return Data.m_PlichtAn1;
         }
 
         public void OnValidate_Page1008_C2001()
@@ -331,7 +331,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2002()
         {
-            return (object)Data.m_PlichtAn2;
+            return Data.m_PlichtAn2;
         }
 
         public void OnValidate_Page1008_C2002()
@@ -346,7 +346,7 @@ namespace dalririo.translated
 
         public object Source_Page1008_C2003()
         {
-            return (object)Data.m_PlichtAn3;
+            return Data.m_PlichtAn3;
         }
 
         public void OnValidate_Page1008_C2003()
@@ -362,7 +362,7 @@ namespace dalririo.translated
         public object Source_Page1008_C2004()
         {
             // The display goes through GetPeppolAddr, while entry writes m_PeppolAddr directly.
-            return (object)GetPeppolAddr();
+            return GetPeppolAddr();
         }
 
         public void OnValidate_Page1008_C2004()
@@ -422,202 +422,202 @@ namespace dalririo.translated
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1001))
             {
                 IVbsGroupbox iVbsGroupbox = this.Create_Page1001_IVbsGroupbox_1001();
-                craftsSubForm.AddControl((ICraftsControl)iVbsGroupbox);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, (ICraftsControl)iVbsGroupbox);
+                craftsSubForm.AddControl(iVbsGroupbox);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1001, iVbsGroupbox);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1002))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1002();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1002, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1003))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1003();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1003, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1004))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1004();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1004, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1005))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1005();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1005, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1006))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1006();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1006, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1007))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1007();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1007, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1008))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1008, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1009))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1009, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1010))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1010, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1011))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1011();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1011, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1012))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1012();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1012, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1013))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1013();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1013, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1014))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1014();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1014, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1014, iVbsStatic);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 1015))
             {
                 IVbsStatic iVbsStatic = this.Create_Page1001_IVbsStatic_1015();
-                craftsSubForm.AddControl((ICraftsControl)iVbsStatic);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 1015, (ICraftsControl)iVbsStatic);
+                craftsSubForm.AddControl(iVbsStatic);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 1015, iVbsStatic);
             }
             // Ids 2001 and up are the edit fields. Ids 1001 to 1015 are the group box and labels,
             // and the edit ids must match those used by the handlers.
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2001))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2001();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2001, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2002))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2002();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2002, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2003))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2003();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2003, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2004))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2004();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2004, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2005))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2005();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2005, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2006))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2006();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2006, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2007))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2007();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2007, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2008))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2008();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2008, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2009))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2009();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2009, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2010))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2010();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2010, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2011))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2011();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2011, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2012))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2012();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2012, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2013))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2013();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2013, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2014))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2014();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2014, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2015))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2015();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2015, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2016))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2016();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2016, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2017))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2017();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2017, iVbsEdit);
             }
             if (this.OnBeforeCreateSubFormControl(craftsSubForm, 2018))
             {
                 IVbsEdit iVbsEdit = this.Create_Page1001_IVbsEdit_2018();
-                craftsSubForm.AddControl((ICraftsControl)iVbsEdit);
-                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, (ICraftsControl)iVbsEdit);
+                craftsSubForm.AddControl(iVbsEdit);
+                this.OnAfterCreateSubFormControl(craftsSubForm, 2018, iVbsEdit);
             }
             return craftsSubForm;
         }
@@ -625,13 +625,13 @@ namespace dalririo.translated
         private IVbsGroupbox Create_Page1001_IVbsGroupbox_1001()
         {
             IVbsGroupbox iVbsGroupbox = FORM.Create_IVbsGroupbox("C1001");
-            ((ICraftsControl)iVbsGroupbox).Text = "allgemeine Eigenschaften";
-            ((ICraftsControl)iVbsGroupbox).x = 2;
-            ((ICraftsControl)iVbsGroupbox).y = 2;
-            ((ICraftsControl)iVbsGroupbox).cx = -2;
-            ((ICraftsControl)iVbsGroupbox).cy = -2;
-            ((ICraftsControl)iVbsGroupbox).Visible = true;
-            ((ICraftsControl)iVbsGroupbox).Enabled = true;
+            iVbsGroupbox.Text = "allgemeine Eigenschaften";
+            iVbsGroupbox.x = 2;
+            iVbsGroupbox.y = 2;
+            iVbsGroupbox.cx = -2;
+            iVbsGroupbox.cy = -2;
+            iVbsGroupbox.Visible = true;
+            iVbsGroupbox.Enabled = true;
             return iVbsGroupbox;
         }
 
@@ -640,84 +640,84 @@ namespace dalririo.translated
             // Labels in the left column sit at x 8 and step down by 14 units per row: y 16, 30,
             // 44, 58, 72, 86.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1002");
-            ((ICraftsControl)iVbsStatic).Text = "Name 1";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 1";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1003()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1003");
-            ((ICraftsControl)iVbsStatic).Text = "Name 2";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 30;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 2";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 30;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1004()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1004");
-            ((ICraftsControl)iVbsStatic).Text = "Name 3";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 44;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Name 3";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 44;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1005()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1005");
-            ((ICraftsControl)iVbsStatic).Text = "Strasse";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 58;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Strasse";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 58;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1006()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1006");
-            ((ICraftsControl)iVbsStatic).Text = "Postfach";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 72;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Postfach";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 72;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1007()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1007");
-            ((ICraftsControl)iVbsStatic).Text = "PLZ / Ort";
-            ((ICraftsControl)iVbsStatic).x = 8;
-            ((ICraftsControl)iVbsStatic).y = 86;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "PLZ / Ort";
+            iVbsStatic.x = 8;
+            iVbsStatic.y = 86;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -726,28 +726,28 @@ namespace dalririo.translated
             // Labels in the right columns start at x 160 and x 300, on the same top row, y 16, as
             // the first left label.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1008");
-            ((ICraftsControl)iVbsStatic).Text = "Tel./Fax";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Tel./Fax";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1009()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1009");
-            ((ICraftsControl)iVbsStatic).Text = "Kurzn.";
-            ((ICraftsControl)iVbsStatic).x = 300;
-            ((ICraftsControl)iVbsStatic).y = 16;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = true;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Kurzn.";
+            iVbsStatic.x = 300;
+            iVbsStatic.y = 16;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = true;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
@@ -756,28 +756,28 @@ namespace dalririo.translated
             // The bank labels are created hidden. Their text and position are still set, so the
             // label exists but does not show unless another part of the code makes it visible.
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1010");
-            ((ICraftsControl)iVbsStatic).Text = "Bank 1";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 58;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = false;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Bank 1";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 58;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = false;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
 
         private IVbsStatic Create_Page1001_IVbsStatic_1011()
         {
             IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1011");
-            ((ICraftsControl)iVbsStatic).Text = "Bank 2";
-            ((ICraftsControl)iVbsStatic).x = 160;
-            ((ICraftsControl)iVbsStatic).y = 72;
-            ((ICraftsControl)iVbsStatic).cx = 40;
-            ((ICraftsControl)iVbsStatic).cy = 8;
-            ((ICraftsControl)iVbsStatic).Visible = false;
-            ((ICraftsControl)iVbsStatic).Enabled = true;
-            ((ICraftsControl)iVbsStatic).InputType = (craftsInputType)7;
+            iVbsStatic.Text = "Bank 2";
+            iVbsStatic.x = 160;
+            iVbsStatic.y = 72;
+            iVbsStatic.cx = 40;
+            iVbsStatic.cy = 8;
+            iVbsStatic.Visible = false;
+            iVbsStatic.Enabled = true;
+            iVbsStatic.InputType = craftsInputType.Label_Left;
             return iVbsStatic;
         }
     }
