@@ -14,98 +14,98 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1002_IVbsStatic_1004()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1004");
-			((ICraftsControl) IVbsStatic).Text = "5009: Skonto v.H.";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 30;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5009: Skonto v.H.";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 30;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1005()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1005");
-			((ICraftsControl) IVbsStatic).Text = "5010: Fällig Tage";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 44;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5010: Fällig Tage";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 44;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1006()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1006");
-			((ICraftsControl) IVbsStatic).Text = "5011: OZ Maske";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 58;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5011: OZ Maske";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 58;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1007()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1007");
-			((ICraftsControl) IVbsStatic).Text = "7006: Mittellohn";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 72;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7006: Mittellohn";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 72;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1008()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1008");
-			((ICraftsControl) IVbsStatic).Text = "7007: Mindest DB/h";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 86;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7007: Mindest DB/h";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 86;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1009()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1009");
-			((ICraftsControl) IVbsStatic).Text = "7009: Aufschlag Lohn";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 100;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7009: Aufschlag Lohn";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 100;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1010()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1010");
-			((ICraftsControl) IVbsStatic).Text = "7010: Aufschlag Material";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 114;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7010: Aufschlag Material";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 114;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -116,14 +116,14 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1002_IVbsStatic_1015()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1015");
-			((ICraftsControl) IVbsStatic).Text = "7011: Aufschlag Fremdl.";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 128;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7011: Aufschlag Fremdl.";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 128;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -135,56 +135,56 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1002_IVbsStatic_1011()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1011");
-			((ICraftsControl) IVbsStatic).Text = "7032: Textbreite Leistungen";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 142;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7032: Textbreite Leistungen";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 142;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1012()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1012");
-			((ICraftsControl) IVbsStatic).Text = "7033: Textbreite Textpositionen";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 156;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7033: Textbreite Textpositionen";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 156;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1013()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1013");
-			((ICraftsControl) IVbsStatic).Text = "7031: Textbreite Bemerkungen";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 170;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7031: Textbreite Bemerkungen";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 170;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1014()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1014");
-			((ICraftsControl) IVbsStatic).Text = "7034: Textbreite Aufmaße";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 184;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7034: Textbreite Aufmaße";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 184;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -195,56 +195,56 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1002_IVbsStatic_1016()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1016");
-			((ICraftsControl) IVbsStatic).Text = "7038: Nachkommastellen Menge";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 198;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "7038: Nachkommastellen Menge";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 198;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1017()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1017");
-			((ICraftsControl) IVbsStatic).Text = "5038: Bezeichn. Kostenträger";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 212;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5038: Bezeichn. Kostenträger";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 212;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1018()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1018");
-			((ICraftsControl) IVbsStatic).Text = "5039: Demontageaufwand";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 226;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5039: Demontageaufwand";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 226;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1019()
 		{
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1019");
-			((ICraftsControl) IVbsStatic).Text = "5286: Breite der Bestellvortexte";
-			((ICraftsControl) IVbsStatic).x = 8;
-			((ICraftsControl) IVbsStatic).y = 240;
-			((ICraftsControl) IVbsStatic).cx = 78;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "5286: Breite der Bestellvortexte";
+			IVbsStatic.x = 8;
+			IVbsStatic.y = 240;
+			IVbsStatic.cx = 78;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -255,13 +255,13 @@ namespace dalririo.translated
 			// the only negative sizes on the page apart from C1020. Keep that sign if you retune
 			// the values, because positive numbers here would be an ordinary fixed size.
 			IVbsGroupbox IVbsGroupbox = FORM.Create_IVbsGroupbox("C1002");
-			((ICraftsControl) IVbsGroupbox).Text = "Projekteigenschaften";
-			((ICraftsControl) IVbsGroupbox).x = 130;
-			((ICraftsControl) IVbsGroupbox).y = 2;
-			((ICraftsControl) IVbsGroupbox).cx = -2;
-			((ICraftsControl) IVbsGroupbox).cy = -18;
-			((ICraftsControl) IVbsGroupbox).Visible = true;
-			((ICraftsControl) IVbsGroupbox).Enabled = true;
+			IVbsGroupbox.Text = "Projekteigenschaften";
+			IVbsGroupbox.x = 130;
+			IVbsGroupbox.y = 2;
+			IVbsGroupbox.cx = -2;
+			IVbsGroupbox.cy = -18;
+			IVbsGroupbox.Visible = true;
+			IVbsGroupbox.Enabled = true;
 			return IVbsGroupbox;
 		}
 
@@ -271,14 +271,14 @@ namespace dalririo.translated
 			// positioned differently from the row labels, which all use x = 8, a positive y and cx
 			// = 78.
 			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1020");
-			((ICraftsControl) IVbsStatic).Text = "*) Diese Einstellung wird nicht empfohlen";
-			((ICraftsControl) IVbsStatic).x = 4;
-			((ICraftsControl) IVbsStatic).y = -12;
-			((ICraftsControl) IVbsStatic).cx = -90;
-			((ICraftsControl) IVbsStatic).cy = 8;
-			((ICraftsControl) IVbsStatic).Visible = true;
-			((ICraftsControl) IVbsStatic).Enabled = true;
-			((ICraftsControl) IVbsStatic).InputType = craftsInputType.Static;
+			IVbsStatic.Text = "*) Diese Einstellung wird nicht empfohlen";
+			IVbsStatic.x = 4;
+			IVbsStatic.y = -12;
+			IVbsStatic.cx = -90;
+			IVbsStatic.cy = 8;
+			IVbsStatic.Visible = true;
+			IVbsStatic.Enabled = true;
+			IVbsStatic.InputType = craftsInputType.Static;
 			return IVbsStatic;
 		}
 
@@ -291,227 +291,227 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1002_IVbsEdit_2001()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2001");
-			((ICraftsControl) IVbsEdit).Text = "5008: Skontotage";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 14;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2001;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2001;
+			IVbsEdit.Text = "5008: Skontotage";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 14;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2001;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2001;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2002()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2002");
-			((ICraftsControl) IVbsEdit).Text = "5009: Skontosatz";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 28;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 4;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2002;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2002;
+			IVbsEdit.Text = "5009: Skontosatz";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 28;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 4;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2002;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2002;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2003()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2003");
-			((ICraftsControl) IVbsEdit).Text = "5010: Faelligtage";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 42;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2003;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2003;
+			IVbsEdit.Text = "5010: Faelligtage";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 42;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2003;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2003;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2004()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2004");
-			((ICraftsControl) IVbsEdit).Text = "5011: Oz Maske";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 56;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 18;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2004;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2004;
+			IVbsEdit.Text = "5011: Oz Maske";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 56;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 18;
+			IVbsEdit.OnGetSource += Source_Page1002_C2004;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2004;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2005()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2005");
-			((ICraftsControl) IVbsEdit).Text = "Mittellohn";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 70;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 6;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2005;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2005;
+			IVbsEdit.Text = "Mittellohn";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 70;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 6;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2005;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2005;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2006()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2006");
-			((ICraftsControl) IVbsEdit).Text = "Mindest DB";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 84;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 6;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2006;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2006;
+			IVbsEdit.Text = "Mindest DB";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 84;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 6;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2006;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2006;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2007()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2007");
-			((ICraftsControl) IVbsEdit).Text = "AufLohn";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 98;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 6;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2007;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2007;
+			IVbsEdit.Text = "AufLohn";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 98;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 6;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2007;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2007;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2008()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2008");
-			((ICraftsControl) IVbsEdit).Text = "AufMat";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 112;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 6;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2008;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2008;
+			IVbsEdit.Text = "AufMat";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 112;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 6;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2008;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2008;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2032()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2032");
-			((ICraftsControl) IVbsEdit).Text = "AufFremd";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 126;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 6;
-			((IVbsEdit) IVbsEdit).Decimals = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2032;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2032;
+			IVbsEdit.Text = "AufFremd";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 126;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 6;
+			IVbsEdit.Decimals = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2032;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2032;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2029()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2029");
-			((ICraftsControl) IVbsEdit).Text = "cx";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 140;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 3;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2029;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2029;
+			IVbsEdit.Text = "cx";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 140;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 3;
+			IVbsEdit.OnGetSource += Source_Page1002_C2029;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2029;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2030()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2030");
-			((ICraftsControl) IVbsEdit).Text = "cx";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 154;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 3;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2030;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2030;
+			IVbsEdit.Text = "cx";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 154;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 3;
+			IVbsEdit.OnGetSource += Source_Page1002_C2030;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2030;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2028()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2028");
-			((ICraftsControl) IVbsEdit).Text = "cx";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 168;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 3;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2028;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2028;
+			IVbsEdit.Text = "cx";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 168;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 3;
+			IVbsEdit.OnGetSource += Source_Page1002_C2028;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2028;
 			return IVbsEdit;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2031()
 		{
 			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2031");
-			((ICraftsControl) IVbsEdit).Text = "cx";
-			((ICraftsControl) IVbsEdit).x = 90;
-			((ICraftsControl) IVbsEdit).y = 182;
-			((ICraftsControl) IVbsEdit).cx = 30;
-			((ICraftsControl) IVbsEdit).cy = 12;
-			((ICraftsControl) IVbsEdit).Visible = true;
-			((ICraftsControl) IVbsEdit).Enabled = true;
-			((IVbsEdit) IVbsEdit).TabStop = true;
-			((IVbsEdit) IVbsEdit).TextLimit = 2;
-			((ICraftsControl) IVbsEdit).OnGetSource += Source_Page1002_C2031;
-			((IVbsEdit) IVbsEdit).OnValidate2 += OnValidate_Page1002_C2031;
+			IVbsEdit.Text = "cx";
+			IVbsEdit.x = 90;
+			IVbsEdit.y = 182;
+			IVbsEdit.cx = 30;
+			IVbsEdit.cy = 12;
+			IVbsEdit.Visible = true;
+			IVbsEdit.Enabled = true;
+			IVbsEdit.TabStop = true;
+			IVbsEdit.TextLimit = 2;
+			IVbsEdit.OnGetSource += Source_Page1002_C2031;
+			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2031;
 			return IVbsEdit;
 		}
 	}

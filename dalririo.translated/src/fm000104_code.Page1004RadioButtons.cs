@@ -15,15 +15,15 @@ namespace dalririo.translated
             // and state, and wires the handlers. Text, position and size are assigned before the
             // handlers are attached.
             IVbsEdit o = FORM.Create_IVbsEdit("C2009");
-            ((ICraftsControl)o).Text = "UZ EMail";
-            ((ICraftsControl)o).x = 50;
-            ((ICraftsControl)o).y = 70;
-            ((ICraftsControl)o).cx = 92;
-            ((ICraftsControl)o).cy = 12;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "UZ EMail";
+            o.x = 50;
+            o.y = 70;
+            o.cx = 92;
+            o.cy = 12;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2009);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2009);
             (o).OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1004_C2009);
             // The caller owns the returned control. Nothing here adds it to a page.
             return o;
@@ -37,17 +37,17 @@ namespace dalririo.translated
             // (y 100, 108, 116, 124). Keep each number tied to the same label text if the buttons
             // are reordered or moved.
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2014");
-            ((ICraftsControl)o).Text = "Sofort ohne weitere Rückfrage";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 100;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Sofort ohne weitere Rückfrage";
+            o.x = 7;
+            o.y = 100;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 0;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2014);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2014);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2014);
             return o;
         }
@@ -59,17 +59,17 @@ namespace dalririo.translated
             // The y values step by 8, which matches cy 8, so the buttons in this group sit
             // directly below one another with no gap.
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2015");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit voreingestelltem 'Ja'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 108;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit voreingestelltem 'Ja'";
+            o.x = 7;
+            o.y = 108;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 1;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2015);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2015);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2015);
             return o;
         }
@@ -79,17 +79,17 @@ namespace dalririo.translated
         private IVbsRadioButton Create_Page1004_IVbsRadioButton_2016()
         {
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2016");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit voreingestelltem \"Nein'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 116;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit voreingestelltem \"Nein'";
+            o.x = 7;
+            o.y = 116;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 2;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2016);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2016);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2016);
             return o;
         }
@@ -99,17 +99,17 @@ namespace dalririo.translated
         private IVbsRadioButton Create_Page1004_IVbsRadioButton_2017()
         {
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2017");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit gesondert zuschaltbarem 'Ja'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 124;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit gesondert zuschaltbarem 'Ja'";
+            o.x = 7;
+            o.y = 124;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 3;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2017);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2017);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2017);
             return o;
         }
@@ -123,17 +123,17 @@ namespace dalririo.translated
             // handlers (C2018 to C2021), so the two groups are kept apart by handler, not by
             // SubType.
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2018");
-            ((ICraftsControl)o).Text = "Sofort ohne weitere Rückfrage";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 150;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Sofort ohne weitere Rückfrage";
+            o.x = 7;
+            o.y = 150;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 0;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2018);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2018);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2018);
             return o;
         }
@@ -145,17 +145,17 @@ namespace dalririo.translated
             // The y values step by 8 here as well (150, 158, 166, 174), keeping the rows flush
             // with cy 8.
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2019");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit voreingestelltem 'Ja'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 158;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit voreingestelltem 'Ja'";
+            o.x = 7;
+            o.y = 158;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 1;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2019);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2019);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2019);
             return o;
         }
@@ -165,17 +165,17 @@ namespace dalririo.translated
         private IVbsRadioButton Create_Page1004_IVbsRadioButton_2020()
         {
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2020");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit voreingestelltem \"Nein'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 166;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit voreingestelltem \"Nein'";
+            o.x = 7;
+            o.y = 166;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 2;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2020);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2020);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2020);
             return o;
         }
@@ -185,17 +185,17 @@ namespace dalririo.translated
         private IVbsRadioButton Create_Page1004_IVbsRadioButton_2021()
         {
             IVbsRadioButton o = FORM.Create_IVbsRadioButton("C2021");
-            ((ICraftsControl)o).Text = "Nach Rückfrage mit gesondert zuschaltbarem 'Ja'";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = 174;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Nach Rückfrage mit gesondert zuschaltbarem 'Ja'";
+            o.x = 7;
+            o.y = 174;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
             (o).SubType = 3;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2021);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2021);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2021);
             return o;
         }
@@ -207,18 +207,18 @@ namespace dalririo.translated
             // The negative y is passed on unchanged like any other coordinate. Changing its sign
             // would change how the control is placed, not just move it by a few units.
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2001");
-            ((ICraftsControl)o).Text = "periodische Datenbankabfrage";
-            ((ICraftsControl)o).Tooltip = "Erzeugt periodisch Datenbankabfragen, um das Abschalten von Netzkarten zu vermeiden.";
-            ((ICraftsControl)o).x = 7;
-            ((ICraftsControl)o).y = -32;
-            ((ICraftsControl)o).cx = 135;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "periodische Datenbankabfrage";
+            o.Tooltip = "Erzeugt periodisch Datenbankabfragen, um das Abschalten von Netzkarten zu vermeiden.";
+            o.x = 7;
+            o.y = -32;
+            o.cx = 135;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).TextAtLeft = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2001);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2001);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2001);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2001);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2001);
             return o;
         }
@@ -230,16 +230,16 @@ namespace dalririo.translated
             // All right-column controls from x 156 or x 200 share the same negative cx of -8. Keep
             // that value the same across them so their right edges stay aligned.
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2002");
-            ((ICraftsControl)o).Text = "besondere Tastenbelegung des Ziffernblocks im Aufmass";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 14;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "besondere Tastenbelegung des Ziffernblocks im Aufmass";
+            o.x = 156;
+            o.y = 14;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2002);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2002);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2002);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2002);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2002);
             return o;
         }
@@ -249,16 +249,16 @@ namespace dalririo.translated
         private IVbsCheckbox Create_Page1004_IVbsCheckbox_2013()
         {
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2013");
-            ((ICraftsControl)o).Text = "Strg-Taste muss nicht gedrückt sein um zum Anfang oder Ende von Listen zu gelangen";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 22;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Strg-Taste muss nicht gedrückt sein um zum Anfang oder Ende von Listen zu gelangen";
+            o.x = 156;
+            o.y = 22;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2013);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2013);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2013);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2013);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2013);
             return o;
         }
@@ -268,16 +268,16 @@ namespace dalririo.translated
         private IVbsCheckbox Create_Page1004_IVbsCheckbox_2011()
         {
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2011");
-            ((ICraftsControl)o).Text = "alte Buttonleiste wie früher an Stelle der vertikalen Scrollbar anzeigen";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 30;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "alte Buttonleiste wie früher an Stelle der vertikalen Scrollbar anzeigen";
+            o.x = 156;
+            o.y = 30;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2011);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2011);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2011);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2011);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2011);
             return o;
         }
@@ -287,16 +287,16 @@ namespace dalririo.translated
         private IVbsCheckbox Create_Page1004_IVbsCheckbox_2012()
         {
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2012");
-            ((ICraftsControl)o).Text = "alte Buttonleiste wie früher an Stelle der horizontalen Scrollbar anzeigen";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 38;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "alte Buttonleiste wie früher an Stelle der horizontalen Scrollbar anzeigen";
+            o.x = 156;
+            o.y = 38;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2012);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2012);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2012);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2012);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2012);
             return o;
         }
@@ -308,15 +308,15 @@ namespace dalririo.translated
             // This edit starts at x 200 on row y 70, which is the same row as the e-mail edit at x
             // 50.
             IVbsEdit o = FORM.Create_IVbsEdit("C2022");
-            ((ICraftsControl)o).Text = "PhoneLink";
-            ((ICraftsControl)o).x = 200;
-            ((ICraftsControl)o).y = 70;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 12;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "PhoneLink";
+            o.x = 200;
+            o.y = 70;
+            o.cx = -8;
+            o.cy = 12;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2022);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2022);
             (o).OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1004_C2022);
             return o;
         }
@@ -328,13 +328,13 @@ namespace dalririo.translated
             // The reset button uses negative values for both x and y, while its cx and cy are
             // positive. Edit position and size separately.
             IVbsPushButton o = FORM.Create_IVbsPushButton("C2010");
-            ((ICraftsControl)o).Text = "Standardwerte setzen";
-            ((ICraftsControl)o).x = -82;
-            ((ICraftsControl)o).y = -16;
-            ((ICraftsControl)o).cx = 80;
-            ((ICraftsControl)o).cy = 14;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Standardwerte setzen";
+            o.x = -82;
+            o.y = -16;
+            o.cx = 80;
+            o.cy = 14;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2010);
             return o;
@@ -345,16 +345,16 @@ namespace dalririo.translated
         private IVbsCheckbox Create_Page1004_IVbsCheckbox_2023()
         {
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2023");
-            ((ICraftsControl)o).Text = "Klassischen Druckprozessor und Seitenvorschau verwenden";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 100;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Klassischen Druckprozessor und Seitenvorschau verwenden";
+            o.x = 156;
+            o.y = 100;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2023);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2023);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2023);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2023);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2023);
             return o;
         }
@@ -366,16 +366,16 @@ namespace dalririo.translated
             // This checkbox sits 8 below the classic printing option at y 100. Both have their own
             // enabled handlers, so the enabled state of each can depend on other settings.
             IVbsCheckbox o = FORM.Create_IVbsCheckbox("C2024");
-            ((ICraftsControl)o).Text = "Seitenvorschau im Vollbildmodus anzeigen";
-            ((ICraftsControl)o).x = 156;
-            ((ICraftsControl)o).y = 108;
-            ((ICraftsControl)o).cx = -8;
-            ((ICraftsControl)o).cy = 8;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "Seitenvorschau im Vollbildmodus anzeigen";
+            o.x = 156;
+            o.y = 108;
+            o.cx = -8;
+            o.cy = 8;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2024);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2024);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2024);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2024);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2024);
             return o;
         }
@@ -387,16 +387,16 @@ namespace dalririo.translated
             // The cx of -22 leaves room for the 12-wide browse button at x -20 on the same row (y
             // 122). If either value changes, the two controls can overlap.
             IVbsEdit o = FORM.Create_IVbsEdit("C2025");
-            ((ICraftsControl)o).Text = "PDF-Exportordner";
-            ((ICraftsControl)o).x = 200;
-            ((ICraftsControl)o).y = 122;
-            ((ICraftsControl)o).cx = -22;
-            ((ICraftsControl)o).cy = 12;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "PDF-Exportordner";
+            o.x = 200;
+            o.y = 122;
+            o.cx = -22;
+            o.cy = 12;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = true;
-            ((ICraftsControl)o).OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2025);
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2025);
+            o.OnGetSource += new __OnGetSourceHandler__(Source_Page1004_C2025);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2025);
             (o).OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1004_C2025);
             return o;
         }
@@ -408,15 +408,15 @@ namespace dalririo.translated
             // Text holds a relative icon path, not a caption. The path has escaped backslashes, so
             // "..\icons\32search.ico" is resolved from the working location.
             IVbsIconButton o = FORM.Create_IVbsIconButton("C2026");
-            ((ICraftsControl)o).Text = "..\\icons\\32search.ico";
-            ((ICraftsControl)o).x = -20;
-            ((ICraftsControl)o).y = 122;
-            ((ICraftsControl)o).cx = 12;
-            ((ICraftsControl)o).cy = 12;
-            ((ICraftsControl)o).Visible = true;
-            ((ICraftsControl)o).Enabled = true;
+            o.Text = "..\\icons\\32search.ico";
+            o.x = -20;
+            o.y = 122;
+            o.cx = 12;
+            o.cy = 12;
+            o.Visible = true;
+            o.Enabled = true;
             (o).TabStop = false;
-            ((ICraftsControl)o).OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2026);
+            o.OnGetEnabled += new __OnGetEnabledHandler__(Enable_Page1004_C2026);
             (o).OnClick += new __OnClickHandler__(OnClick_Page1004_C2026);
             return o;
         }
