@@ -19,13 +19,13 @@ namespace dalririo.translated
 			// The id "C2001" also appears as the last part of Text below (INI file; page section;
 			// control). If you rename the control, change both.
 			IVbsSubFormGrid RetVal = FORM.Create_IVbsSubFormGrid("C2001");
-			((ICraftsControl)RetVal).Text = @"..\VBS\FM000068.INI;Page1005;C2001;";
-			((ICraftsControl)RetVal).x = 2;
-			((ICraftsControl)RetVal).y = 2;
-			((ICraftsControl)RetVal).cx = -174;
-			((ICraftsControl)RetVal).cy = -2;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"..\VBS\FM000068.INI;Page1005;C2001;";
+			RetVal.x = 2;
+			RetVal.y = 2;
+			RetVal.cx = -174;
+			RetVal.cy = -2;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			// The grid reads its rows from LAGERBEWEGUNGEN, using key index 0 and a key filter
 			// length of 20. These three values go together, so change them as a set.
@@ -41,7 +41,7 @@ namespace dalririo.translated
 			RetVal.OnCalcUserColumn += CalcUserCol_Page1005_C2001;
 			RetVal.OnInsert += OnInsert_Page1005_C2001;
 			RetVal.OnDelete += OnDelete_Page1005_C2001;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2001;
+			RetVal.OnGetSource += Source_Page1005_C2001;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2001;
 			RetVal.OnProperties += OnProperties_Page1005_C2001;
 			// This stays the last call, after the table, key settings and every handler are in
@@ -56,18 +56,18 @@ namespace dalririo.translated
 		IVbsCheckbox Create_Page1005_IVbsCheckbox_2012()
 		{
 			IVbsCheckbox RetVal = FORM.Create_IVbsCheckbox("C2012");
-			((ICraftsControl)RetVal).Text = @"Lager ist gültig";
-			((ICraftsControl)RetVal).x = -167;
-			((ICraftsControl)RetVal).y = 16;
-			((ICraftsControl)RetVal).cx = 74;
-			((ICraftsControl)RetVal).cy = 8;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Lager ist gültig";
+			RetVal.x = -167;
+			RetVal.y = 16;
+			RetVal.cx = 74;
+			RetVal.cy = 8;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			// The label is drawn to the left of the box. Both checkboxes do this at x = -167, so
 			// they line up in one column.
 			RetVal.TextAtLeft = true;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2012;
+			RetVal.OnGetSource += Source_Page1005_C2012;
 			RetVal.OnClick += OnClick_Page1005_C2012;
 			return RetVal;
 
@@ -78,16 +78,16 @@ namespace dalririo.translated
 		IVbsCheckbox Create_Page1005_IVbsCheckbox_2013()
 		{
 			IVbsCheckbox RetVal = FORM.Create_IVbsCheckbox("C2013");
-			((ICraftsControl)RetVal).Text = @"Inventur erfasst";
-			((ICraftsControl)RetVal).x = -167;
-			((ICraftsControl)RetVal).y = 30;
-			((ICraftsControl)RetVal).cx = 74;
-			((ICraftsControl)RetVal).cy = 8;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Inventur erfasst";
+			RetVal.x = -167;
+			RetVal.y = 30;
+			RetVal.cx = 74;
+			RetVal.cy = 8;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.TextAtLeft = true;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2013;
+			RetVal.OnGetSource += Source_Page1005_C2013;
 			RetVal.OnClick += OnClick_Page1005_C2013;
 			return RetVal;
 
@@ -99,20 +99,20 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2008()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2008");
-			((ICraftsControl)RetVal).Text = @"Inventur";
-			((ICraftsControl)RetVal).x = -130;
-			((ICraftsControl)RetVal).y = 42;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Inventur";
+			RetVal.x = -130;
+			RetVal.y = 42;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			// Tab skips this field. C2009 and C2011 are set the same way, while C2010 (average
 			// price) stays in the tab order.
 			RetVal.TabStop = false;
 			// Several fields share this background colour, so change it in all of them together to
 			// keep the look the same.
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2008;
+			RetVal.OnGetSource += Source_Page1005_C2008;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2008;
 			return RetVal;
 
@@ -120,16 +120,16 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2009()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2009");
-			((ICraftsControl)RetVal).Text = @"Bewegung";
-			((ICraftsControl)RetVal).x = -130;
-			((ICraftsControl)RetVal).y = 56;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Bewegung";
+			RetVal.x = -130;
+			RetVal.y = 56;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = false;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2009;
+			RetVal.OnGetSource += Source_Page1005_C2009;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2009;
 			return RetVal;
 
@@ -137,18 +137,18 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2010()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2010");
-			((ICraftsControl)RetVal).Text = @"Durchek";
-			((ICraftsControl)RetVal).x = -130;
-			((ICraftsControl)RetVal).y = 70;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Durchek";
+			RetVal.x = -130;
+			RetVal.y = 70;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			// Six decimals for the average price, against 2 for the value and 3 for quantities.
 			// Rounding here changes what the user sees and enters.
 			RetVal.Decimals = 6;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2010;
+			RetVal.OnGetSource += Source_Page1005_C2010;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2010;
 			return RetVal;
 
@@ -156,18 +156,18 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2011()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2011");
-			((ICraftsControl)RetVal).Text = @"Lagerwert";
-			((ICraftsControl)RetVal).x = -130;
-			((ICraftsControl)RetVal).y = 84;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Lagerwert";
+			RetVal.x = -130;
+			RetVal.y = 84;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = false;
 			// Two decimals for the stock value.
 			RetVal.Decimals = 2;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2011;
+			RetVal.OnGetSource += Source_Page1005_C2011;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2011;
 			return RetVal;
 
@@ -179,19 +179,19 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2002()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2002");
-			((ICraftsControl)RetVal).Text = @"Bestand";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 14;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Bestand";
+			RetVal.x = -44;
+			RetVal.y = 14;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			// Quantity fields (stock, inventory, receipts, issues, minimum, Bst) all use 3
 			// decimals. Keep them the same so the numbers stay comparable.
 			RetVal.Decimals = 3;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2002;
+			RetVal.OnGetSource += Source_Page1005_C2002;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2002;
 			return RetVal;
 
@@ -199,18 +199,18 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2005()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2005");
-			((ICraftsControl)RetVal).Text = @"Inventur";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 28;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Inventur";
+			RetVal.x = -44;
+			RetVal.y = 28;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			// Unlike the stock, receipts and issues fields, this inventory field gets no
 			// background colour.
 			RetVal.TabStop = true;
 			RetVal.Decimals = 3;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2005;
+			RetVal.OnGetSource += Source_Page1005_C2005;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2005;
 			return RetVal;
 
@@ -218,17 +218,17 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2003()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2003");
-			((ICraftsControl)RetVal).Text = @"Zugänge";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 42;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Zugänge";
+			RetVal.x = -44;
+			RetVal.y = 42;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.Decimals = 3;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2003;
+			RetVal.OnGetSource += Source_Page1005_C2003;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2003;
 			return RetVal;
 
@@ -236,17 +236,17 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2004()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2004");
-			((ICraftsControl)RetVal).Text = @"Abgänge";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 56;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Abgänge";
+			RetVal.x = -44;
+			RetVal.y = 56;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.Decimals = 3;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2004;
+			RetVal.OnGetSource += Source_Page1005_C2004;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2004;
 			return RetVal;
 
@@ -254,16 +254,16 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2006()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2006");
-			((ICraftsControl)RetVal).Text = @"Min";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 70;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Min";
+			RetVal.x = -44;
+			RetVal.y = 70;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.Decimals = 3;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2006;
+			RetVal.OnGetSource += Source_Page1005_C2006;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2006;
 			return RetVal;
 
@@ -271,16 +271,16 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2007()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2007");
-			((ICraftsControl)RetVal).Text = @"Bst";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 84;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Bst";
+			RetVal.x = -44;
+			RetVal.y = 84;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.Decimals = 3;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2007;
+			RetVal.OnGetSource += Source_Page1005_C2007;
 			RetVal.OnValidate2 += OnValidate_Page1005_C2007;
 			return RetVal;
 
@@ -292,16 +292,16 @@ namespace dalririo.translated
 		IVbsEdit Create_Page1005_IVbsEdit_2014()
 		{
 			IVbsEdit RetVal = FORM.Create_IVbsEdit("C2014");
-			((ICraftsControl)RetVal).Text = @"Resbest";
-			((ICraftsControl)RetVal).x = -44;
-			((ICraftsControl)RetVal).y = 98;
-			((ICraftsControl)RetVal).cx = 38;
-			((ICraftsControl)RetVal).cy = 12;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Resbest";
+			RetVal.x = -44;
+			RetVal.y = 98;
+			RetVal.cx = 38;
+			RetVal.cy = 12;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			RetVal.TabStop = true;
 			RetVal.BackColor = 12632256;
-			((ICraftsControl)RetVal).OnGetSource += Source_Page1005_C2014;
+			RetVal.OnGetSource += Source_Page1005_C2014;
 			return RetVal;
 
 		} //IVbsEdit :  C2014
@@ -539,13 +539,13 @@ namespace dalririo.translated
 		IVbsGroupbox Create_Page1006_IVbsGroupbox_1002()
 		{
 			IVbsGroupbox RetVal = FORM.Create_IVbsGroupbox("C1002");
-			((ICraftsControl)RetVal).Text = @"Daten";
-			((ICraftsControl)RetVal).x = 2;
-			((ICraftsControl)RetVal).y = 2;
-			((ICraftsControl)RetVal).cx = 266;
-			((ICraftsControl)RetVal).cy = -2;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
+			RetVal.Text = @"Daten";
+			RetVal.x = 2;
+			RetVal.y = 2;
+			RetVal.cx = 266;
+			RetVal.cy = -2;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
 			return RetVal;
 
 		} //IVbsGroupbox :  C1002
@@ -556,42 +556,42 @@ namespace dalririo.translated
 		IVbsStatic Create_Page1006_IVbsStatic_1003()
 		{
 			IVbsStatic RetVal = FORM.Create_IVbsStatic("C1003");
-			((ICraftsControl)RetVal).Text = @"Art. Nr.";
-			((ICraftsControl)RetVal).x = 8;
-			((ICraftsControl)RetVal).y = 16;
-			((ICraftsControl)RetVal).cx = 30;
-			((ICraftsControl)RetVal).cy = 8;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
+			RetVal.Text = @"Art. Nr.";
+			RetVal.x = 8;
+			RetVal.y = 16;
+			RetVal.cx = 30;
+			RetVal.cy = 8;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
+			RetVal.InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1003
 		IVbsStatic Create_Page1006_IVbsStatic_1005()
 		{
 			IVbsStatic RetVal = FORM.Create_IVbsStatic("C1005");
-			((ICraftsControl)RetVal).Text = @"Text 1";
-			((ICraftsControl)RetVal).x = 8;
-			((ICraftsControl)RetVal).y = 30;
-			((ICraftsControl)RetVal).cx = 30;
-			((ICraftsControl)RetVal).cy = 8;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
+			RetVal.Text = @"Text 1";
+			RetVal.x = 8;
+			RetVal.y = 30;
+			RetVal.cx = 30;
+			RetVal.cy = 8;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
+			RetVal.InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1005
 		IVbsStatic Create_Page1006_IVbsStatic_1006()
 		{
 			IVbsStatic RetVal = FORM.Create_IVbsStatic("C1006");
-			((ICraftsControl)RetVal).Text = @"Text 2";
-			((ICraftsControl)RetVal).x = 8;
-			((ICraftsControl)RetVal).y = 44;
-			((ICraftsControl)RetVal).cx = 30;
-			((ICraftsControl)RetVal).cy = 8;
-			((ICraftsControl)RetVal).Visible = true;
-			((ICraftsControl)RetVal).Enabled = true;
-			((ICraftsControl)RetVal).InputType = craftsInputType.Label_Right;
+			RetVal.Text = @"Text 2";
+			RetVal.x = 8;
+			RetVal.y = 44;
+			RetVal.cx = 30;
+			RetVal.cy = 8;
+			RetVal.Visible = true;
+			RetVal.Enabled = true;
+			RetVal.InputType = craftsInputType.Label_Right;
 			return RetVal;
 
 		} //IVbsStatic :  C1006

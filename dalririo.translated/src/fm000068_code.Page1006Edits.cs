@@ -17,14 +17,14 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1006_IVbsStatic_1007()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1007");
-			((ICraftsControl)iVbsStatic).Text = "Merkmal";
-			((ICraftsControl)iVbsStatic).x = 8;
-			((ICraftsControl)iVbsStatic).y = 58;
-            ((ICraftsControl)iVbsStatic).cx = 30;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Merkmal";
+			iVbsStatic.x = 8;
+			iVbsStatic.y = 58;
+            iVbsStatic.cx = 30;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -35,14 +35,14 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1006_IVbsStatic_1004()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1004");
-			((ICraftsControl)iVbsStatic).Text = "EAN";
-			((ICraftsControl)iVbsStatic).x = 115;
-			((ICraftsControl)iVbsStatic).y = 16;
-			((ICraftsControl)iVbsStatic).cx = 25;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "EAN";
+			iVbsStatic.x = 115;
+			iVbsStatic.y = 16;
+			iVbsStatic.cx = 25;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -54,28 +54,28 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1006_IVbsStatic_1011()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1011");
-			((ICraftsControl)iVbsStatic).Text = "EP 1";
-			((ICraftsControl)iVbsStatic).x = 115;
-			((ICraftsControl)iVbsStatic).y = 72;
-			((ICraftsControl)iVbsStatic).cx = 30;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "EP 1";
+			iVbsStatic.x = 115;
+			iVbsStatic.y = 72;
+			iVbsStatic.cx = 30;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
 		private IVbsStatic Create_Page1006_IVbsStatic_1012()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1012");
-			((ICraftsControl)iVbsStatic).Text = "EP 2";
-			((ICraftsControl)iVbsStatic).x = 115;
-			((ICraftsControl)iVbsStatic).y = 86;
-			((ICraftsControl)iVbsStatic).cx = 30;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "EP 2";
+			iVbsStatic.x = 115;
+			iVbsStatic.y = 86;
+			iVbsStatic.cx = 30;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -87,42 +87,42 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1006_IVbsStatic_1008()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1008");
-			((ICraftsControl)iVbsStatic).Text = "Brutto";
-			((ICraftsControl)iVbsStatic).x = 200;
-			((ICraftsControl)iVbsStatic).y = 30;
-			((ICraftsControl)iVbsStatic).cx = 22;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Brutto";
+			iVbsStatic.x = 200;
+			iVbsStatic.y = 30;
+			iVbsStatic.cx = 22;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
 		private IVbsStatic Create_Page1006_IVbsStatic_1009()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1009");
-			((ICraftsControl)iVbsStatic).Text = "Einheit";
-			((ICraftsControl)iVbsStatic).x = 200;
-			((ICraftsControl)iVbsStatic).y = 44;
-			((ICraftsControl)iVbsStatic).cx = 22;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Einheit";
+			iVbsStatic.x = 200;
+			iVbsStatic.y = 44;
+			iVbsStatic.cx = 22;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
 		private IVbsStatic Create_Page1006_IVbsStatic_1010()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1010");
-			((ICraftsControl)iVbsStatic).Text = "Mwst";
-			((ICraftsControl)iVbsStatic).x = 200;
-			((ICraftsControl)iVbsStatic).y = 58;
-			((ICraftsControl)iVbsStatic).cx = 22;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Mwst";
+			iVbsStatic.x = 200;
+			iVbsStatic.y = 58;
+			iVbsStatic.cx = 22;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -132,28 +132,28 @@ namespace dalririo.translated
 			// and overlaps 3 units of edit C2011 at x 222, so recheck that overlap before changing
 			// x or cx.
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1013");
-			((ICraftsControl)iVbsStatic).Text = "VK 1";
-			((ICraftsControl)iVbsStatic).x = 200;
-			((ICraftsControl)iVbsStatic).y = 72;
-			((ICraftsControl)iVbsStatic).cx = 25;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "VK 1";
+			iVbsStatic.x = 200;
+			iVbsStatic.y = 72;
+			iVbsStatic.cx = 25;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
 		private IVbsStatic Create_Page1006_IVbsStatic_1014()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1014");
-			((ICraftsControl)iVbsStatic).Text = "VK 2";
-			((ICraftsControl)iVbsStatic).x = 200;
-			((ICraftsControl)iVbsStatic).y = 86;
-			((ICraftsControl)iVbsStatic).cx = 25;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "VK 2";
+			iVbsStatic.x = 200;
+			iVbsStatic.y = 86;
+			iVbsStatic.cx = 25;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -164,14 +164,14 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1006_IVbsStatic_1001()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1001");
-			((ICraftsControl)iVbsStatic).Text = "Lagerort";
-			((ICraftsControl)iVbsStatic).x = 8;
-			((ICraftsControl)iVbsStatic).y = 86;
-			((ICraftsControl)iVbsStatic).cx = 30;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Lagerort";
+			iVbsStatic.x = 8;
+			iVbsStatic.y = 86;
+			iVbsStatic.cx = 30;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 		
@@ -183,19 +183,19 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2001()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2001");
-			((ICraftsControl)iVbsEdit).Text = "Artikel";
-			((ICraftsControl)iVbsEdit).x = 35;
-			((ICraftsControl)iVbsEdit).y = 14;
-			((ICraftsControl)iVbsEdit).cx = 60;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Artikel";
+			iVbsEdit.x = 35;
+			iVbsEdit.y = 14;
+			iVbsEdit.cx = 60;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             // On this page, an edit with TabStop false is always given this BackColor and every
             // tab-stopped edit keeps the default. Change the two settings together so the colour
             // still marks which fields the tab order skips.
             iVbsEdit.TabStop = false;
             iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2001;
+			iVbsEdit.OnGetSource += Source_Page1006_C2001;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2001;
 			return iVbsEdit;
 		}
@@ -203,16 +203,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2003()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2003");
-			((ICraftsControl)iVbsEdit).Text = "Text1";
-			((ICraftsControl)iVbsEdit).x = 35;
-			((ICraftsControl)iVbsEdit).y = 28;
-			((ICraftsControl)iVbsEdit).cx = 140;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Text1";
+			iVbsEdit.x = 35;
+			iVbsEdit.y = 28;
+			iVbsEdit.cx = 140;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
 			iVbsEdit.TabStop = false;
             iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2003;
+			iVbsEdit.OnGetSource += Source_Page1006_C2003;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2003;
 			return iVbsEdit;
 		}
@@ -220,16 +220,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2004()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2004");
-			((ICraftsControl)iVbsEdit).Text = "Text2";
-			((ICraftsControl)iVbsEdit).x = 35;
-			((ICraftsControl)iVbsEdit).y = 42;
-			((ICraftsControl)iVbsEdit).cx = 140;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Text2";
+			iVbsEdit.x = 35;
+			iVbsEdit.y = 42;
+			iVbsEdit.cx = 140;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
             iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2004;
+			iVbsEdit.OnGetSource += Source_Page1006_C2004;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2004;
 			return iVbsEdit;
 		}
@@ -237,16 +237,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2005()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2005");
-			((ICraftsControl)iVbsEdit).Text = "Merkmal";
-			((ICraftsControl)iVbsEdit).x = 35;
-			((ICraftsControl)iVbsEdit).y = 56;
-			((ICraftsControl)iVbsEdit).cx = 140;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Merkmal";
+			iVbsEdit.x = 35;
+			iVbsEdit.y = 56;
+			iVbsEdit.cx = 140;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
             iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2005;
+			iVbsEdit.OnGetSource += Source_Page1006_C2005;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2005;
 			return iVbsEdit;
 		}
@@ -258,17 +258,17 @@ namespace dalririo.translated
 		private IVbsIconButton Create_Page1006_IVbsIconButton_2014()
 		{
 			IVbsIconButton iVbsIconButton = FORM.Create_IVbsIconButton("C2014");
-			((ICraftsControl)iVbsIconButton).Text = "..\\icons\\32foto.ico";
-			((ICraftsControl)iVbsIconButton).x = 244;
-			((ICraftsControl)iVbsIconButton).y = 14;
-			((ICraftsControl)iVbsIconButton).cx = 18;
-			((ICraftsControl)iVbsIconButton).cy = 12;
-			((ICraftsControl)iVbsIconButton).Visible = true;
-			((ICraftsControl)iVbsIconButton).Enabled = true;
+			iVbsIconButton.Text = "..\\icons\\32foto.ico";
+			iVbsIconButton.x = 244;
+			iVbsIconButton.y = 14;
+			iVbsIconButton.cx = 18;
+			iVbsIconButton.cy = 12;
+			iVbsIconButton.Visible = true;
+			iVbsIconButton.Enabled = true;
             // Enabled is also computed by the OnGetEnabled handler below. The fixed true given
             // above only holds until that handler runs.
             iVbsIconButton.TabStop = false;
-            ((ICraftsControl)iVbsIconButton).OnGetEnabled += Enable_Page1006_C2014;
+            iVbsIconButton.OnGetEnabled += Enable_Page1006_C2014;
 			iVbsIconButton.OnClick += OnClick_Page1006_C2014;
 			return iVbsIconButton;
 		}
@@ -280,17 +280,17 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2009()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2009");
-			((ICraftsControl)iVbsEdit).Text = "VK1";
-			((ICraftsControl)iVbsEdit).x = 135;
-			((ICraftsControl)iVbsEdit).y = 70;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "VK1";
+			iVbsEdit.x = 135;
+			iVbsEdit.y = 70;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
 			iVbsEdit.Decimals = 2;
 			iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2009;
+			iVbsEdit.OnGetSource += Source_Page1006_C2009;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2009;
 			return iVbsEdit;
 		}
@@ -298,17 +298,17 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2010()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2010");
-			((ICraftsControl)iVbsEdit).Text = "VK2";
-			((ICraftsControl)iVbsEdit).x = 135;
-			((ICraftsControl)iVbsEdit).y = 84;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "VK2";
+			iVbsEdit.x = 135;
+			iVbsEdit.y = 84;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
 			iVbsEdit.Decimals = 2;
 			iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2010;
+			iVbsEdit.OnGetSource += Source_Page1006_C2010;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2010;
 			return iVbsEdit;
 		}
@@ -320,15 +320,15 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2002()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2002");
-			((ICraftsControl)iVbsEdit).Text = "EAN";
-			((ICraftsControl)iVbsEdit).x = 135;
-			((ICraftsControl)iVbsEdit).y = 14;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "EAN";
+			iVbsEdit.x = 135;
+			iVbsEdit.y = 14;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
 			iVbsEdit.TabStop = true;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2002;
+			iVbsEdit.OnGetSource += Source_Page1006_C2002;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2002;
 			return iVbsEdit;
 		}
@@ -336,16 +336,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2006()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2006");
-			((ICraftsControl)iVbsEdit).Text = "Brutto";
-			((ICraftsControl)iVbsEdit).x = 222;
-			((ICraftsControl)iVbsEdit).y = 28;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Brutto";
+			iVbsEdit.x = 222;
+			iVbsEdit.y = 28;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
 			iVbsEdit.TabStop = true;
 			iVbsEdit.Decimals = 2;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2006;
+			iVbsEdit.OnGetSource += Source_Page1006_C2006;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2006;
 			return iVbsEdit;
 		}
@@ -353,16 +353,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2007()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2007");
-			((ICraftsControl)iVbsEdit).Text = "Einheit";
-			((ICraftsControl)iVbsEdit).x = 222;
-			((ICraftsControl)iVbsEdit).y = 42;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Einheit";
+			iVbsEdit.x = 222;
+			iVbsEdit.y = 42;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
             iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2007;
+			iVbsEdit.OnGetSource += Source_Page1006_C2007;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2007;
 			return iVbsEdit;
 		}
@@ -374,15 +374,15 @@ namespace dalririo.translated
 		private IVbsCombobox Create_Page1006_IVbsCombobox_2008()
 		{
 			IVbsCombobox iVbsCombobox = FORM.Create_IVbsCombobox("C2008");
-			((ICraftsControl)iVbsCombobox).Text = "Mwst";
-			((ICraftsControl)iVbsCombobox).x = 222;
-			((ICraftsControl)iVbsCombobox).y = 56;
-			((ICraftsControl)iVbsCombobox).cx = 40;
-			((ICraftsControl)iVbsCombobox).cy = 100;
-			((ICraftsControl)iVbsCombobox).Visible = true;
-			((ICraftsControl)iVbsCombobox).Enabled = true;
+			iVbsCombobox.Text = "Mwst";
+			iVbsCombobox.x = 222;
+			iVbsCombobox.y = 56;
+			iVbsCombobox.cx = 40;
+			iVbsCombobox.cy = 100;
+			iVbsCombobox.Visible = true;
+			iVbsCombobox.Enabled = true;
             iVbsCombobox.TabStop = true;
-            ((ICraftsControl)iVbsCombobox).OnGetSource += Source_Page1006_C2008;
+            iVbsCombobox.OnGetSource += Source_Page1006_C2008;
 			iVbsCombobox.OnChange += OnChange_Page1006_C2008;
 			return iVbsCombobox;
 		}
@@ -390,17 +390,17 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2011()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2011");
-			((ICraftsControl)iVbsEdit).Text = "Laden1";
-			((ICraftsControl)iVbsEdit).x = 222;
-			((ICraftsControl)iVbsEdit).y = 70;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Laden1";
+			iVbsEdit.x = 222;
+			iVbsEdit.y = 70;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
             iVbsEdit.TabStop = false;
 			iVbsEdit.Decimals = 2;
 			iVbsEdit.BackColor = 12632256;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2011;
+			iVbsEdit.OnGetSource += Source_Page1006_C2011;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2011;
 			return iVbsEdit;
 		}
@@ -408,16 +408,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2012()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2012");
-			((ICraftsControl)iVbsEdit).Text = "Laden2";
-			((ICraftsControl)iVbsEdit).x = 222;
-			((ICraftsControl)iVbsEdit).y = 84;
-			((ICraftsControl)iVbsEdit).cx = 40;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Laden2";
+			iVbsEdit.x = 222;
+			iVbsEdit.y = 84;
+			iVbsEdit.cx = 40;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
 			iVbsEdit.TabStop = true;
 			iVbsEdit.Decimals = 2;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2012;
+			iVbsEdit.OnGetSource += Source_Page1006_C2012;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2012;
 			return iVbsEdit;
 		}
@@ -429,16 +429,16 @@ namespace dalririo.translated
 		private IVbsEdit Create_Page1006_IVbsEdit_2015()
 		{
 			IVbsEdit iVbsEdit = FORM.Create_IVbsEdit("C2015");
-			((ICraftsControl)iVbsEdit).Text = "Lager";
-			((ICraftsControl)iVbsEdit).x = 35;
-			((ICraftsControl)iVbsEdit).y = 84;
-			((ICraftsControl)iVbsEdit).cx = 60;
-			((ICraftsControl)iVbsEdit).cy = 12;
-			((ICraftsControl)iVbsEdit).Visible = true;
-			((ICraftsControl)iVbsEdit).Enabled = true;
+			iVbsEdit.Text = "Lager";
+			iVbsEdit.x = 35;
+			iVbsEdit.y = 84;
+			iVbsEdit.cx = 60;
+			iVbsEdit.cy = 12;
+			iVbsEdit.Visible = true;
+			iVbsEdit.Enabled = true;
 			iVbsEdit.TabStop = true;
 			iVbsEdit.TextLimit = 15;
-			((ICraftsControl)iVbsEdit).OnGetSource += Source_Page1006_C2015;
+			iVbsEdit.OnGetSource += Source_Page1006_C2015;
 			iVbsEdit.OnValidate2 += OnValidate_Page1006_C2015;
 			return iVbsEdit;
 		}
@@ -451,15 +451,15 @@ namespace dalririo.translated
 		private IVbsWebViewControl Create_Page1006_IVbsWebViewControl_2016()
 		{
 			IVbsWebViewControl iVbsWebViewControl = FORM.Create_IVbsWebViewControl("C2016");
-			((ICraftsControl)iVbsWebViewControl).Text = "Bild";
-			((ICraftsControl)iVbsWebViewControl).x = 270;
-			((ICraftsControl)iVbsWebViewControl).y = 2;
-			((ICraftsControl)iVbsWebViewControl).cx = -2;
-			((ICraftsControl)iVbsWebViewControl).cy = -2;
-			((ICraftsControl)iVbsWebViewControl).Visible = true;
-			((ICraftsControl)iVbsWebViewControl).Enabled = true;
+			iVbsWebViewControl.Text = "Bild";
+			iVbsWebViewControl.x = 270;
+			iVbsWebViewControl.y = 2;
+			iVbsWebViewControl.cx = -2;
+			iVbsWebViewControl.cy = -2;
+			iVbsWebViewControl.Visible = true;
+			iVbsWebViewControl.Enabled = true;
 			iVbsWebViewControl.TabStop = true;
-			((ICraftsControl)iVbsWebViewControl).OnGetSource += Source_Page1006_C2016;
+			iVbsWebViewControl.OnGetSource += Source_Page1006_C2016;
 			return iVbsWebViewControl;
 		}
 		
@@ -545,13 +545,13 @@ namespace dalririo.translated
 		private IVbsGroupbox Create_Page1007_IVbsGroupbox_1001()
 		{
 			IVbsGroupbox iVbsGroupbox = FORM.Create_IVbsGroupbox("C1001");
-			((ICraftsControl)iVbsGroupbox).Text = "Nomenklatur";
-			((ICraftsControl)iVbsGroupbox).x = -158;
-			((ICraftsControl)iVbsGroupbox).y = 2;
-			((ICraftsControl)iVbsGroupbox).cx = -2;
-			((ICraftsControl)iVbsGroupbox).cy = -2;
-			((ICraftsControl)iVbsGroupbox).Visible = true;
-			((ICraftsControl)iVbsGroupbox).Enabled = true;
+			iVbsGroupbox.Text = "Nomenklatur";
+			iVbsGroupbox.x = -158;
+			iVbsGroupbox.y = 2;
+			iVbsGroupbox.cx = -2;
+			iVbsGroupbox.cy = -2;
+			iVbsGroupbox.Visible = true;
+			iVbsGroupbox.Enabled = true;
 			return iVbsGroupbox;
 		}
 		
@@ -562,14 +562,14 @@ namespace dalririo.translated
 		private IVbsStatic Create_Page1007_IVbsStatic_1002()
 		{
 			IVbsStatic iVbsStatic = FORM.Create_IVbsStatic("C1002");
-			((ICraftsControl)iVbsStatic).Text = "Artikel Nr.";
-			((ICraftsControl)iVbsStatic).x = -150;
-			((ICraftsControl)iVbsStatic).y = 16;
-			((ICraftsControl)iVbsStatic).cx = 40;
-			((ICraftsControl)iVbsStatic).cy = 8;
-			((ICraftsControl)iVbsStatic).Visible = true;
-			((ICraftsControl)iVbsStatic).Enabled = true;
-			((ICraftsControl)iVbsStatic).InputType = craftsInputType.Static;
+			iVbsStatic.Text = "Artikel Nr.";
+			iVbsStatic.x = -150;
+			iVbsStatic.y = 16;
+			iVbsStatic.cx = 40;
+			iVbsStatic.cy = 8;
+			iVbsStatic.Visible = true;
+			iVbsStatic.Enabled = true;
+			iVbsStatic.InputType = craftsInputType.Static;
 			return iVbsStatic;
 		}
 	}
