@@ -17,238 +17,238 @@ namespace dalririo.translated
         private ICraftsSubForm CreateSubForm_Page1004()
         {
             ICraftsSubForm SubForm;
-            SubForm = (ICraftsSubForm)FORM.Create_SubForm("Page1004");
+            SubForm = FORM.Create_SubForm("Page1004");
             if (OnBeforeCreateSubFormControl(SubForm, 1001))
             {
-                IVbsGroupbox p__C1001 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1001();
-                SubForm.AddControl((ICraftsControl)(p__C1001));
-                OnAfterCreateSubFormControl(SubForm, 1001, (ICraftsControl)(p__C1001));
+                IVbsGroupbox p__C1001 = Create_Page1004_IVbsGroupbox_1001();
+                SubForm.AddControl(p__C1001);
+                OnAfterCreateSubFormControl(SubForm, 1001, p__C1001);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1002))
             {
-                IVbsStatic p__C1002 = (IVbsStatic)Create_Page1004_IVbsStatic_1002();
-                SubForm.AddControl((ICraftsControl)(p__C1002));
-                OnAfterCreateSubFormControl(SubForm, 1002, (ICraftsControl)(p__C1002));
+                IVbsStatic p__C1002 = Create_Page1004_IVbsStatic_1002();
+                SubForm.AddControl(p__C1002);
+                OnAfterCreateSubFormControl(SubForm, 1002, p__C1002);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1003))
             {
-                IVbsStatic p__C1003 = (IVbsStatic)Create_Page1004_IVbsStatic_1003();
-                SubForm.AddControl((ICraftsControl)(p__C1003));
-                OnAfterCreateSubFormControl(SubForm, 1003, (ICraftsControl)(p__C1003));
+                IVbsStatic p__C1003 = Create_Page1004_IVbsStatic_1003();
+                SubForm.AddControl(p__C1003);
+                OnAfterCreateSubFormControl(SubForm, 1003, p__C1003);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1004))
             {
-                IVbsStatic p__C1004 = (IVbsStatic)Create_Page1004_IVbsStatic_1004();
-                SubForm.AddControl((ICraftsControl)(p__C1004));
-                OnAfterCreateSubFormControl(SubForm, 1004, (ICraftsControl)(p__C1004));
+                IVbsStatic p__C1004 = Create_Page1004_IVbsStatic_1004();
+                SubForm.AddControl(p__C1004);
+                OnAfterCreateSubFormControl(SubForm, 1004, p__C1004);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1005))
             {
-                IVbsStatic p__C1005 = (IVbsStatic)Create_Page1004_IVbsStatic_1005();
-                SubForm.AddControl((ICraftsControl)(p__C1005));
-                OnAfterCreateSubFormControl(SubForm, 1005, (ICraftsControl)(p__C1005));
+                IVbsStatic p__C1005 = Create_Page1004_IVbsStatic_1005();
+                SubForm.AddControl(p__C1005);
+                OnAfterCreateSubFormControl(SubForm, 1005, p__C1005);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1006))
             {
-                IVbsStatic p__C1006 = (IVbsStatic)Create_Page1004_IVbsStatic_1006();
-                SubForm.AddControl((ICraftsControl)(p__C1006));
-                OnAfterCreateSubFormControl(SubForm, 1006, (ICraftsControl)(p__C1006));
+                IVbsStatic p__C1006 = Create_Page1004_IVbsStatic_1006();
+                SubForm.AddControl(p__C1006);
+                OnAfterCreateSubFormControl(SubForm, 1006, p__C1006);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1008))
             {
-                IVbsGroupbox p__C1008 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1008();
-                SubForm.AddControl((ICraftsControl)(p__C1008));
-                OnAfterCreateSubFormControl(SubForm, 1008, (ICraftsControl)(p__C1008));
+                IVbsGroupbox p__C1008 = Create_Page1004_IVbsGroupbox_1008();
+                SubForm.AddControl(p__C1008);
+                OnAfterCreateSubFormControl(SubForm, 1008, p__C1008);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1009))
             {
-                IVbsGroupbox p__C1009 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1009();
-                SubForm.AddControl((ICraftsControl)(p__C1009));
-                OnAfterCreateSubFormControl(SubForm, 1009, (ICraftsControl)(p__C1009));
+                IVbsGroupbox p__C1009 = Create_Page1004_IVbsGroupbox_1009();
+                SubForm.AddControl(p__C1009);
+                OnAfterCreateSubFormControl(SubForm, 1009, p__C1009);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1010))
             {
-                IVbsGroupbox p__C1010 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1010();
-                SubForm.AddControl((ICraftsControl)(p__C1010));
-                OnAfterCreateSubFormControl(SubForm, 1010, (ICraftsControl)(p__C1010));
+                IVbsGroupbox p__C1010 = Create_Page1004_IVbsGroupbox_1010();
+                SubForm.AddControl(p__C1010);
+                OnAfterCreateSubFormControl(SubForm, 1010, p__C1010);
             }
             // Groupbox 1007 is added after 1010 even though its id is lower. The add sequence
             // follows this list, not the numeric ids, so keep the order when you insert controls.
             if (OnBeforeCreateSubFormControl(SubForm, 1007))
             {
-                IVbsGroupbox p__C1007 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1007();
-                SubForm.AddControl((ICraftsControl)(p__C1007));
-                OnAfterCreateSubFormControl(SubForm, 1007, (ICraftsControl)(p__C1007));
+                IVbsGroupbox p__C1007 = Create_Page1004_IVbsGroupbox_1007();
+                SubForm.AddControl(p__C1007);
+                OnAfterCreateSubFormControl(SubForm, 1007, p__C1007);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1011))
             {
-                IVbsStatic p__C1011 = (IVbsStatic)Create_Page1004_IVbsStatic_1011();
-                SubForm.AddControl((ICraftsControl)(p__C1011));
-                OnAfterCreateSubFormControl(SubForm, 1011, (ICraftsControl)(p__C1011));
+                IVbsStatic p__C1011 = Create_Page1004_IVbsStatic_1011();
+                SubForm.AddControl(p__C1011);
+                OnAfterCreateSubFormControl(SubForm, 1011, p__C1011);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1012))
             {
-                IVbsGroupbox p__C1012 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1012();
-                SubForm.AddControl((ICraftsControl)(p__C1012));
-                OnAfterCreateSubFormControl(SubForm, 1012, (ICraftsControl)(p__C1012));
+                IVbsGroupbox p__C1012 = Create_Page1004_IVbsGroupbox_1012();
+                SubForm.AddControl(p__C1012);
+                OnAfterCreateSubFormControl(SubForm, 1012, p__C1012);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1013))
             {
-                IVbsStatic p__C1013 = (IVbsStatic)Create_Page1004_IVbsStatic_1013();
-                SubForm.AddControl((ICraftsControl)(p__C1013));
-                OnAfterCreateSubFormControl(SubForm, 1013, (ICraftsControl)(p__C1013));
+                IVbsStatic p__C1013 = Create_Page1004_IVbsStatic_1013();
+                SubForm.AddControl(p__C1013);
+                OnAfterCreateSubFormControl(SubForm, 1013, p__C1013);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 1014))
             {
-                IVbsGroupbox p__C1014 = (IVbsGroupbox)Create_Page1004_IVbsGroupbox_1014();
-                SubForm.AddControl((ICraftsControl)(p__C1014));
-                OnAfterCreateSubFormControl(SubForm, 1014, (ICraftsControl)(p__C1014));
+                IVbsGroupbox p__C1014 = Create_Page1004_IVbsGroupbox_1014();
+                SubForm.AddControl(p__C1014);
+                OnAfterCreateSubFormControl(SubForm, 1014, p__C1014);
             }
             // Edits come after all groupboxes and labels, so the frames and captions already exist
             // when the input controls are added.
             if (OnBeforeCreateSubFormControl(SubForm, 2003))
             {
-                IVbsEdit p__C2003 = (IVbsEdit)Create_Page1004_IVbsEdit_2003();
-                SubForm.AddControl((ICraftsControl)(p__C2003));
-                OnAfterCreateSubFormControl(SubForm, 2003, (ICraftsControl)(p__C2003));
+                IVbsEdit p__C2003 = Create_Page1004_IVbsEdit_2003();
+                SubForm.AddControl(p__C2003);
+                OnAfterCreateSubFormControl(SubForm, 2003, p__C2003);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2006))
             {
-                IVbsEdit p__C2006 = (IVbsEdit)Create_Page1004_IVbsEdit_2006();
-                SubForm.AddControl((ICraftsControl)(p__C2006));
-                OnAfterCreateSubFormControl(SubForm, 2006, (ICraftsControl)(p__C2006));
+                IVbsEdit p__C2006 = Create_Page1004_IVbsEdit_2006();
+                SubForm.AddControl(p__C2006);
+                OnAfterCreateSubFormControl(SubForm, 2006, p__C2006);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2007))
             {
-                IVbsEdit p__C2007 = (IVbsEdit)Create_Page1004_IVbsEdit_2007();
-                SubForm.AddControl((ICraftsControl)(p__C2007));
-                OnAfterCreateSubFormControl(SubForm, 2007, (ICraftsControl)(p__C2007));
+                IVbsEdit p__C2007 = Create_Page1004_IVbsEdit_2007();
+                SubForm.AddControl(p__C2007);
+                OnAfterCreateSubFormControl(SubForm, 2007, p__C2007);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2008))
             {
-                IVbsEdit p__C2008 = (IVbsEdit)Create_Page1004_IVbsEdit_2008();
-                SubForm.AddControl((ICraftsControl)(p__C2008));
-                OnAfterCreateSubFormControl(SubForm, 2008, (ICraftsControl)(p__C2008));
+                IVbsEdit p__C2008 = Create_Page1004_IVbsEdit_2008();
+                SubForm.AddControl(p__C2008);
+                OnAfterCreateSubFormControl(SubForm, 2008, p__C2008);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2009))
             {
-                IVbsEdit p__C2009 = (IVbsEdit)Create_Page1004_IVbsEdit_2009();
-                SubForm.AddControl((ICraftsControl)(p__C2009));
-                OnAfterCreateSubFormControl(SubForm, 2009, (ICraftsControl)(p__C2009));
+                IVbsEdit p__C2009 = Create_Page1004_IVbsEdit_2009();
+                SubForm.AddControl(p__C2009);
+                OnAfterCreateSubFormControl(SubForm, 2009, p__C2009);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2014))
             {
-                IVbsRadioButton p__C2014 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2014();
-                SubForm.AddControl((ICraftsControl)(p__C2014));
-                OnAfterCreateSubFormControl(SubForm, 2014, (ICraftsControl)(p__C2014));
+                IVbsRadioButton p__C2014 = Create_Page1004_IVbsRadioButton_2014();
+                SubForm.AddControl(p__C2014);
+                OnAfterCreateSubFormControl(SubForm, 2014, p__C2014);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2015))
             {
-                IVbsRadioButton p__C2015 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2015();
-                SubForm.AddControl((ICraftsControl)(p__C2015));
-                OnAfterCreateSubFormControl(SubForm, 2015, (ICraftsControl)(p__C2015));
+                IVbsRadioButton p__C2015 = Create_Page1004_IVbsRadioButton_2015();
+                SubForm.AddControl(p__C2015);
+                OnAfterCreateSubFormControl(SubForm, 2015, p__C2015);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2016))
             {
-                IVbsRadioButton p__C2016 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2016();
-                SubForm.AddControl((ICraftsControl)(p__C2016));
-                OnAfterCreateSubFormControl(SubForm, 2016, (ICraftsControl)(p__C2016));
+                IVbsRadioButton p__C2016 = Create_Page1004_IVbsRadioButton_2016();
+                SubForm.AddControl(p__C2016);
+                OnAfterCreateSubFormControl(SubForm, 2016, p__C2016);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2017))
             {
-                IVbsRadioButton p__C2017 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2017();
-                SubForm.AddControl((ICraftsControl)(p__C2017));
-                OnAfterCreateSubFormControl(SubForm, 2017, (ICraftsControl)(p__C2017));
+                IVbsRadioButton p__C2017 = Create_Page1004_IVbsRadioButton_2017();
+                SubForm.AddControl(p__C2017);
+                OnAfterCreateSubFormControl(SubForm, 2017, p__C2017);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2018))
             {
-                IVbsRadioButton p__C2018 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2018();
-                SubForm.AddControl((ICraftsControl)(p__C2018));
-                OnAfterCreateSubFormControl(SubForm, 2018, (ICraftsControl)(p__C2018));
+                IVbsRadioButton p__C2018 = Create_Page1004_IVbsRadioButton_2018();
+                SubForm.AddControl(p__C2018);
+                OnAfterCreateSubFormControl(SubForm, 2018, p__C2018);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2019))
             {
-                IVbsRadioButton p__C2019 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2019();
-                SubForm.AddControl((ICraftsControl)(p__C2019));
-                OnAfterCreateSubFormControl(SubForm, 2019, (ICraftsControl)(p__C2019));
+                IVbsRadioButton p__C2019 = Create_Page1004_IVbsRadioButton_2019();
+                SubForm.AddControl(p__C2019);
+                OnAfterCreateSubFormControl(SubForm, 2019, p__C2019);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2020))
             {
-                IVbsRadioButton p__C2020 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2020();
-                SubForm.AddControl((ICraftsControl)(p__C2020));
-                OnAfterCreateSubFormControl(SubForm, 2020, (ICraftsControl)(p__C2020));
+                IVbsRadioButton p__C2020 = Create_Page1004_IVbsRadioButton_2020();
+                SubForm.AddControl(p__C2020);
+                OnAfterCreateSubFormControl(SubForm, 2020, p__C2020);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2021))
             {
-                IVbsRadioButton p__C2021 = (IVbsRadioButton)Create_Page1004_IVbsRadioButton_2021();
-                SubForm.AddControl((ICraftsControl)(p__C2021));
-                OnAfterCreateSubFormControl(SubForm, 2021, (ICraftsControl)(p__C2021));
+                IVbsRadioButton p__C2021 = Create_Page1004_IVbsRadioButton_2021();
+                SubForm.AddControl(p__C2021);
+                OnAfterCreateSubFormControl(SubForm, 2021, p__C2021);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2001))
             {
-                IVbsCheckbox p__C2001 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2001();
-                SubForm.AddControl((ICraftsControl)(p__C2001));
-                OnAfterCreateSubFormControl(SubForm, 2001, (ICraftsControl)(p__C2001));
+                IVbsCheckbox p__C2001 = Create_Page1004_IVbsCheckbox_2001();
+                SubForm.AddControl(p__C2001);
+                OnAfterCreateSubFormControl(SubForm, 2001, p__C2001);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2002))
             {
-                IVbsCheckbox p__C2002 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2002();
-                SubForm.AddControl((ICraftsControl)(p__C2002));
-                OnAfterCreateSubFormControl(SubForm, 2002, (ICraftsControl)(p__C2002));
+                IVbsCheckbox p__C2002 = Create_Page1004_IVbsCheckbox_2002();
+                SubForm.AddControl(p__C2002);
+                OnAfterCreateSubFormControl(SubForm, 2002, p__C2002);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2013))
             {
-                IVbsCheckbox p__C2013 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2013();
-                SubForm.AddControl((ICraftsControl)(p__C2013));
-                OnAfterCreateSubFormControl(SubForm, 2013, (ICraftsControl)(p__C2013));
+                IVbsCheckbox p__C2013 = Create_Page1004_IVbsCheckbox_2013();
+                SubForm.AddControl(p__C2013);
+                OnAfterCreateSubFormControl(SubForm, 2013, p__C2013);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2011))
             {
-                IVbsCheckbox p__C2011 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2011();
-                SubForm.AddControl((ICraftsControl)(p__C2011));
-                OnAfterCreateSubFormControl(SubForm, 2011, (ICraftsControl)(p__C2011));
+                IVbsCheckbox p__C2011 = Create_Page1004_IVbsCheckbox_2011();
+                SubForm.AddControl(p__C2011);
+                OnAfterCreateSubFormControl(SubForm, 2011, p__C2011);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2012))
             {
-                IVbsCheckbox p__C2012 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2012();
-                SubForm.AddControl((ICraftsControl)(p__C2012));
-                OnAfterCreateSubFormControl(SubForm, 2012, (ICraftsControl)(p__C2012));
+                IVbsCheckbox p__C2012 = Create_Page1004_IVbsCheckbox_2012();
+                SubForm.AddControl(p__C2012);
+                OnAfterCreateSubFormControl(SubForm, 2012, p__C2012);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2022))
             {
-                IVbsEdit p__C2022 = (IVbsEdit)Create_Page1004_IVbsEdit_2022();
-                SubForm.AddControl((ICraftsControl)(p__C2022));
-                OnAfterCreateSubFormControl(SubForm, 2022, (ICraftsControl)(p__C2022));
+                IVbsEdit p__C2022 = Create_Page1004_IVbsEdit_2022();
+                SubForm.AddControl(p__C2022);
+                OnAfterCreateSubFormControl(SubForm, 2022, p__C2022);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2010))
             {
-                IVbsPushButton p__C2010 = (IVbsPushButton)Create_Page1004_IVbsPushButton_2010();
-                SubForm.AddControl((ICraftsControl)(p__C2010));
-                OnAfterCreateSubFormControl(SubForm, 2010, (ICraftsControl)(p__C2010));
+                IVbsPushButton p__C2010 = Create_Page1004_IVbsPushButton_2010();
+                SubForm.AddControl(p__C2010);
+                OnAfterCreateSubFormControl(SubForm, 2010, p__C2010);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2023))
             {
-                IVbsCheckbox p__C2023 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2023();
-                SubForm.AddControl((ICraftsControl)(p__C2023));
-                OnAfterCreateSubFormControl(SubForm, 2023, (ICraftsControl)(p__C2023));
+                IVbsCheckbox p__C2023 = Create_Page1004_IVbsCheckbox_2023();
+                SubForm.AddControl(p__C2023);
+                OnAfterCreateSubFormControl(SubForm, 2023, p__C2023);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2024))
             {
-                IVbsCheckbox p__C2024 = (IVbsCheckbox)Create_Page1004_IVbsCheckbox_2024();
-                SubForm.AddControl((ICraftsControl)(p__C2024));
-                OnAfterCreateSubFormControl(SubForm, 2024, (ICraftsControl)(p__C2024));
+                IVbsCheckbox p__C2024 = Create_Page1004_IVbsCheckbox_2024();
+                SubForm.AddControl(p__C2024);
+                OnAfterCreateSubFormControl(SubForm, 2024, p__C2024);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2025))
             {
-                IVbsEdit p__C2025 = (IVbsEdit)Create_Page1004_IVbsEdit_2025();
-                SubForm.AddControl((ICraftsControl)(p__C2025));
-                OnAfterCreateSubFormControl(SubForm, 2025, (ICraftsControl)(p__C2025));
+                IVbsEdit p__C2025 = Create_Page1004_IVbsEdit_2025();
+                SubForm.AddControl(p__C2025);
+                OnAfterCreateSubFormControl(SubForm, 2025, p__C2025);
             }
             if (OnBeforeCreateSubFormControl(SubForm, 2026))
             {
-                IVbsIconButton p__C2026 = (IVbsIconButton)Create_Page1004_IVbsIconButton_2026();
-                SubForm.AddControl((ICraftsControl)(p__C2026));
-                OnAfterCreateSubFormControl(SubForm, 2026, (ICraftsControl)(p__C2026));
+                IVbsIconButton p__C2026 = Create_Page1004_IVbsIconButton_2026();
+                SubForm.AddControl(p__C2026);
+                OnAfterCreateSubFormControl(SubForm, 2026, p__C2026);
             }
             // The subform is returned even if every control was vetoed. In that case it is simply
             // empty.
