@@ -63,56 +63,56 @@ namespace dalririo.translated
                 // The group boxes are added before the controls that sit inside their areas, and
                 // the labels before their edits. The add order is kept here.
                 IVbsGroupbox C1001 = Create_Page1012_IVbsGroupbox_1001();
-                sf.AddControl((ICraftsControl) C1001);
-                OnAfterCreateSubFormControl(sf, 1001, (ICraftsControl) C1001);
+                sf.AddControl(C1001);
+                OnAfterCreateSubFormControl(sf, 1001, C1001);
             }
             if (OnBeforeCreateSubFormControl(sf, 1003))
             {
                 IVbsStatic C1003 = Create_Page1012_IVbsStatic_1003();
-                sf.AddControl((ICraftsControl) C1003);
-                OnAfterCreateSubFormControl(sf, 1003, (ICraftsControl) C1003);
+                sf.AddControl(C1003);
+                OnAfterCreateSubFormControl(sf, 1003, C1003);
             }
             if (OnBeforeCreateSubFormControl(sf, 1002))
             {
                 IVbsStatic C1002 = Create_Page1012_IVbsStatic_1002();
-                sf.AddControl((ICraftsControl) C1002);
-                OnAfterCreateSubFormControl(sf, 1002, (ICraftsControl) C1002);
+                sf.AddControl(C1002);
+                OnAfterCreateSubFormControl(sf, 1002, C1002);
             }
             if (OnBeforeCreateSubFormControl(sf, 1004))
             {
                 IVbsStatic C1004 = Create_Page1012_IVbsStatic_1004();
-                sf.AddControl((ICraftsControl) C1004);
-                OnAfterCreateSubFormControl(sf, 1004, (ICraftsControl) C1004);
+                sf.AddControl(C1004);
+                OnAfterCreateSubFormControl(sf, 1004, C1004);
             }
             if (OnBeforeCreateSubFormControl(sf, 1005))
             {
                 IVbsStatic C1005 = Create_Page1012_IVbsStatic_1005();
-                sf.AddControl((ICraftsControl) C1005);
-                OnAfterCreateSubFormControl(sf, 1005, (ICraftsControl) C1005);
+                sf.AddControl(C1005);
+                OnAfterCreateSubFormControl(sf, 1005, C1005);
             }
             if (OnBeforeCreateSubFormControl(sf, 1008))
             {
                 IVbsStatic C1008 = Create_Page1012_IVbsStatic_1008();
-                sf.AddControl((ICraftsControl) C1008);
-                OnAfterCreateSubFormControl(sf, 1008, (ICraftsControl) C1008);
+                sf.AddControl(C1008);
+                OnAfterCreateSubFormControl(sf, 1008, C1008);
             }
             if (OnBeforeCreateSubFormControl(sf, 1012))
             {
                 IVbsGroupbox C1012 = Create_Page1012_IVbsGroupbox_1012();
-                sf.AddControl((ICraftsControl) C1012);
-                OnAfterCreateSubFormControl(sf, 1012, (ICraftsControl) C1012);
+                sf.AddControl(C1012);
+                OnAfterCreateSubFormControl(sf, 1012, C1012);
             }
             if (OnBeforeCreateSubFormControl(sf, 1006))
             {
                 IVbsGroupbox C1006 = Create_Page1012_IVbsGroupbox_1006();
-                sf.AddControl((ICraftsControl) C1006);
-                OnAfterCreateSubFormControl(sf, 1006, (ICraftsControl) C1006);
+                sf.AddControl(C1006);
+                OnAfterCreateSubFormControl(sf, 1006, C1006);
             }
             if (OnBeforeCreateSubFormControl(sf, 1007))
             {
                 IVbsGroupbox C1007 = Create_Page1012_IVbsGroupbox_1007();
-                sf.AddControl((ICraftsControl) C1007);
-                OnAfterCreateSubFormControl(sf, 1007, (ICraftsControl) C1007);
+                sf.AddControl(C1007);
+                OnAfterCreateSubFormControl(sf, 1007, C1007);
             }
             // The edits, buttons and checkboxes follow all four group boxes, in the order the
             // hooks see them. This order differs from the numeric ids: 2024 comes right after
@@ -120,161 +120,161 @@ namespace dalririo.translated
             if (OnBeforeCreateSubFormControl(sf, 2001))
             {
                 IVbsEdit C2001 = Create_Page1012_IVbsEdit_2001();
-                sf.AddControl((ICraftsControl) C2001);
-                OnAfterCreateSubFormControl(sf, 2001, (ICraftsControl) C2001);
+                sf.AddControl(C2001);
+                OnAfterCreateSubFormControl(sf, 2001, C2001);
             }
             if (OnBeforeCreateSubFormControl(sf, 2024))
             {
                 IVbsEdit C2024 = Create_Page1012_IVbsEdit_2024();
-                sf.AddControl((ICraftsControl) C2024);
-                OnAfterCreateSubFormControl(sf, 2024, (ICraftsControl) C2024);
+                sf.AddControl(C2024);
+                OnAfterCreateSubFormControl(sf, 2024, C2024);
             }
             if (OnBeforeCreateSubFormControl(sf, 2002))
             {
                 IVbsEdit C2002 = Create_Page1012_IVbsEdit_2002();
-                sf.AddControl((ICraftsControl) C2002);
-                OnAfterCreateSubFormControl(sf, 2002, (ICraftsControl) C2002);
+                sf.AddControl(C2002);
+                OnAfterCreateSubFormControl(sf, 2002, C2002);
             }
             if (OnBeforeCreateSubFormControl(sf, 2020))
             {
                 IVbsIconButton C2020 = Create_Page1012_IVbsIconButton_2020();
-                sf.AddControl((ICraftsControl) C2020);
-                OnAfterCreateSubFormControl(sf, 2020, (ICraftsControl) C2020);
+                sf.AddControl(C2020);
+                OnAfterCreateSubFormControl(sf, 2020, C2020);
             }
             if (OnBeforeCreateSubFormControl(sf, 2003))
             {
                 IVbsEdit C2003 = Create_Page1012_IVbsEdit_2003();
-                sf.AddControl((ICraftsControl) C2003);
-                OnAfterCreateSubFormControl(sf, 2003, (ICraftsControl) C2003);
+                sf.AddControl(C2003);
+                OnAfterCreateSubFormControl(sf, 2003, C2003);
             }
             if (OnBeforeCreateSubFormControl(sf, 2023))
             {
                 IVbsPushButton C2023 = Create_Page1012_IVbsPushButton_2023();
-                sf.AddControl((ICraftsControl) C2023);
-                OnAfterCreateSubFormControl(sf, 2023, (ICraftsControl) C2023);
+                sf.AddControl(C2023);
+                OnAfterCreateSubFormControl(sf, 2023, C2023);
             }
             if (OnBeforeCreateSubFormControl(sf, 2022))
             {
                 IVbsCheckbox C2022 = Create_Page1012_IVbsCheckbox_2022();
-                sf.AddControl((ICraftsControl) C2022);
-                OnAfterCreateSubFormControl(sf, 2022, (ICraftsControl) C2022);
+                sf.AddControl(C2022);
+                OnAfterCreateSubFormControl(sf, 2022, C2022);
             }
             if (OnBeforeCreateSubFormControl(sf, 2021))
             {
                 IVbsCheckbox C2021 = Create_Page1012_IVbsCheckbox_2021();
-                sf.AddControl((ICraftsControl) C2021);
-                OnAfterCreateSubFormControl(sf, 2021, (ICraftsControl) C2021);
+                sf.AddControl(C2021);
+                OnAfterCreateSubFormControl(sf, 2021, C2021);
             }
             if (OnBeforeCreateSubFormControl(sf, 2004))
             {
                 IVbsCheckbox C2004 = Create_Page1012_IVbsCheckbox_2004();
-                sf.AddControl((ICraftsControl) C2004);
-                OnAfterCreateSubFormControl(sf, 2004, (ICraftsControl) C2004);
+                sf.AddControl(C2004);
+                OnAfterCreateSubFormControl(sf, 2004, C2004);
             }
             if (OnBeforeCreateSubFormControl(sf, 2005))
             {
                 IVbsCheckbox C2005 = Create_Page1012_IVbsCheckbox_2005();
-                sf.AddControl((ICraftsControl) C2005);
-                OnAfterCreateSubFormControl(sf, 2005, (ICraftsControl) C2005);
+                sf.AddControl(C2005);
+                OnAfterCreateSubFormControl(sf, 2005, C2005);
             }
             if (OnBeforeCreateSubFormControl(sf, 2006))
             {
                 IVbsRadioButton C2006 = Create_Page1012_IVbsRadioButton_2006();
-                sf.AddControl((ICraftsControl) C2006);
-                OnAfterCreateSubFormControl(sf, 2006, (ICraftsControl) C2006);
+                sf.AddControl(C2006);
+                OnAfterCreateSubFormControl(sf, 2006, C2006);
             }
             if (OnBeforeCreateSubFormControl(sf, 2007))
             {
                 IVbsRadioButton C2007 = Create_Page1012_IVbsRadioButton_2007();
-                sf.AddControl((ICraftsControl) C2007);
-                OnAfterCreateSubFormControl(sf, 2007, (ICraftsControl) C2007);
+                sf.AddControl(C2007);
+                OnAfterCreateSubFormControl(sf, 2007, C2007);
             }
             if (OnBeforeCreateSubFormControl(sf, 2008))
             {
                 IVbsRadioButton C2008 = Create_Page1012_IVbsRadioButton_2008();
-                sf.AddControl((ICraftsControl) C2008);
-                OnAfterCreateSubFormControl(sf, 2008, (ICraftsControl) C2008);
+                sf.AddControl(C2008);
+                OnAfterCreateSubFormControl(sf, 2008, C2008);
             }
             if (OnBeforeCreateSubFormControl(sf, 2009))
             {
                 IVbsCheckbox C2009 = Create_Page1012_IVbsCheckbox_2009();
-                sf.AddControl((ICraftsControl) C2009);
-                OnAfterCreateSubFormControl(sf, 2009, (ICraftsControl) C2009);
+                sf.AddControl(C2009);
+                OnAfterCreateSubFormControl(sf, 2009, C2009);
             }
             if (OnBeforeCreateSubFormControl(sf, 2010))
             {
                 IVbsCheckbox C2010 = Create_Page1012_IVbsCheckbox_2010();
-                sf.AddControl((ICraftsControl) C2010);
-                OnAfterCreateSubFormControl(sf, 2010, (ICraftsControl) C2010);
+                sf.AddControl(C2010);
+                OnAfterCreateSubFormControl(sf, 2010, C2010);
             }
             if (OnBeforeCreateSubFormControl(sf, 2011))
             {
                 IVbsCheckbox C2011 = Create_Page1012_IVbsCheckbox_2011();
-                sf.AddControl((ICraftsControl) C2011);
-                OnAfterCreateSubFormControl(sf, 2011, (ICraftsControl) C2011);
+                sf.AddControl(C2011);
+                OnAfterCreateSubFormControl(sf, 2011, C2011);
             }
             if (OnBeforeCreateSubFormControl(sf, 2012))
             {
                 IVbsCheckbox C2012 = Create_Page1012_IVbsCheckbox_2012();
-                sf.AddControl((ICraftsControl) C2012);
-                OnAfterCreateSubFormControl(sf, 2012, (ICraftsControl) C2012);
+                sf.AddControl(C2012);
+                OnAfterCreateSubFormControl(sf, 2012, C2012);
             }
             if (OnBeforeCreateSubFormControl(sf, 2013))
             {
                 IVbsCheckbox C2013 = Create_Page1012_IVbsCheckbox_2013();
-                sf.AddControl((ICraftsControl) C2013);
-                OnAfterCreateSubFormControl(sf, 2013, (ICraftsControl) C2013);
+                sf.AddControl(C2013);
+                OnAfterCreateSubFormControl(sf, 2013, C2013);
             }
             if (OnBeforeCreateSubFormControl(sf, 2014))
             {
                 IVbsCheckbox C2014 = Create_Page1012_IVbsCheckbox_2014();
-                sf.AddControl((ICraftsControl) C2014);
-                OnAfterCreateSubFormControl(sf, 2014, (ICraftsControl) C2014);
+                sf.AddControl(C2014);
+                OnAfterCreateSubFormControl(sf, 2014, C2014);
             }
             // 2025 is placed between 2014 and 2015, not at the end, so it keeps its position among
             // the checkboxes.
             if (OnBeforeCreateSubFormControl(sf, 2025))
             {
                 IVbsCheckbox C2025 = Create_Page1012_IVbsCheckbox_2025();
-                sf.AddControl((ICraftsControl) C2025);
-                OnAfterCreateSubFormControl(sf, 2025, (ICraftsControl) C2025);
+                sf.AddControl(C2025);
+                OnAfterCreateSubFormControl(sf, 2025, C2025);
             }
             if (OnBeforeCreateSubFormControl(sf, 2015))
             {
                 IVbsCheckbox C2015 = Create_Page1012_IVbsCheckbox_2015();
-                sf.AddControl((ICraftsControl) C2015);
-                OnAfterCreateSubFormControl(sf, 2015, (ICraftsControl) C2015);
+                sf.AddControl(C2015);
+                OnAfterCreateSubFormControl(sf, 2015, C2015);
             }
             if (OnBeforeCreateSubFormControl(sf, 2016))
             {
                 IVbsCheckbox C2016 = Create_Page1012_IVbsCheckbox_2016();
-                sf.AddControl((ICraftsControl) C2016);
-                OnAfterCreateSubFormControl(sf, 2016, (ICraftsControl) C2016);
+                sf.AddControl(C2016);
+                OnAfterCreateSubFormControl(sf, 2016, C2016);
             }
             if (OnBeforeCreateSubFormControl(sf, 2017))
             {
                 IVbsCheckbox C2017 = Create_Page1012_IVbsCheckbox_2017();
-                sf.AddControl((ICraftsControl) C2017);
-                OnAfterCreateSubFormControl(sf, 2017, (ICraftsControl) C2017);
+                sf.AddControl(C2017);
+                OnAfterCreateSubFormControl(sf, 2017, C2017);
             }
             if (OnBeforeCreateSubFormControl(sf, 2018))
             {
                 IVbsCheckbox C2018 = Create_Page1012_IVbsCheckbox_2018();
-                sf.AddControl((ICraftsControl) C2018);
-                OnAfterCreateSubFormControl(sf, 2018, (ICraftsControl) C2018);
+                sf.AddControl(C2018);
+                OnAfterCreateSubFormControl(sf, 2018, C2018);
             }
             if (OnBeforeCreateSubFormControl(sf, 2019))
             {
                 IVbsCheckbox C2019 = Create_Page1012_IVbsCheckbox_2019();
-                sf.AddControl((ICraftsControl) C2019);
-                OnAfterCreateSubFormControl(sf, 2019, (ICraftsControl) C2019);
+                sf.AddControl(C2019);
+                OnAfterCreateSubFormControl(sf, 2019, C2019);
             }
             // 2026 is the last control added to the page.
             if (OnBeforeCreateSubFormControl(sf, 2026))
             {
                 IVbsPushButton C2026 = Create_Page1012_IVbsPushButton_2026();
-                sf.AddControl((ICraftsControl) C2026);
-                OnAfterCreateSubFormControl(sf, 2026, (ICraftsControl) C2026);
+                sf.AddControl(C2026);
+                OnAfterCreateSubFormControl(sf, 2026, C2026);
             }
             return sf;
         }
