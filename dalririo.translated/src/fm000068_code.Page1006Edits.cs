@@ -478,62 +478,62 @@ namespace dalririo.translated
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 1001))
 			{
 				IVbsGroupbox iVbsGroupbox = Create_Page1007_IVbsGroupbox_1001();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsGroupbox);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 1001, (ICraftsControl) iVbsGroupbox);
+				iCraftsSubForm.AddControl(iVbsGroupbox);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 1001, iVbsGroupbox);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 1002))
 			{
 				IVbsStatic iVbsStatic = Create_Page1007_IVbsStatic_1002();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsStatic);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 1002, (ICraftsControl) iVbsStatic);
+				iCraftsSubForm.AddControl(iVbsStatic);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 1002, iVbsStatic);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 1003))
 			{
 				IVbsStatic iVbsStatic = Create_Page1007_IVbsStatic_1003();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsStatic);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 1003, (ICraftsControl) iVbsStatic);
+				iCraftsSubForm.AddControl(iVbsStatic);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 1003, iVbsStatic);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2001))
 			{
 				IVbsEdit iVbsEdit = Create_Page1007_IVbsEdit_2001();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsEdit);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2001, (ICraftsControl) iVbsEdit);
+				iCraftsSubForm.AddControl(iVbsEdit);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2001, iVbsEdit);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2002))
 			{
 				IVbsEdit iVbsEdit = Create_Page1007_IVbsEdit_2002();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsEdit);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2002, (ICraftsControl) iVbsEdit);
+				iCraftsSubForm.AddControl(iVbsEdit);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2002, iVbsEdit);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2006))
 			{
 				IVbsIconButton iVbsIconButton = Create_Page1007_IVbsIconButton_2006();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsIconButton);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2006, (ICraftsControl) iVbsIconButton);
+				iCraftsSubForm.AddControl(iVbsIconButton);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2006, iVbsIconButton);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2004))
 			{
 				IVbsTextBox iVbsTextBox = Create_Page1007_IVbsTextBox_2004();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsTextBox);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2004, (ICraftsControl) iVbsTextBox);
+				iCraftsSubForm.AddControl(iVbsTextBox);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2004, iVbsTextBox);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2005))
 			{
 				IVbsTextBox iVbsTextBox = Create_Page1007_IVbsTextBox_2005();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsTextBox);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2005, (ICraftsControl) iVbsTextBox);
+				iCraftsSubForm.AddControl(iVbsTextBox);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2005, iVbsTextBox);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2007))
 			{
 				IVbsCheckbox iVbsCheckbox = Create_Page1007_IVbsCheckbox_2007();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsCheckbox);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2007, (ICraftsControl) iVbsCheckbox);
+				iCraftsSubForm.AddControl(iVbsCheckbox);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2007, iVbsCheckbox);
 			}
 			if (OnBeforeCreateSubFormControl(iCraftsSubForm, 2003))
 			{
 				IVbsCheckbox iVbsCheckbox = Create_Page1007_IVbsCheckbox_2003();
-				iCraftsSubForm.AddControl((ICraftsControl) iVbsCheckbox);
-				OnAfterCreateSubFormControl(iCraftsSubForm, 2003, (ICraftsControl) iVbsCheckbox);
+				iCraftsSubForm.AddControl(iVbsCheckbox);
+				OnAfterCreateSubFormControl(iCraftsSubForm, 2003, iVbsCheckbox);
 			}
 			return iCraftsSubForm;
 		}
