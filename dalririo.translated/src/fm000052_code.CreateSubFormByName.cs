@@ -15,7 +15,7 @@ namespace dalririo.translated
 	{
 		public object Source_Page1024_C2011()
 		{
-			return CVbsBase.RTrim((string)Data.m_KontoInh);
+			return CVbsBase.RTrim(Data.m_KontoInh);
 		}
 		public void OnValidate_Page1024_C2011()
 		{
@@ -326,7 +326,7 @@ namespace dalririo.translated
 					if (CVbsBase.Len(recZtxt.m_Ident) == 12)
 					{
 						m_bsKonditionIndex = m_bsKonditionIndex + CVbsBase.SubStr(recZtxt.m_Ident, 11, 2) + ";";
-						oCtl.CbAppendString((string)recZtxt.m_Text42);
+						oCtl.CbAppendString(recZtxt.m_Text42);
 					}
 					recZtxt.GoNext();
 				}

@@ -416,7 +416,7 @@ namespace dalririo.translated
 
 		public object Source_Page1006_C2002()
 		{
-			return KeyStr((object)base.GetSubFormGrid(2001).Get("TransNo"), 8);
+			return KeyStr(base.GetSubFormGrid(2001).Get("TransNo"), 8);
 
 
 		}
@@ -1646,7 +1646,7 @@ namespace dalririo.translated
 		{
 			// The detail key is the 2-character import code followed by the selected group's
 			// 6-character identifier.
-			return KeyStr(Data.m_LkzImport, 2) + KeyStr((object)base.GetSubFormGrid(2001).Get("IDENT"), 6);
+			return KeyStr(Data.m_LkzImport, 2) + KeyStr(base.GetSubFormGrid(2001).Get("IDENT"), 6);
 
 
 		}
@@ -1718,14 +1718,14 @@ namespace dalririo.translated
 					((saRecordLib.IsaRecord)cRabWaGruppen).Update();
 					break;
 				case 1005:
-					cRabWaGruppen.o_WERT1 = base.SYSTEM.CastDouble((object)isaGrid.InputText);
+					cRabWaGruppen.o_WERT1 = base.SYSTEM.CastDouble(isaGrid.InputText);
 					// After a change to the value or the option, the group is recalculated before
 					// it is saved.
 					CalcRabattGruppe(cRabWaGruppen);
 					((saRecordLib.IsaRecord)cRabWaGruppen).Update();
 					break;
 				case 1007:
-					cRabWaGruppen.o_OPTION1 = base.SYSTEM.CastLong((object)isaGrid.InputText);
+					cRabWaGruppen.o_OPTION1 = base.SYSTEM.CastLong(isaGrid.InputText);
 					CalcRabattGruppe(cRabWaGruppen);
 					((saRecordLib.IsaRecord)cRabWaGruppen).Update();
 					break;
@@ -1778,7 +1778,7 @@ namespace dalririo.translated
 
 		public object Source_Page1014_C2002()
 		{
-			return KeyStr(Data.m_LkzImport, 2) + KeyStr((object)base.GetSubFormGrid(2001).Get("IDENT"), 6);
+			return KeyStr(Data.m_LkzImport, 2) + KeyStr(base.GetSubFormGrid(2001).Get("IDENT"), 6);
 
 
 		}

@@ -46,7 +46,7 @@ namespace dalririo.translated
             // Moving it earlier would initialise a grid whose table, key and events are still
             // unset.
             obj.OnAfterInit();
-            return (IVbsSubFormGrid) obj;
+            return obj;
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace dalririo.translated
             obj.cy = -2;
             obj.Visible = true;
             obj.Enabled = true;
-            return (IVbsGroupbox) obj;
+            return obj;
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace dalririo.translated
             obj.Visible = true;
             obj.Enabled = true;
             obj.InputType = craftsInputType.Static;
-            return (IVbsStatic) obj;
+            return obj;
         }
 
         private IVbsStatic Create_Page1012_IVbsStatic_1002()
@@ -331,7 +331,7 @@ namespace dalririo.translated
             obj.Visible = true;
             obj.Enabled = true;
             obj.InputType = craftsInputType.Static;
-            return (IVbsStatic) obj;
+            return obj;
         }
 
         private IVbsStatic Create_Page1012_IVbsStatic_1004()
@@ -347,7 +347,7 @@ namespace dalririo.translated
             obj.Visible = true;
             obj.Enabled = true;
             obj.InputType = craftsInputType.Static;
-            return (IVbsStatic) obj;
+            return obj;
         }
 
         private IVbsStatic Create_Page1012_IVbsStatic_1005()
@@ -361,7 +361,7 @@ namespace dalririo.translated
             obj.Visible = true;
             obj.Enabled = true;
             obj.InputType = craftsInputType.Static;
-            return (IVbsStatic) obj;
+            return obj;
         }
 
         private IVbsStatic Create_Page1012_IVbsStatic_1008()
@@ -375,7 +375,7 @@ namespace dalririo.translated
             obj.Visible = true;
             obj.Enabled = true;
             obj.InputType = craftsInputType.Static;
-            return (IVbsStatic) obj;
+            return obj;
         }
 
         private IVbsGroupbox Create_Page1012_IVbsGroupbox_1012()
@@ -389,7 +389,7 @@ namespace dalririo.translated
             obj.cy = -2;
             obj.Visible = true;
             obj.Enabled = true;
-            return (IVbsGroupbox) obj;
+            return obj;
         }
 
         private IVbsGroupbox Create_Page1012_IVbsGroupbox_1006()
@@ -404,7 +404,7 @@ namespace dalririo.translated
             obj.cy = -2;
             obj.Visible = true;
             obj.Enabled = true;
-            return (IVbsGroupbox) obj;
+            return obj;
         }
 
         private IVbsGroupbox Create_Page1012_IVbsGroupbox_1007()
@@ -418,7 +418,7 @@ namespace dalririo.translated
             obj.cy = -2;
             obj.Visible = true;
             obj.Enabled = true;
-            return (IVbsGroupbox) obj;
+            return obj;
         }
 
         private IVbsEdit Create_Page1012_IVbsEdit_2001()
@@ -442,7 +442,7 @@ namespace dalririo.translated
             // the same control id.
             obj.OnGetSource += new __OnGetSourceHandler__(Source_Page1012_C2001);
             obj.OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1012_C2001);
-            return (IVbsEdit) obj;
+            return obj;
         }
 
         private IVbsEdit Create_Page1012_IVbsEdit_2024()
@@ -462,7 +462,7 @@ namespace dalririo.translated
             obj.BackColor = 14869204;
             obj.OnGetSource += new __OnGetSourceHandler__(Source_Page1012_C2024);
             obj.OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1012_C2024);
-            return (IVbsEdit) obj;
+            return obj;
         }
 
         private IVbsEdit Create_Page1012_IVbsEdit_2002()
@@ -482,7 +482,7 @@ namespace dalririo.translated
             obj.TextLimit = 20;
             obj.OnGetSource += new __OnGetSourceHandler__(Source_Page1012_C2002);
             obj.OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1012_C2002);
-            return (IVbsEdit) obj;
+            return obj;
         }
 
         private IVbsIconButton Create_Page1012_IVbsIconButton_2020()
@@ -502,7 +502,7 @@ namespace dalririo.translated
             // The open button is left out of the tab order, so it can be reached only by clicking.
             obj.TabStop = false;
             obj.OnClick += new __OnClickHandler__(OnClick_Page1012_C2020);
-            return (IVbsIconButton) obj;
+            return obj;
         }
 
         private IVbsEdit Create_Page1012_IVbsEdit_2003()
@@ -521,7 +521,7 @@ namespace dalririo.translated
             obj.TextLimit = 20;
             obj.OnGetSource += new __OnGetSourceHandler__(Source_Page1012_C2003);
             obj.OnValidate2 += new __OnValidate2Handler__(OnValidate_Page1012_C2003);
-            return (IVbsEdit) obj;
+            return obj;
         }
 
         private IVbsPushButton Create_Page1012_IVbsPushButton_2023()
@@ -538,7 +538,7 @@ namespace dalririo.translated
             obj.Enabled = true;
             obj.TabStop = true;
             obj.OnClick += new __OnClickHandler__(OnClick_Page1012_C2023);
-            return (IVbsPushButton) obj;
+            return obj;
         }
 
         private IVbsCheckbox Create_Page1012_IVbsCheckbox_2022()
@@ -560,7 +560,7 @@ namespace dalririo.translated
             // OnClick_Page1012_C2022.
             obj.OnGetSource += new __OnGetSourceHandler__(Source_Page1012_C2022);
             obj.OnClick += new __OnClickHandler__(OnClick_Page1012_C2022);
-            return (IVbsCheckbox) obj;
+            return obj;
         }
     }
 }

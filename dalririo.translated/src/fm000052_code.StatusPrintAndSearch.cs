@@ -212,7 +212,7 @@ namespace dalririo.translated
             recStatus.CurrentKey = 0;
             if (recStatus.FindFirst(KeyStr(Data.m_DESTDEBNR, 23) + KeyStr(cName, 10), 33))
             {
-                result = (string)recStatus.m_StText;
+                result = recStatus.m_StText;
             }
             else
             {
@@ -553,7 +553,7 @@ namespace dalririo.translated
                 DATA.MarkedOnly = false;
                 if (DATA.Recno > 0)
                 {
-                    DATA.SeekTo((int)DATA.Recno);
+                    DATA.SeekTo(DATA.Recno);
                 }
                 else
                 {
@@ -571,12 +571,12 @@ namespace dalririo.translated
                     // Search key is the grid's key prefix cut to the filter length, followed by
                     // the search text in upper case. The search record takes the grid's current
                     // index so the prefix matches that key.
-                    szKeyPart = Left(Grid_GenKeyPrefix(), (int)FORM.KeyFilterLen) + UCase(szText);
-                    mRecSearch.CurrentKey = (int)DATA.CurrentKey;
+                    szKeyPart = Left(Grid_GenKeyPrefix(), FORM.KeyFilterLen) + UCase(szText);
+                    mRecSearch.CurrentKey = DATA.CurrentKey;
                     if (mRecSearch.FindFirst(szKeyPart, Len(szKeyPart)))
                     {
                         Toolbar.SetControlText(2002, szText);
-                        DATA.SeekTo((int)mRecSearch.Recno);
+                        DATA.SeekTo(mRecSearch.Recno);
                     }
                     else
                     {
@@ -876,7 +876,7 @@ namespace dalririo.translated
         }
         private string GetBauPhaseText(int nPhase)
         {
-            return SYSTEM.Token(GetBauPhaseList(), (int)nPhase, ASC(";"));
+            return SYSTEM.Token(GetBauPhaseList(), nPhase, ASC(";"));
         }
         private int SelectBauPhase(object paramControl, int nPhaseDefault)
         {
@@ -900,7 +900,7 @@ namespace dalririo.translated
                 {
                     // Menu ids are the phase plus 1000, so phase 7 is id 1007. A choice under
                     // 1000, which includes cancel at 100, returns the default phase.
-                    cMenu = (string)(cMenu + CStr(nLoop + 1000) + " " + cPhase + ";");
+                    cMenu = cMenu + CStr(nLoop + 1000) + " " + cPhase + ";";
                 }
             }
             cMenu += "-;100 Abbrechen;";
