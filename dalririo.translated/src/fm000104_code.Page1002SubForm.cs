@@ -527,7 +527,7 @@ namespace dalririo.translated
         {
             // The factory result is cast to IVbsGroupbox; the cast throws InvalidCastException if
             // Create_IVbsGroupbox returns an object that does not implement that interface.
-            var ctl = ((craftsBase.Interfaces.IVbsGroupbox)(this.FORM.Create_IVbsGroupbox("C1001")));
+            var ctl = this.FORM.Create_IVbsGroupbox("C1001");
             ctl.Text = "Projekteigenschaften";
             ctl.x = 2;
             ctl.y = 2;
@@ -547,7 +547,7 @@ namespace dalririo.translated
         /// </summary>
         private craftsBase.Interfaces.IVbsStatic Create_Page1002_IVbsStatic_1003()
         {
-            var ctl = ((craftsBase.Interfaces.IVbsStatic)(this.FORM.Create_IVbsStatic("C1003")));
+            var ctl = this.FORM.Create_IVbsStatic("C1003");
             // The label text begins with the number "5008" followed by a colon; that prefix is
             // part of the displayed string and is kept as it stands.
             ctl.Text = "5008: Skonto Tage";

@@ -261,7 +261,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1001()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1001");
+            var p__Control = FORM.Create_IVbsGroupbox("C1001");
             p__Control.Text = "lokale Einstellungen";
             p__Control.x = 2;
             p__Control.y = 2;
@@ -279,7 +279,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1004_IVbsStatic_1002()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1002");
+            var p__Control = FORM.Create_IVbsStatic("C1002");
             p__Control.Text = "UZ Kürzel";
             p__Control.x = 8;
             // Caption rows step by 14 (16, 30, 44, 58, 72). Each edit sits 2 higher in a 12-high
@@ -294,7 +294,7 @@ namespace dalririo.translated
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1003()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1003");
+            var p__Control = FORM.Create_IVbsStatic("C1003");
             p__Control.Text = "UZ Name";
             p__Control.x = 8;
             p__Control.y = 30;
@@ -307,7 +307,7 @@ namespace dalririo.translated
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1004()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1004");
+            var p__Control = FORM.Create_IVbsStatic("C1004");
             p__Control.Text = "UZ Telefon";
             p__Control.x = 8;
             p__Control.y = 44;
@@ -320,7 +320,7 @@ namespace dalririo.translated
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1005()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1005");
+            var p__Control = FORM.Create_IVbsStatic("C1005");
             p__Control.Text = "UZ Fax";
             p__Control.x = 8;
             p__Control.y = 58;
@@ -333,7 +333,7 @@ namespace dalririo.translated
         }
         private IVbsStatic Create_Page1004_IVbsStatic_1006()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1006");
+            var p__Control = FORM.Create_IVbsStatic("C1006");
             p__Control.Text = "UZ EMail";
             p__Control.x = 8;
             p__Control.y = 72;
@@ -349,7 +349,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1008()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1008");
+            var p__Control = FORM.Create_IVbsGroupbox("C1008");
             p__Control.Text = "Löschen in Tabellen";
             p__Control.x = 2;
             p__Control.y = 88;
@@ -365,7 +365,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1009()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1009");
+            var p__Control = FORM.Create_IVbsGroupbox("C1009");
             p__Control.Text = "Löschen von Belegpositionen";
             p__Control.x = 2;
             p__Control.y = 138;
@@ -381,7 +381,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1010()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1010");
+            var p__Control = FORM.Create_IVbsGroupbox("C1010");
             p__Control.Text = "Klassischer Klient";
             p__Control.x = 2;
             p__Control.y = -46;
@@ -397,7 +397,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1007()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1007");
+            var p__Control = FORM.Create_IVbsGroupbox("C1007");
             p__Control.Text = "Eingabehilfen";
             p__Control.x = 150;
             p__Control.y = 2;
@@ -413,7 +413,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1004_IVbsStatic_1011()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1011");
+            var p__Control = FORM.Create_IVbsStatic("C1011");
             p__Control.Text = "Wählhilfe-URI";
             p__Control.x = 156;
             p__Control.y = 72;
@@ -426,7 +426,7 @@ namespace dalririo.translated
         }
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1012()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1012");
+            var p__Control = FORM.Create_IVbsGroupbox("C1012");
             p__Control.Text = "Druckprozessor";
             p__Control.x = 150;
             p__Control.y = 88;
@@ -441,7 +441,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1004_IVbsStatic_1013()
         {
-            var p__Control = (IVbsStatic)FORM.Create_IVbsStatic("C1013");
+            var p__Control = FORM.Create_IVbsStatic("C1013");
             p__Control.Text = "PDF-Ordner";
             p__Control.x = 156;
             p__Control.y = 124;
@@ -458,7 +458,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsGroupbox Create_Page1004_IVbsGroupbox_1014()
         {
-            var p__Control = (IVbsGroupbox)FORM.Create_IVbsGroupbox("C1014");
+            var p__Control = FORM.Create_IVbsGroupbox("C1014");
             p__Control.Text = "- - -";
             p__Control.x = 150;
             p__Control.y = -46;
@@ -473,7 +473,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsEdit Create_Page1004_IVbsEdit_2003()
         {
-            var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2003");
+            var p__Control = FORM.Create_IVbsEdit("C2003");
             p__Control.Text = "Unser Zeichen";
             p__Control.x = 50;
             p__Control.y = 14;
@@ -496,7 +496,7 @@ namespace dalririo.translated
         /// </summary>
         private IVbsEdit Create_Page1004_IVbsEdit_2006()
         {
-            var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2006");
+            var p__Control = FORM.Create_IVbsEdit("C2006");
             p__Control.Text = "UZ Name";
             p__Control.x = 50;
             // Each edit row is the caption row minus 2 (28, 42, 56), which keeps the vertical
@@ -513,7 +513,7 @@ namespace dalririo.translated
         }
         private IVbsEdit Create_Page1004_IVbsEdit_2007()
         {
-            var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2007");
+            var p__Control = FORM.Create_IVbsEdit("C2007");
             p__Control.Text = "UZ Telefon";
             p__Control.x = 50;
             p__Control.y = 42;
@@ -528,7 +528,7 @@ namespace dalririo.translated
         }
         private IVbsEdit Create_Page1004_IVbsEdit_2008()
         {
-            var p__Control = (IVbsEdit)FORM.Create_IVbsEdit("C2008");
+            var p__Control = FORM.Create_IVbsEdit("C2008");
             p__Control.Text = "UZ Fax";
             p__Control.x = 50;
             p__Control.y = 56;
