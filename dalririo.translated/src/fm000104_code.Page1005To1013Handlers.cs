@@ -998,35 +998,35 @@ namespace dalririo.translated
 					rec.o_VhFremd = rec.m_VhMat;
 					rec.o_VhNe = rec.m_VhMat;
 					rec.o_VhSonst = rec.m_VhMat;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1003:
 					rec.o_VhLohn = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1004:
 					rec.o_VhFremd = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1005:
 					rec.o_VhNe = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1006:
 					rec.o_VhSonst = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1007:
 					rec.o_Name = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1008:
 					rec.o_LohnAnt1 = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				case 1009:
 					rec.o_LohnAnt2 = gr.InputText;
-					((IsaRecord)rec).Update();
+					rec.Update();
 					break;
 				// Columns 2011 to 2014 are not record fields; each one marks this group as the
 				// default for one stored option. Checking stores the group number, unchecking
@@ -1090,8 +1090,8 @@ namespace dalririo.translated
 			IKalkulationsgruppen rec = null;
 			firstrec = new CKalkulationsgruppen((IsaRecord)GetSubFormGrid(2001));
 			rec = firstrec.CreateNewInstance();
-			((IsaRecord)rec).CurrentKey = (0);
-			((IsaRecord)rec).GoBottom();
+			rec.CurrentKey = (0);
+			rec.GoBottom();
 			// The new-instance record is only used to read the last key; the values for the new
 			// row are written to the grid record via the x_ fields.
 			if (SYSTEM.CastLong(rec.m_Nr) < 15)
@@ -1218,7 +1218,7 @@ namespace dalririo.translated
 			}
 			// The key is padded to two characters before searching so that a duplicate type is
 			// found and rejected with a message.
-			if (((IsaRecord)rec).FindFirst(CVbsBase.KeyStr(s, 2), 2))
+			if (rec.FindFirst(CVbsBase.KeyStr(s, 2), 2))
 			{
 				msg = "Die Rohstoffart " + s + " existert bereits.";
 				Confirm("", msg);
@@ -1291,8 +1291,8 @@ namespace dalririo.translated
 			{
 				return false;
 			}
-			((IsaRecord)rec).CurrentKey = (0);
-			if (((IsaRecord)rec).FindFirst(CVbsBase.KeyStr(s, 8), 8))
+			rec.CurrentKey = (0);
+			if (rec.FindFirst(CVbsBase.KeyStr(s, 8), 8))
 			{
 				msg = "Die Kostenstelle " + s + " existert bereits.";
 				Confirm("", msg);
@@ -1374,10 +1374,10 @@ namespace dalririo.translated
 			sPrsKey = "0001";
 			decBisPreis = 0;
 			sMaske = "#######,##";
-			((IsaRecord)rec).GoBottom();
+			rec.GoBottom();
 			// With an empty table the defaults apply, so the first key is the increment of "0001",
 			// the limit is 0 and the mask "#######,##".
-			if (((IsaRecord)rec).Recno > 0)
+			if (rec.Recno > 0)
 			{
 				sPrsKey = rec.m_PrsKey;
 				decBisPreis = 2 * rec.m_BisPreis;
