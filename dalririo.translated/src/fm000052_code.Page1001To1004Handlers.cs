@@ -573,7 +573,7 @@ namespace dalririo.translated {
             // Accounts are looked up by the prefix "P" plus the 8-character account key, which is
             // why the length is 9. If a number is entered but not found, the user is offered to
             // create the account, and the method returns whether or not it is created.
-            if(Data.m_FibuKonto != "" && ! ((IsaRecord)oKonto).FindFirst("P" + CVbsBase.KeyStr(Data.m_FibuKonto, 8), 9)) {
+            if(Data.m_FibuKonto != "" && ! oKonto.FindFirst("P" + CVbsBase.KeyStr(Data.m_FibuKonto, 8), 9)) {
                 if("Yes" == Confirm("YesNo", "Konto " + Data.m_FibuKonto + " anlegen?")) {
                     oKonto.o_Typ = "P";
                     oKonto.o_Konto = Data.m_FibuKonto;
@@ -581,7 +581,7 @@ namespace dalririo.translated {
                     // For type " 3" the new account gets the flag "L"; every other type gets a
                     // blank.
                     oKonto.o_KzKasse = IIF(Data.m_DESTTYP == " 3", "L", " ");
-                    ((IsaRecord)oKonto).Insert();
+                    oKonto.Insert();
                     Confirm("", "Das Konto wurde angelegt.");
                 }
                 return;
@@ -754,7 +754,7 @@ namespace dalririo.translated {
                 // The lookup matches on the typed length as a prefix and stores the full code that
                 // is found. If nothing matches, the method returns without saving, so the previous
                 // type stays.
-                if( ! ((IsaRecord)oType).FindFirst(value, CVbsBase.LEN(value))) {
+                if( ! oType.FindFirst(value, CVbsBase.LEN(value))) {
                     return;
                 }
                 value = oType.m_Code;
