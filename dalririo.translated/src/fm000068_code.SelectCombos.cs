@@ -306,11 +306,11 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IPreiseinheiten recPe = Create_Preiseinheiten();
-                ((IsaRecord)recPe).GoTop();
-                while ((((IsaRecord)recPe).Recno > 0))
+                recPe.GoTop();
+                while (recPe.Recno > 0)
                 {
                     oCombo.CbAppendString(Modules.CVbsBase.LTrim(Modules.CVbsBase.CStr(recPe.m_Nr)) + " - " + Modules.CVbsBase.LTrim(SYSTEM.FormatDouble(recPe.m_Faktor, 5, 0)));
-                    ((IsaRecord)recPe).GoNext();
+                    recPe.GoNext();
                 }
                 
             }
@@ -342,12 +342,12 @@ namespace dalririo.translated
                     // Entry 0 stands for "no dimension", so an empty D6 selects position 0. The
                     // table is read from its start on key 0.
                     oCombo.CbAppendString("(keine Wartungsdimension)");
-                    ((IsaRecord)mRecArtDim).CurrentKey = 0;
-                    ((IsaRecord)mRecArtDim).GoTop();
-                    while ((((IsaRecord)mRecArtDim).Recno > 0))
+                    mRecArtDim.CurrentKey = 0;
+                    mRecArtDim.GoTop();
+                    while (mRecArtDim.Recno > 0)
                     {
                         oCombo.CbAppendString(Modules.CVbsBase.KeyStr(mRecArtDim.m_Nr, 5) + " " + mRecArtDim.m_Bez);
-                        ((IsaRecord)mRecArtDim).GoNext();
+                        mRecArtDim.GoNext();
                     }
                     
                 }
@@ -484,8 +484,8 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IKalkulationsgruppen rec = Create_Kalkulationsgruppen();
-                ((IsaRecord)rec).GoTop();
-                while ((((IsaRecord)rec).Recno > 0))
+                rec.GoTop();
+                while (rec.Recno > 0)
                 {
                     // Group numbers 0 to 9 show as digits and 10 to 15 as the letters A to F. Rows
                     // numbered above 15 add no entry.
@@ -517,7 +517,7 @@ namespace dalririo.translated
                                 break;
                         }
                     }
-                    ((IsaRecord)rec).GoNext();
+                    rec.GoNext();
                 }
             }
             
@@ -533,8 +533,8 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IKalkulationsgruppen rec = Create_Kalkulationsgruppen();
-                ((IsaRecord)rec).GoTop();
-                while ((((IsaRecord)rec).Recno > 0))
+                rec.GoTop();
+                while (rec.Recno > 0)
                 {
                     if ((SYSTEM.CastLong(rec.m_Nr) < 10))
                     {
@@ -564,7 +564,7 @@ namespace dalririo.translated
                                 break;
                         }
                     }
-                    ((IsaRecord)rec).GoNext();
+                    rec.GoNext();
                 }
             }
             
@@ -752,7 +752,7 @@ namespace dalririo.translated
                         Data.m_Pe = 1;
                         Data.m_Gebinde = dBasis;
                         Data.m_Preiskz = 3;
-                        ((IsaRecord)Data).Update();
+                        Data.Update();
                     }
                     
                     break;
@@ -1003,8 +1003,8 @@ namespace dalririo.translated
             // for the same surcharge type then cost no extra search.
             if ((lookupNe.m_Art != cArt))
             {
-                ((IsaRecord)lookupNe).CurrentKey = 0;
-                ((IsaRecord)lookupNe).FindFirst(Modules.CVbsBase.KeyStr(cArt, 2), 2);
+                lookupNe.CurrentKey = 0;
+                lookupNe.FindFirst(Modules.CVbsBase.KeyStr(cArt, 2), 2);
             }
             
             result = lookupNe;
@@ -1019,8 +1019,8 @@ namespace dalririo.translated
             if (((lookupZube.m_Lkz != cRefLkz) 
                         || (lookupZube.m_Artnr != cRefArtnr)))
             {
-                ((IsaRecord)lookupZube).CurrentKey = 0;
-                ((IsaRecord)lookupZube).FindFirst((Modules.CVbsBase.KeyStr(cRefLkz, 2) + Modules.CVbsBase.KeyStr(cRefArtnr, 18)), 20);
+                lookupZube.CurrentKey = 0;
+                lookupZube.FindFirst((Modules.CVbsBase.KeyStr(cRefLkz, 2) + Modules.CVbsBase.KeyStr(cRefArtnr, 18)), 20);
             }
             
             result = lookupZube;
@@ -1033,7 +1033,7 @@ namespace dalririo.translated
             double nEinheit = 0d;
             result = 0d;
             // If the price record is not found, the result is 0.
-            if ((!(((IsaRecord)recPreis).FindFirst((Modules.CVbsBase.KeyStr(cLkz, 2) + Modules.CVbsBase.KeyStr(cArtnr, 18)), 20))))
+            if ((!(recPreis.FindFirst((Modules.CVbsBase.KeyStr(cLkz, 2) + Modules.CVbsBase.KeyStr(cArtnr, 18)), 20))))
             {
                 return result;
             }
