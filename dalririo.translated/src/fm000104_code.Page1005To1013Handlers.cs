@@ -984,7 +984,7 @@ namespace dalririo.translated
 			IKalkulationsgruppen rec = null;
 			int i = 0;
 			gr = GetSubFormGrid(2001);
-			rec = new CKalkulationsgruppen((IsaRecord)gr);
+			rec = new CKalkulationsgruppen(gr);
 			i = SYSTEM.CastLong(rec.m_Nr);
 			switch (gr.InputCol)
 			{
@@ -1154,7 +1154,7 @@ namespace dalririo.translated
 			IPreiseinheiten rec = null;
 			int i = 0;
 			gr = GetSubFormGrid(2001);
-			rec = new CPreiseinheiten((IsaRecord)gr);
+			rec = new CPreiseinheiten(gr);
 			// Only price units numbered above 5 may have their factor changed; the first five keep
 			// fixed factors. A factor of zero or below, or text that does not convert to a
 			// positive number, is ignored.
@@ -1265,7 +1265,7 @@ namespace dalririo.translated
 			IsaGridRecord gr = null;
 			IKostenstellen rec = null;
 			gr = GetSubFormGrid(2001);
-			rec = new CKostenstellen((IsaRecord)gr);
+			rec = new CKostenstellen(gr);
 			switch (gr.InputCol)
 			{
 				case 1004:
@@ -1336,7 +1336,7 @@ namespace dalririo.translated
 			IRundungsTabelle rec = null;
 			string sFieldName = "";
 			gr = GetSubFormGrid(2001);
-			rec = new CRundungsTabelle((IsaRecord)gr);
+			rec = new CRundungsTabelle(gr);
 			// Grid input columns are numbered from 1000 upward, so subtracting 1000 gives the
 			// field index used for the message in the default branch.
 			sFieldName = gr.FieldName(gr.InputCol - 1000);
