@@ -14,57 +14,47 @@ namespace dalririo.translated
         
         public string SelectKzPreisCombo(object oCombo)
         {
-            var ret = private_SelectKzPreisCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectKzPreisCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectPeCombo(object oCombo)
         {
-            var ret = private_SelectPeCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectPeCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectArtDimCombo(object oCombo)
         {
-            var ret = private_SelectArtDimCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectArtDimCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectMwstCombo(object oCombo)
         {
-            var ret = private_SelectMwstCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectMwstCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectKzDrkCombo(object oCombo)
         {
-            var ret = private_SelectKzDrkCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectKzDrkCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         
         public string CalcUserCol_Page1004_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1004_C2001(oCtl != null ? new craftsMgt.Database.CKleinteile(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1004_C2001(oCtl != null ? new craftsMgt.Database.CKleinteile(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string SelectAufschlagMat(object oCombo)
         {
-            var ret = private_SelectAufschlagMat(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectAufschlagMat(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectAufschlagLohn(object oCombo)
         {
-            var ret = private_SelectAufschlagLohn(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectAufschlagLohn(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         
         public string CalcUserCol_Page1003_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1003_C2001(oCtl != null ? new craftsMgt.Database.CNeZuschlaege(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1003_C2001(oCtl != null ? new craftsMgt.Database.CNeZuschlaege(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string CalcUserCol_Page1005_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1005_C2001(oCtl != null ? new craftsMgt.Database.CLagerbewegungen(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1005_C2001(oCtl != null ? new craftsMgt.Database.CLagerbewegungen(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string GetLangtext()
@@ -160,8 +150,7 @@ namespace dalririo.translated
         
         public string GetAlternativenKey(object Rec)
         {
-            var ret = private_GetAlternativenKey(Rec != null ? new craftsMgt.Database.CStammpositionen(((IsaRecord)Rec).innerRecord) : null);
-            return ret;
+            return private_GetAlternativenKey(Rec != null ? new craftsMgt.Database.CStammpositionen(((IsaRecord)Rec).innerRecord) : null);
         }
         
         public string CalcDlgPages()
@@ -266,8 +255,7 @@ namespace dalririo.translated
         
         public string CalcUserCol_Page1009_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1009_C2001(oCtl != null ? new craftsMgt.Database.CBelPos(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1009_C2001(oCtl != null ? new craftsMgt.Database.CBelPos(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         #endregion
 
@@ -297,8 +285,7 @@ namespace dalririo.translated
                     break;
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
 
         private string private_SelectPeCombo(IVbsCombobox oCombo)
@@ -318,8 +305,7 @@ namespace dalririo.translated
             // The price unit number is used directly as the list position, so the units must be
             // listed in number order starting at 0.
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Pe);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectArtDimCombo(IVbsCombobox oCombo)
@@ -365,8 +351,7 @@ namespace dalririo.translated
                 
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
 
         private string private_SelectMwstCombo(IVbsCombobox oCombo)
@@ -382,8 +367,7 @@ namespace dalririo.translated
             // The VAT code 0 to 3 is the list position. Entry 0 means no VAT, and entries 1 to 3
             // show the current rates.
             oCombo.CbSelectedIndex = Data.m_Kzmwst;
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectKzDrkCombo(IVbsCombobox oCombo)
@@ -448,8 +432,7 @@ namespace dalririo.translated
                 oCombo.CbSelectedIndex = Data.m_Kzdrk1;
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_CalcUserCol_Page1004_C2001(craftsMgt.Database.IKleinteile oCtl, int nColID)
@@ -524,8 +507,7 @@ namespace dalririo.translated
             // The group number is used directly as the list position. It only matches while the
             // groups are listed from 0 upward without gaps.
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Kgmat);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectAufschlagLohn(IVbsCombobox oCombo)
@@ -569,8 +551,7 @@ namespace dalririo.translated
             }
             
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Kglohn);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_CalcUserCol_Page1003_C2001(craftsMgt.Database.INeZuschlaege oCtl, int nColID)
