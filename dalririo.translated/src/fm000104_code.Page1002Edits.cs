@@ -13,100 +13,100 @@ namespace dalririo.translated
 		/// </summary>
 		private IVbsStatic Create_Page1002_IVbsStatic_1004()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1004");
-			IVbsStatic.Text = "5009: Skonto v.H.";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 30;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1004");
+			ctl.Text = "5009: Skonto v.H.";
+			ctl.x = 8;
+			ctl.y = 30;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1005()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1005");
-			IVbsStatic.Text = "5010: Fällig Tage";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 44;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1005");
+			ctl.Text = "5010: Fällig Tage";
+			ctl.x = 8;
+			ctl.y = 44;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1006()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1006");
-			IVbsStatic.Text = "5011: OZ Maske";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 58;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1006");
+			ctl.Text = "5011: OZ Maske";
+			ctl.x = 8;
+			ctl.y = 58;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1007()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1007");
-			IVbsStatic.Text = "7006: Mittellohn";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 72;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1007");
+			ctl.Text = "7006: Mittellohn";
+			ctl.x = 8;
+			ctl.y = 72;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1008()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1008");
-			IVbsStatic.Text = "7007: Mindest DB/h";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 86;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1008");
+			ctl.Text = "7007: Mindest DB/h";
+			ctl.x = 8;
+			ctl.y = 86;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1009()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1009");
-			IVbsStatic.Text = "7009: Aufschlag Lohn";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 100;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1009");
+			ctl.Text = "7009: Aufschlag Lohn";
+			ctl.x = 8;
+			ctl.y = 100;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1010()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1010");
-			IVbsStatic.Text = "7010: Aufschlag Material";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 114;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1010");
+			ctl.Text = "7010: Aufschlag Material";
+			ctl.x = 8;
+			ctl.y = 114;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -115,16 +115,16 @@ namespace dalririo.translated
 		/// </summary>
 		private IVbsStatic Create_Page1002_IVbsStatic_1015()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1015");
-			IVbsStatic.Text = "7011: Aufschlag Fremdl.";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 128;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1015");
+			ctl.Text = "7011: Aufschlag Fremdl.";
+			ctl.x = 8;
+			ctl.y = 128;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -134,58 +134,58 @@ namespace dalririo.translated
 		/// </summary>
 		private IVbsStatic Create_Page1002_IVbsStatic_1011()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1011");
-			IVbsStatic.Text = "7032: Textbreite Leistungen";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 142;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1011");
+			ctl.Text = "7032: Textbreite Leistungen";
+			ctl.x = 8;
+			ctl.y = 142;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1012()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1012");
-			IVbsStatic.Text = "7033: Textbreite Textpositionen";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 156;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1012");
+			ctl.Text = "7033: Textbreite Textpositionen";
+			ctl.x = 8;
+			ctl.y = 156;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1013()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1013");
-			IVbsStatic.Text = "7031: Textbreite Bemerkungen";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 170;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1013");
+			ctl.Text = "7031: Textbreite Bemerkungen";
+			ctl.x = 8;
+			ctl.y = 170;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1014()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1014");
-			IVbsStatic.Text = "7034: Textbreite Aufmaße";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 184;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1014");
+			ctl.Text = "7034: Textbreite Aufmaße";
+			ctl.x = 8;
+			ctl.y = 184;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -194,58 +194,58 @@ namespace dalririo.translated
 		/// </summary>
 		private IVbsStatic Create_Page1002_IVbsStatic_1016()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1016");
-			IVbsStatic.Text = "7038: Nachkommastellen Menge";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 198;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1016");
+			ctl.Text = "7038: Nachkommastellen Menge";
+			ctl.x = 8;
+			ctl.y = 198;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1017()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1017");
-			IVbsStatic.Text = "5038: Bezeichn. Kostenträger";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 212;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1017");
+			ctl.Text = "5038: Bezeichn. Kostenträger";
+			ctl.x = 8;
+			ctl.y = 212;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1018()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1018");
-			IVbsStatic.Text = "5039: Demontageaufwand";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 226;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1018");
+			ctl.Text = "5039: Demontageaufwand";
+			ctl.x = 8;
+			ctl.y = 226;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1019()
 		{
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1019");
-			IVbsStatic.Text = "5286: Breite der Bestellvortexte";
-			IVbsStatic.x = 8;
-			IVbsStatic.y = 240;
-			IVbsStatic.cx = 78;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1019");
+			ctl.Text = "5286: Breite der Bestellvortexte";
+			ctl.x = 8;
+			ctl.y = 240;
+			ctl.cx = 78;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		private IVbsGroupbox Create_Page1002_IVbsGroupbox_1002()
@@ -254,15 +254,15 @@ namespace dalririo.translated
 			// 120), so it never overlaps the label and field columns. Its negative cx and cy are
 			// the only negative sizes on the page apart from C1020. Keep that sign if you retune
 			// the values, because positive numbers here would be an ordinary fixed size.
-			IVbsGroupbox IVbsGroupbox = FORM.Create_IVbsGroupbox("C1002");
-			IVbsGroupbox.Text = "Projekteigenschaften";
-			IVbsGroupbox.x = 130;
-			IVbsGroupbox.y = 2;
-			IVbsGroupbox.cx = -2;
-			IVbsGroupbox.cy = -18;
-			IVbsGroupbox.Visible = true;
-			IVbsGroupbox.Enabled = true;
-			return IVbsGroupbox;
+			IVbsGroupbox ctl = FORM.Create_IVbsGroupbox("C1002");
+			ctl.Text = "Projekteigenschaften";
+			ctl.x = 130;
+			ctl.y = 2;
+			ctl.cx = -2;
+			ctl.cy = -18;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			return ctl;
 		}
 
 		private IVbsStatic Create_Page1002_IVbsStatic_1020()
@@ -270,16 +270,16 @@ namespace dalririo.translated
 			// This footnote is the only label with a negative y and a negative cx. It is
 			// positioned differently from the row labels, which all use x = 8, a positive y and cx
 			// = 78.
-			IVbsStatic IVbsStatic = FORM.Create_IVbsStatic("C1020");
-			IVbsStatic.Text = "*) Diese Einstellung wird nicht empfohlen";
-			IVbsStatic.x = 4;
-			IVbsStatic.y = -12;
-			IVbsStatic.cx = -90;
-			IVbsStatic.cy = 8;
-			IVbsStatic.Visible = true;
-			IVbsStatic.Enabled = true;
-			IVbsStatic.InputType = craftsInputType.Static;
-			return IVbsStatic;
+			IVbsStatic ctl = FORM.Create_IVbsStatic("C1020");
+			ctl.Text = "*) Diese Einstellung wird nicht empfohlen";
+			ctl.x = 4;
+			ctl.y = -12;
+			ctl.cx = -90;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -290,229 +290,229 @@ namespace dalririo.translated
 		/// </summary>
 		private IVbsEdit Create_Page1002_IVbsEdit_2001()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2001");
-			IVbsEdit.Text = "5008: Skontotage";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 14;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2001;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2001;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2001");
+			ctl.Text = "5008: Skontotage";
+			ctl.x = 90;
+			ctl.y = 14;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 2;
+			ctl.OnGetSource += Source_Page1002_C2001;
+			ctl.OnValidate2 += OnValidate_Page1002_C2001;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2002()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2002");
-			IVbsEdit.Text = "5009: Skontosatz";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 28;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 4;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2002;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2002;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2002");
+			ctl.Text = "5009: Skontosatz";
+			ctl.x = 90;
+			ctl.y = 28;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 4;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2002;
+			ctl.OnValidate2 += OnValidate_Page1002_C2002;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2003()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2003");
-			IVbsEdit.Text = "5010: Faelligtage";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 42;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2003;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2003;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2003");
+			ctl.Text = "5010: Faelligtage";
+			ctl.x = 90;
+			ctl.y = 42;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 2;
+			ctl.OnGetSource += Source_Page1002_C2003;
+			ctl.OnValidate2 += OnValidate_Page1002_C2003;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2004()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2004");
-			IVbsEdit.Text = "5011: Oz Maske";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 56;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 18;
-			IVbsEdit.OnGetSource += Source_Page1002_C2004;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2004;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2004");
+			ctl.Text = "5011: Oz Maske";
+			ctl.x = 90;
+			ctl.y = 56;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 18;
+			ctl.OnGetSource += Source_Page1002_C2004;
+			ctl.OnValidate2 += OnValidate_Page1002_C2004;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2005()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2005");
-			IVbsEdit.Text = "Mittellohn";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 70;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 6;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2005;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2005;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2005");
+			ctl.Text = "Mittellohn";
+			ctl.x = 90;
+			ctl.y = 70;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2005;
+			ctl.OnValidate2 += OnValidate_Page1002_C2005;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2006()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2006");
-			IVbsEdit.Text = "Mindest DB";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 84;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 6;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2006;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2006;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2006");
+			ctl.Text = "Mindest DB";
+			ctl.x = 90;
+			ctl.y = 84;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2006;
+			ctl.OnValidate2 += OnValidate_Page1002_C2006;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2007()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2007");
-			IVbsEdit.Text = "AufLohn";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 98;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 6;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2007;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2007;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2007");
+			ctl.Text = "AufLohn";
+			ctl.x = 90;
+			ctl.y = 98;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2007;
+			ctl.OnValidate2 += OnValidate_Page1002_C2007;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2008()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2008");
-			IVbsEdit.Text = "AufMat";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 112;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 6;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2008;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2008;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2008");
+			ctl.Text = "AufMat";
+			ctl.x = 90;
+			ctl.y = 112;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2008;
+			ctl.OnValidate2 += OnValidate_Page1002_C2008;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2032()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2032");
-			IVbsEdit.Text = "AufFremd";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 126;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 6;
-			IVbsEdit.Decimals = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2032;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2032;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2032");
+			ctl.Text = "AufFremd";
+			ctl.x = 90;
+			ctl.y = 126;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1002_C2032;
+			ctl.OnValidate2 += OnValidate_Page1002_C2032;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2029()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2029");
-			IVbsEdit.Text = "cx";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 140;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 3;
-			IVbsEdit.OnGetSource += Source_Page1002_C2029;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2029;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2029");
+			ctl.Text = "cx";
+			ctl.x = 90;
+			ctl.y = 140;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 3;
+			ctl.OnGetSource += Source_Page1002_C2029;
+			ctl.OnValidate2 += OnValidate_Page1002_C2029;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2030()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2030");
-			IVbsEdit.Text = "cx";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 154;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 3;
-			IVbsEdit.OnGetSource += Source_Page1002_C2030;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2030;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2030");
+			ctl.Text = "cx";
+			ctl.x = 90;
+			ctl.y = 154;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 3;
+			ctl.OnGetSource += Source_Page1002_C2030;
+			ctl.OnValidate2 += OnValidate_Page1002_C2030;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2028()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2028");
-			IVbsEdit.Text = "cx";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 168;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 3;
-			IVbsEdit.OnGetSource += Source_Page1002_C2028;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2028;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2028");
+			ctl.Text = "cx";
+			ctl.x = 90;
+			ctl.y = 168;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 3;
+			ctl.OnGetSource += Source_Page1002_C2028;
+			ctl.OnValidate2 += OnValidate_Page1002_C2028;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1002_IVbsEdit_2031()
 		{
-			IVbsEdit IVbsEdit = FORM.Create_IVbsEdit("C2031");
-			IVbsEdit.Text = "cx";
-			IVbsEdit.x = 90;
-			IVbsEdit.y = 182;
-			IVbsEdit.cx = 30;
-			IVbsEdit.cy = 12;
-			IVbsEdit.Visible = true;
-			IVbsEdit.Enabled = true;
-			IVbsEdit.TabStop = true;
-			IVbsEdit.TextLimit = 2;
-			IVbsEdit.OnGetSource += Source_Page1002_C2031;
-			IVbsEdit.OnValidate2 += OnValidate_Page1002_C2031;
-			return IVbsEdit;
+			IVbsEdit ctl = FORM.Create_IVbsEdit("C2031");
+			ctl.Text = "cx";
+			ctl.x = 90;
+			ctl.y = 182;
+			ctl.cx = 30;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 2;
+			ctl.OnGetSource += Source_Page1002_C2031;
+			ctl.OnValidate2 += OnValidate_Page1002_C2031;
+			return ctl;
 		}
 	}
 }
