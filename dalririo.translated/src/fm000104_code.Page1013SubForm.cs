@@ -411,11 +411,9 @@ namespace dalririo.translated
             }
             if (OnBeforeCreateSubFormControl(ccSubForm,2011))
             {
-                // The push button is held in an X-prefixed variable, unlike the C-prefixed names
-                // above. The ID 2011 passed to both hooks is the same as for every other control.
-                IVbsPushButton X2011 = Create_Page1013_IVbsPushButton_2011();
-                ccSubForm.AddControl(X2011);
-                OnAfterCreateSubFormControl(ccSubForm,2011,X2011);
+                IVbsPushButton C2011 = Create_Page1013_IVbsPushButton_2011();
+                ccSubForm.AddControl(C2011);
+                OnAfterCreateSubFormControl(ccSubForm,2011,C2011);
             }
             // The return value contains only the controls that were not vetoed.
             return ccSubForm;
