@@ -14,18 +14,18 @@ namespace dalririo.translated
 		/// lines up with the 12-high edit.
 		/// </summary>
 		private IVbsStatic Create_Page1001_IVbsStatic_1017() {
-			IVbsStatic Object;
-			Object = FORM.Create_IVbsStatic("C1017");
+			IVbsStatic ctl;
+			ctl = FORM.Create_IVbsStatic("C1017");
 
-			Object.Text = "Minuten";
-			Object.x = 298;
-			Object.y = 44;
-			Object.cx = 38;
-			Object.cy = 8;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.InputType = craftsInputType.Static;
-			return Object;
+			ctl.Text = "Minuten";
+			ctl.x = 298;
+			ctl.y = 44;
+			ctl.cx = 38;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -33,18 +33,18 @@ namespace dalririo.translated
 		/// same row (label y 58, combo y 56).
 		/// </summary>
 		private IVbsStatic Create_Page1001_IVbsStatic_1018() {
-			IVbsStatic Object;
-			Object = FORM.Create_IVbsStatic("C1018");
+			IVbsStatic ctl;
+			ctl = FORM.Create_IVbsStatic("C1018");
 
-			Object.Text = "KZ MWSt.";
-			Object.x = 298;
-			Object.y = 58;
-			Object.cx = 38;
-			Object.cy = 8;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.InputType = craftsInputType.Static;
-			return Object;
+			ctl.Text = "KZ MWSt.";
+			ctl.x = 298;
+			ctl.y = 58;
+			ctl.cx = 38;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -52,18 +52,18 @@ namespace dalririo.translated
 		/// same row (label y 72, combo y 70).
 		/// </summary>
 		private IVbsStatic Create_Page1001_IVbsStatic_1019() {
-			IVbsStatic Object;
-			Object = FORM.Create_IVbsStatic("C1019");
+			IVbsStatic ctl;
+			ctl = FORM.Create_IVbsStatic("C1019");
 
-			Object.Text = "KZ Druck";
-			Object.x = 298;
-			Object.y = 72;
-			Object.cx = 38;
-			Object.cy = 8;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.InputType = craftsInputType.Static;
-			return Object;
+			ctl.Text = "KZ Druck";
+			ctl.x = 298;
+			ctl.y = 72;
+			ctl.cx = 38;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.InputType = craftsInputType.Static;
+			return ctl;
 		}
 
 		/// <summary>
@@ -72,20 +72,20 @@ namespace dalririo.translated
 		/// Moving one row means shifting every row below it.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2001() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2001");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2001");
 
-			Object.Text = "Art.Nr.";
-			Object.x = 50;
-			Object.y = 14;
-			Object.cx = 70;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2001;
-			Object.OnValidate2 += OnValidate_Page1001_C2001;
-			return Object;
+			ctl.Text = "Art.Nr.";
+			ctl.x = 50;
+			ctl.y = 14;
+			ctl.cx = 70;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2001;
+			ctl.OnValidate2 += OnValidate_Page1001_C2001;
+			return ctl;
 		}
 
 		/// <summary>
@@ -93,20 +93,20 @@ namespace dalririo.translated
 		/// begins. Widening it would overlap that button.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2002() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2002");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2002");
 
-			Object.Text = "Matchcode";
-			Object.x = 122;
-			Object.y = 14;
-			Object.cx = 56;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2002;
-			Object.OnValidate2 += OnValidate_Page1001_C2002;
-			return Object;
+			ctl.Text = "Matchcode";
+			ctl.x = 122;
+			ctl.y = 14;
+			ctl.cx = 56;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2002;
+			ctl.OnValidate2 += OnValidate_Page1001_C2002;
+			return ctl;
 		}
 
 		/// <summary>
@@ -115,20 +115,20 @@ namespace dalririo.translated
 		/// only the initial value.
 		/// </summary>
 		private IVbsIconButton Create_Page1001_IVbsIconButton_2026() {
-			IVbsIconButton Object;
-			Object = FORM.Create_IVbsIconButton("C2026");
+			IVbsIconButton ctl;
+			ctl = FORM.Create_IVbsIconButton("C2026");
 
-			Object.Text = @"..\icons\32downl.ico";
-			Object.x = 178;
-			Object.y = 14;
-			Object.cx = 12;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnGetEnabled += Enable_Page1001_C2026;
-			Object.OnClick += OnClick_Page1001_C2026;
-			return Object;
+			ctl.Text = @"..\icons\32downl.ico";
+			ctl.x = 178;
+			ctl.y = 14;
+			ctl.cx = 12;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnGetEnabled += Enable_Page1001_C2026;
+			ctl.OnClick += OnClick_Page1001_C2026;
+			return ctl;
 		}
 
 		/// <summary>
@@ -136,54 +136,54 @@ namespace dalririo.translated
 		/// flush with the right edge of the icon buttons at x 178 + 12.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2007() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2007");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2007");
 
-			Object.Text = "Bez1";
-			Object.x = 50;
-			Object.y = 28;
-			Object.cx = 140;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2007;
-			Object.OnValidate2 += OnValidate_Page1001_C2007;
-			return Object;
+			ctl.Text = "Bez1";
+			ctl.x = 50;
+			ctl.y = 28;
+			ctl.cx = 140;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2007;
+			ctl.OnValidate2 += OnValidate_Page1001_C2007;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1001_IVbsEdit_2008() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2008");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2008");
 
-			Object.Text = "Bez2";
-			Object.x = 50;
-			Object.y = 42;
-			Object.cx = 140;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2008;
-			Object.OnValidate2 += OnValidate_Page1001_C2008;
-			return Object;
+			ctl.Text = "Bez2";
+			ctl.x = 50;
+			ctl.y = 42;
+			ctl.cx = 140;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2008;
+			ctl.OnValidate2 += OnValidate_Page1001_C2008;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1001_IVbsEdit_2009() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2009");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2009");
 
-			Object.Text = "Merkmal";
-			Object.x = 50;
-			Object.y = 56;
-			Object.cx = 140;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2009;
-			Object.OnValidate2 += OnValidate_Page1001_C2009;
-			return Object;
+			ctl.Text = "Merkmal";
+			ctl.x = 50;
+			ctl.y = 56;
+			ctl.cx = 140;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2009;
+			ctl.OnValidate2 += OnValidate_Page1001_C2009;
+			return ctl;
 		}
 
 		/// <summary>
@@ -191,37 +191,37 @@ namespace dalririo.translated
 		/// x 144 on the same row, y 70.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2010() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2010");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2010");
 
-			Object.Text = "Bestell-Nr.";
-			Object.x = 50;
-			Object.y = 70;
-			Object.cx = 60;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2010;
-			Object.OnValidate2 += OnValidate_Page1001_C2010;
-			return Object;
+			ctl.Text = "Bestell-Nr.";
+			ctl.x = 50;
+			ctl.y = 70;
+			ctl.cx = 60;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2010;
+			ctl.OnValidate2 += OnValidate_Page1001_C2010;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1001_IVbsEdit_2003() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2003");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2003");
 
-			Object.Text = "EAN";
-			Object.x = 50;
-			Object.y = 84;
-			Object.cx = 60;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2003;
-			Object.OnValidate2 += OnValidate_Page1001_C2003;
-			return Object;
+			ctl.Text = "EAN";
+			ctl.x = 50;
+			ctl.y = 84;
+			ctl.cx = 60;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2003;
+			ctl.OnValidate2 += OnValidate_Page1001_C2003;
+			return ctl;
 		}
 
 		/// <summary>
@@ -229,20 +229,20 @@ namespace dalririo.translated
 		/// form one 46-unit-wide unit.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2004() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2004");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2004");
 
-			Object.Text = "Warengrp";
-			Object.x = 144;
-			Object.y = 70;
-			Object.cx = 34;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2004;
-			Object.OnValidate2 += OnValidate_Page1001_C2004;
-			return Object;
+			ctl.Text = "Warengrp";
+			ctl.x = 144;
+			ctl.y = 70;
+			ctl.cx = 34;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2004;
+			ctl.OnValidate2 += OnValidate_Page1001_C2004;
+			return ctl;
 		}
 
 		/// <summary>
@@ -250,54 +250,54 @@ namespace dalririo.translated
 		/// enabled unless other code changes them.
 		/// </summary>
 		private IVbsIconButton Create_Page1001_IVbsIconButton_2017() {
-			IVbsIconButton Object;
-			Object = FORM.Create_IVbsIconButton("C2017");
+			IVbsIconButton ctl;
+			ctl = FORM.Create_IVbsIconButton("C2017");
 
-			Object.Text = @"..\icons\32search.ico";
-			Object.Tooltip = "Warengruppe suchen";
-			Object.x = 178;
-			Object.y = 70;
-			Object.cx = 12;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnClick += OnClick_Page1001_C2017;
-			return Object;
+			ctl.Text = @"..\icons\32search.ico";
+			ctl.Tooltip = "Warengruppe suchen";
+			ctl.x = 178;
+			ctl.y = 70;
+			ctl.cx = 12;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnClick += OnClick_Page1001_C2017;
+			return ctl;
 		}
 
 		private IVbsEdit Create_Page1001_IVbsEdit_2005() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2005");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2005");
 
-			Object.Text = "Rabattgrp";
-			Object.x = 144;
-			Object.y = 84;
-			Object.cx = 34;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2005;
-			Object.OnValidate2 += OnValidate_Page1001_C2005;
-			return Object;
+			ctl.Text = "Rabattgrp";
+			ctl.x = 144;
+			ctl.y = 84;
+			ctl.cx = 34;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2005;
+			ctl.OnValidate2 += OnValidate_Page1001_C2005;
+			return ctl;
 		}
 
 		private IVbsIconButton Create_Page1001_IVbsIconButton_2016() {
-			IVbsIconButton Object;
-			Object = FORM.Create_IVbsIconButton("C2016");
+			IVbsIconButton ctl;
+			ctl = FORM.Create_IVbsIconButton("C2016");
 
-			Object.Text = @"..\icons\32search.ico";
-			Object.Tooltip = "Rabattgruppe suchen";
-			Object.x = 178;
-			Object.y = 84;
-			Object.cx = 12;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnClick += OnClick_Page1001_C2016;
-			return Object;
+			ctl.Text = @"..\icons\32search.ico";
+			ctl.Tooltip = "Rabattgruppe suchen";
+			ctl.x = 178;
+			ctl.y = 84;
+			ctl.cx = 12;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnClick += OnClick_Page1001_C2016;
+			return ctl;
 		}
 
 		/// <summary>
@@ -305,38 +305,38 @@ namespace dalririo.translated
 		/// where the unit picker button C2022 begins.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2018() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2018");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2018");
 
-			Object.Text = "Einheit";
-			Object.x = 240;
-			Object.y = 14;
-			Object.cx = 28;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.TextLimit = 6;
-			Object.OnGetSource += Source_Page1001_C2018;
-			Object.OnValidate2 += OnValidate_Page1001_C2018;
-			return Object;
+			ctl.Text = "Einheit";
+			ctl.x = 240;
+			ctl.y = 14;
+			ctl.cx = 28;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 6;
+			ctl.OnGetSource += Source_Page1001_C2018;
+			ctl.OnValidate2 += OnValidate_Page1001_C2018;
+			return ctl;
 		}
 
 		private IVbsIconButton Create_Page1001_IVbsIconButton_2022() {
-			IVbsIconButton Object;
-			Object = FORM.Create_IVbsIconButton("C2022");
+			IVbsIconButton ctl;
+			ctl = FORM.Create_IVbsIconButton("C2022");
 
-			Object.Text = @"..\icons\32search.ico";
-			Object.Tooltip = "Mengeneinheit auswählen";
-			Object.x = 268;
-			Object.y = 14;
-			Object.cx = 12;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnClick += OnClick_Page1001_C2022;
-			return Object;
+			ctl.Text = @"..\icons\32search.ico";
+			ctl.Tooltip = "Mengeneinheit auswählen";
+			ctl.x = 268;
+			ctl.y = 14;
+			ctl.cx = 12;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnClick += OnClick_Page1001_C2022;
+			return ctl;
 		}
 
 		/// <summary>
@@ -345,20 +345,20 @@ namespace dalririo.translated
 		/// false here, so tabbing skips this price-flag combo.
 		/// </summary>
 		private IVbsCombobox Create_Page1001_IVbsCombobox_2011() {
-			IVbsCombobox Object;
-			Object = FORM.Create_IVbsCombobox("C2011");
+			IVbsCombobox ctl;
+			ctl = FORM.Create_IVbsCombobox("C2011");
 
-			Object.Text = "KZ Preis Combo";
-			Object.x = 240;
-			Object.y = 28;
-			Object.cx = 40;
-			Object.cy = 100;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnGetSource += Source_Page1001_C2011;
-			Object.OnChange += OnChange_Page1001_C2011;
-			return Object;
+			ctl.Text = "KZ Preis Combo";
+			ctl.x = 240;
+			ctl.y = 28;
+			ctl.cx = 40;
+			ctl.cy = 100;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnGetSource += Source_Page1001_C2011;
+			ctl.OnChange += OnChange_Page1001_C2011;
+			return ctl;
 		}
 
 		/// <summary>
@@ -366,22 +366,22 @@ namespace dalririo.translated
 		/// and separator count toward the 10.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2012() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2012");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2012");
 
-			Object.Text = "EK-Preis";
-			Object.x = 240;
-			Object.y = 42;
-			Object.cx = 40;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.TextLimit = 10;
-			Object.Decimals = 2;
-			Object.OnGetSource += Source_Page1001_C2012;
-			Object.OnValidate2 += OnValidate_Page1001_C2012;
-			return Object;
+			ctl.Text = "EK-Preis";
+			ctl.x = 240;
+			ctl.y = 42;
+			ctl.cx = 40;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 10;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1001_C2012;
+			ctl.OnValidate2 += OnValidate_Page1001_C2012;
+			return ctl;
 		}
 
 		/// <summary>
@@ -389,39 +389,39 @@ namespace dalririo.translated
 		/// still carries both source and validate handlers.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2013() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2013");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2013");
 
-			Object.Text = "Datumpreis";
-			Object.x = 240;
-			Object.y = 56;
-			Object.cx = 40;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
+			ctl.Text = "Datumpreis";
+			ctl.x = 240;
+			ctl.y = 56;
+			ctl.cx = 40;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
 			// The colour value follows the COM/Win32 convention of 0x00BBGGRR byte order, not RGB.
-			Object.BackColor = 0xE2E2D4;
-			Object.OnGetSource += Source_Page1001_C2013;
-			Object.OnValidate2 += OnValidate_Page1001_C2013;
-			return Object;
+			ctl.BackColor = 0xE2E2D4;
+			ctl.OnGetSource += Source_Page1001_C2013;
+			ctl.OnValidate2 += OnValidate_Page1001_C2013;
+			return ctl;
 		}
 
 		private IVbsCombobox Create_Page1001_IVbsCombobox_2014() {
-			IVbsCombobox Object;
-			Object = FORM.Create_IVbsCombobox("C2014");
+			IVbsCombobox ctl;
+			ctl = FORM.Create_IVbsCombobox("C2014");
 
-			Object.Text = "Preiseinheit";
-			Object.x = 240;
-			Object.y = 70;
-			Object.cx = 40;
-			Object.cy = 200;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2014;
-			Object.OnChange += OnChange_Page1001_C2014;
-			return Object;
+			ctl.Text = "Preiseinheit";
+			ctl.x = 240;
+			ctl.y = 70;
+			ctl.cx = 40;
+			ctl.cy = 200;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2014;
+			ctl.OnChange += OnChange_Page1001_C2014;
+			return ctl;
 		}
 
 		/// <summary>
@@ -429,22 +429,22 @@ namespace dalririo.translated
 		/// 2-decimal price fields.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2015() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2015");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2015");
 
-			Object.Text = "Gebinde";
-			Object.x = 240;
-			Object.y = 84;
-			Object.cx = 40;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.TextLimit = 12;
-			Object.Decimals = 3;
-			Object.OnGetSource += Source_Page1001_C2015;
-			Object.OnValidate2 += OnValidate_Page1001_C2015;
-			return Object;
+			ctl.Text = "Gebinde";
+			ctl.x = 240;
+			ctl.y = 84;
+			ctl.cx = 40;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 12;
+			ctl.Decimals = 3;
+			ctl.OnGetSource += Source_Page1001_C2015;
+			ctl.OnValidate2 += OnValidate_Page1001_C2015;
+			return ctl;
 		}
 
 		/// <summary>
@@ -452,21 +452,21 @@ namespace dalririo.translated
 		/// OnGetEnabled lets Enable_Page1001_C2023 switch it off at runtime.
 		/// </summary>
 		private IVbsCombobox Create_Page1001_IVbsCombobox_2023() {
-			IVbsCombobox Object;
-			Object = FORM.Create_IVbsCombobox("C2023");
+			IVbsCombobox ctl;
+			ctl = FORM.Create_IVbsCombobox("C2023");
 
-			Object.Text = "Wartungsdim";
-			Object.x = 298;
-			Object.y = 14;
-			Object.cx = 78;
-			Object.cy = 200;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2023;
-			Object.OnGetEnabled += Enable_Page1001_C2023;
-			Object.OnChange += OnChange_Page1001_C2023;
-			return Object;
+			ctl.Text = "Wartungsdim";
+			ctl.x = 298;
+			ctl.y = 14;
+			ctl.cx = 78;
+			ctl.cy = 200;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2023;
+			ctl.OnGetEnabled += Enable_Page1001_C2023;
+			ctl.OnChange += OnChange_Page1001_C2023;
+			return ctl;
 		}
 
 		/// <summary>
@@ -474,37 +474,37 @@ namespace dalririo.translated
 		/// takes 336 to 376. Clicks go through OnClick rather than a validate handler.
 		/// </summary>
 		private IVbsCheckbox Create_Page1001_IVbsCheckbox_2019() {
-			IVbsCheckbox Object;
-			Object = FORM.Create_IVbsCheckbox("C2019");
+			IVbsCheckbox ctl;
+			ctl = FORM.Create_IVbsCheckbox("C2019");
 
-			Object.Text = "Material";
-			Object.x = 298;
-			Object.y = 30;
-			Object.cx = 38;
-			Object.cy = 8;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnGetSource += Source_Page1001_C2019;
-			Object.OnClick += OnClick_Page1001_C2019;
-			return Object;
+			ctl.Text = "Material";
+			ctl.x = 298;
+			ctl.y = 30;
+			ctl.cx = 38;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnGetSource += Source_Page1001_C2019;
+			ctl.OnClick += OnClick_Page1001_C2019;
+			return ctl;
 		}
 
 		private IVbsCheckbox Create_Page1001_IVbsCheckbox_2020() {
-			IVbsCheckbox Object;
-			Object = FORM.Create_IVbsCheckbox("C2020");
+			IVbsCheckbox ctl;
+			ctl = FORM.Create_IVbsCheckbox("C2020");
 
-			Object.Text = "Lohnanteil";
-			Object.x = 336;
-			Object.y = 30;
-			Object.cx = 40;
-			Object.cy = 8;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = false;
-			Object.OnGetSource += Source_Page1001_C2020;
-			Object.OnClick += OnClick_Page1001_C2020;
-			return Object;
+			ctl.Text = "Lohnanteil";
+			ctl.x = 336;
+			ctl.y = 30;
+			ctl.cx = 40;
+			ctl.cy = 8;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = false;
+			ctl.OnGetSource += Source_Page1001_C2020;
+			ctl.OnClick += OnClick_Page1001_C2020;
+			return ctl;
 		}
 
 		/// <summary>
@@ -512,56 +512,56 @@ namespace dalririo.translated
 		/// C1017.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2021() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2021");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2021");
 
-			Object.Text = "Zeit";
-			Object.x = 336;
-			Object.y = 42;
-			Object.cx = 40;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.TextLimit = 10;
-			Object.Decimals = 2;
-			Object.OnGetSource += Source_Page1001_C2021;
-			Object.OnValidate2 += OnValidate_Page1001_C2021;
-			return Object;
+			ctl.Text = "Zeit";
+			ctl.x = 336;
+			ctl.y = 42;
+			ctl.cx = 40;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.TextLimit = 10;
+			ctl.Decimals = 2;
+			ctl.OnGetSource += Source_Page1001_C2021;
+			ctl.OnValidate2 += OnValidate_Page1001_C2021;
+			return ctl;
 		}
 
 		private IVbsCombobox Create_Page1001_IVbsCombobox_2024() {
-			IVbsCombobox Object;
-			Object = FORM.Create_IVbsCombobox("C2024");
+			IVbsCombobox ctl;
+			ctl = FORM.Create_IVbsCombobox("C2024");
 
-			Object.Text = "KzMwst";
-			Object.x = 336;
-			Object.y = 56;
-			Object.cx = 40;
-			Object.cy = 100;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2024;
-			Object.OnChange += OnChange_Page1001_C2024;
-			return Object;
+			ctl.Text = "KzMwst";
+			ctl.x = 336;
+			ctl.y = 56;
+			ctl.cx = 40;
+			ctl.cy = 100;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2024;
+			ctl.OnChange += OnChange_Page1001_C2024;
+			return ctl;
 		}
 
 		private IVbsCombobox Create_Page1001_IVbsCombobox_2025() {
-			IVbsCombobox Object;
-			Object = FORM.Create_IVbsCombobox("C2025");
+			IVbsCombobox ctl;
+			ctl = FORM.Create_IVbsCombobox("C2025");
 
-			Object.Text = "KzDruck";
-			Object.x = 336;
-			Object.y = 70;
-			Object.cx = 40;
-			Object.cy = 200;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2025;
-			Object.OnChange += OnChange_Page1001_C2025;
-			return Object;
+			ctl.Text = "KzDruck";
+			ctl.x = 336;
+			ctl.y = 70;
+			ctl.cx = 40;
+			ctl.cy = 200;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2025;
+			ctl.OnChange += OnChange_Page1001_C2025;
+			return ctl;
 		}
 
 		/// <summary>
@@ -569,20 +569,20 @@ namespace dalririo.translated
 		/// left and middle columns.
 		/// </summary>
 		private IVbsEdit Create_Page1001_IVbsEdit_2006() {
-			IVbsEdit Object;
-			Object = FORM.Create_IVbsEdit("C2006");
+			IVbsEdit ctl;
+			ctl = FORM.Create_IVbsEdit("C2006");
 
-			Object.Text = "PosGruppe";
-			Object.x = 336;
-			Object.y = 84;
-			Object.cx = 40;
-			Object.cy = 12;
-			Object.Visible = true;
-			Object.Enabled = true;
-			Object.TabStop = true;
-			Object.OnGetSource += Source_Page1001_C2006;
-			Object.OnValidate2 += OnValidate_Page1001_C2006;
-			return Object;
+			ctl.Text = "PosGruppe";
+			ctl.x = 336;
+			ctl.y = 84;
+			ctl.cx = 40;
+			ctl.cy = 12;
+			ctl.Visible = true;
+			ctl.Enabled = true;
+			ctl.TabStop = true;
+			ctl.OnGetSource += Source_Page1001_C2006;
+			ctl.OnValidate2 += OnValidate_Page1001_C2006;
+			return ctl;
 		}
 	}
 

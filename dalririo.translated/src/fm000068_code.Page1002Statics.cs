@@ -33,90 +33,90 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1006()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1006");
-            static2.Text = "Einheit";
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1006");
+            ctl.Text = "Einheit";
             // A label's x plus its width of 26 gives 34. That is where the inputs in this column
             // begin, so changing the width here means moving the inputs too.
-            static2.x = 8;
-            static2.y = 16;
-            static2.cx = 26;
+            ctl.x = 8;
+            ctl.y = 16;
+            ctl.cx = 26;
             // A label height of 8 at y 16 puts its centre at 20. An input with height 12 at y 14
             // also centres at 20, so label and input line up on the same row.
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1007()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1007");
-            static2.Text = "PE";
-            static2.x = 8;
-            static2.y = 30;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1007");
+            ctl.Text = "PE";
+            ctl.x = 8;
+            ctl.y = 30;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1008()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1008");
-            static2.Text = "Gebinde";
-            static2.x = 8;
-            static2.y = 44;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1008");
+            ctl.Text = "Gebinde";
+            ctl.x = 8;
+            ctl.y = 44;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1009()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1009");
-            static2.Text = "Brutto";
-            static2.x = 8;
-            static2.y = 58;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1009");
+            ctl.Text = "Brutto";
+            ctl.x = 8;
+            ctl.y = 58;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1010()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1010");
-            static2.Text = "Rab.1";
-            static2.x = 8;
-            static2.y = 72;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1010");
+            ctl.Text = "Rab.1";
+            ctl.x = 8;
+            ctl.y = 72;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1011()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1011");
-            static2.Text = "Rab.2";
-            static2.x = 8;
-            static2.y = 86;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1011");
+            ctl.Text = "Rab.2";
+            ctl.x = 8;
+            ctl.y = 86;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsGroupbox Create_Page1002_IVbsGroupbox_1002()
@@ -177,60 +177,60 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1012()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1012");
-            static2.Text = "Netto";
-            static2.x = 84;
-            static2.y = 16;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1012");
+            ctl.Text = "Netto";
+            ctl.x = 84;
+            ctl.y = 16;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1013()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1013");
-            static2.Text = "N-Eisen";
-            static2.x = 84;
-            static2.y = 30;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1013");
+            ctl.Text = "N-Eisen";
+            ctl.x = 84;
+            ctl.y = 30;
             // The labels in this column are 40 wide instead of 26, which makes room for longer
             // texts such as "Soll-Ek / 1". They end at x 124.
-            static2.cx = 40;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            ctl.cx = 40;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1014()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1014");
-            static2.Text = "Zubehör";
-            static2.x = 84;
-            static2.y = 44;
-            static2.cx = 40;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1014");
+            ctl.Text = "Zubehör";
+            ctl.x = 84;
+            ctl.y = 44;
+            ctl.cx = 40;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1015()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1015");
-            static2.Text = "EK ges.";
-            static2.x = 84;
-            static2.y = 58;
-            static2.cx = 40;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1015");
+            ctl.Text = "EK ges.";
+            ctl.x = 84;
+            ctl.y = 58;
+            ctl.cx = 40;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         /// <summary>
@@ -239,44 +239,44 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1016()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1016");
-            static2.Text = "Minuten";
-            static2.x = 160;
-            static2.y = 16;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1016");
+            ctl.Text = "Minuten";
+            ctl.x = 160;
+            ctl.y = 16;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1017()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1017");
-            static2.Text = "EK/Std.";
-            static2.x = 160;
-            static2.y = 30;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1017");
+            ctl.Text = "EK/Std.";
+            ctl.x = 160;
+            ctl.y = 30;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1018()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1018");
-            static2.Text = "EK-Lohn";
-            static2.x = 160;
-            static2.y = 58;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1018");
+            ctl.Text = "EK-Lohn";
+            ctl.x = 160;
+            ctl.y = 58;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         /// <summary>
@@ -285,72 +285,72 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1019()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1019");
-            static2.Text = "EK";
-            static2.x = 236;
-            static2.y = 30;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1019");
+            ctl.Text = "EK";
+            ctl.x = 236;
+            ctl.y = 30;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1020()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1020");
-            static2.Text = "Auf.";
-            static2.x = 236;
-            static2.y = 44;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1020");
+            ctl.Text = "Auf.";
+            ctl.x = 236;
+            ctl.y = 44;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1021()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1021");
-            static2.Text = "VK 1";
-            static2.x = 236;
-            static2.y = 58;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1021");
+            ctl.Text = "VK 1";
+            ctl.x = 236;
+            ctl.y = 58;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1022()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1022");
-            static2.Text = "VK 2";
-            static2.x = 236;
-            static2.y = 72;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1022");
+            ctl.Text = "VK 2";
+            ctl.x = 236;
+            ctl.y = 72;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1023()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1023");
-            static2.Text = "VK E";
-            static2.x = 236;
-            static2.y = 86;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1023");
+            ctl.Text = "VK E";
+            ctl.x = 236;
+            ctl.y = 86;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         /// <summary>
@@ -359,72 +359,72 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1024()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1024");
-            static2.Text = "EK";
-            static2.x = 312;
-            static2.y = 30;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1024");
+            ctl.Text = "EK";
+            ctl.x = 312;
+            ctl.y = 30;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1025()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1025");
-            static2.Text = "Auf.";
-            static2.x = 312;
-            static2.y = 44;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1025");
+            ctl.Text = "Auf.";
+            ctl.x = 312;
+            ctl.y = 44;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1026()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1026");
-            static2.Text = "VK 1";
-            static2.x = 312;
-            static2.y = 58;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1026");
+            ctl.Text = "VK 1";
+            ctl.x = 312;
+            ctl.y = 58;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1027()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1027");
-            static2.Text = "VK 2";
-            static2.x = 312;
-            static2.y = 72;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1027");
+            ctl.Text = "VK 2";
+            ctl.x = 312;
+            ctl.y = 72;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1028()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1028");
-            static2.Text = "VK E";
-            static2.x = 312;
-            static2.y = 86;
-            static2.cx = 26;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1028");
+            ctl.Text = "VK E";
+            ctl.x = 312;
+            ctl.y = 86;
+            ctl.cx = 26;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         /// <summary>
@@ -434,30 +434,30 @@ namespace dalririo.translated
         /// </summary>
         private IVbsStatic Create_Page1002_IVbsStatic_1029()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1029");
-            static2.Text = "Std.Meng.";
-            static2.x = 84;
-            static2.y = 86;
-            static2.cx = 40;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1029");
+            ctl.Text = "Std.Meng.";
+            ctl.x = 84;
+            ctl.y = 86;
+            ctl.cx = 40;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         private IVbsStatic Create_Page1002_IVbsStatic_1030()
         {
-            IVbsStatic static2 = base.FORM.Create_IVbsStatic("C1030");
-            static2.Text = "Soll-Ek / 1";
-            static2.x = 84;
-            static2.y = 72;
-            static2.cx = 40;
-            static2.cy = 8;
-            static2.Visible = true;
-            static2.Enabled = true;
-            static2.InputType = craftsInputType.Static;
-            return static2;
+            IVbsStatic ctl = base.FORM.Create_IVbsStatic("C1030");
+            ctl.Text = "Soll-Ek / 1";
+            ctl.x = 84;
+            ctl.y = 72;
+            ctl.cx = 40;
+            ctl.cy = 8;
+            ctl.Visible = true;
+            ctl.Enabled = true;
+            ctl.InputType = craftsInputType.Static;
+            return ctl;
         }
 
         /// <summary>
