@@ -71,7 +71,7 @@ namespace dalririo.translated
 		/// </summary>
 		public bool OnInsert_Page1004_C2001()
 		{
-			bool cOnInsert_Page1004_C2001 = false;
+			bool result = false;
 			craftsMgt.Database.IBelege cBelege;
 			string s = "";
 			int l = 0;
@@ -80,7 +80,7 @@ namespace dalririo.translated
 			cBelege = new craftsMgt.Database.CBelege(base.GetSubFormGrid(2001));
 			if (bModal)
 			{
-				return cOnInsert_Page1004_C2001;
+				return result;
 			}
 
 			// Each entry has the form "<code> <text>;", and "-;" stands for a separator line.
@@ -180,8 +180,8 @@ namespace dalririo.translated
 			}
 			// Always false, so the grid never inserts a row itself. Any new document is created
 			// and opened above, and the grid is moved to it.
-			cOnInsert_Page1004_C2001 = false;
-			return cOnInsert_Page1004_C2001;
+			result = false;
+			return result;
 
 
 		}
@@ -192,7 +192,7 @@ namespace dalririo.translated
 		/// </summary>
 		public bool OnDelete_Page1004_C2001()
 		{
-			bool cOnDelete_Page1004_C2001 = false;
+			bool result = false;
 			craftsMgt.Database.IBelege cBelege;
 			bool bRight = false;
 
@@ -244,15 +244,15 @@ namespace dalririo.translated
 
 			if (bRight)
 			{
-				cOnDelete_Page1004_C2001 = base.AskDeleteBeleg("Beleg löschen ?", (saRecordLib.IsaRecord)cBelege);
+				result = base.AskDeleteBeleg("Beleg löschen ?", (saRecordLib.IsaRecord)cBelege);
 			}
 			else
 			{
 				base.Confirm("", "Diese Belegart dürfen Sie nicht löschen.");
-				cOnDelete_Page1004_C2001 = false;
+				result = false;
 			}
 
-			return cOnDelete_Page1004_C2001;
+			return result;
 
 
 		}
@@ -331,22 +331,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1005_C2001()
 		{
-			bool cOnInsert_Page1005_C2001 = false;
+			bool result = false;
 
-			cOnInsert_Page1005_C2001 = false;
+			result = false;
 
-			return cOnInsert_Page1005_C2001;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1005_C2001()
 		{
-			bool cOnDelete_Page1005_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1005_C2001 = false;
+			result = false;
 
-			return cOnDelete_Page1005_C2001;
+			return result;
 
 
 		}
@@ -394,22 +394,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1006_C2001()
 		{
-			bool cOnInsert_Page1006_C2001 = false;
+			bool result = false;
 
-			cOnInsert_Page1006_C2001 = false;
+			result = false;
 
-			return cOnInsert_Page1006_C2001;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1006_C2001()
 		{
-			bool cOnDelete_Page1006_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1006_C2001 = false;
+			result = false;
 
-			return cOnDelete_Page1006_C2001;
+			return result;
 
 
 		}
@@ -429,22 +429,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1006_C2002()
 		{
-			bool cOnInsert_Page1006_C2002 = false;
+			bool result = false;
 
-			cOnInsert_Page1006_C2002 = false;
+			result = false;
 
-			return cOnInsert_Page1006_C2002;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1006_C2002()
 		{
-			bool cOnDelete_Page1006_C2002 = false;
+			bool result = false;
 
-			cOnDelete_Page1006_C2002 = false;
+			result = false;
 
-			return cOnDelete_Page1006_C2002;
+			return result;
 
 
 		}
@@ -527,10 +527,10 @@ namespace dalririo.translated
 
 		public bool OnDelete_Page1007_C2001()
 		{
-			bool cOnDelete_Page1007_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1007_C2001 = AskDelete("");
-			return cOnDelete_Page1007_C2001;
+			result = AskDelete("");
+			return result;
 
 
 		}
@@ -559,22 +559,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1008_C2001()
 		{
-			bool cOnInsert_Page1008_C2001 = false;
+			bool result = false;
 
-			cOnInsert_Page1008_C2001 = false;
+			result = false;
 
-			return cOnInsert_Page1008_C2001;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1008_C2001()
 		{
-			bool cOnDelete_Page1008_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1008_C2001 = false;
+			result = false;
 
-			return cOnDelete_Page1008_C2001;
+			return result;
 
 
 		}
@@ -619,10 +619,10 @@ namespace dalririo.translated
 
 		public bool Enable_Toolbar_C2004()
 		{
-			bool cEnable_Toolbar_C2004 = false;
+			bool result = false;
 
-			cEnable_Toolbar_C2004 = !bCardMode;
-			return cEnable_Toolbar_C2004;
+			result = !bCardMode;
+			return result;
 
 
 		}
@@ -660,10 +660,10 @@ namespace dalririo.translated
 
 		public bool Enable_Toolbar_C2001()
 		{
-			bool cEnable_Toolbar_C2001 = false;
+			bool result = false;
 
-			cEnable_Toolbar_C2001 = !bCardMode;
-			return cEnable_Toolbar_C2001;
+			result = !bCardMode;
+			return result;
 
 
 		}
@@ -700,10 +700,10 @@ namespace dalririo.translated
 
 		public bool Enable_Toolbar_C2005()
 		{
-			bool cEnable_Toolbar_C2005 = false;
+			bool result = false;
 
-			cEnable_Toolbar_C2005 = !bCardMode;
-			return cEnable_Toolbar_C2005;
+			result = !bCardMode;
+			return result;
 
 
 		}
@@ -763,22 +763,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1009_C2001()
 		{
-			bool cOnInsert_Page1009_C2001 = false;
+			bool result = false;
 
-			cOnInsert_Page1009_C2001 = false;
+			result = false;
 
-			return cOnInsert_Page1009_C2001;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1009_C2001()
 		{
-			bool cOnDelete_Page1009_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1009_C2001 = false;
+			result = false;
 
-			return cOnDelete_Page1009_C2001;
+			return result;
 
 
 		}
@@ -792,10 +792,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1009_C2002()
 		{
-			bool cEnable_Page1009_C2002 = false;
+			bool result = false;
 
-			cEnable_Page1009_C2002 = true;
-			return cEnable_Page1009_C2002;
+			result = true;
+			return result;
 
 
 		}
@@ -820,22 +820,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1009_C2002()
 		{
-			bool cOnInsert_Page1009_C2002 = false;
+			bool result = false;
 
-			cOnInsert_Page1009_C2002 = false;
+			result = false;
 
-			return cOnInsert_Page1009_C2002;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1009_C2002()
 		{
-			bool cOnDelete_Page1009_C2002 = false;
+			bool result = false;
 
-			cOnDelete_Page1009_C2002 = false;
+			result = false;
 
-			return cOnDelete_Page1009_C2002;
+			return result;
 
 
 		}
@@ -857,22 +857,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1010_C2001()
 		{
-			bool cOnInsert_Page1010_C2001 = false;
+			bool result = false;
 
-			cOnInsert_Page1010_C2001 = false;
+			result = false;
 
-			return cOnInsert_Page1010_C2001;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1010_C2001()
 		{
-			bool cOnDelete_Page1010_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1010_C2001 = false;
+			result = false;
 
-			return cOnDelete_Page1010_C2001;
+			return result;
 
 
 		}
@@ -1114,10 +1114,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2006()
 		{
-			bool cEnable_Page1012_C2006 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2006 = GetDatanormOption(0) > 0;
-			return cEnable_Page1012_C2006;
+			result = GetDatanormOption(0) > 0;
+			return result;
 
 
 		}
@@ -1140,10 +1140,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2007()
 		{
-			bool cEnable_Page1012_C2007 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2007 = GetDatanormOption(0) > 0;
-			return cEnable_Page1012_C2007;
+			result = GetDatanormOption(0) > 0;
+			return result;
 
 
 		}
@@ -1166,10 +1166,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2008()
 		{
-			bool cEnable_Page1012_C2008 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2008 = GetDatanormOption(0) > 0;
-			return cEnable_Page1012_C2008;
+			result = GetDatanormOption(0) > 0;
+			return result;
 
 
 		}
@@ -1196,10 +1196,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2009()
 		{
-			bool cEnable_Page1012_C2009 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2009 = GetDatanormOption(0) > 2;
-			return cEnable_Page1012_C2009;
+			result = GetDatanormOption(0) > 2;
+			return result;
 
 
 		}
@@ -1256,10 +1256,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2011()
 		{
-			bool cEnable_Page1012_C2011 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2011 = GetDatanormOption(2) > 0;
-			return cEnable_Page1012_C2011;
+			result = GetDatanormOption(2) > 0;
+			return result;
 
 
 		}
@@ -1316,10 +1316,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2013()
 		{
-			bool cEnable_Page1012_C2013 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2013 = GetDatanormOption(3) > 0;
-			return cEnable_Page1012_C2013;
+			result = GetDatanormOption(3) > 0;
+			return result;
 		}
 
 		public void OnClick_Page1012_C2013()
@@ -1347,10 +1347,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2014()
 		{
-			bool cEnable_Page1012_C2014 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2014 = GetDatanormOption(3) > 1;
-			return cEnable_Page1012_C2014;
+			result = GetDatanormOption(3) > 1;
+			return result;
 
 
 		}
@@ -1432,10 +1432,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2016()
 		{
-			bool cEnable_Page1012_C2016 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2016 = GetDatanormOption(4) > 0;
-			return cEnable_Page1012_C2016;
+			result = GetDatanormOption(4) > 0;
+			return result;
 
 
 		}
@@ -1467,10 +1467,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2017()
 		{
-			bool cEnable_Page1012_C2017 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2017 = GetDatanormOption(4) > 1;
-			return cEnable_Page1012_C2017;
+			result = GetDatanormOption(4) > 1;
+			return result;
 		}
 
 		public void OnClick_Page1012_C2017()
@@ -1523,10 +1523,10 @@ namespace dalririo.translated
 
 		public bool Enable_Page1012_C2019()
 		{
-			bool cEnable_Page1012_C2019 = false;
+			bool result = false;
 
-			cEnable_Page1012_C2019 = GetDatanormOption(5) > 0;
-			return cEnable_Page1012_C2019;
+			result = GetDatanormOption(5) > 0;
+			return result;
 
 
 		}
@@ -1608,7 +1608,7 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1013_C2001()
 		{
-			bool cOnInsert_Page1013_C2001 = false;
+			bool result = false;
 			craftsMgt.Database.IRabWaGruppen cRabWaGruppen;
 
 			cRabWaGruppen = new craftsMgt.Database.CRabWaGruppen(base.GetSubFormGrid(2001));
@@ -1618,13 +1618,13 @@ namespace dalririo.translated
 			{
 				// "W" groups are stored under the key "W" plus the 2-character import code, the
 				// same prefix that Source_Page1013_C2001 filters the grid by.
-				cOnInsert_Page1013_C2001 = GlobalFunctions.InputNewRabWarGru(this, "W", KeyStr(Data.m_LkzImport, 2), cRabWaGruppen);
-				if (cOnInsert_Page1013_C2001)
+				result = GlobalFunctions.InputNewRabWarGru(this, "W", KeyStr(Data.m_LkzImport, 2), cRabWaGruppen);
+				if (result)
 				{
 					cRabWaGruppen.x_TEXT = "Warengruppe " + cRabWaGruppen.x_IDENT;
 				}
 
-				return cOnInsert_Page1013_C2001;
+				return result;
 			}
 
 			return false;
@@ -1634,10 +1634,10 @@ namespace dalririo.translated
 
 		public bool OnDelete_Page1013_C2001()
 		{
-			bool cOnDelete_Page1013_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1013_C2001 = AskDelete("");
-			return cOnDelete_Page1013_C2001;
+			result = AskDelete("");
+			return result;
 
 
 		}
@@ -1659,22 +1659,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1013_C2002()
 		{
-			bool cOnInsert_Page1013_C2002 = false;
+			bool result = false;
 
-			cOnInsert_Page1013_C2002 = false;
+			result = false;
 
-			return cOnInsert_Page1013_C2002;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1013_C2002()
 		{
-			bool cOnDelete_Page1013_C2002 = false;
+			bool result = false;
 
-			cOnDelete_Page1013_C2002 = false;
+			result = false;
 
-			return cOnDelete_Page1013_C2002;
+			return result;
 
 
 		}
@@ -1743,14 +1743,14 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1014_C2001()
 		{
-			bool cOnInsert_Page1014_C2001 = false;
+			bool result = false;
 			craftsMgt.Database.IRabWaGruppen cRabWaGruppen;
 
 			cRabWaGruppen = new craftsMgt.Database.CRabWaGruppen(base.GetSubFormGrid(2001));
 			if (base.DATA.Recno > 0)
 			{
-				cOnInsert_Page1014_C2001 = GlobalFunctions.InputNewRabWarGru(this, "R", KeyStr(Data.m_LkzImport, 2), cRabWaGruppen);
-				if (cOnInsert_Page1014_C2001)
+				result = GlobalFunctions.InputNewRabWarGru(this, "R", KeyStr(Data.m_LkzImport, 2), cRabWaGruppen);
+				if (result)
 				{
 					// New discount groups start with option 1, and their text is built from the
 					// entered identifier.
@@ -1758,7 +1758,7 @@ namespace dalririo.translated
 					cRabWaGruppen.x_TEXT = "Rabattgruppe " + cRabWaGruppen.x_IDENT;
 				}
 
-				return cOnInsert_Page1014_C2001;
+				return result;
 			}
 
 			return false;
@@ -1768,10 +1768,10 @@ namespace dalririo.translated
 
 		public bool OnDelete_Page1014_C2001()
 		{
-			bool cOnDelete_Page1014_C2001 = false;
+			bool result = false;
 
-			cOnDelete_Page1014_C2001 = AskDelete("");
-			return cOnDelete_Page1014_C2001;
+			result = AskDelete("");
+			return result;
 
 
 		}
@@ -1791,22 +1791,22 @@ namespace dalririo.translated
 
 		public bool OnInsert_Page1014_C2002()
 		{
-			bool cOnInsert_Page1014_C2002 = false;
+			bool result = false;
 
-			cOnInsert_Page1014_C2002 = false;
+			result = false;
 
-			return cOnInsert_Page1014_C2002;
+			return result;
 
 
 		}
 
 		public bool OnDelete_Page1014_C2002()
 		{
-			bool cOnDelete_Page1014_C2002 = false;
+			bool result = false;
 
-			cOnDelete_Page1014_C2002 = false;
+			result = false;
 
-			return cOnDelete_Page1014_C2002;
+			return result;
 
 
 		}
