@@ -14,57 +14,47 @@ namespace dalririo.translated
         
         public string SelectKzPreisCombo(object oCombo)
         {
-            var ret = private_SelectKzPreisCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectKzPreisCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectPeCombo(object oCombo)
         {
-            var ret = private_SelectPeCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectPeCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectArtDimCombo(object oCombo)
         {
-            var ret = private_SelectArtDimCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectArtDimCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectMwstCombo(object oCombo)
         {
-            var ret = private_SelectMwstCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectMwstCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectKzDrkCombo(object oCombo)
         {
-            var ret = private_SelectKzDrkCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectKzDrkCombo(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         
         public string CalcUserCol_Page1004_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1004_C2001(oCtl != null ? new craftsMgt.Database.CKleinteile(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1004_C2001(oCtl != null ? new craftsMgt.Database.CKleinteile(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string SelectAufschlagMat(object oCombo)
         {
-            var ret = private_SelectAufschlagMat(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectAufschlagMat(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         public string SelectAufschlagLohn(object oCombo)
         {
-            var ret = private_SelectAufschlagLohn(oCombo != null ? (IVbsCombobox)oCombo : null);
-            return ret;
+            return private_SelectAufschlagLohn(oCombo != null ? (IVbsCombobox)oCombo : null);
         }
         
         public string CalcUserCol_Page1003_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1003_C2001(oCtl != null ? new craftsMgt.Database.CNeZuschlaege(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1003_C2001(oCtl != null ? new craftsMgt.Database.CNeZuschlaege(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string CalcUserCol_Page1005_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1005_C2001(oCtl != null ? new craftsMgt.Database.CLagerbewegungen(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1005_C2001(oCtl != null ? new craftsMgt.Database.CLagerbewegungen(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         
         public string GetLangtext()
@@ -160,8 +150,7 @@ namespace dalririo.translated
         
         public string GetAlternativenKey(object Rec)
         {
-            var ret = private_GetAlternativenKey(Rec != null ? new craftsMgt.Database.CStammpositionen(((IsaRecord)Rec).innerRecord) : null);
-            return ret;
+            return private_GetAlternativenKey(Rec != null ? new craftsMgt.Database.CStammpositionen(((IsaRecord)Rec).innerRecord) : null);
         }
         
         public string CalcDlgPages()
@@ -266,8 +255,7 @@ namespace dalririo.translated
         
         public string CalcUserCol_Page1009_C2001(object oCtl, int nColID)
         {
-            var ret = private_CalcUserCol_Page1009_C2001(oCtl != null ? new craftsMgt.Database.CBelPos(((IsaRecord)oCtl).innerRecord) : null, nColID);
-            return ret;
+            return private_CalcUserCol_Page1009_C2001(oCtl != null ? new craftsMgt.Database.CBelPos(((IsaRecord)oCtl).innerRecord) : null, nColID);
         }
         #endregion
 
@@ -297,8 +285,7 @@ namespace dalririo.translated
                     break;
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
 
         private string private_SelectPeCombo(IVbsCombobox oCombo)
@@ -306,11 +293,11 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IPreiseinheiten recPe = Create_Preiseinheiten();
-                ((IsaRecord)recPe).GoTop();
-                while ((((IsaRecord)recPe).Recno > 0))
+                recPe.GoTop();
+                while (recPe.Recno > 0)
                 {
                     oCombo.CbAppendString(Modules.CVbsBase.LTrim(Modules.CVbsBase.CStr(recPe.m_Nr)) + " - " + Modules.CVbsBase.LTrim(SYSTEM.FormatDouble(recPe.m_Faktor, 5, 0)));
-                    ((IsaRecord)recPe).GoNext();
+                    recPe.GoNext();
                 }
                 
             }
@@ -318,8 +305,7 @@ namespace dalririo.translated
             // The price unit number is used directly as the list position, so the units must be
             // listed in number order starting at 0.
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Pe);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectArtDimCombo(IVbsCombobox oCombo)
@@ -342,12 +328,12 @@ namespace dalririo.translated
                     // Entry 0 stands for "no dimension", so an empty D6 selects position 0. The
                     // table is read from its start on key 0.
                     oCombo.CbAppendString("(keine Wartungsdimension)");
-                    ((IsaRecord)mRecArtDim).CurrentKey = 0;
-                    ((IsaRecord)mRecArtDim).GoTop();
-                    while ((((IsaRecord)mRecArtDim).Recno > 0))
+                    mRecArtDim.CurrentKey = 0;
+                    mRecArtDim.GoTop();
+                    while (mRecArtDim.Recno > 0)
                     {
                         oCombo.CbAppendString(Modules.CVbsBase.KeyStr(mRecArtDim.m_Nr, 5) + " " + mRecArtDim.m_Bez);
-                        ((IsaRecord)mRecArtDim).GoNext();
+                        mRecArtDim.GoNext();
                     }
                     
                 }
@@ -365,8 +351,7 @@ namespace dalririo.translated
                 
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
 
         private string private_SelectMwstCombo(IVbsCombobox oCombo)
@@ -382,8 +367,7 @@ namespace dalririo.translated
             // The VAT code 0 to 3 is the list position. Entry 0 means no VAT, and entries 1 to 3
             // show the current rates.
             oCombo.CbSelectedIndex = Data.m_Kzmwst;
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectKzDrkCombo(IVbsCombobox oCombo)
@@ -448,8 +432,7 @@ namespace dalririo.translated
                 oCombo.CbSelectedIndex = Data.m_Kzdrk1;
             }
             
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_CalcUserCol_Page1004_C2001(craftsMgt.Database.IKleinteile oCtl, int nColID)
@@ -484,8 +467,8 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IKalkulationsgruppen rec = Create_Kalkulationsgruppen();
-                ((IsaRecord)rec).GoTop();
-                while ((((IsaRecord)rec).Recno > 0))
+                rec.GoTop();
+                while (rec.Recno > 0)
                 {
                     // Group numbers 0 to 9 show as digits and 10 to 15 as the letters A to F. Rows
                     // numbered above 15 add no entry.
@@ -517,15 +500,14 @@ namespace dalririo.translated
                                 break;
                         }
                     }
-                    ((IsaRecord)rec).GoNext();
+                    rec.GoNext();
                 }
             }
             
             // The group number is used directly as the list position. It only matches while the
             // groups are listed from 0 upward without gaps.
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Kgmat);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_SelectAufschlagLohn(IVbsCombobox oCombo)
@@ -533,8 +515,8 @@ namespace dalririo.translated
             if ((oCombo.CbGetCount == 0))
             {
                 craftsMgt.Database.IKalkulationsgruppen rec = Create_Kalkulationsgruppen();
-                ((IsaRecord)rec).GoTop();
-                while ((((IsaRecord)rec).Recno > 0))
+                rec.GoTop();
+                while (rec.Recno > 0)
                 {
                     if ((SYSTEM.CastLong(rec.m_Nr) < 10))
                     {
@@ -564,13 +546,12 @@ namespace dalririo.translated
                                 break;
                         }
                     }
-                    ((IsaRecord)rec).GoNext();
+                    rec.GoNext();
                 }
             }
             
             oCombo.CbSelectedIndex = SYSTEM.CastLong(Data.m_Kglohn);
-            var ret = oCombo.CbSelectedText;
-            return ret;
+            return oCombo.CbSelectedText;
         }
         
         private string private_CalcUserCol_Page1003_C2001(craftsMgt.Database.INeZuschlaege oCtl, int nColID)
@@ -752,7 +733,7 @@ namespace dalririo.translated
                         Data.m_Pe = 1;
                         Data.m_Gebinde = dBasis;
                         Data.m_Preiskz = 3;
-                        ((IsaRecord)Data).Update();
+                        Data.Update();
                     }
                     
                     break;
@@ -1003,8 +984,8 @@ namespace dalririo.translated
             // for the same surcharge type then cost no extra search.
             if ((lookupNe.m_Art != cArt))
             {
-                ((IsaRecord)lookupNe).CurrentKey = 0;
-                ((IsaRecord)lookupNe).FindFirst(Modules.CVbsBase.KeyStr(cArt, 2), 2);
+                lookupNe.CurrentKey = 0;
+                lookupNe.FindFirst(Modules.CVbsBase.KeyStr(cArt, 2), 2);
             }
             
             result = lookupNe;
@@ -1019,8 +1000,8 @@ namespace dalririo.translated
             if (((lookupZube.m_Lkz != cRefLkz) 
                         || (lookupZube.m_Artnr != cRefArtnr)))
             {
-                ((IsaRecord)lookupZube).CurrentKey = 0;
-                ((IsaRecord)lookupZube).FindFirst((Modules.CVbsBase.KeyStr(cRefLkz, 2) + Modules.CVbsBase.KeyStr(cRefArtnr, 18)), 20);
+                lookupZube.CurrentKey = 0;
+                lookupZube.FindFirst((Modules.CVbsBase.KeyStr(cRefLkz, 2) + Modules.CVbsBase.KeyStr(cRefArtnr, 18)), 20);
             }
             
             result = lookupZube;
@@ -1033,7 +1014,7 @@ namespace dalririo.translated
             double nEinheit = 0d;
             result = 0d;
             // If the price record is not found, the result is 0.
-            if ((!(((IsaRecord)recPreis).FindFirst((Modules.CVbsBase.KeyStr(cLkz, 2) + Modules.CVbsBase.KeyStr(cArtnr, 18)), 20))))
+            if ((!(recPreis.FindFirst((Modules.CVbsBase.KeyStr(cLkz, 2) + Modules.CVbsBase.KeyStr(cArtnr, 18)), 20))))
             {
                 return result;
             }
