@@ -68,7 +68,7 @@ namespace dalririo.translated
         {
             string KzMwst = "";
             string BuchGrp = "";
-            if ( recData2.m_SatzArt != 4 )
+            if ( recData2.m_SatzArt != BSA_TITEL )
             {
                 KzMwst = IIF( ( recData2.m_KzMwst > 0 ), Right( ( "00" + CStr( recData2.m_KzMwst ) ), 3 ), "001" );
                 BuchGrp = IIF( ( recData2.m_BuchGrp != "" ), recData2.m_BuchGrp, recData.m_BuchGrp );
@@ -691,7 +691,7 @@ namespace dalririo.translated
             rData = GetRootPos();
             while ( !SYSTEM.IsEmpty( rData ) )
             {
-                if ( rData.m_SatzArt == 12 )
+                if ( rData.m_SatzArt == BSA_MWST )
                 {
                     return rData;
                 }
@@ -935,7 +935,7 @@ namespace dalririo.translated
             recRoot.FindFirst( ( mBelegKey + "000000" ), 24 );
             while ( GehoertZuBelegPamXX( recRoot ) && ( recRoot.m_ParentRef == "000000" ) )
             {
-                if ( recRoot.m_SatzArt == 1 )
+                if ( recRoot.m_SatzArt == BSA_LVROOT )
                 {
                     return recRoot;
                 }

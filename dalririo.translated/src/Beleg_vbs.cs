@@ -158,7 +158,7 @@ namespace dalririo.translated
       this.GotoRoot();
       for (IBelPos prevSibling = this.B.GetPrevSibling(this.CurrPosRec); !this.SYSTEM.IsEmpty((object) prevSibling); prevSibling = this.B.GetPrevSibling(this.CurrPosRec))
         this.CurrPosRec = prevSibling;
-      if (this.CurrPosRec.m_SatzArt == 0)
+      if (this.CurrPosRec.m_SatzArt == BSA_TEXT)
         return;
       this.CreateText_Prev();
     }
@@ -170,13 +170,13 @@ namespace dalririo.translated
         this.CurrPosRec = nextSibling;
       // A trailing record of kind 51 is skipped, so the post-text goes before it rather than after
       // it.
-      if (this.CurrPosRec.m_SatzArt == 51)
+      if (this.CurrPosRec.m_SatzArt == BSA_FLOSKEL)
       {
         IBelPos prevSibling = this.B.GetPrevSibling(this.CurrPosRec);
         if (!this.SYSTEM.IsEmpty((object) prevSibling))
           this.CurrPosRec = prevSibling;
       }
-      if (this.CurrPosRec.m_SatzArt == 0)
+      if (this.CurrPosRec.m_SatzArt == BSA_TEXT)
         return;
       this.CreateText_Next();
     }
@@ -189,7 +189,7 @@ namespace dalririo.translated
       this.GotoRoot();
       for (IBelPos nextSibling = this.B.GetNextSibling(this.CurrPosRec); !this.SYSTEM.IsEmpty((object) nextSibling); nextSibling = this.B.GetNextSibling(this.CurrPosRec))
         this.CurrPosRec = nextSibling;
-      if (this.CurrPosRec.m_SatzArt == 0)
+      if (this.CurrPosRec.m_SatzArt == BSA_TEXT)
         return;
       this.CreateText_Next();
     }
@@ -296,7 +296,7 @@ namespace dalririo.translated
       // above the target, and only under a title (1) or sum (4) record.
       while (pos.m_Ebene < level - 1)
       {
-        if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+        if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
         {
           this.MsgBox("Titel oder Summe als Einfügepunkt erforderlich.");
           return false;
@@ -323,7 +323,7 @@ namespace dalririo.translated
       // bring down, ends without inserting anything.
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
       {
         this.MsgBox("Titel oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -344,7 +344,7 @@ namespace dalririo.translated
         ++level;
       while (pos.m_Ebene < level - 1)
       {
-        if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+        if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
         {
           this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
           return false;
@@ -367,7 +367,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
       {
         this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -388,7 +388,7 @@ namespace dalririo.translated
         ++level;
       while (pos.m_Ebene < level - 1)
       {
-        if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+        if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
         {
           this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
           return false;
@@ -411,7 +411,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
       {
         this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -431,7 +431,7 @@ namespace dalririo.translated
         ++level;
       while (pos.m_Ebene < level - 1)
       {
-        if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+        if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
         {
           this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
           return false;
@@ -454,7 +454,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4 && pos.m_SatzArt != 6)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL && pos.m_SatzArt != BSA_PAKET)
       {
         this.MsgBox("Titel, Paket oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -492,7 +492,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
         return false;
       this.CurrPosRec = this.B.CreateChildTextPos(this.CurrPosRec);
       return true;
@@ -517,7 +517,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 6)
+      if (pos.m_SatzArt != BSA_PAKET)
       {
         this.MsgBox("Paket als Einfügepunkt erforderlich.");
         return false;
@@ -548,7 +548,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
       {
         this.MsgBox("Titel oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -574,7 +574,7 @@ namespace dalririo.translated
         level = 1;
       while (pos.m_Ebene < level - 1)
       {
-        if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+        if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
         {
           this.MsgBox("Titel oder Summe als Einfügepunkt erforderlich.");
           return false;
@@ -597,7 +597,7 @@ namespace dalririo.translated
       }
       if (pos.m_Ebene != level - 1)
         return false;
-      if (pos.m_SatzArt != 1 && pos.m_SatzArt != 4)
+      if (pos.m_SatzArt != BSA_LVROOT && pos.m_SatzArt != BSA_TITEL)
       {
         this.MsgBox("Titel oder Summe als Einfügepunkt erforderlich.");
         return false;
@@ -616,7 +616,7 @@ namespace dalririo.translated
       ((IsaRecord) this.B.recTree).FindFirst(this.B.mBelegKey, 18);
       while (this.B.GehoertZuBeleg(this.B.recTree))
       {
-        if (this.B.recTree.m_SatzArt == 12)
+        if (this.B.recTree.m_SatzArt == BSA_MWST)
         {
           this.B.recTree.m_Dropped = true;
           this.B.recTree.m_Saved = false;
@@ -636,7 +636,7 @@ namespace dalririo.translated
       ((IsaRecord) this.B.recTree).FindLast(this.B.mBelegKey, 18);
       while (this.B.GehoertZuBeleg(this.B.recTree))
       {
-        if (this.B.recTree.m_SatzArt == 0)
+        if (this.B.recTree.m_SatzArt == BSA_TEXT)
         {
           this.B.recTree.m_Dropped = true;
           this.B.recTree.m_Saved = false;

@@ -592,7 +592,7 @@ namespace dalririo.translated
         private object GetDispEinheitM(bool bFormat)
         {
 
-            if (m_lpData.m_SatzArt == 13)
+            if (m_lpData.m_SatzArt == BSA_BETRAG)
             {
                 if (dblcmp(m_lpData.m_AufMat, 0.0, DEC_2) == 0)
                 {
@@ -608,7 +608,7 @@ namespace dalririo.translated
 
         private object GetDispEinheitL(bool bFormat)
         {
-            if (m_lpData.m_SatzArt == 13)
+            if (m_lpData.m_SatzArt == BSA_BETRAG)
             {
                 if (dblcmp(m_lpData.m_AufLohn, 0.0, DEC_2) == 0)
                 {
@@ -672,7 +672,7 @@ namespace dalririo.translated
 
             // A percentage line with no markups shows the raw EK sum instead of the calculated
             // price.
-            if (m_lpData.m_SatzArt == 9 && dblcmp(m_lpData.m_AufMat, 0.0, DEC_2) == 0 && dblcmp(m_lpData.m_AufLohn, 0.0, DEC_2) == 0)
+            if (m_lpData.m_SatzArt == BSA_ZWISU && dblcmp(m_lpData.m_AufMat, 0.0, DEC_2) == 0 && dblcmp(m_lpData.m_AufLohn, 0.0, DEC_2) == 0)
             {
                 dValue = m_lpData.m_EkMat + m_lpData.m_EkLohn;
             }
@@ -774,7 +774,7 @@ namespace dalririo.translated
         {
             // Type 13 shows the EK share, blank when its markup is 0. Other types show the VK
             // share.
-            if (m_lpData.m_SatzArt == 13)
+            if (m_lpData.m_SatzArt == BSA_BETRAG)
             {
                 if (dblcmp(m_lpData.m_AufMat, 0.0, DEC_2) == 0)
                 {
@@ -794,7 +794,7 @@ namespace dalririo.translated
 
         private object GetDispEPLohn(bool bFormat)
         {
-            if (m_lpData.m_SatzArt == 13)
+            if (m_lpData.m_SatzArt == BSA_BETRAG)
             {
                 if (dblcmp(m_lpData.m_AufLohn, 0.0, DEC_2) == 0)
                 {
@@ -1318,7 +1318,7 @@ namespace dalririo.translated
         private double _GetPosVkFremd()
         {
             double dRes = 0.0;
-            if (m_lpData.m_SatzArt == 6)
+            if (m_lpData.m_SatzArt == BSA_PAKET)
             {
                 if (m_lpData.m_MatJN)
                 {
@@ -1572,7 +1572,7 @@ namespace dalririo.translated
                     case 4:
                         // Reached for both 1 and 4, but only type 4 goes through the
                         // alternative/UPos checks. Type 1 goes straight to the VK2 difference.
-                        if (m_lpData.m_SatzArt != 1)
+                        if (m_lpData.m_SatzArt != BSA_LVROOT)
                         {
                             if (m_lpData.m_Alternativ || m_lpData.m_Bedarf || m_lpData.m_Entfaellt)
                             {
@@ -1787,7 +1787,7 @@ namespace dalririo.translated
         {
             // Factor1 applies only to type 7 and only from 0.1 upward. Smaller values, including
             // 0, fall back to 1.
-            if (m_lpData.m_SatzArt == 7 && m_lpData.m_Faktor1 >= 0.1)
+            if (m_lpData.m_SatzArt == BSA_LSTG && m_lpData.m_Faktor1 >= 0.1)
             {
                 return m_lpData.m_Faktor1;
             }
@@ -1796,7 +1796,7 @@ namespace dalririo.translated
 
         private double GetLohnAufwand()
         {
-            if (m_lpData.m_SatzArt == 7 && m_lpData.m_Faktor1 >= 0.1)
+            if (m_lpData.m_SatzArt == BSA_LSTG && m_lpData.m_Faktor1 >= 0.1)
             {
                 return m_lpData.m_Aufwand * m_lpData.m_Faktor1;
             }
@@ -1920,7 +1920,7 @@ namespace dalririo.translated
 
         private double GetPosMWStLohn()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(m_lpData.m_VkLohn - m_lpData.m_EkLohn, DEC_2);
             }
@@ -1930,7 +1930,7 @@ namespace dalririo.translated
 
         private double GetPosMWStMat()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(m_lpData.m_VkMat - m_lpData.m_EkMat, DEC_2);
             }
@@ -1939,7 +1939,7 @@ namespace dalririo.translated
 
         private double GetPosMWStSkonto()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(m_lpData.m_VkFremd - m_lpData.m_EkFremd, DEC_2);
             }
@@ -1948,7 +1948,7 @@ namespace dalririo.translated
 
         private double GetPosTrSoll()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(0.0 - m_lpData.m_VkLohn, DEC_2);
             }
@@ -1957,7 +1957,7 @@ namespace dalririo.translated
 
         private double GetPosTrIst()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(0.0 - m_lpData.m_VkMat, DEC_2);
             }
@@ -1966,7 +1966,7 @@ namespace dalririo.translated
 
         private double GetPosTrFehl()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(m_lpData.m_VkLohn - m_lpData.m_VkMat, DEC_2);
             }
@@ -1975,7 +1975,7 @@ namespace dalririo.translated
 
         private double GetPosTrSkonto()
         {
-            if (m_lpData.m_SatzArt == 15)
+            if (m_lpData.m_SatzArt == BSA_TEILRECH)
             {
                 return dRnd(0.0 - m_lpData.m_VkFremd, DEC_2);
             }
@@ -2230,7 +2230,7 @@ namespace dalririo.translated
             if (nAnteil >= 1 && nAnteil <= 6 && m_lpData != null)
             {
                 // Type 7 has no separate second block and reuses the first one.
-                if (m_lpData.m_SatzArt == 7)
+                if (m_lpData.m_SatzArt == BSA_LSTG)
                 {
                     return GetEkAnt(nAnteil);
                 }
@@ -2625,7 +2625,7 @@ namespace dalririo.translated
                 case 4:
                     // Dereferences m_lpVorlauf without a null check, as does TestExtraTextZeile.
                     // These callers need a document header mapped.
-                    if (m_lpData.m_SatzArt != 4
+                    if (m_lpData.m_SatzArt != BSA_TITEL
                             && m_lpVorlauf.m_DRKARTNR
                             && string.IsNullOrEmpty(m_lpData.m_ArtNr) == false)
                     {
@@ -2689,7 +2689,7 @@ namespace dalririo.translated
                 case 6:
                 case 7:
                 case 8:
-                    if (m_lpData.m_SatzArt != 4 && m_lpVorlauf.m_DRKARTNR
+                    if (m_lpData.m_SatzArt != BSA_TITEL && m_lpVorlauf.m_DRKARTNR
                         && string.IsNullOrEmpty(m_lpData.m_ArtNr) == false)
                     {
                         return true;

@@ -816,7 +816,7 @@ namespace dalririo.translated
             oText.Text = GetBeschreibung(x);
             DropDuplicatedFirstLine(oText);
 
-            if (rPos.m_SatzArt == 0)
+            if (rPos.m_SatzArt == BSA_TEXT)
             {
                 oText.FormatLines(mBel.mVorlaufEx.m_CxTextPos);
             }

@@ -1362,7 +1362,7 @@ public class GaebExportXml : craftsBase.Modules.CDalriRio, IGaebExportXml
             }
             rPos = m_Beleg.GetNextSibling(rPos);
         }
-        if (oParentPos.m_SatzArt == 1 && !(TestDec(oParentPos.m_RabattDM, 0, 2)))
+        if (oParentPos.m_SatzArt == BSA_LVROOT && !(TestDec(oParentPos.m_RabattDM, 0, 2)))
         {
             // Rabatt oder Zuschlag auch in ...Itemlist stellen
             xItem = base.XML_CreateStructure(m_FlatItemlist, "Item");
@@ -2066,7 +2066,7 @@ public class GaebExportXml : craftsBase.Modules.CDalriRio, IGaebExportXml
         base.XML_CreateElement(xItem, "telvovia:SatzArt", craftsBase.Modules.CVbsBase.CStr(rPos.m_SatzArt));
         // SatzArt is written for every row, but number, article and tax data only for titles,
         // items, markups and free postings.
-        if (rPos.m_SatzArt != 1 && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzUTitel && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzNTe && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzVB && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzZusLohn && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzInfoZeile && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzPostenFrei)
+        if (rPos.m_SatzArt != BSA_LVROOT && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzUTitel && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzNTe && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzVB && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzZusLohn && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzInfoZeile && rPos.m_SatzArt != (int)craftsMgt.Database.SaetzeArten.satzPostenFrei)
         {
             return;
         }

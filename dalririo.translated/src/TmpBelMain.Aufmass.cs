@@ -125,7 +125,7 @@ namespace dalririo.translated
                 rTree.o_Vk2Mat = kundenProjektPreise.m_Vkm2;
             // Positions of record type 8 take only the material overrides above. Labour fields and
             // the labour/material flags are left untouched.
-            if (rTree.m_SatzArt == 8)
+            if (rTree.m_SatzArt == BSA_ZUBEHOER)
                 return true;
             if (kundenProjektPreise.m_AbwEKL)
             {
@@ -331,7 +331,7 @@ namespace dalririo.translated
                 return flag2;
             }
             // Only record types 6 and 7 accept measurement input; all other types return false.
-            if (rData.m_SatzArt != 6 && rData.m_SatzArt != 7)
+            if (rData.m_SatzArt != BSA_PAKET && rData.m_SatzArt != BSA_LSTG)
             {
                 return flag2;
             }
@@ -459,7 +459,7 @@ namespace dalririo.translated
             }
             // Record types 1 and 4 only group children. The remainder is booked on their leaf
             // positions of types 6 and 7.
-            if (recPos.m_SatzArt == 1 || recPos.m_SatzArt == 4)
+            if (recPos.m_SatzArt == BSA_LVROOT || recPos.m_SatzArt == BSA_TITEL)
             {
                 for (IBelPos firstChild = GetFirstChild(recPos); !SYSTEM.IsEmpty(firstChild); firstChild = GetNextSibling(firstChild))
                 {
@@ -467,7 +467,7 @@ namespace dalririo.translated
                 }
                 return;
             }
-            if (recPos.m_SatzArt == 6 || recPos.m_SatzArt == 7)
+            if (recPos.m_SatzArt == BSA_PAKET || recPos.m_SatzArt == BSA_LSTG)
             {
                 // The construction-section variant measures against what is already in the current
                 // section rather than the overall total.

@@ -115,7 +115,7 @@ namespace dalririo.translated
 			rTree.o_Flags = rFrom.m_Flags;
 
 			// Beim Kopieren die NE-Positionen nicht vergessen!
-			if (rTree.m_SatzArt == 7 || rTree.m_SatzArt == 8)
+			if (rTree.m_SatzArt == BSA_LSTG || rTree.m_SatzArt == BSA_ZUBEHOER)
 			{
 				var recNeFrom = mRecNe.CreateNewInstance();
 				// Key length 24 is project (8) + document type (2) + document number (8) + RefKey
@@ -330,7 +330,7 @@ namespace dalririo.translated
 			rTree.o_Flags = rFrom.GetValueOf("Flags");
 			
 			// Beim Kopieren die NE-Positionen nicht vergessen!
-			if (rTree.m_SatzArt == 7 || rTree.m_SatzArt == 8)
+			if (rTree.m_SatzArt == BSA_LSTG || rTree.m_SatzArt == BSA_ZUBEHOER)
 			{
 				// Surcharge entries are consecutive NeDaten siblings; the first differently named
 				// sibling ends the loop.

@@ -340,7 +340,7 @@ namespace dalririo.translated
                         case 15:
                             // Type 15 gets a default second short text only when the text is
                             // empty.
-                            if (recTree.m_Ktxt2 == "" && recTree.m_SatzArt == 15) // Inhalt von FTBel_Ex_AbschlussAufBasisText falls nicht belegt
+                            if (recTree.m_Ktxt2 == "" && recTree.m_SatzArt == BSA_TEILRECH) // Inhalt von FTBel_Ex_AbschlussAufBasisText falls nicht belegt
                             {
                                 recTree.o_Ktxt2 = "davon bezahlt";
                                 recTree.Update();

@@ -1509,14 +1509,14 @@ namespace dalririo.translated
             }
             // Records of type 7 also add the weight of their type-8 children, scaled by quantity
             // and effort; children where NEP is true are skipped.
-            if (rPos.m_SatzArt == 7)
+            if (rPos.m_SatzArt == BSA_LSTG)
             {
                 rPosChild = GetFirstChild(rPos);
                 while (!SYSTEM.IsEmpty(rPosChild))
                 {
                     if (NEP(rPosChild) == false)
                     {
-                        if (rPosChild.m_SatzArt == 8)
+                        if (rPosChild.m_SatzArt == BSA_ZUBEHOER)
                         {
                             dSummeCU += rPosChild.m_CuGewicht * rPosChild.m_Menge * rPosChild.m_Aufwand;
                         }

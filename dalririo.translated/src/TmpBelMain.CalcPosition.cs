@@ -100,18 +100,18 @@ namespace dalririo.translated {
             bool bSummParents
         ) {
             IBelPos? rParent;
-            if (rData!.m_SatzArt == 0) {
+            if (rData!.m_SatzArt == BSA_TEXT) {
                 return false;
             }
             if (bSummChilds) {
-                if (rData.m_SatzArt == 1
-                    || rData.m_SatzArt == 4
-                    || rData.m_SatzArt == 6
-                    || rData.m_SatzArt == 7
+                if (rData.m_SatzArt == BSA_LVROOT
+                    || rData.m_SatzArt == BSA_TITEL
+                    || rData.m_SatzArt == BSA_PAKET
+                    || rData.m_SatzArt == BSA_LSTG
                 )
                 {
                     IBelPos? mFirstChild = GetFirstChild(rData);
-                    if (rData.m_SatzArt == 7) {
+                    if (rData.m_SatzArt == BSA_LSTG) {
                         SummChildsPosition(rData, mFirstChild, bCalcIt, bSummReku);
                     }
                     else {
@@ -865,7 +865,7 @@ namespace dalririo.translated {
             mSTEkAnt6 = 0;
 
             // 1.19 Beginn
-            bBildeMwstJN = mVorlaufEx!.m_RWegRoot > 1 && (rData.m_SatzArt == 1 || rData.m_SatzArt == 4);
+            bBildeMwstJN = mVorlaufEx!.m_RWegRoot > 1 && (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL);
             IBelPosMwstSplit MwstSplit; IBelPosMwstSplit MwstSplit0;
             if (bBildeMwstJN) {
                 MwstSplit = Create_BelPosMwstSplit(true);

@@ -515,11 +515,11 @@ namespace dalririo.translated
 
             result = false;
 
-            if (recPos.m_SatzArt == 7)
+            if (recPos.m_SatzArt == BSA_LSTG)
             {
                 result = PosInPaketWandeln(recPos, true);
             }
-            else if (recPos.m_SatzArt == 4 || recPos.m_SatzArt == 1)
+            else if (recPos.m_SatzArt == BSA_TITEL || recPos.m_SatzArt == BSA_LVROOT)
             {
                 switch (AskOnlyMarked(recPos, "Positionen werden zu Paketen gewandelt."))
                 {

@@ -41,7 +41,7 @@ namespace dalririo.translated
                 retValue = true;
             }
 
-            if (oStruct.m_Option14 && pPos.m_SatzArt == 6)
+            if (oStruct.m_Option14 && pPos.m_SatzArt == BSA_PAKET)
             {
                 pPos.o_DrkUpos = oStruct.nOption14 == 1;
                 retValue = true;
@@ -49,20 +49,20 @@ namespace dalririo.translated
 
             // Runs after option 11, so on a type 6 line option 10 overrides the quantity flag that
             // option 11 set.
-            if (oStruct.m_Option10 && pPos.m_SatzArt == 6)
+            if (oStruct.m_Option10 && pPos.m_SatzArt == BSA_PAKET)
             {
                 pPos.o_DrkMenge = oStruct.nOption10 == 1;
                 retValue = true;
             }
 
-            if (oStruct.m_Option15 && pPos.m_SatzArt == 6)
+            if (oStruct.m_Option15 && pPos.m_SatzArt == BSA_PAKET)
             {
                 pPos.o_DrkUposPr = oStruct.nOption15 == 1;
                 retValue = true;
             }
 
             // Option 16 sets the same sub-item flag as option 14, but only on type 7 lines.
-            if (oStruct.m_Option16 && pPos.m_SatzArt == 7)
+            if (oStruct.m_Option16 && pPos.m_SatzArt == BSA_LSTG)
             {
                 pPos.o_DrkUpos = oStruct.nOption16 == 1;
                 retValue = true;

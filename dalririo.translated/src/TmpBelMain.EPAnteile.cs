@@ -178,7 +178,7 @@ namespace dalririo.translated
                     dAnt[i] = SYSTEM.Round(dPreis * EigenerEPAnteilVH(rData, i) / 100.0, 2);
                 }
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 // The children's shares (CVkAnt) are summed by SummChildsSummNode; the node's own
                 // shares are scaled to its price, which may carry a discount or a fixed price.
@@ -215,7 +215,7 @@ namespace dalririo.translated
             IBelPos rChild;
 
             dEk = SYSTEM.CastDouble(CalcFieldX(rData, "PosEk", false));
-            if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 // The purchase shares of the children are summed here (CEkAnt), in the same way
                 // SummChildsSummNode sums the sales shares.
@@ -243,7 +243,7 @@ namespace dalririo.translated
                     dAnt[i] = SYSTEM.Round(dEk * EigenerEPAnteilVH(rData, i) / 100.0, 2);
                 }
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 for (i = 1; i <= 6; i++)
                 {
@@ -296,7 +296,7 @@ namespace dalririo.translated
             rChild = GetFirstChild(rData);
             while (!SYSTEM.IsEmpty(rChild))
             {
-                if (rChild.m_SatzArt == 7 && !rChild.m_Fixed && !NEP(rChild))
+                if (rChild.m_SatzArt == BSA_LSTG && !rChild.m_Fixed && !NEP(rChild))
                 {
                     if (HasEigeneEPAnteile(rChild))
                     {
@@ -455,7 +455,7 @@ namespace dalririo.translated
         {
             IBelPos rChild;
 
-            if (rData.m_SatzArt == 6 || rData.m_SatzArt == 7)
+            if (rData.m_SatzArt == BSA_PAKET || rData.m_SatzArt == BSA_LSTG)
             {
                 rData.o_EPAufgl = true;
                 rData.o_Saved = false;

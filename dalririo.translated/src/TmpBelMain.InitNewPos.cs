@@ -891,7 +891,7 @@ namespace dalririo.translated
 			ILangtexte recStamm;
 
 			// Types 0 and 1 use a differently built key than all other types.
-			if (rPos.m_SatzArt == 0 || rPos.m_SatzArt == 1)
+			if (rPos.m_SatzArt == BSA_TEXT || rPos.m_SatzArt == BSA_LVROOT)
 			{
 				recStamm = ReadStammLangText("31  " + KeyStr(rPos.m_TxtNr, 18));
 			}
@@ -943,7 +943,7 @@ namespace dalririo.translated
 			int i;
 			// These types keep their text only in the short text field; all others replace the
 			// first line of the long text and keep the remaining lines.
-			if (rData.m_SatzArt >= 50 || rData.m_SatzArt == 12 || rData.m_SatzArt == 1 || rData.m_SatzArt == 16)
+			if (rData.m_SatzArt >= 50 || rData.m_SatzArt == BSA_MWST || rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_SUSP_OLD)
 			{
 				rData.o_Ktxt1 = mNewText;
 				rData.o_Saved = false;

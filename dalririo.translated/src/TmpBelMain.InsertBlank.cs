@@ -173,7 +173,7 @@ namespace dalririo.translated
             // -- Mwst-Position (aus Summe)
             for (IBelPos recPos = GetRootPos(); !SYSTEM.IsEmpty(recPos); recPos = GetNextSibling(recPos))
             {
-                if (recPos.m_SatzArt == 12) { return recPos; }
+                if (recPos.m_SatzArt == BSA_MWST) { return recPos; }
             }
             return null;
         }
@@ -427,7 +427,7 @@ mSatzArt);
                     break;
                 case 4003: // -- Unterposition
                     // A sub-position goes inside a package, and next to any other record.
-                    if (rPB.m_SatzArt == 6)
+                    if (rPB.m_SatzArt == BSA_PAKET)
                     {
                         res = InsertChild(xRec, rPB, 7);
                     }
@@ -489,7 +489,7 @@ mSatzArt);
             }
             else if (rPB.m_Ebene == mPosEbene - 1)
             {
-                if (rPB.m_SatzArt == 6 || rPB.m_SatzArt == 4 || rPB.m_SatzArt == 1)
+                if (rPB.m_SatzArt == BSA_PAKET || rPB.m_SatzArt == BSA_TITEL || rPB.m_SatzArt == BSA_LVROOT)
                 {
                     // -- neue Position als Kind innnen
                     return InsertChild(xRec, rPB, 7 /*Position*/);
@@ -519,7 +519,7 @@ mSatzArt);
             }
             else if (rPB.m_Ebene == mPosEbene - 1)
             {
-                if (rPB.m_SatzArt == 6 || rPB.m_SatzArt == 4 || rPB.m_SatzArt == 1)
+                if (rPB.m_SatzArt == BSA_PAKET || rPB.m_SatzArt == BSA_TITEL || rPB.m_SatzArt == BSA_LVROOT)
                 {
                     // -- neue Position als Kind innnen
                     return InsertChild(xRec, rPB, 6 /*Paket*/);
@@ -571,7 +571,7 @@ mSatzArt);
             recTree.GoNext();
             while (GehoertZuBeleg(recTree) && recTree.m_ParentRef == "000000")
             {
-                if (recTree.m_SatzArt == 12)
+                if (recTree.m_SatzArt == BSA_MWST)
                 {
                     bMwstFound = true;
                 }

@@ -44,7 +44,7 @@ namespace dalririo.translated
 					sItemTxt = "101 -übergeordnet;";
 				}
 				sItemTxt = sItemTxt + "102 nachfolgend;";
-				if (rPos.m_SatzArt == 6)
+				if (rPos.m_SatzArt == BSA_PAKET)
 				{
 					sItemTxt = sItemTxt + "103 untergeordnet;";
 				}
@@ -232,7 +232,7 @@ namespace dalririo.translated
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
-				if (rPos.m_SatzArt == 6 || rPos.m_SatzArt == 4 || rPos.m_SatzArt == 1)
+				if (rPos.m_SatzArt == BSA_PAKET || rPos.m_SatzArt == BSA_TITEL || rPos.m_SatzArt == BSA_LVROOT)
 				{
 					aPos = this.CreateChildPaket(rPos);
 					this.AufKlappen(rPos);
@@ -368,7 +368,7 @@ namespace dalririo.translated
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
-				if (rPos.m_SatzArt == 6 || rPos.m_SatzArt == 4 || rPos.m_SatzArt == 1)
+				if (rPos.m_SatzArt == BSA_PAKET || rPos.m_SatzArt == BSA_TITEL || rPos.m_SatzArt == BSA_LVROOT)
 				{
 					aPos = this.CreateChildPosition(rPos);
                     rPos.Refresh();
@@ -457,7 +457,7 @@ namespace dalririo.translated
 			}
 			if (rPos.m_Ebene == mPosEbene - 1)
 			{
-				if (rPos.m_SatzArt == 6 || rPos.m_SatzArt == 4 || rPos.m_SatzArt == 1)
+				if (rPos.m_SatzArt == BSA_PAKET || rPos.m_SatzArt == BSA_TITEL || rPos.m_SatzArt == BSA_LVROOT)
 				{
 					aPos = this.CreateChildZwisu(rPos);
 					this.AufKlappen(rPos);

@@ -563,10 +563,10 @@ namespace dalririo.translated
                 {
                     // Only SatzArt 4, 6, 7 and 8 take part. Lines without a position number are
                     // neither moved nor compared.
-                    if (Temppos.m_SatzArt == 4 || Temppos.m_SatzArt == 6 || Temppos.m_SatzArt == 7 || Temppos.m_SatzArt == 8)
+                    if (Temppos.m_SatzArt == BSA_TITEL || Temppos.m_SatzArt == BSA_PAKET || Temppos.m_SatzArt == BSA_LSTG || Temppos.m_SatzArt == BSA_ZUBEHOER)
                     {
                         // SatzArt 8 is not walked into.
-                        if (bTestChilds && Temppos.m_SatzArt != 8)
+                        if (bTestChilds && Temppos.m_SatzArt != BSA_ZUBEHOER)
                         {
                             SortByPosNr(Temppos);
                             Temppos.Refresh();
@@ -576,7 +576,7 @@ namespace dalririo.translated
                             Temppos2 = GetNextSibling(Temppos);
                             while (SYSTEM.IsEmpty(Temppos2) == false)
                             {
-                                if (Temppos2.m_SatzArt == 4 || Temppos2.m_SatzArt == 6 || Temppos2.m_SatzArt == 7 || Temppos2.m_SatzArt == 8)
+                                if (Temppos2.m_SatzArt == BSA_TITEL || Temppos2.m_SatzArt == BSA_PAKET || Temppos2.m_SatzArt == BSA_LSTG || Temppos2.m_SatzArt == BSA_ZUBEHOER)
                                 {
                                     if (Temppos2.m_PosNr != "")
                                     {
@@ -773,11 +773,11 @@ namespace dalririo.translated
             {
                 if (recTemp.m_Marked || bAlle)
                 {
-                    if (recTemp.m_SatzArt == 4)
+                    if (recTemp.m_SatzArt == BSA_TITEL)
                     {
                         RekuServiceErrichten(recAuf, recPos, recTemp, bAlle);
                     }
-                    else if (recTemp.m_SatzArt == 7 || recTemp.m_SatzArt == 6)
+                    else if (recTemp.m_SatzArt == BSA_LSTG || recTemp.m_SatzArt == BSA_PAKET)
                     {
                         ServicePostenErrichten(recAuf, recPos, recTemp);
                     }

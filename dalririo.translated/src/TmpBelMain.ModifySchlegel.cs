@@ -26,7 +26,7 @@ namespace dalririo.translated
             }
             // The accessory travel cost, links, cost group and surcharges apply only to type 7
             // records. Link changes do not set the changed flag.
-            if (recPos.m_SatzArt == 7)
+            if (recPos.m_SatzArt == BSA_LSTG)
             {
                 if (oStruct.Get_ModifyRWegZb())
                 {
@@ -60,7 +60,7 @@ namespace dalririo.translated
             // Only type 8 records are recalculated and saved here. Type 7 changes from the block
             // above set the flag but are left unsaved by this method, and type 8 can only reach
             // this with discount or travel-cost changes.
-            if (ModifySchlegelFromControlData && recPos.m_SatzArt == 8)
+            if (ModifySchlegelFromControlData && recPos.m_SatzArt == BSA_ZUBEHOER)
             {
                 this.CalcPosZubehoer(recPos);
                 // Clearing the saved marker before Update means the recalculated item counts as

@@ -20,7 +20,7 @@ using db = System.Data;  // Namespace alias to avoid conflict
     {
       string sKzMwst = "";
       string sBuchGrp = "";
-      if (recData2.m_SatzArt != 4)
+      if (recData2.m_SatzArt != BSA_TITEL)
       {
         // VAT code as a three-digit key with leading zeros; zero or negative falls back to "001".
         // Example: 7 gives "007".

@@ -171,7 +171,7 @@ namespace dalririo.translated
 					rData.Update();
 					// On the root summary node (type 1) the cost centre is also written to the
 					// document header, so header and root stay equal.
-					if (rData.m_SatzArt == 1) {
+					if (rData.m_SatzArt == BSA_LVROOT) {
 						mVorlauf.o_KST = rData.m_Kst;
 						UpdateVorlauf();
 					}
@@ -180,7 +180,7 @@ namespace dalririo.translated
 					rData.o_Ktr = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 					rData.o_Saved = false;
 					rData.Update();
-					if (rData.m_SatzArt == 1) {
+					if (rData.m_SatzArt == BSA_LVROOT) {
 						mVorlauf.o_KTR = rData.m_Ktr;
 						UpdateVorlauf();
 					}
@@ -196,7 +196,7 @@ namespace dalririo.translated
 						rData.o_EGruLohn = rData.m_EGruMat;
 						rData.o_Saved = false;
 						rData.Update();
-						if (rData.m_SatzArt == 1) {
+						if (rData.m_SatzArt == BSA_LVROOT) {
 							mVorlauf.o_EGRUMAT = SYSTEM.CastLong(mNewText);
 							mVorlauf.o_EGRULOHN = mVorlauf.m_EGRUMAT;
 							UpdateVorlauf();
@@ -208,7 +208,7 @@ namespace dalririo.translated
 						rData.o_EGruLohn = SYSTEM.FormatLong(SYSTEM.CastLong(mNewText), 3);
 						rData.o_Saved = false;
 						rData.Update();
-						if (rData.m_SatzArt == 1) {
+						if (rData.m_SatzArt == BSA_LVROOT) {
 							mVorlauf.o_EGRULOHN = SYSTEM.CastLong(mNewText);
 							UpdateVorlauf();
 						}
@@ -226,7 +226,7 @@ namespace dalririo.translated
 						rData.o_BuchGrp = CVbsBase.UCase(CVbsBase.CStr(mNewText));
 						rData.o_Saved = false;
 						rData.Update();
-						if (rData.m_SatzArt == 1) {
+						if (rData.m_SatzArt == BSA_LVROOT) {
 							InitMwstSplit(true, true, "");
 							AllesNeuSummieren();
 						}

@@ -156,7 +156,7 @@ namespace dalririo.translated
 					// Unknown fields are passed on to the spreading handler only for type 6
 					// records, or when both rights HWP500 and Kalkulation are held. Otherwise the
 					// edit is rejected.
-					result = ((rData.m_SatzArt != 6 && (!BSH.Main.TestRight("HWP500") || !BSH.Main.TestRight("Kalkulation"))) ? false : OnFieldValidateVerteilung(rData, mFieldName, mNewText));
+					result = ((rData.m_SatzArt != BSA_PAKET && (!BSH.Main.TestRight("HWP500") || !BSH.Main.TestRight("Kalkulation"))) ? false : OnFieldValidateVerteilung(rData, mFieldName, mNewText));
 					break;
 			}
 
@@ -261,7 +261,7 @@ namespace dalririo.translated
 				case "PosZeit":
 					vFaktor = VerteilungsFaktor(rData, mFieldName, mNewText);
 					// Records of type 6 skip the confirmation prompt for large factors.
-					if (TesteVerteilungsFaktorEx(vFaktor, rData.m_SatzArt == 6))
+					if (TesteVerteilungsFaktorEx(vFaktor, rData.m_SatzArt == BSA_PAKET))
 					{
 						VerteileZeitFaktor(rData, vFaktor);
 						CalcPosition(rData, true, true, true, true);
@@ -277,14 +277,14 @@ namespace dalririo.translated
 					OnFieldValidateVerteilung(rData, "PosZeit", SYSTEM.CastDouble(mNewText) * 60.0 * 8.0);
 					break;
 				case "Zeit":
-					if (rData.m_SatzArt == 6)
+					if (rData.m_SatzArt == BSA_PAKET)
 					{
 						// A zero time cannot be scaled by a factor, so the value is handed to the
 						// package time-share handler instead.
 						if (rData.m_Zeit != 0.0)
 						{
 							vFaktor = VerteilungsFaktor(rData, mFieldName, mNewText);
-							if (TesteVerteilungsFaktorEx(vFaktor, rData.m_SatzArt == 6))
+							if (TesteVerteilungsFaktorEx(vFaktor, rData.m_SatzArt == BSA_PAKET))
 							{
 								// The current CalcEk2Vk setting is saved and forced on only while
 								// the time is spread. It is then restored, so the setting on the
@@ -763,7 +763,7 @@ namespace dalririo.translated
 				// parent with quantity 3 and effort 1.5 gives 9.
 				for (vObj = GetParent(rData); vObj.m_Ebene > 0; vObj = GetParent(vObj))
 				{
-					if (vObj.m_SatzArt == 4 || vObj.m_SatzArt == 1)
+					if (vObj.m_SatzArt == BSA_TITEL || vObj.m_SatzArt == BSA_LVROOT)
 					{
 						break;
 					}

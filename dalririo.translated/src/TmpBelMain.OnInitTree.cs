@@ -712,7 +712,7 @@ namespace dalririo.translated
 		private bool private_IsUnterPos(IBelPos xRec)
 		{
 			bool result = false;
-			if (LookupTree(xRec.m_ParentRef).m_SatzArt == 6)
+			if (LookupTree(xRec.m_ParentRef).m_SatzArt == BSA_PAKET)
 			{
 				result = true;
 			}
@@ -731,7 +731,7 @@ namespace dalririo.translated
 		private bool private_IsZubehoer(IBelPos xRec)
 		{
 			bool result = false;
-			if (LookupTree(xRec.m_ParentRef).m_SatzArt == 7)
+			if (LookupTree(xRec.m_ParentRef).m_SatzArt == BSA_LSTG)
 			{
 				result = true;
 			}
@@ -874,7 +874,7 @@ namespace dalririo.translated
                 // Records of type 17 get their stored-sum flag cleared so their values are worked
                 // out again. AllesNeuSummieren at the end recalculates the totals from the
                 // converted prices.
-                if (recTree.m_SatzArt == 17) {
+                if (recTree.m_SatzArt == BSA_SUSP) {
                     recTree.o_SuSpValid = false;
                 }
                 recTree.Update();

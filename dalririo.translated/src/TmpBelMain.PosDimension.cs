@@ -830,7 +830,7 @@ namespace dalririo.translated
                         case "QUANTITY":
                         // Quantities can be edited only on record types 7 and 8. On other types it
                         // returns false without writing.
-                        if (!(!(rPos.m_SatzArt == 7 || rPos.m_SatzArt == 8)))
+                        if (!(!(rPos.m_SatzArt == BSA_LSTG || rPos.m_SatzArt == BSA_ZUBEHOER)))
                         {
                             rDim.o_Quantity = mNewText;
                             rDim.Update();
@@ -911,7 +911,7 @@ namespace dalririo.translated
                 {
                     WaitCount += 1;
                     // Only record types 1, 4 and 6 hold sums. Other types keep their own values.
-                    if (rPos.m_SatzArt == 1 || rPos.m_SatzArt == 4 || rPos.m_SatzArt == 6)
+                    if (rPos.m_SatzArt == BSA_LVROOT || rPos.m_SatzArt == BSA_TITEL || rPos.m_SatzArt == BSA_PAKET)
                     {
                         rDimSum = recPosDim.CreateNewInstance();
                         rDim = recPosDim.CreateNewInstance();
@@ -961,7 +961,7 @@ namespace dalririo.translated
 
                                 // The children of a type-7 child are included one level deeper,
                                 // with their factor multiplied by the child's factor.
-                                if (rPos2.m_SatzArt == 7)
+                                if (rPos2.m_SatzArt == BSA_LSTG)
                                 {
                                     rPos3 = GetFirstChild(rPos2);
                                     while (!(SYSTEM.IsEmpty(rPos3)))

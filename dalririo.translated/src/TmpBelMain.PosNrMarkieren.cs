@@ -349,11 +349,11 @@ namespace dalririo.translated
             {
                 // Only these record types, or records that already have a number, receive a
                 // number. All others are skipped, and the counter does not advance past them.
-                if (oChild.m_SatzArt == 4
-                    || oChild.m_SatzArt == 6
-                    || oChild.m_SatzArt == 7
-                    || oChild.m_SatzArt == 8
-                    || oChild.m_SatzArt == 17
+                if (oChild.m_SatzArt == BSA_TITEL
+                    || oChild.m_SatzArt == BSA_PAKET
+                    || oChild.m_SatzArt == BSA_LSTG
+                    || oChild.m_SatzArt == BSA_ZUBEHOER
+                    || oChild.m_SatzArt == BSA_SUSP
                     || oChild.m_PosNr != "")
                 {
                     string cOld;
@@ -403,11 +403,11 @@ namespace dalririo.translated
 
             while (!this.SYSTEM.IsEmpty(oChild))
             {
-                if (oChild.m_SatzArt == 4
-                    || oChild.m_SatzArt == 6
-                    || oChild.m_SatzArt == 7
-                    || oChild.m_SatzArt == 8
-                    || oChild.m_SatzArt == 17
+                if (oChild.m_SatzArt == BSA_TITEL
+                    || oChild.m_SatzArt == BSA_PAKET
+                    || oChild.m_SatzArt == BSA_LSTG
+                    || oChild.m_SatzArt == BSA_ZUBEHOER
+                    || oChild.m_SatzArt == BSA_SUSP
                     || oChild.m_PosNr != "")
                 {
                     string cOld;
@@ -766,7 +766,7 @@ namespace dalririo.translated
         {
             IBelPos oChild;
 
-            if (oRec.m_SatzArt == 6 || oRec.m_SatzArt == 7)
+            if (oRec.m_SatzArt == BSA_PAKET || oRec.m_SatzArt == BSA_LSTG)
             {
                 if (oRec.m_Nachtrag == nNT)
                 {
@@ -779,7 +779,7 @@ namespace dalririo.translated
 
             // A type 6 record is not searched here, even though its matching children are marked
             // through NTChildsMarkieren.
-            if (oRec.m_SatzArt == 1 || oRec.m_SatzArt == 4)
+            if (oRec.m_SatzArt == BSA_LVROOT || oRec.m_SatzArt == BSA_TITEL)
             {
                 oChild = this.GetFirstChild(oRec);
                 while (!this.SYSTEM.IsEmpty(oChild))
@@ -879,7 +879,7 @@ namespace dalririo.translated
         {
             IBelPos oChild;
 
-            if (oRec.m_SatzArt == 6 || oRec.m_SatzArt == 7)
+            if (oRec.m_SatzArt == BSA_PAKET || oRec.m_SatzArt == BSA_LSTG)
             {
                 if (oRec.m_KGruppe == nKG)
                 {
@@ -890,7 +890,7 @@ namespace dalririo.translated
                 }
             }
 
-            if (oRec.m_SatzArt == 1 || oRec.m_SatzArt == 4 || oRec.m_SatzArt == 6)
+            if (oRec.m_SatzArt == BSA_LVROOT || oRec.m_SatzArt == BSA_TITEL || oRec.m_SatzArt == BSA_PAKET)
             {
                 oChild = this.GetFirstChild(oRec);
                 while (!this.SYSTEM.IsEmpty(oChild))
@@ -947,7 +947,7 @@ namespace dalririo.translated
             {
                 // Only record types 6 and 7 are marked directly. Their ancestors and subtree are
                 // marked through DoMarkedTrue.
-                if (recMark.m_SatzArt == 6 || recMark.m_SatzArt == 7)
+                if (recMark.m_SatzArt == BSA_PAKET || recMark.m_SatzArt == BSA_LSTG)
                 {
                     if (!recMark.m_Marked)
                     {

@@ -557,7 +557,7 @@ namespace dalririo.translated
 
             // Without index the title line comes before its subtitles; with index it comes after
             // them, once the subtitles are done.
-            if (bLevelOk && rTree.m_SatzArt == 4 & bOhneIndex)
+            if (bLevelOk && rTree.m_SatzArt == BSA_TITEL & bOhneIndex)
             {
                 if (bModeFruher)
                 {
@@ -577,7 +577,7 @@ namespace dalririo.translated
                     rBaum = GetNextSibling(rBaum);
                 }
             }
-            if (bLevelOk && rTree.m_SatzArt == 4 && !bOhneIndex)
+            if (bLevelOk && rTree.m_SatzArt == BSA_TITEL && !bOhneIndex)
             {
                 if (bModeFruher)
                 {
@@ -882,7 +882,7 @@ namespace dalririo.translated
             dPtxt = GetPosTextO(rTree);
             bWithSum = false;
             AddLineFeedOrFormFeed(rTree);
-            if (rTree.m_SatzArt == 6)
+            if (rTree.m_SatzArt == BSA_PAKET)
             {
                 // For type 6 the sub-position flag applies, otherwise the accessory flag; a
                 // position's own setting overrides either one when it is set.

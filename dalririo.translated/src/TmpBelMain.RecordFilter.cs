@@ -152,7 +152,7 @@ namespace dalririo.translated
             string str = "";
             // Only record types 0, 6 and 7 can carry a to-do; deeper levels than the current
             // position level are ignored too.
-            if (((rPos.x_SatzArt != 6) && (rPos.x_SatzArt != 7)) && (rPos.x_SatzArt != 0))
+            if (((rPos.x_SatzArt != BSA_PAKET) && (rPos.x_SatzArt != BSA_LSTG)) && (rPos.x_SatzArt != BSA_TEXT))
             {
                 return 0;
             }
@@ -168,7 +168,7 @@ namespace dalririo.translated
             }
             // The price test compares the formatted text, so a sum that rounds to 0,00 at two
             // decimals counts as unpriced; records of type 0 never get this result.
-            if (((LTrim(SYSTEM.FormatDouble(rPos.x_VkMat + rPos.x_VkLohn, 18, 2)) == "0,00") && (rPos.x_SatzArt != 0)))
+            if (((LTrim(SYSTEM.FormatDouble(rPos.x_VkMat + rPos.x_VkLohn, 18, 2)) == "0,00") && (rPos.x_SatzArt != BSA_TEXT)))
             {
                 return 2;
             }
@@ -220,7 +220,7 @@ namespace dalririo.translated
             string cMenuCombo = "";
             bool disabled = false;
             string cKey;
-            if (((rPos.x_SatzArt != 6) && (rPos.x_SatzArt != 7)) && (rPos.x_SatzArt != 0))
+            if (((rPos.x_SatzArt != BSA_PAKET) && (rPos.x_SatzArt != BSA_LSTG)) && (rPos.x_SatzArt != BSA_TEXT))
             {
                 flag = false;
                 return flag;
@@ -235,7 +235,7 @@ namespace dalririo.translated
             disabled = SYSTEM.bTstBit(rPos.m_Flags, 8);
             cMenuCombo = this.MenuStr2(0x65, true, disabled, "Markierung gesetzt.");
             disabled = false;
-            if (((LTrim(SYSTEM.FormatDouble(rPos.x_VkMat + rPos.x_VkLohn, 18, 2)) == "0,00") && (rPos.x_SatzArt != 0)))
+            if (((LTrim(SYSTEM.FormatDouble(rPos.x_VkMat + rPos.x_VkLohn, 18, 2)) == "0,00") && (rPos.x_SatzArt != BSA_TEXT)))
             {
                 disabled = true;
             }
@@ -451,7 +451,7 @@ namespace dalririo.translated
             // A costing group filter excludes every record whose type is not 7.
             if (this.nKGrpFilter >= 0)
             {
-                if (oRec.x_SatzArt == 7)
+                if (oRec.x_SatzArt == BSA_LSTG)
                 {
                     if (oRec.x_KGruppe != this.nKGrpFilter)
                     {

@@ -326,7 +326,7 @@ namespace dalririo.translated
 
                 // Only children of record type 8 are removed, and GAEB type 4 is excluded. Other
                 // children stay in place and keep mCountPos unchanged.
-                if (rWrk.m_SatzArt == 8 && rWrk.m_GAEBxTyp != 4)
+                if (rWrk.m_SatzArt == BSA_ZUBEHOER && rWrk.m_GAEBxTyp != 4)
                 {
                     //'Restpolyonzug entfernen falls vorhanden
                     DropPosChilds(rWrk);

@@ -54,8 +54,8 @@ public partial class TmpBelMain : CDalriRio, ITmpBelMain {
               bLohnRel = false;
               bMatRel = false;
             } else {
-              bMatRel = recBelPos.m_SatzArt == 8 || recBelPos.m_MatJN;
-              bLohnRel = recBelPos.m_SatzArt != 8 && recBelPos.m_LohnJN;
+              bMatRel = recBelPos.m_SatzArt == BSA_ZUBEHOER || recBelPos.m_MatJN;
+              bLohnRel = recBelPos.m_SatzArt != BSA_ZUBEHOER && recBelPos.m_LohnJN;
             }
             if (bLohnRel) {
               // A wage factor of zero or less is repaired to 1 and written back, otherwise the
@@ -337,7 +337,7 @@ public partial class TmpBelMain : CDalriRio, ITmpBelMain {
 
     while (this.GehoertZuBelegPamXX(rData) && rData.m_Ebene > mLimitEbene) {
       // An item belongs to old subtotal n if character n+1 of its padded subtotal marker is "T".
-      if (rData.m_SatzArt == 7 && SubStr(KeyStr(rData.m_SuSp, 20), nSuSpIndex + 1, 1) == "T") {
+      if (rData.m_SatzArt == BSA_LSTG && SubStr(KeyStr(rData.m_SuSp, 20), nSuSpIndex + 1, 1) == "T") {
         this.AddPosToSuSp(rData, mSuSpNr);
       }
       rData.GoPrev();
@@ -364,7 +364,7 @@ public partial class TmpBelMain : CDalriRio, ITmpBelMain {
     // rBis processes nothing.
     bProcess = this.GehoertZuBelegPamXX(recPos) && !(this.StringCompare(recPos.m_LfdNr, rBis.m_LfdNr) > 0);
     while (bProcess) {
-      if (recPos.m_SatzArt == 7 || recPos.m_SatzArt == 6) {
+      if (recPos.m_SatzArt == BSA_LSTG || recPos.m_SatzArt == BSA_PAKET) {
         var iTEMP = this.GetSupRefFromPos(
             recPos.m_RefKey, mSuSpNr);
         if (!this.SYSTEM.IsEmpty(iTEMP)) {
@@ -379,7 +379,7 @@ public partial class TmpBelMain : CDalriRio, ITmpBelMain {
 
       // A type-6 position is linked as a whole and its children are skipped by jumping to its next
       // sibling.
-      if (recPos.m_SatzArt == 6) {
+      if (recPos.m_SatzArt == BSA_PAKET) {
         recPos = this.GetNextSibling(recPos);
       } else {
         recPos.CurrentKey = 0;

@@ -242,7 +242,7 @@ namespace dalririo.translated
         {
             // Only record types 6 and 7 are repriced. The GAEB unit price goes to either VK2
             // material or VK2 labour, and the other one is zeroed.
-            if (rChild.m_SatzArt == 6 || rChild.m_SatzArt == 7)
+            if (rChild.m_SatzArt == BSA_PAKET || rChild.m_SatzArt == BSA_LSTG)
             {
                 if (rChild.m_MatJN)
                 {
@@ -757,7 +757,7 @@ namespace dalririo.translated
                 rPar = GetParent(rData);
                 while (rPar.m_Ebene > 0)
                 {
-                    if (rPar.m_SatzArt == 4 || rPar.m_SatzArt == 1)
+                    if (rPar.m_SatzArt == BSA_TITEL || rPar.m_SatzArt == BSA_LVROOT)
                         return CalcGesamtMenge;
                     else
                     {
@@ -814,7 +814,7 @@ namespace dalririo.translated
                 BSH.BreakPercent = PrivCalcPercent(nLfdNrFirst, SYSTEM.CastLong(pChild.m_LfdNr), nLfdNrLast);
                 if (pChild.m_ArtNr != "")
                 {
-                    if (pChild.m_SatzArt == 7 || pChild.m_SatzArt == 8)
+                    if (pChild.m_SatzArt == BSA_LSTG || pChild.m_SatzArt == BSA_ZUBEHOER)
                     {
                         // Requirement, alternative and omitted positions do not count toward
                         // stock.

@@ -41,9 +41,9 @@ namespace dalririo.translated
                     if (VAStruct.m_bMarkedOnly) continue;
                 }
 
-                tvH1 = pPos.m_SatzArt == 7;
+                tvH1 = pPos.m_SatzArt == BSA_LSTG;
                 // Record type 7 is always taken, type 8 only while m_bNotZube is off.
-                if (tvH1 || (pPos.m_SatzArt == 8 && !VAStruct.m_bNotZube))
+                if (tvH1 || (pPos.m_SatzArt == BSA_ZUBEHOER && !VAStruct.m_bNotZube))
                 {
                     // With m_bMatchLkz set, only articles whose first two characters equal the
                     // header's LKZ are taken.

@@ -39,7 +39,7 @@ namespace dalririo.translated
                 }
 
                 // Type 7 is always copied; type 8 is copied unless m_bNotZube is set.
-                if ((pSrcNode.m_SatzArt == 7 || (pSrcNode.m_SatzArt == 8 && !VAStruct.m_bNotZube)))
+                if ((pSrcNode.m_SatzArt == BSA_LSTG || (pSrcNode.m_SatzArt == BSA_ZUBEHOER && !VAStruct.m_bNotZube)))
                 {
                     pInstance = pDstNode.CreateNewInstance();
                     DoRecordTransfer(DST, pInstance, pSrcNode, false);
@@ -54,9 +54,9 @@ namespace dalririo.translated
 
                 // Type 6, and type 4 when not copying title by title, adds no node. Its children
                 // go into the current destination node.
-                if ((pSrcNode.m_SatzArt == 4 || pSrcNode.m_SatzArt == 6))
+                if ((pSrcNode.m_SatzArt == BSA_TITEL || pSrcNode.m_SatzArt == BSA_PAKET))
                 {
-                    if ((bTitelweise && pSrcNode.m_SatzArt == 4))
+                    if ((bTitelweise && pSrcNode.m_SatzArt == BSA_TITEL))
                     {
                         pInstance = pDstNode.CreateNewInstance();
                         DoRecordTransfer(DST, pInstance, pSrcNode, false);

@@ -29,7 +29,7 @@ namespace dalririo.translated
 			pDst.o_Aufwand = 1.0d;
 			pDst.o_MengeVA = 0;
 			// Record type 8 is turned into type 7 with the labour flag cleared.
-			if ((pDst.m_SatzArt == 8))
+			if ((pDst.m_SatzArt == BSA_ZUBEHOER))
 			{
 				pDst.o_SatzArt = (7);
 				pDst.o_LohnJN = (false);
@@ -257,7 +257,7 @@ namespace dalririo.translated
 				return true;
 			}
 			// Record type 51 counts as a standard text here.
-			if ((pSrc.m_SatzArt == 51))
+			if ((pSrc.m_SatzArt == BSA_FLOSKEL))
 			{
 				return true;
 			}

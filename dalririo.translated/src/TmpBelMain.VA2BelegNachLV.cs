@@ -53,7 +53,7 @@ namespace dalririo.translated
 			{
 				// Non-text records (record type other than 0) are always copied; text records only
 				// when the closing-text option is set.
-				if (!(srcPos.@m_SatzArt != 0 || ((dynamic)VAStruct).m_bNachtext))
+				if (!(srcPos.@m_SatzArt != BSA_TEXT || ((dynamic)VAStruct).m_bNachtext))
 				{
 					continue;
 				}
@@ -204,7 +204,7 @@ namespace dalririo.translated
 			{
 				// Only record types 6 and 7 get a summed quantity. Every record is still walked
 				// into, so nested positions are reached too.
-				if (oPos.@m_SatzArt == 6 || oPos.@m_SatzArt == 7)
+				if (oPos.@m_SatzArt == BSA_PAKET || oPos.@m_SatzArt == BSA_LSTG)
 				{
 					mBewert = this.CalcAufmassMenge(oPos, oAList, oBList);
 					// A sum of zero leaves the existing quantity as it is, so positions without

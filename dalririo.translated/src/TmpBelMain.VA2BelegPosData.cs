@@ -29,7 +29,7 @@ namespace dalririo.translated
             pDst.o_Kst = pSrc.m_Kst;
             // The cost unit is left untouched when the target's record type is 1; otherwise it is
             // cleared whenever mIfuerelKtr is set.
-            if (pDst.m_SatzArt != 1) // Ktr
+            if (pDst.m_SatzArt != BSA_LVROOT) // Ktr
             {
                 pDst.o_Ktr = IIF(mIfuerelKtr, "", pSrc.m_Ktr);
             }

@@ -796,7 +796,7 @@ namespace dalririo.translated
 			oText = Create_TextML();
 			// Automatic position numbers are generated only for the own project and not for record
 			// type 0.
-			if (!mVorlauf.m_FREMDPROJ && rTree.m_SatzArt != 0)
+			if (!mVorlauf.m_FREMDPROJ && rTree.m_SatzArt != BSA_TEXT)
 			{
 				GenAutoPosNr(rTree);
 			}

@@ -20,7 +20,7 @@ namespace dalririo.translated
             double dMaSum = 0;
             double dFaktor = 0;
             dNew = SYSTEM.CastDouble(mNewText);
-            if (rData.m_MatJN == false || rData.m_SatzArt != 7)
+            if (rData.m_MatJN == false || rData.m_SatzArt != BSA_LSTG)
             {
                 return false;
             }
@@ -79,7 +79,7 @@ namespace dalririo.translated
             double dSum2 = 0;
             double dPrJe = 0;
             result = "";
-            if (!SYSTEM.IsEmpty(rData) && rData.m_SatzArt == 7)
+            if (!SYSTEM.IsEmpty(rData) && rData.m_SatzArt == BSA_LSTG)
             {
                 result = "-/-";
                 dSum1 = SYSTEM.RoundKfm(rData.m_EkMat * (1 + rData.m_AufMat / 100), 2);
@@ -118,7 +118,7 @@ namespace dalririo.translated
             double dNew = 0;
             double dSum1 = 0;
             double dPrJe = 0;
-            if (rData.m_SatzArt != 7) {
+            if (rData.m_SatzArt != BSA_LSTG) {
                 return false;
             }
             dNew = SYSTEM.CastDouble(mNewText);
@@ -157,20 +157,20 @@ namespace dalririo.translated
         /// </summary>
         private string GetCuGewichtE(IBelPos rData)
         {
-            if (rData.m_SatzArt == 8 || rData.m_SatzArt == 7) {
+            if (rData.m_SatzArt == BSA_ZUBEHOER || rData.m_SatzArt == BSA_LSTG) {
                 return LTrim(SYSTEM.FormatDouble(rData.m_CuGewicht / 100, 12, 2));
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6) {
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET) {
                 return LTrim(SYSTEM.FormatDouble(rData.m_CuGewicht, 12, 2));
             }
             return "";
         }
         private string GetAlGewichtE(IBelPos rData)
         {
-            if (rData.m_SatzArt == 8 || rData.m_SatzArt == 7) {
+            if (rData.m_SatzArt == BSA_ZUBEHOER || rData.m_SatzArt == BSA_LSTG) {
                 return LTrim(SYSTEM.FormatDouble(rData.m_AlGewicht / 100, 12, 2));
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6) {
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET) {
                 return LTrim(SYSTEM.FormatDouble(rData.m_AlGewicht, 12, 2));
             }
             return "";
@@ -352,11 +352,11 @@ rChild = GetNextSibling(rChild);
         private void VerteileVkFaktor(IBelPos rData, double dMat, double dLohn, double dFremd)
         {
             IBelPos rChild;
-            if (rData.m_SatzArt == 7)
+            if (rData.m_SatzArt == BSA_LSTG)
             {
                 LstgSetVkFaktor(rData, dMat, dLohn, dFremd);
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 if (rData.m_Fremd == true && dFremd == 1)
                 {
@@ -387,11 +387,11 @@ rChild = GetNextSibling(rChild);
         private void VerteileEkFaktor(IBelPos rData, double dMat, double dLohn, double dFremd)
         {
             IBelPos rChild;
-            if (rData.m_SatzArt == 7)
+            if (rData.m_SatzArt == BSA_LSTG)
             {
                 LstgSetEkFaktor(rData, dMat, dLohn, dFremd);
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 if (rData.m_Fremd == true && dFremd == 1)
                 {
@@ -429,11 +429,11 @@ rChild = GetNextSibling(rChild);
             {
                 return;
             }
-            if (rData.m_SatzArt == 7)
+            if (rData.m_SatzArt == BSA_LSTG)
             {
                 LstgSetZeitFaktor(rData, dZeit);
             }
-            else if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6)
+            else if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET)
             {
                 WaitCount += 1;
                 rChild = GetFirstChild(rData);
@@ -504,7 +504,7 @@ rChild = GetNextSibling(rChild);
             double dNew = 0;
             double dSum = 0;
             IBelPos rChild;
-            if (rData.m_SatzArt == 8)
+            if (rData.m_SatzArt == BSA_ZUBEHOER)
             {
                 dOld = SYSTEM.CastDouble(CalcFieldX(rData, "EkMatGes"));
                 dNew = dOld * dMat;
@@ -513,7 +513,7 @@ rChild = GetNextSibling(rChild);
                     CalcBruttoFromNetto(rData, rData.m_EkMat + (dNew - dOld));
                 }
             }
-            else if (rData.m_SatzArt == 7)
+            else if (rData.m_SatzArt == BSA_LSTG)
             {
                 dOld = SYSTEM.CastDouble(CalcFieldX(rData, "EkMatGes"));
                 dNew = dOld * dMat;
@@ -524,7 +524,7 @@ rChild = GetNextSibling(rChild);
                 rChild = GetFirstChild(rData);
                 if (SYSTEM.IsEmpty(rChild) == false) {
                     while (SYSTEM.IsEmpty(rChild) == false) {
-                        if (rChild.m_SatzArt == 8 && rChild.m_Fixed == false)
+                        if (rChild.m_SatzArt == BSA_ZUBEHOER && rChild.m_Fixed == false)
                         {
                             LstgSetEkMatFaktor(rChild, dMat);
                             rChild.o_Saved = false;
@@ -632,7 +632,7 @@ rChild = GetNextSibling(rChild);
         {
             // The && binds tighter than ||, so the LohnJN check applies only to SatzArt 6, and
             // types 1 and 4 pass regardless of it.
-            if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6 && rData.m_LohnJN == true)
+            if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET && rData.m_LohnJN == true)
             {
                 if (rData.m_Vk2JN == true)
                 {
@@ -647,7 +647,7 @@ rChild = GetNextSibling(rChild);
                     VerteileVkLohn(rData, dFaktor * rData.m_VkLohn);
                 }
             }
-            else if (rData.m_SatzArt == 7 && rData.m_LohnJN == true)
+            else if (rData.m_SatzArt == BSA_LSTG && rData.m_LohnJN == true)
             {
                 ValidVkLohnLeistung(rData, rData.m_VkLohn * dFaktor);
                 rData.o_Saved = false;
@@ -657,7 +657,7 @@ rChild = GetNextSibling(rChild);
         private void DoFaktorPosVkMat(IBelPos rData, double dFaktor)
         {
             // As for labour, the MatJN condition here binds only to SatzArt 6.
-            if (rData.m_SatzArt == 1 || rData.m_SatzArt == 4 || rData.m_SatzArt == 6 && rData.m_MatJN == true)
+            if (rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_PAKET && rData.m_MatJN == true)
             {
                 if (rData.m_Vk2JN == true)
                 {
@@ -670,7 +670,7 @@ rChild = GetNextSibling(rChild);
                     VerteileVkMat(rData, dFaktor * rData.m_VkMat);
                 }
             }
-            else if (rData.m_SatzArt == 7 && rData.m_MatJN == true)
+            else if (rData.m_SatzArt == BSA_LSTG && rData.m_MatJN == true)
             {
                 ValidVkMatLeistung(rData, rData.m_VkMat * dFaktor);
                 rData.o_Saved = false;
@@ -874,7 +874,7 @@ rData = GetNextSibling(rData);
             IBelPos rChild;
             double dOldVal = 0;
             double dDummy = 0;
-            if (rData.m_SatzArt == 4 || rData.m_SatzArt == 1 || rData.m_SatzArt == 6)
+            if (rData.m_SatzArt == BSA_TITEL || rData.m_SatzArt == BSA_LVROOT || rData.m_SatzArt == BSA_PAKET)
             {
                 WaitCount += 1;
                 rChild = GetFirstChild(rData);
@@ -888,7 +888,7 @@ rChild = GetNextSibling(rChild);
                 }
                 WaitCount -= 1;
             }
-            else if (rData.m_SatzArt == 7)
+            else if (rData.m_SatzArt == BSA_LSTG)
             {
                 if (bKGrpFilter && rData.m_KGruppe != KGruppe)
                 {

@@ -622,7 +622,7 @@ namespace dalririo.translated
                     break;
                 case 2004:
                     // Record type 8 gets a different icon from all other positions.
-                    if ((oCtl.x_SatzArt == 8))
+                    if ((oCtl.x_SatzArt == BSA_ZUBEHOER))
                     {
                         result = "00:" + iconPath + "16bp08.ico";
                     }

@@ -233,7 +233,7 @@ namespace dalririo.translated
             // What follows an insert depends on the record type m_SatzArt. Each branch ends with
             // the same three posted steps: preview, grid focus and focus column. A type missing
             // here still gets those steps at the end.
-            if (Data.m_SatzArt == 0)
+            if (Data.m_SatzArt == BSA_TEXT)
             {
                 // The long-text search runs only when positions are not entered manually.
                 if (!oBTree.mVorlauf.m_MANUELL) OnSearchLangtext();
@@ -266,7 +266,7 @@ namespace dalririo.translated
                 PostSetColumnAfterInsert();
                 return;
             }
-            if (Data.m_SatzArt == 17)
+            if (Data.m_SatzArt == BSA_SUSP)
             {
                 OnSearchSummenspeicher();
                 ((IsaRecord)recCurrPos).Refresh();
@@ -276,7 +276,7 @@ namespace dalririo.translated
                 PostSetColumnAfterInsert();
                 return;
             }
-            if (Data.m_SatzArt == 9)
+            if (Data.m_SatzArt == BSA_ZWISU)
             {
                 ((IsaRecord)recCurrPos).SeekTo(this.DATA.Recno);
                 // Type 9 runs the ZSAbStart field through field validation once, so the values
@@ -289,7 +289,7 @@ namespace dalririo.translated
                 PostSetColumnAfterInsert();
                 return;
             }
-            if (Data.m_SatzArt == 4)
+            if (Data.m_SatzArt == BSA_TITEL)
             {
                 // For type 4, m_DrkFF is cleared and saved when the record has no previous
                 // sibling.
@@ -441,7 +441,7 @@ namespace dalririo.translated
             {
                 oBG = Data;
                 oBL = LuData(oBG.m_RefKey);
-                if (oBL.m_SatzArt == 6 || oBL.m_SatzArt == 7)
+                if (oBL.m_SatzArt == BSA_PAKET || oBL.m_SatzArt == BSA_LSTG)
                 {
                     this.Confirm("", "Position aufmessen");
                 }
@@ -741,7 +741,7 @@ namespace dalririo.translated
         {
             // Positions can only be copied from record types 1, 4 and 6. Marked records are passed
             // on through m_Marked.
-            if (Data.m_SatzArt == 1 || Data.m_SatzArt == 4 || Data.m_SatzArt == 6)
+            if (Data.m_SatzArt == BSA_LVROOT || Data.m_SatzArt == BSA_TITEL || Data.m_SatzArt == BSA_PAKET)
             {
                 oBTree.CopyPositionenInAblage(this.DATA, Data.m_Marked);
                 // The paste command is enabled to match what the clipboard holds after copying.
@@ -852,7 +852,7 @@ namespace dalririo.translated
             }
 
             // Child text can only go under record types 1, 4, 6 and 7.
-            if (Data.m_SatzArt != 1 && Data.m_SatzArt != 4 && Data.m_SatzArt != 6 && Data.m_SatzArt != 7)
+            if (Data.m_SatzArt != BSA_LVROOT && Data.m_SatzArt != BSA_TITEL && Data.m_SatzArt != BSA_PAKET && Data.m_SatzArt != BSA_LSTG)
             {
                 this.FORM.Beep();
                 return;

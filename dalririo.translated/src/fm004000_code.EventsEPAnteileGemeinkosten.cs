@@ -767,7 +767,7 @@ namespace dalririo.translated {
                 AttmStamp = stamm.m_AttmStamp;
                 // A quantity is taken from the template only when the line's SatzArt is 7. For
                 // every other kind the new dimension starts with quantity 0.
-                if(Data.m_SatzArt == 7) {
+                if(Data.m_SatzArt == BSA_LSTG) {
                     Quantity = stamm.m_Quantity;
                 }
                 // For a template entry the padded value is part of the key as well. The same code

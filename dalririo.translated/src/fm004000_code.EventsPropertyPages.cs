@@ -165,7 +165,7 @@ namespace dalririo.translated
 
             // Free-format switches are locked for record type 1 as well as for non-editable
             // documents.
-            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1);
+            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT);
             return functionReturnValue;
         }
 
@@ -193,7 +193,7 @@ namespace dalririo.translated
         {
             var functionReturnValue = false;
 
-            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1);
+            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT);
             return functionReturnValue;
         }
 
@@ -251,7 +251,7 @@ namespace dalririo.translated
         {
             var functionReturnValue = false;
 
-            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1);
+            functionReturnValue = oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT);
             return functionReturnValue;
         }
 
@@ -531,7 +531,7 @@ namespace dalririo.translated
                 MENUTEXT += "203 -Zeitfaktor vorgeben;";
 
             // The group sum list is offered only for record type 1.
-            if (Data.m_SatzArt == 1)
+            if (Data.m_SatzArt == BSA_LVROOT)
                 MENUTEXT += "202 Gruppensummenliste;";
             else
                 MENUTEXT += "202 -Gruppensummenliste;";

@@ -247,7 +247,7 @@ namespace dalririo.translated
         public bool Enable_TextDebugS_C2007()
         {
             // Print line-feed and form-feed flags cannot be changed on positions of SatzArt 1.
-            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1));
+            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT));
         }
         public void OnClick_TextDebugS_C2007()
         {
@@ -264,7 +264,7 @@ namespace dalririo.translated
         }
         public bool Enable_TextDebugS_C2008()
         {
-            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1));
+            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT));
         }
         public void OnClick_TextDebugS_C2008()
         {
@@ -298,7 +298,7 @@ namespace dalririo.translated
         }
         public bool Enable_TextDebugS_C2010()
         {
-            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == 1));
+            return (oBTree.IsEditable() && !(recCurrPos.m_SatzArt == BSA_LVROOT));
         }
         public void OnClick_TextDebugS_C2010()
         {
@@ -465,7 +465,7 @@ namespace dalririo.translated
                     sAttmStamp = recVorgabe.m_AttmStamp;
                     // The preset quantity is taken over only for positions of SatzArt 7. All
                     // others start at 0.
-                    if (Data.m_SatzArt == 7)
+                    if (Data.m_SatzArt == BSA_LSTG)
                     {
                         dQuantity = recVorgabe.m_Quantity;
                     }

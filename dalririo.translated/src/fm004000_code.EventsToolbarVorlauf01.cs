@@ -64,14 +64,14 @@ namespace dalririo.translated
         sMenuItems += "-;";
         // Batch processing is allowed on record types 1 and 4, and also whenever a record filter
         // is active.
-        if ((Data.m_SatzArt == 1 || Data.m_SatzArt == 4 || oBTree.IsRecordFilter())) {
+        if ((Data.m_SatzArt == BSA_LVROOT || Data.m_SatzArt == BSA_TITEL || oBTree.IsRecordFilter())) {
           sMenuItems += "101 Stapel&verarbeitungen...;";
         } else {
           sMenuItems += "101 -Stapel&verarbeitungen...;";
         }
         // Price breakdown, sorting and discounting need record type 1 or 4 and no active filter.
         // This is stricter than the rule for item 101.
-        if ((Data.m_SatzArt == 1 || Data.m_SatzArt == 4) && !oBTree.IsRecordFilter()) {
+        if ((Data.m_SatzArt == BSA_LVROOT || Data.m_SatzArt == BSA_TITEL) && !oBTree.IsRecordFilter()) {
             sMenuItems += "118 Einzelpreise aufgliedern...;";
             sMenuItems += "122 Nach Pos.Nr. sortieren...;";
             sMenuItems += "124 Untergeordnete rabattieren...;";

@@ -798,7 +798,7 @@ namespace dalririo.translated
         public bool Enable_Text01_C2003()
         {
             // Print flags cannot be changed for attachment records (SatzArt 1).
-            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != 1); // Anhang
+            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != BSA_LVROOT); // Anhang
         }
 
         public void OnClick_Text01_C2003()
@@ -819,7 +819,7 @@ namespace dalririo.translated
 
         public bool Enable_Text01_C2004()
         {
-            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != 1)/*Anhang*/ ;
+            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != BSA_LVROOT)/*Anhang*/ ;
         }
 
         public void OnClick_Text01_C2004()
@@ -868,7 +868,7 @@ namespace dalririo.translated
         public bool Enable_Text01_C2005()
         {
             // Position hat Langtext
-            return oBTree.IsEditable() && recCurrPos.m_KzDrk1 == 1 && recCurrPos.m_SatzArt != 1;
+            return oBTree.IsEditable() && recCurrPos.m_KzDrk1 == 1 && recCurrPos.m_SatzArt != BSA_LVROOT;
         }
 
         public void OnClick_Text01_C2005()
@@ -901,7 +901,7 @@ namespace dalririo.translated
 
         public bool Enable_Text01_C2006()
         {
-            return recCurrPos.m_SatzArt != 1/*AH*/ && TextBoxEnabled();
+            return recCurrPos.m_SatzArt != BSA_LVROOT/*AH*/ && TextBoxEnabled();
         }
 
         public void OnClick_Text01_C2006()
@@ -1024,7 +1024,7 @@ namespace dalririo.translated
 
         public bool Enable_Text02_C2003()
         {
-            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != 1); // Anhang
+            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != BSA_LVROOT); // Anhang
         }
 
         public void OnClick_Text02_C2003()
@@ -1043,7 +1043,7 @@ namespace dalririo.translated
 
         public bool Enable_Text02_C2004()
         {
-            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != 1)/*Anhang*/ ;
+            return oBTree.IsEditable() && (recCurrPos.m_SatzArt != BSA_LVROOT)/*Anhang*/ ;
         }
 
         public void OnClick_Text02_C2004()
@@ -1092,7 +1092,7 @@ namespace dalririo.translated
         public bool Enable_Text02_C2005()
         {
             // Position hat Langtext
-            return oBTree.IsEditable() && (recCurrPos.m_KzDrk1 == 1) && (recCurrPos.m_SatzArt != 1);
+            return oBTree.IsEditable() && (recCurrPos.m_KzDrk1 == 1) && (recCurrPos.m_SatzArt != BSA_LVROOT);
         }
 
         public void OnClick_Text02_C2005()
@@ -1122,7 +1122,7 @@ namespace dalririo.translated
 
         public bool Enable_Text02_C2006()
         {
-            return (recCurrPos.m_SatzArt != 1/*AH*/) && TextBoxEnabled();
+            return (recCurrPos.m_SatzArt != BSA_LVROOT/*AH*/) && TextBoxEnabled();
         }
 
         public void OnClick_Text02_C2006()
@@ -1148,7 +1148,7 @@ namespace dalririo.translated
             IBelPosDimension rec;
 
             // Dimension comments cannot be edited on read-only documents or on attachments.
-            if (!oBTree.IsEditable() || (recCurrPos.m_SatzArt == 1)/*Anhang*/ ) return;
+            if (!oBTree.IsEditable() || (recCurrPos.m_SatzArt == BSA_LVROOT)/*Anhang*/ ) return;
 
             ogrd = GetSubFormGrid(2011);
             rec = new CBelPosDimension(ogrd);

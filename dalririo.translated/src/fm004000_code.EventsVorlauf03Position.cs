@@ -786,7 +786,7 @@ namespace dalririo.translated
         public bool RecFilter_Page1002_C2001() // BelPos Raumbezug aggregierter Schluessel
         {
             // Only rows whose x_SatzArt is 8 pass the filter.
-            return new CBelPos((saRecordLib.IsaRecord)GetSubFormGrid(2001)).x_SatzArt == 8;
+            return new CBelPos((saRecordLib.IsaRecord)GetSubFormGrid(2001)).x_SatzArt == BSA_ZUBEHOER;
         }
 
         public void OnSelect_Position() // Position 

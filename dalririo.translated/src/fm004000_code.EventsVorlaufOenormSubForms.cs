@@ -121,7 +121,7 @@ namespace dalririo.translated
         {
             (recCurrPos as IsaRecord).SeekTo(DATA.Recno);
             // Deleting is blocked for read-only documents and for records of type 1.
-            FORM.DeleteEnabled = (!oBTree.mReadOnly && !(Data.m_SatzArt == 1));
+            FORM.DeleteEnabled = (!oBTree.mReadOnly && !(Data.m_SatzArt == BSA_LVROOT));
             FORM.CopyEnabled = BSH.Main.DropDataToAblage(false, DATA);
             FORM.PasteEnabled = TestClipboardContent();
             Toolbar.UpdateControls();
@@ -331,7 +331,7 @@ namespace dalririo.translated
                     IVbsTextBox oCtl = FORM.SubForm.GetTextBox(nCtlId);
                     // Unlike TextBoxSetup, this branch gives type 1 the service width, because
                     // only type 0 is treated as text here.
-                    if (rPos.m_SatzArt == 0)
+                    if (rPos.m_SatzArt == BSA_TEXT)
                     {
                         oCtl.SetFixedLimits(32000, (bOnRoot) ? oBTree.mVorlaufEx.m_CxVtNtPos : oBTree.mVorlaufEx.m_CxTextPos);
                     }

@@ -906,7 +906,7 @@ namespace dalririo.translated {
             bool aValue = false;
             if (bSchutzTextImmer || bDispPosTextEx || !oBTree.IsEditable()) {
                 aValue = false;
-            } else if (recCurrPos.m_SatzArt != 1 && oBTree.mVorlaufEx.m_GAEBArtMo && bSchutzTextFremd) {
+            } else if (recCurrPos.m_SatzArt != BSA_LVROOT && oBTree.mVorlaufEx.m_GAEBArtMo && bSchutzTextFremd) {
                 aValue = false;
             } else {
                 aValue = true;
@@ -975,10 +975,10 @@ namespace dalririo.translated {
             if (oBTree.IsRecordFilter()) {
                 return true;
             }
-            if (Data.m_SatzArt == 1) {
+            if (Data.m_SatzArt == BSA_LVROOT) {
                 return true;
             }
-            if (Data.m_SatzArt == 4) {
+            if (Data.m_SatzArt == BSA_TITEL) {
                 return true;
             }
             return false;
@@ -989,12 +989,12 @@ namespace dalririo.translated {
         /// </summary>
         public bool BatchEnabled_Marked() {
             if (!oBTree.IsRecordFilter()) {
-                if (Data.m_SatzArt == 1) {
+                if (Data.m_SatzArt == BSA_LVROOT) {
                     if (Data.m_Marked) {
                         return true;
                     }
                 }
-                if (Data.m_SatzArt == 4) {
+                if (Data.m_SatzArt == BSA_TITEL) {
                     if (Data.m_Marked) {
                         return true;
                     }

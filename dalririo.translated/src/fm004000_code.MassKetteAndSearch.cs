@@ -41,7 +41,7 @@ namespace dalririo.translated
 		/// </summary>
 		public IBelPos LuRoot()
 		{
-			if (((IsaRecord)recLookupData).Recno == 0 || recLookupData.m_SatzArt != 1)
+			if (((IsaRecord)recLookupData).Recno == 0 || recLookupData.m_SatzArt != BSA_LVROOT)
 			{
 				((IsaRecord)recLookupData).CurrentKey = 3;
 				((IsaRecord)recLookupData).FindFirst(oBTree.mBelegKey + oBTree.mRefKeyRoot, 24);
@@ -717,7 +717,7 @@ namespace dalririo.translated
 			// 0 then gets a long-text search instead.
 			if (cFieldName == "ArtNr" || cFieldName == "DispArtnr" || cFieldName == "TxtNr")
 			{
-				if (recData.m_SatzArt == 0)
+				if (recData.m_SatzArt == BSA_TEXT)
 				{
 					OnSearchLangtext();
 					nReturn = 1;
@@ -745,7 +745,7 @@ namespace dalririo.translated
 			}
 			if (cFieldName == "KGruppe")
 			{
-				if (recData.m_SatzArt == 7 && oBTree.SearchKGruppe(recData))
+				if (recData.m_SatzArt == BSA_LSTG && oBTree.SearchKGruppe(recData))
 				{
 					nReturn = 1;
 				}
@@ -846,7 +846,7 @@ namespace dalririo.translated
 			// Record types 0 and 1 use the 75 long-text catalogue keyed by number only. The other
 			// types use the 42 catalogue with a 2-character country code in front of an
 			// 18-character number, and that code is stored back as a prefix of TxtNr.
-			if (Data.m_SatzArt == 0 || Data.m_SatzArt == 1)
+			if (Data.m_SatzArt == BSA_TEXT || Data.m_SatzArt == BSA_LVROOT)
 			{
 				rStamm = oBTree.SearchStammLangtext75("", cStammKey);
 				if (!SYSTEM.IsEmpty(rStamm))

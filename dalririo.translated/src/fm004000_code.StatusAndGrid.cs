@@ -141,7 +141,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         // rows show blank in these columns.
         if (nColId >= 3000 && nColId < 3100) //Assign Aufmasszeilen_Grid.c_Feld1 = 3001
 	  {
-            if (oRec.x_SatzArt == 6 || oRec.x_SatzArt == 7) //AufmassZeile, AufmassEintrag
+            if (oRec.x_SatzArt == BSA_PAKET || oRec.x_SatzArt == BSA_LSTG) //AufmassZeile, AufmassEintrag
 	    {
                 t = oBTree.LuAufmassFieldEx(oRec, oGrid.GetColumnHelp(nColId));
                 // Zero values are shown as "-/-"; the measurement format has three decimals, the
@@ -488,7 +488,7 @@ public partial class fm004000_code : CVbsFormModule, Ifm004000_code
         }
 
         //--- Bereich C "Privathandwerker" nicht loeschbar
-        if (Data.m_SatzArt == 1) // Titel
+        if (Data.m_SatzArt == BSA_LVROOT) // Titel
         {
             return Grid_OnDeleteRecordRet;
         }

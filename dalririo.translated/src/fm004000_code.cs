@@ -819,7 +819,7 @@ namespace dalririo.translated
 		{
 			// Only BKi, title, package and BaPo rows have children and can be expanded or
 			// collapsed.
-			if (Data.m_SatzArt == 1 || Data.m_SatzArt == 4 || Data.m_SatzArt == 6 || Data.m_SatzArt == 7) {
+			if (Data.m_SatzArt == BSA_LVROOT || Data.m_SatzArt == BSA_TITEL || Data.m_SatzArt == BSA_PAKET || Data.m_SatzArt == BSA_LSTG) {
 				
 				WaitCount++;
 				

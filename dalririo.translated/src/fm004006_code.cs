@@ -84,7 +84,7 @@ namespace dalririo.translated
                     // Filter wurde angewendet
                     mPosText = "alle im Filter";
                 }
-                else if (Param.m_Position.m_SatzArt == 4)
+                else if (Param.m_Position.m_SatzArt == BSA_TITEL)
                 {
                     // Position
                     mPosNr = Param.m_Position.m_PosNr;

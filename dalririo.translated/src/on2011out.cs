@@ -651,7 +651,7 @@ namespace dalririo.translated
                 // element. The second pass creates the list and writes only groups (SatzArt 4), so
                 // the svb always precedes the list.
                 s = oParentXml.LocalName;
-                if (recChild.m_SatzArt == 0 && s == "og")
+                if (recChild.m_SatzArt == BSA_TEXT && s == "og")
                 {
                     this.WriteSvb(oBTree, recChild, oParentXml);
                 }
@@ -661,7 +661,7 @@ namespace dalririo.translated
             recChild = oBTree.GetFirstChild(oParentPos);
             while (!this.SYSTEM.IsEmpty(recChild))
             {
-                if (recChild.m_SatzArt == 4)
+                if (recChild.m_SatzArt == BSA_TITEL)
                 {
                     this.WriteGroup(oBTree, recChild, ox, bsListType, bPreise, bRechnung);
                 }
@@ -808,12 +808,12 @@ namespace dalririo.translated
             for (recChild = oBTree.GetFirstChild(oParentPos); !this.SYSTEM.IsEmpty(recChild); recChild = oBTree.GetNextSibling(recChild))
             {
                 //################Standardtext#########
-                if (recChild.m_PosNr == "" && recChild.m_SatzArt == 0 && bFirst)
+                if (recChild.m_PosNr == "" && recChild.m_SatzArt == BSA_TEXT && bFirst)
                 {
                     this.WriteSvb(oBTree, recChild, oParentXml);
                 }
                 //################Leistung#########
-                else if (recChild.m_SatzArt == 0 || recChild.m_SatzArt == 6 || recChild.m_SatzArt == 7 || recChild.m_SatzArt == 9 || recChild.m_SatzArt == 17)
+                else if (recChild.m_SatzArt == BSA_TEXT || recChild.m_SatzArt == BSA_PAKET || recChild.m_SatzArt == BSA_LSTG || recChild.m_SatzArt == BSA_ZWISU || recChild.m_SatzArt == BSA_SUSP)
                 {
                     if (bFirst)
                     {
@@ -838,7 +838,7 @@ namespace dalririo.translated
                     {
                         iSub = 2;
                     }
-                    else if (recChild.m_SatzArt == 0)
+                    else if (recChild.m_SatzArt == BSA_TEXT)
                     {
                         recChild2 = oBTree.GetNextSibling(recChild);
                         if (!this.SYSTEM.IsEmpty(recChild2))
@@ -953,7 +953,7 @@ namespace dalririo.translated
                 return false;
             }
             // calculated pos or alternative
-            if (recChild.m_SatzArt == 0)
+            if (recChild.m_SatzArt == BSA_TEXT)
             {
                 return false;
             }
@@ -969,14 +969,14 @@ namespace dalririo.translated
             double dLohnEp = 0d;
             double dPosPreis = 0d;
 
-            if (recPos.m_SatzArt == 0)
+            if (recPos.m_SatzArt == BSA_TEXT)
             {
                 return;
             }
 
             // Lump-sum records (9 and 17) count as quantity 1 with the unit price equal to the
             // total and no wage share.
-            if (recPos.m_SatzArt == 9 || recPos.m_SatzArt == 17)
+            if (recPos.m_SatzArt == BSA_ZWISU || recPos.m_SatzArt == BSA_SUSP)
             {
                 //Pausch/Alternative/Bedarf
                 cType = "PSCH";
@@ -1141,7 +1141,7 @@ namespace dalririo.translated
         {
             string GetOzAnteilNRet = default;
             string cOz = "";
-            if (nSatzArt != 4) //normal und sonderposition
+            if (nSatzArt != BSA_TITEL) //normal und sonderposition
             {
                 // Positions take four characters of the padded 20-character number and groups take
                 // two, starting at (level * 2) - 1. For example, level 3 starts at character 5, so

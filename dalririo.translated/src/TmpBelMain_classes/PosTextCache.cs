@@ -125,7 +125,7 @@ namespace dalririo.translated.TmpBelMain_classes
 
             // Record type 1 always stores into text slot 0, whatever the print-text setting says,
             // and marks the item to print its long text.
-            if (rPos.m_SatzArt == 1)
+            if (rPos.m_SatzArt == BSA_LVROOT)
             {
                 bRet = SetPosLangText(rPos, cText, 0, false, false);
                 rPos.o_KzDrk1 = (object)(1);
@@ -139,7 +139,7 @@ namespace dalririo.translated.TmpBelMain_classes
             switch (__m_DalriRio.mVorlauf.m_DRKTEXT)
             {
                 case 1:
-                    if (rPos.m_SatzArt != 0)
+                    if (rPos.m_SatzArt != BSA_TEXT)
                     {
                         bRet = SetPosKurzText(rPos, cText, false);
                     }
@@ -159,7 +159,7 @@ namespace dalririo.translated.TmpBelMain_classes
                     break;
 
                 case 4:
-                    if (rPos.m_SatzArt != 0)
+                    if (rPos.m_SatzArt != BSA_TEXT)
                     {
                         bRet = SetPosKurzText(rPos, cText, false);
                     }
@@ -320,7 +320,7 @@ namespace dalririo.translated.TmpBelMain_classes
             bRet = SetLangTextClassic(rPos, recStamm);
             // After a master text is assigned, an item of type 0 that prints its long text takes
             // the first line of that text as its heading.
-            if (rPos.m_SatzArt == 0 && rPos.m_KzDrk1 == 1)
+            if (rPos.m_SatzArt == BSA_TEXT && rPos.m_KzDrk1 == 1)
             {
                 local_txtPosBack = GetPosTextO(rPos);
                 rPos.o_Ktxt1 = (object)(local_txtPosBack.Line(0));
@@ -344,7 +344,7 @@ namespace dalririo.translated.TmpBelMain_classes
             ClearPosTextCache();
             // Item types other than 0 and 1 store the text number with a two-character prefix
             // taken from m_Lkz.
-            if (rPos.m_SatzArt == 0 || rPos.m_SatzArt == 1)
+            if (rPos.m_SatzArt == BSA_TEXT || rPos.m_SatzArt == BSA_LVROOT)
             {
                 rPos.o_TxtNr = (object)(recStamm.m_Nr);
             }
@@ -503,7 +503,7 @@ namespace dalririo.translated.TmpBelMain_classes
             switch (__m_DalriRio.mVorlauf.m_DRKTEXT)
             {
                 case 1:
-                    if (rPos.m_SatzArt != 0 && rPos.m_SatzArt != 1)
+                    if (rPos.m_SatzArt != BSA_TEXT && rPos.m_SatzArt != BSA_LVROOT)
                     {
                         cText = GetPosKurzText(rPos, true);
                     }
@@ -519,7 +519,7 @@ namespace dalririo.translated.TmpBelMain_classes
                     break;
 
                 case 3:
-                    if (rPos.m_SatzArt != 1)
+                    if (rPos.m_SatzArt != BSA_LVROOT)
                     {
                         cText = GetPosLangText(rPos, 1, true, true);
                     }
@@ -531,7 +531,7 @@ namespace dalririo.translated.TmpBelMain_classes
                     break;
 
                 case 4:
-                    if (rPos.m_SatzArt != 0 && rPos.m_SatzArt != 1)
+                    if (rPos.m_SatzArt != BSA_TEXT && rPos.m_SatzArt != BSA_LVROOT)
                     {
                         cText = GetPosKurzTextEx(rPos, true);
                     }
@@ -543,7 +543,7 @@ namespace dalririo.translated.TmpBelMain_classes
                     break;
 
                 case 5:
-                    if (rPos.m_SatzArt != 1)
+                    if (rPos.m_SatzArt != BSA_LVROOT)
                     {
                         cText = GetPosLangTextErw(rPos, 0);
                     }
@@ -555,7 +555,7 @@ namespace dalririo.translated.TmpBelMain_classes
                     break;
 
                 case 6:
-                    if (rPos.m_SatzArt != 1)
+                    if (rPos.m_SatzArt != BSA_LVROOT)
                     {
                         cText = GetPosLangTextErw(rPos, 1);
                     }
