@@ -139,6 +139,19 @@ namespace craftsTests
       Assert.Equal(new[] { 124 }, m_Bsh.m_Opened);
     }
 
+    // Form 2 (code units): a file date maps to the version of the newest threshold it is later than; each version
+    // of the ladder is reached by the dates between its threshold and the next one.
+    [Fact]
+    public void Form2_VersionFromDate_EachVersionOfItsPeriod()
+    {
+      Open(2, null);
+      dalririo.translated.fm000002_code oForm = (dalririo.translated.fm000002_code)m_Module;
+      Assert.Equal("03.04H/01", oForm.VersionFromDate("20.10.2006"));
+      Assert.Equal("03.04J/02", oForm.VersionFromDate("01.11.2006"));
+      Assert.Equal("03.07J/02", oForm.VersionFromDate("01.03.2011"));
+      Assert.Equal("03.07K/03", oForm.VersionFromDate("01.04.2011"));
+    }
+
     // Form 104 (company settings): an edit in grid column 1000 + n writes the field the column shows, field n of the table.
     [Fact]
     public void Form104_GridEdits_WriteTheFieldOfTheirColumn()

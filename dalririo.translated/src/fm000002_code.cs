@@ -206,12 +206,10 @@ namespace dalririo.translated {
       else if (DatumsVergleich("20.01.2012", cDate)) {
         return ("03.08G/00");
       }
-      else if (DatumsVergleich("12.02.2011", cDate)) {
-        // Out of order: 12.02.2011 is earlier than 10.03.2011 below, so the 03.07J branch is never
-        // reached.
+      else if (DatumsVergleich("10.03.2011", cDate)) {
         return ("03.07K/03");
       }
-      else if (DatumsVergleich("10.03.2011", cDate)) {
+      else if (DatumsVergleich("12.02.2011", cDate)) {
         return ("03.07J/02");
       }
       else if (DatumsVergleich("12.11.2010", cDate)) {
@@ -262,12 +260,10 @@ namespace dalririo.translated {
       else if (DatumsVergleich("30.12.2006", cDate)) {
         return ("03.04K/03");
       }
-      else if (DatumsVergleich("04.10.2006", cDate)) {
-        // Out of order: 04.10.2006 is earlier than 25.10.2006 below, so any date after 25.10.2006
-        // is caught here first and the 03.04H branch can only be reached by no date.
+      else if (DatumsVergleich("25.10.2006", cDate)) {
         return ("03.04J/02");
       }
-      else if (DatumsVergleich("25.10.2006", cDate)) {
+      else if (DatumsVergleich("04.10.2006", cDate)) {
         return ("03.04H/01");
       }
       else if (DatumsVergleich("13.07.2006", cDate)) {
