@@ -73,6 +73,10 @@ namespace craftsMgt
 		{
 			try
 			{
+				// Mono has no COM outside Windows: on x86-64 creating the type of the class id aborts
+				// the runtime instead of throwing, so the managed stand-in is looked up at once.
+				if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+					throw new PlatformNotSupportedException();
 				Type oType = Type.GetTypeFromCLSID(new Guid(bsClsId), false);
 				return oType == null ? null : Activator.CreateInstance(oType);
 			}
