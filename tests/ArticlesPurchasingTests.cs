@@ -283,6 +283,25 @@ namespace craftsTests
       return new FormRun(m_Bsh, 1123, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
     }
 
+    // 1122 as a picker without a project: the search box finds an order of a project by its number
+    [Fact]
+    public void Form1122_PickerWithoutProject_SearchFindsTheOrderOfAProject()
+    {
+      AddUser();
+      CBestellungen rec = m_Db.Bestellungen();
+      foreach (string bsNr in new[] { "1", "2" })
+      {
+        rec.SeekTo(0);
+        rec.m_NRHW = bsNr;
+        rec.m_PRJNR = "P1";
+        rec.Insert();
+      }
+      FormRun Run = new FormRun(m_Bsh, 1122, new craftsBase.Modules.CVbsDialogParameters());
+      SearchTests.Tippen(Run, "2");
+      Assert.Equal(rec.Recno, Run.Form.DATA.Recno);
+      Run.Close();
+    }
+
     void NeuePosition(FormRun Run, string bsArtNr, string bsMenge)
     {
       Run.Send(Post("OnCmdInsert"));

@@ -409,11 +409,11 @@ namespace dalririo.translated
                 // also uses, are left alone.
                 IBestellungen recSearch = this.recBest.CreateNewInstance();
                 nRes = CVbsBase.Len(szText);
-                recSearch.CurrentKey = (int)1;
-                // Finds the first order whose key starts with the 8-character project key followed
-                // by the typed text; the match length is 8 plus the text length, so typing "12"
-                // compares 10 characters.
-                if (recSearch.FindFirst(KeyStr(this.Param.m_PrjNr, 8) + CVbsBase.KeyStr(szText, nRes), 8 + (int)nRes))
+                recSearch.CurrentKey = this.DATA.CurrentKey;
+                // Searches under the grid's key: with the project filter key 1, where the typed
+                // text follows the 8-character project key (typing "12" compares 10 characters);
+                // without it key 0, where the typed text is the start of the order number.
+                if (recSearch.FindFirst(this.Grid_GenKeyPrefix() + CVbsBase.KeyStr(szText, nRes), this.FORM.KeyFilterLen + (int)nRes))
                 {
                     this.DATA.SeekTo(recSearch.Recno);
                 }
