@@ -215,6 +215,32 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Form890_PaymentInTheBaseCurrencyAtItsRate_RestBookedAsDiscount()
+    {
+      // the base currency (option 7008) at a rate other than 1; the invoice carries that rate as the editor sets it
+      CWaehrungen recWae = m_Db.Waehrungen();
+      recWae.SeekTo(0);
+      recWae.m_Kuerzel = "CHF";
+      recWae.m_Eurokurs = 0.95;
+      recWae.Insert();
+      m_Acct.SetFs99OptString(7008, "CHF");
+      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-5), 400, "Reparatur");
+      rec2.m_KURSZUEURO = m_Acct.Eurokurs(m_Acct.Waehrung);
+      rec2.Update();
+      FormRun Run = new FormRun(m_Acct, 890, null);
+      InsMahnwesen(Run, rec2);
+      Run.Send(FormRun.Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+
+      // 466,48 of 476,00 paid: the rest of 9,52 is booked as discount
+      Run.SelectRow(ZahlBeleg("2").Recno);
+      Run.Send(FormRun.Msg("onValidate", "SubForm_C2003", ",\"text\":\"466,48\""));
+      Run.Send(Cmd("OnCmdSave"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Rest als Skonto verbuchen?") && x.Contains("Restbetrag :  9,52"));
+      Assert.Equal(476, ZahlBeleg("2").m_BezahltSum);
+      Run.Close();
+    }
+
+    [Fact]
     public void Form890_DunningRun_OverdueInvoiceGetsAReminder()
     {
       CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-60), 400, "Reparatur");

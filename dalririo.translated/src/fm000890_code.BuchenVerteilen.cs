@@ -469,7 +469,10 @@ namespace dalririo.translated
       {
         nWaehrungsKurs = recWae.m_Eurokurs;
       }
-      nWaehrungsKurs = 1;
+      else
+      {
+        nWaehrungsKurs = 1;
+      }
       nRestBetrag = 0;
       nRestProz = 0;
       nSkontoMax = this.Data.m_SkontoSatz;
