@@ -115,6 +115,23 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Form72_PhaseColumnMenuCancelled_PhaseKept()
+    {
+      CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
+      recBel.m_BAUPHAAKT = 3;
+      recBel.Update();
+      FormRun Run = new FormRun(m_Acct, 72, null);
+      Run.SelectRow(recBel.Recno);
+      Run.Send("{\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"2013\"}");
+      m_Acct.m_MenuChoices.Enqueue(100);      // "Abbrechen" in the phase menu
+      Run.Send(FormRun.Msg("Properties", "DATA"));
+      Run.Close();
+      Assert.Single(m_Acct.m_Menus);
+      recBel.Refresh();
+      Assert.Equal(3, recBel.m_BAUPHAAKT);
+    }
+
+    [Fact]
     public void InvoiceLists_Form72AndPageRechnungenOf71_LeaveOutTheOffer()
     {
       // the day-wage project (form 72's project filter) holds an offer, invoice 1 of today, invoice 2 of two days

@@ -1266,9 +1266,8 @@ namespace dalririo.translated
             }
             pMenu = pMenu + "-;100 Abbrechen;";
             intRes = GetMenuChoice(pMenu);
-            // The cancel id is 100, so it also passes this test and gives -900; only answers below
-            // 100 keep the default.
-            if((intRes >= 100)) {
+            // Cancel (100) or no choice gives an id below 1000 and keeps the default phase.
+            if((intRes >= 1000)) {
                 tmpInt = ((int)(intRes - 1000));
             }
             else {
