@@ -115,6 +115,23 @@ namespace craftsTests
     }
 
     [Fact]
+    public void Form72_PhaseColumnMenuCancelled_PhaseKept()
+    {
+      CBelege recBel = Rechnung("1", m_dtHeute, 1500, "Heizungswartung");
+      recBel.m_BAUPHAAKT = 3;
+      recBel.Update();
+      FormRun Run = new FormRun(m_Acct, 72, null);
+      Run.SelectRow(recBel.Recno);
+      Run.Send("{\"msg\":\"onColumnChange\",\"control\":\"DATA\",\"column\":\"2013\"}");
+      m_Acct.m_MenuChoices.Enqueue(100);      // "Abbrechen" in the phase menu
+      Run.Send(FormRun.Msg("Properties", "DATA"));
+      Run.Close();
+      Assert.Single(m_Acct.m_Menus);
+      recBel.Refresh();
+      Assert.Equal(3, recBel.m_BAUPHAAKT);
+    }
+
+    [Fact]
     public void InvoiceLists_Form72AndPageRechnungenOf71_LeaveOutTheOffer()
     {
       // the day-wage project (form 72's project filter) holds an offer, invoice 1 of today, invoice 2 of two days
@@ -211,6 +228,32 @@ namespace craftsTests
         arOps.Add(recOp.m_FibuKtoVon + " " + recOp.m_Betrag.ToString("0.00", CultureInfo.InvariantCulture) + " " + recOp.m_Datum);
       string bsHeute = m_dtHeute.ToString("dd.MM.yyyy");
       Assert.Equal(new[] { "1200 466.48 " + bsHeute, "8736 9.52 " + bsHeute }, arOps.OrderBy(x => x));
+      Run.Close();
+    }
+
+    [Fact]
+    public void Form890_PaymentInTheBaseCurrencyAtItsRate_RestBookedAsDiscount()
+    {
+      // the base currency (option 7008) at a rate other than 1; the invoice carries that rate as the editor sets it
+      CWaehrungen recWae = m_Db.Waehrungen();
+      recWae.SeekTo(0);
+      recWae.m_Kuerzel = "CHF";
+      recWae.m_Eurokurs = 0.95;
+      recWae.Insert();
+      m_Acct.SetFs99OptString(7008, "CHF");
+      CBelege rec2 = Rechnung("2", m_dtHeute.AddDays(-5), 400, "Reparatur");
+      rec2.m_KURSZUEURO = m_Acct.Eurokurs(m_Acct.Waehrung);
+      rec2.Update();
+      FormRun Run = new FormRun(m_Acct, 890, null);
+      InsMahnwesen(Run, rec2);
+      Run.Send(FormRun.Msg("NeedRows", "DATA", ",\"direction\":\"top\",\"count\":\"0\""));
+
+      // 466,48 of 476,00 paid: the rest of 9,52 is booked as discount
+      Run.SelectRow(ZahlBeleg("2").Recno);
+      Run.Send(FormRun.Msg("onValidate", "SubForm_C2003", ",\"text\":\"466,48\""));
+      Run.Send(Cmd("OnCmdSave"));
+      Assert.Contains(m_Acct.m_Questions, x => x.StartsWith("Rest als Skonto verbuchen?") && x.Contains("Restbetrag :  9,52"));
+      Assert.Equal(476, ZahlBeleg("2").m_BezahltSum);
       Run.Close();
     }
 
