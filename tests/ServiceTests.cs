@@ -9,6 +9,7 @@ using craftsMgt;
 using craftsMgt.Database;
 using craftsMTBase.BrireZa;
 using DemoCompany;
+using saRecordLib;
 using saXmlHtmlParser.Json;
 using Xunit;
 
@@ -119,6 +120,41 @@ namespace craftsTests
       CService Service = new CService();
       Assert.False(Service.Start("ohneDaten"));
       Assert.Null(Service.CreateSession());
+    }
+
+    // Form 112 (users): the web password set in form 113 (properties, menu entry 102) is what the login accepts,
+    // stored one-way, so that the login name as the key does not give it back.
+    [Fact]
+    public void WebPasswordOfForm113_LoginAcceptsIt_StoredNotDecryptable()
+    {
+      CSession Session = m_Service.CreateSession();
+      Assert.True(Session.Start(DemoFirma.Benutzer, DemoFirma.Kennwort, "test-pc"));
+      CSessionThread t = Session.CreateThread(112, "Benutzer", null);
+      m_Threads.Add(t);
+      Post(t.ID, "{\"msg\":\"webSiteInit\"}");
+      Post(t.ID, "{\"msg\":\"webSiteReady\"}");
+      DemoUmgebung.WebMessages(t.ID, "updateCommands");
+      Post(t.ID, "{\"msg\":\"onProperties\",\"control\":\"DATA\"}");
+      DemoUmgebung.WebMessages(t.ID, "popupBegin");
+      Post(t.ID, "{\"msg\":\"onPopupMenuChoice\",\"choice\":\"102\"}");
+      string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
+      string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
+      Post(bsModal, "{\"msg\":\"webSiteInit\"}");
+      Post(bsModal, "{\"msg\":\"webSiteReady\"}");
+      DemoUmgebung.WebMessages(bsModal, "updateCommands");
+      Post(bsModal, "{\"msg\":\"onValidate\",\"control\":\"SubForm_C2002\",\"text\":\"Geheim7\"}");
+      Post(bsModal, "{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"Geheim7\"}");
+      Post(bsModal, "{\"msg\":\"onClick\",\"control\":\"SubForm_C2004\"}");
+      // form 112 stores the record after the dialog and shows its row anew
+      DemoUmgebung.WebMessages(t.ID, "gridControl_modifyRows");
+
+      Assert.True(m_Service.CreateSession().Start(DemoFirma.Benutzer, "Geheim7", "test-pc"));
+      IsaDb22Env db = m_Service.OpenDatabase();
+      CTalbeto_Benutzer recUser = new CTalbeto_Benutzer(db.CreateRecord("Benutzer"));
+      Assert.True(recUser.FindFirst(DemoFirma.Benutzer.PadRight(20), 20));
+      string bsStored = recUser.m_WebPwd;
+      db.Close();
+      Assert.NotEqual("Geheim7", new craftsMgtPublicTools().DecryptString(bsStored, "DEMOxxxxxxxxxxxx", ""));
     }
 
     [Fact]

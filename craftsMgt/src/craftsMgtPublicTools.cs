@@ -53,6 +53,52 @@ namespace craftsMgt
 		}
 
 		/// <summary>
+		/// One-way hash of a password for storing: PBKDF2 (SHA-256, 100000 rounds) with a random 16-byte salt,
+		/// result Base64 of salt and 32-byte hash (64 characters). Check it with <see cref="VerifyPassword"/>.
+		/// </summary>
+		public string HashPassword(string bsText)
+		{
+			byte[] aSalt = new byte[16];
+			using (RandomNumberGenerator oRng = RandomNumberGenerator.Create())
+				oRng.GetBytes(aSalt);
+			using (Rfc2898DeriveBytes oKdf = new Rfc2898DeriveBytes(bsText ?? "", aSalt, 100000, HashAlgorithmName.SHA256))
+			{
+				byte[] aStored = new byte[48];
+				Array.Copy(aSalt, aStored, 16);
+				Array.Copy(oKdf.GetBytes(32), 0, aStored, 16, 32);
+				return Convert.ToBase64String(aStored);
+			}
+		}
+
+		/// <summary>
+		/// True when the password gives the stored text of <see cref="HashPassword"/>; anything else stored gives false.
+		/// </summary>
+		public bool VerifyPassword(string bsText, string bsStored)
+		{
+			byte[] aStored;
+			try
+			{
+				aStored = Convert.FromBase64String((bsStored ?? "").Trim());
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			if (aStored.Length != 48)
+				return false;
+			byte[] aSalt = new byte[16];
+			Array.Copy(aStored, aSalt, 16);
+			using (Rfc2898DeriveBytes oKdf = new Rfc2898DeriveBytes(bsText ?? "", aSalt, 100000, HashAlgorithmName.SHA256))
+			{
+				byte[] aHash = oKdf.GetBytes(32);
+				int nDiff = 0;
+				for (int i = 0; i < 32; i++)
+					nDiff |= aHash[i] ^ aStored[16 + i];
+				return nDiff == 0;
+			}
+		}
+
+		/// <summary>
 		/// Writes the Base64 data (e.g. an uploaded file) as a file; false when the text is not
 		/// Base64 or the file cannot be written.
 		/// </summary>

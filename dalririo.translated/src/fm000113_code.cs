@@ -116,7 +116,7 @@ namespace dalririo.translated
             {
                 if (bsType == "Web")
                 {
-                    recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().EncryptString(cPass1, MakeWebKey(recInput.m_LogName), "");
+                    recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().HashPassword(cPass1);
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace dalririo.translated
                     {
                         if (bsType == "Web")
                         {
-                            recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().EncryptString(cPass1, MakeWebKey(recInput.m_LogName), "");
+                            recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().HashPassword(cPass1);
                         }
                         else
                         {
@@ -171,7 +171,7 @@ namespace dalririo.translated
                 {
                     if (bsType == "Web")
                     {
-                        recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().EncryptString(cPass1, MakeWebKey(recInput.m_LogName), "");
+                        recInput.o_WebPwd = new craftsMgt.craftsMgtPublicTools().HashPassword(cPass1);
                     }
                     else
                     {

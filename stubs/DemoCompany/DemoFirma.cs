@@ -61,10 +61,9 @@ namespace DemoCompany
 				return "";
 			try
 			{
-				// web password as form 113 sets it and CSession.Start checks it: encrypted with the login name
-				// (16 characters, blanks as 'x') as the key
+				// web password as form 113 sets it and CSession.Start checks it: a salted hash
 				CTalbeto_Benutzer recUser = db.Talbeto_Benutzer();
-				string bsPwd = new craftsMgtPublicTools().EncryptString(Kennwort, CVbsBase.KeyStr(Benutzer, 16).Replace(' ', 'x'), "");
+				string bsPwd = new craftsMgtPublicTools().HashPassword(Kennwort);
 				bool bVorhanden = recUser.FindFirst(CVbsBase.KeyStr(Benutzer, 20), 20);
 				if (!bVorhanden)
 				{

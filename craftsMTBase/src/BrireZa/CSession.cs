@@ -47,7 +47,7 @@ namespace craftsMTBase.BrireZa
             m_ID = "{" + Guid.NewGuid().ToString() + "}";
         }
         /// <summary>
-        /// Returns true only when the stored web password matches the given one after encryption.
+        /// Returns true only when the given password matches the stored web password (hashed or encrypted).
         /// Workers can be created only after this has been called.
         /// </summary>
         public bool Start(String User, String Pwd, String clientId)
@@ -72,13 +72,13 @@ namespace craftsMTBase.BrireZa
             // An unknown user gets an empty stored password. The key is padded to 20 characters to
             // match the index width.
             String WebPwd = recUser.FindFirst(CVbsBase.KeyStr(User, 20) , 20 ) ? recUser.m_WebPwd : "";
-            // The login name, padded to 16 with spaces turned into 'x', is the key for encrypting
-            // the password, so both sides must derive it in the same way.
+            // The login name, padded to 16 with spaces turned into 'x', is the key with which form 113
+            // encrypted passwords stored before they were hashed.
             String LogName = CVbsBase.KeyStr(recUser.m_LogName , 16).Replace(' ' , 'x');
             Database.Close();
-            // An encrypted password is compared with the stored one, so plain text is never stored
-            // or compared.
-            if (WebPwd == new craftsMgtPublicTools().EncryptString(Pwd , LogName , null))
+            // The stored password is a salted hash (form 113) or, stored before that, the encrypted
+            // password; plain text is never stored or compared.
+            if (new craftsMgtPublicTools().VerifyPassword(Pwd , WebPwd) || WebPwd == new craftsMgtPublicTools().EncryptString(Pwd , LogName , null))
             {
                 ErrorDisplay.ShowInfo("Session " + ID + " wurde gestartet."); 
                 return true;
