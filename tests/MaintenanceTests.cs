@@ -164,6 +164,30 @@ namespace craftsTests
       Assert.Contains(m_Bsh.m_Questions, q => q.StartsWith("Die Zeile ist gesperrt."));
     }
 
+    // form 2710: an item with 10 % discount; a new labour price or quantity, in the grid or on page Page1001,
+    // gives the discount amount of the new total
+    [Fact]
+    public void ServiceOrderItem_NewLabourPrice_DiscountOfTheNewTotal()
+    {
+      AddKunde("10001", "Huber GmbH");
+      FormRun Liste = new FormRun(m_Bsh, 2713, null);
+      m_Bsh.Main.WAuftragEdit(new WartStamm(Liste.Module).ServiceErrichten("10001"));
+      FormRun Auftrag = new FormRun(m_Bsh, 2710, m_Bsh.m_Documents[m_Bsh.m_Documents.Count - 1]);
+      Auftrag.Send("{\"msg\":\"Insert\",\"control\":\"DATA\"}");
+      IWartungsPosten recPosten = new CWartungsPosten(Auftrag.Form.DATA);
+      Auftrag.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1020\",\"data\":\"10\"}");
+      Auftrag.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1016\",\"data\":\"250\"}");
+      recPosten.Refresh();
+      Assert.Equal(25, recPosten.m_RabattEUR);
+      Auftrag.Send("{\"msg\":\"onValidate\",\"control\":\"DATA\",\"column\":\"1007\",\"data\":\"2\"}");
+      recPosten.Refresh();
+      Assert.Equal(50, recPosten.m_RabattEUR);
+      Auftrag.Send("{\"msg\":\"onTabClick\",\"pageName\":\"Page1001\"}");
+      Auftrag.Send("{\"msg\":\"onValidate\",\"control\":\"SubForm_C2015\",\"text\":\"300\"}");
+      recPosten.Refresh();
+      Assert.Equal(60, recPosten.m_RabattEUR);
+    }
+
     // "Neu" of form 2713: a repair order of the customer chosen in form 52; form 2710 shows the customer in its
     // toolbar and on its page Kunde; form 2700 lists, in each of its sorts, the numbered object only, not the order's
     // object without number

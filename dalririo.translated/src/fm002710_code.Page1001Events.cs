@@ -516,7 +516,9 @@ namespace dalririo.translated
 
 			Data.m_Menge = SYSTEM.CastDouble(data);
 			// The discount amount follows the percentage of the total price. For example, 10
-			// percent of 250.00 gives 25.00.
+			// percent of 250.00 gives 25.00. GetGPreis reads the saved row, so the quantity is saved
+			// first.
+			DATA.Update();
 			Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
 			DATA.Update();
 			FORM.SubForm.UpdateControls();
@@ -696,6 +698,7 @@ namespace dalririo.translated
 			}
 
 			Data.m_VkMat = SYSTEM.CastDouble(data);
+			DATA.Update();
 			Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
 			DATA.Update();
 			FORM.SubForm.UpdateControls();
@@ -725,6 +728,7 @@ namespace dalririo.translated
 			}
 
 			Data.m_VkLohn = SYSTEM.CastDouble(data);
+			DATA.Update();
 			Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
 			DATA.Update();
 			FORM.SubForm.UpdateControls();
@@ -763,7 +767,9 @@ namespace dalririo.translated
 			lohnsteuer = BSH.GetFs99OptDouble(7009);
 			Data.m_VkLohn = lohnpreis * (1 + lohnsteuer / 100);
 			// The discount amount is recomputed after the labour price changes, because the total
-			// it depends on may have changed.
+			// it depends on may have changed. GetGPreis reads the saved row, so the price is saved
+			// first.
+			DATA.Update();
 			Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
 			DATA.Update();
 			FORM.SubForm.UpdateControls();

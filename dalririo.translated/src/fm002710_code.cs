@@ -742,19 +742,24 @@ namespace dalririo.translated
                 case 1007:
                     Data.m_Menge = SYSTEM.CastDouble(DATA.InputText);
                     // A change in quantity changes the total price, so the discount amount is
-                    // recalculated before saving.
+                    // recalculated. PostenCalculate_Rabatt reads the saved row (the grid's xRec), so
+                    // the new quantity is saved first.
+                    DATA.Update();
                     oWartungAuftrag.PostenCalculate_Rabatt(DATA);
                     DATA.Update();
                     break;
                 case 1016:
                     Data.m_VkLohn = SYSTEM.CastDouble(DATA.InputText);
                     // Discount amount = percent × total / 100. For example, 10 % of 250.00 gives
-                    // 25.00. GetGPreis reads through recPosten2, which this row must match.
+                    // 25.00. GetGPreis reads the saved row through recPosten2, so the new price is
+                    // saved first.
+                    DATA.Update();
                     Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
                     DATA.Update();
                     break;
                 case 1019:
                     Data.m_VkMat = SYSTEM.CastDouble(DATA.InputText);
+                    DATA.Update();
                     Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
                     DATA.Update();
                     break;
@@ -773,6 +778,7 @@ namespace dalririo.translated
                     dblLohnKst = BSH.GetFs99OptDouble(7006) * Data.m_Minuten;
                     dblGLohn = BSH.GetFs99OptDouble(7009);
                     Data.m_VkLohn = dblLohnKst * (1 + (dblGLohn / 100));
+                    DATA.Update();
                     Data.m_RabattEUR = Data.m_RabattVH * GetGPreis() / 100;
                     DATA.Update();
                     break;
