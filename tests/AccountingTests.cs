@@ -114,6 +114,7 @@ namespace craftsTests
       Run.Close();
     }
 
+    // Form 72: the build phase menu of the phase column, cancelled, keeps the document's phase
     [Fact]
     public void Form72_PhaseColumnMenuCancelled_PhaseKept()
     {
@@ -231,6 +232,7 @@ namespace craftsTests
       Run.Close();
     }
 
+    // Form 890: a payment is converted at the base currency's own rate
     [Fact]
     public void Form890_PaymentInTheBaseCurrencyAtItsRate_RestBookedAsDiscount()
     {
