@@ -101,16 +101,26 @@ namespace craftsTests
       Assert.True(VbsMessageStack.PostMessage(ref msg));
     }
 
-    // logged-in session with the StartForm dialog, which takes messages
-    CSessionThread StartDialog()
+    // logged-in session with the dialog of the form (0: the StartForm), which takes messages
+    CSessionThread StartDialog(int nForm = 0, string bsTitle = null)
     {
       CSession Session = m_Service.CreateSession();
       Assert.True(Session.Start(DemoFirma.Benutzer.ToLowerInvariant(), DemoFirma.Kennwort, "test-pc"));
-      CSessionThread t = Session.CreateThread(0, null, null);
+      CSessionThread t = Session.CreateThread(nForm, bsTitle, null);
       m_Threads.Add(t);
       for (int i = 0; i < 2000 && (!t.Running || t.FormStartPending) && !Session.IsInactive; i++) Thread.Sleep(10);
       Assert.True(t.Running && !t.FormStartPending, string.Join("\n", m_Demo.Fehler));
       return t;
+    }
+
+    // the modal dialog the worker opens (modalBegin), once its page has reported
+    string ModalDialog(CSessionThread t)
+    {
+      string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
+      string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
+      Post(bsModal, "{\"msg\":\"webSiteInit\"}");
+      Post(bsModal, "{\"msg\":\"webSiteReady\"}");
+      return bsModal;
     }
 
     [Fact]
@@ -127,20 +137,14 @@ namespace craftsTests
     [Fact]
     public void WebPasswordOfForm113_LoginAcceptsIt_StoredNotDecryptable()
     {
-      CSession Session = m_Service.CreateSession();
-      Assert.True(Session.Start(DemoFirma.Benutzer, DemoFirma.Kennwort, "test-pc"));
-      CSessionThread t = Session.CreateThread(112, "Benutzer", null);
-      m_Threads.Add(t);
+      CSessionThread t = StartDialog(112, "Benutzer");
       Post(t.ID, "{\"msg\":\"webSiteInit\"}");
       Post(t.ID, "{\"msg\":\"webSiteReady\"}");
       DemoUmgebung.WebMessages(t.ID, "updateCommands");
       Post(t.ID, "{\"msg\":\"onProperties\",\"control\":\"DATA\"}");
       DemoUmgebung.WebMessages(t.ID, "popupBegin");
       Post(t.ID, "{\"msg\":\"onPopupMenuChoice\",\"choice\":\"102\"}");
-      string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
-      string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
-      Post(bsModal, "{\"msg\":\"webSiteInit\"}");
-      Post(bsModal, "{\"msg\":\"webSiteReady\"}");
+      string bsModal = ModalDialog(t);
       DemoUmgebung.WebMessages(bsModal, "updateCommands");
       Post(bsModal, "{\"msg\":\"onValidate\",\"control\":\"SubForm_C2002\",\"text\":\"Geheim7\"}");
       Post(bsModal, "{\"msg\":\"onValidate\",\"control\":\"SubForm_C2003\",\"text\":\"Geheim7\"}");
@@ -167,11 +171,7 @@ namespace craftsTests
 
       // choose the header entry of a menu (type 0): form 85 asks with Confirm2 (form 82, modal)
       Post(t.ID, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"menuAction|2003-0\"}");
-      string bsBegin = Array.Find(DemoUmgebung.WebMessages(t.ID, "modalBegin").Split('\n'), l => l.Contains("modalBegin"));
-      string bsModal = new JsonParser().Parse(bsBegin).GetString("dialogId");
-
-      Post(bsModal, "{\"msg\":\"webSiteInit\"}");
-      Post(bsModal, "{\"msg\":\"webSiteReady\"}");
+      string bsModal = ModalDialog(t);
       DemoUmgebung.WebMessages(bsModal, "Confirm2.html");
       Post(bsModal, "{\"msg\":\"onNotify\",\"control\":\"SubForm_C2001\",\"innerMessage\":\"updateAll\"}");
       Assert.Contains("wird nicht mehr unterst", DemoUmgebung.WebMessages(bsModal, "setInfoText"));

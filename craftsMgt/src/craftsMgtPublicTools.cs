@@ -61,13 +61,10 @@ namespace craftsMgt
 			byte[] aSalt = new byte[16];
 			using (RandomNumberGenerator oRng = RandomNumberGenerator.Create())
 				oRng.GetBytes(aSalt);
-			using (Rfc2898DeriveBytes oKdf = new Rfc2898DeriveBytes(bsText ?? "", aSalt, 100000, HashAlgorithmName.SHA256))
-			{
-				byte[] aStored = new byte[48];
-				Array.Copy(aSalt, aStored, 16);
-				Array.Copy(oKdf.GetBytes(32), 0, aStored, 16, 32);
-				return Convert.ToBase64String(aStored);
-			}
+			byte[] aStored = new byte[48];
+			Array.Copy(aSalt, aStored, 16);
+			Array.Copy(PasswordHash(bsText, aSalt), 0, aStored, 16, 32);
+			return Convert.ToBase64String(aStored);
 		}
 
 		/// <summary>
@@ -88,14 +85,18 @@ namespace craftsMgt
 				return false;
 			byte[] aSalt = new byte[16];
 			Array.Copy(aStored, aSalt, 16);
+			byte[] aHash = PasswordHash(bsText, aSalt);
+			int nDiff = 0;
+			for (int i = 0; i < 32; i++)
+				nDiff |= aHash[i] ^ aStored[16 + i];
+			return nDiff == 0;
+		}
+
+		// the 32-byte PBKDF2 hash of a password with its salt
+		static byte[] PasswordHash(string bsText, byte[] aSalt)
+		{
 			using (Rfc2898DeriveBytes oKdf = new Rfc2898DeriveBytes(bsText ?? "", aSalt, 100000, HashAlgorithmName.SHA256))
-			{
-				byte[] aHash = oKdf.GetBytes(32);
-				int nDiff = 0;
-				for (int i = 0; i < 32; i++)
-					nDiff |= aHash[i] ^ aStored[16 + i];
-				return nDiff == 0;
-			}
+				return oKdf.GetBytes(32);
 		}
 
 		/// <summary>
